@@ -1,0 +1,313 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+//
+using pumaSistem;
+using pumaStok;
+
+namespace pumaYazdir {
+    /// <summary>
+    /// Collects the objects to print and draws the fixed fields, the item table grid and its rows
+    /// for one design.
+    /// </summary>
+    public class Cikti {
+        private Dizayn m_objDizayn;
+        private SahaTaslak m_objSahaTaslak;
+        private bool m_blnOnIzleme;
+        //
+        private DataTable m_datNesne;
+        //
+        private DataTable m_datCariTip;
+        private DataTable m_datCariEvrakTip;
+        private DataTable m_datCariIslemTip;
+        private DataTable m_datCariOdemeTip;
+        private DataTable m_datDepoTip;
+        private DataTable m_datStokTip;
+        private DataTable m_datStokIslemTip;
+        private DataTable m_datPersonelIslemTip;
+        //
+        private Pen m_penBlack;
+        private Brush m_sbrBlack;
+        //
+        public bool OnIzleme{get{return m_blnOnIzleme;}set{m_blnOnIzleme=value;}}
+        public int NesneSayi { get { return m_datNesne.Rows.Count; } }
+        //
+        public Cikti(Dizayn dizayn,SahaTaslak sahataslak,bool onizleme=false) {
+            m_objDizayn = dizayn;
+            m_objSahaTaslak = sahataslak;
+            m_blnOnIzleme=onizleme;
+            //
+            m_datNesne = new DataTable();
+            m_datNesne.Columns.Add("NT", Type.GetType("System.String"));
+            m_datNesne.Columns.Add("KALEM", Type.GetType("System.Int32"));
+            m_datNesne.Columns.Add("N", Type.GetType("System.Object"));
+            m_datNesne.Columns.Add("K", Type.GetType("System.Boolean"));
+            //
+            if (m_objDizayn.SahaListe.Count == 0 && m_objDizayn.KolonListe.Count == 0) return;
+            m_objSahaTaslak.Yukle();
+            //
+            m_penBlack = new Pen(Color.Black);
+            m_sbrBlack = new SolidBrush(Color.Black);
+        }
+        public void NesneSifirla(){
+            m_datNesne.Rows.Clear();
+        }
+        /// <summary>
+        /// Rows are inserted at the front, so the table holds objects newest first.
+        /// </summary>
+        public void NesneEkle(string nesnetip,int kalemno,object nesne,bool karsi=false){
+            DataRow dr;
+            //
+            dr = m_datNesne.NewRow();
+            //
+            dr.BeginEdit();
+            dr["NT"]=nesnetip;
+            dr["KALEM"]=kalemno;
+            dr["N"] = nesne;
+            dr["K"] = karsi;
+            dr.EndEdit();
+            //
+            m_datNesne.Rows.InsertAt(dr,0);
+        }
+        private int ToplamKalemSayi(){
+            int sayi;
+            //
+            sayi = 0;
+            foreach (DataRow dr in m_datNesne.Rows) {
+                if (Convert.ToString(dr["NT"])=="CARI_HAREKET.KALEM") sayi++;
+                if (Convert.ToString(dr["NT"])=="CARI_HAREKET.KARSI_KALEM") sayi++;
+            }
+            //
+            return sayi;
+        }
+        public void SayfaAyar(System.Drawing.Printing.PrintDocument pdoc){
+            Size boyut = m_objDizayn.SayfaBoyut();
+            for (int i = 0; i < pdoc.PrinterSettings.PaperSizes.Count; i++) {
+                if (pdoc.PrinterSettings.PaperSizes[i].Kind != System.Drawing.Printing.PaperKind.Custom) continue;
+                // Design size is in points; times 100/72 gives hundredths of an inch, so 595 pt
+                // becomes 826.
+                pdoc.PrinterSettings.PaperSizes[i].Height = boyut.Height * 100 / 72;
+                pdoc.PrinterSettings.PaperSizes[i].Width = boyut.Width * 100 / 72;
+                //
+                pdoc.DefaultPageSettings.PaperSize = pdoc.PrinterSettings.PaperSizes[i];
+                // RawKind is set to the Custom enum's numeric value so the driver takes the custom
+                // size.
+                pdoc.DefaultPageSettings.PaperSize.RawKind = System.Drawing.Printing.PaperKind.Custom.GetHashCode();
+                //
+                if (m_objDizayn.SayfaYatay == true) {
+                    pdoc.DefaultPageSettings.Landscape = true;
+                } else {
+                    pdoc.DefaultPageSettings.Landscape = false;
+                }
+                break;
+            }
+        }
+        /// <summary>
+        /// The test argument is not used.
+        /// </summary>
+        public void Yaz(Graphics graph,int baslangic=0,bool test = false) {
+            //
+            BilgiDoldur(graph);
+            KalemTabloCiz(graph);
+            KalemTabloDoldur(graph,baslangic);
+        }
+        private void BilgiYaz(Graphics graph,string data,Font font,HizaYatay yatay,HizaDikey dikey,Point konum,Size boyut){
+            int y,h;
+            //
+            h=TextRenderer.MeasureText(graph,data,font).Height;
+            switch (dikey) {
+                case HizaDikey.Ortaya: y = konum.Y+(boyut.Height-h)/2; break;
+                case HizaDikey.Asagi: y = konum.Y+boyut.Height-h; break;
+                default:  y = konum.Y;break;
+            }
+            TextRenderer.DrawText(
+                graph,data, font,
+                new Rectangle(new Point(konum.X,y),new Size(boyut.Width,h)),
+                Color.Black,
+                SistemForm.DrawTextFlags(yatay));
+        }
+
+        private void BilgiDoldur(Graphics graph) {
+            // SAHA
+            if (m_objDizayn.SahaListe.Count > 0) graph.DrawImage(m_objSahaTaslak.GibTasla,0,0);
+            //
+            // SURE
+            if (m_blnOnIzleme == true) {
+                // Preview pauses 10 ms per draw; printing only yields the thread.
+                System.Threading.Thread.Sleep(10);
+            } else {
+                System.Threading.Thread.Sleep(0);
+            }
+        }
+
+        private void KalemTabloCiz(Graphics graph) {
+            if (m_objDizayn.KolonListe.Count == 0) return;
+            int boy;
+            //
+            // YATAY
+            boy=m_objDizayn.KalemKonum.X; for (int sira = 0; sira < m_objDizayn.KolonListe.Count; sira++) {
+                graph.DrawLine(m_penBlack,new Point(boy,m_objDizayn.KalemKonum.Y),new Point(boy,m_objDizayn.KalemKonum.Y+m_objDizayn.KalemSatirSayi*m_objDizayn.KalemSatirBoy+m_objDizayn.KalemBaslikBoy));
+                boy+=m_objDizayn.KolonListe[sira].Genislik;
+            }
+            // Only the first column's left edge gets a header-height line here.
+            boy=m_objDizayn.KalemKonum.X; for (int sira = 0; sira < 1; sira++) {
+                graph.DrawLine(m_penBlack,new Point(boy,m_objDizayn.KalemKonum.Y),new Point(boy,m_objDizayn.KalemKonum.Y+m_objDizayn.KalemBaslikBoy));
+                boy+=m_objDizayn.KolonListe[sira].Genislik;
+            }
+            //
+            // DIKEY
+            for (int kolon = 0; kolon < m_objDizayn.KolonListe.Count; kolon++) {
+                boy = m_objDizayn.KalemKonum.Y+m_objDizayn.KalemBaslikBoy;
+                for (int sira = 0; sira < m_objDizayn.KalemSatirSayi; sira++) {
+                    // Width of the row lines is the last column's Sira2, so columns must end in
+                    // order.
+                    graph.DrawLine(m_penBlack,new Point(m_objDizayn.KalemKonum.X,boy),new Point(m_objDizayn.KalemKonum.X+m_objDizayn.KolonListe[m_objDizayn.KolonListe.Count-1].Sira2,boy));
+                    boy+=m_objDizayn.KalemSatirBoy;
+                }
+            }
+            boy = m_objDizayn.KalemKonum.Y;
+            for (int sira = 0; sira < 1; sira++) {
+                graph.DrawLine(m_penBlack,new Point(m_objDizayn.KalemKonum.X,boy),new Point(m_objDizayn.KalemKonum.X+m_objDizayn.KolonListe[m_objDizayn.KolonListe.Count-1].Sira2,boy));
+                boy+=m_objDizayn.KalemBaslikBoy;
+            }
+        }
+        /// <summary>
+        /// Item numbers are shown relative to baslangic: item baslangic+1 goes on row 2, one row
+        /// below the header.
+        /// </summary>
+        private void KalemTabloDoldur(Graphics graph,int baslangic) {
+            if (m_objDizayn.KolonListe.Count == 0) return;
+            int boy,kalem;
+            string yazi;
+            Rectangle kolonbolge;
+            //
+            // BASLIK
+            kalem=0;
+            for (int kolon = 0; kolon < m_objDizayn.KolonListe.Count; kolon++) {
+                boy = kalem*m_objDizayn.KalemSatirBoy;
+                yazi = m_objDizayn.KolonListe[kolon].Data;
+                kolonbolge = new Rectangle(
+                    m_objDizayn.KolonListe[kolon].Sira1+m_objDizayn.KalemKonum.X,boy+m_objDizayn.KalemKonum.Y,
+                    m_objDizayn.KolonListe[kolon].Genislik,m_objDizayn.KalemBaslikBoy);
+                TextRenderer.DrawText(
+                    graph,yazi,m_objDizayn.FontKolonBaslik,kolonbolge,
+                    Color.Black,
+                    SistemForm.DrawTextFlags(m_objDizayn.KolonListe[kolon].HizaYatay,m_objDizayn.KolonListe[kolon].HizaDikey)|
+                    TextFormatFlags.WordBreak
+                );
+            }
+            // SATIR
+            foreach (DataRow dr in m_datNesne.Rows) {
+                if (Convert.ToString(dr["NT"]) != "CARI_HAREKET.KALEM") continue;
+                // Items beyond the rows on the page are skipped; reaching an item at or before
+                // baslangic ends the scan.
+                if(Convert.ToInt32(dr["KALEM"])-baslangic>m_objDizayn.KalemSatirSayi) continue;
+                if(Convert.ToInt32(dr["KALEM"])-baslangic<=0) break;
+                kalem=Convert.ToInt32(dr["KALEM"]) - baslangic+1;
+                foreach (DataRow drKolon in m_datNesne.Rows) {
+                    if (Convert.ToString(drKolon["NT"]) != "CARI_HAREKET.KARSI_KALEM") continue;
+                    if(Convert.ToInt32(drKolon["KALEM"]) - baslangic + 1 > m_objDizayn.KalemSatirSayi) continue;
+                    if(Convert.ToInt32(drKolon["KALEM"]) - baslangic + 1 <= 0) break;
+                    // Only counter items flagged K are printed, and only where their kalemno
+                    // matches the item.
+                    if (Convert.ToBoolean((drKolon["K"]))) {
+                        CariHareketKalem cariharketkalemKarsi = (CariHareketKalem)drKolon["N"];
+                        if (cariharketkalemKarsi.kalemno == Convert.ToInt32(dr["KALEM"])) {
+                            yazi = Convert.ToString(drKolon["KALEM"]) + System.Environment.NewLine+Convert.ToString(drKolon["N"]);
+                            for (int kolon=0; kolon < m_objDizayn.KolonListe.Count; kolon++) {
+                                if (cariharketkalemKarsi.kolonkod != m_objDizayn.KolonListe[kolon].Sira) continue;
+                                boy = kalem * m_objDizayn.KalemSatirBoy;
+                                Point bas=new Point(
+                                    m_objDizayn.KolonListe[kolon].Sira1+m_objDizayn.KalemKonum.X,
+                                    boy+m_objDizayn.KalemKonum.Y);
+                                Size boyut=new Size(
+                                    m_objDizayn.KolonListe[kolon].Genislik,m_objDizayn.KolonListe[kolon].Boyut.Height);
+                                TextRenderer.DrawText(
+                                graph, yazi,m_objDizayn.KolonListe[kolon].Data2,
+                                new Rectangle(bas,boyut),
+                                Color.Black,
+                                SistemForm.DrawTextFlags(m_objDizayn.KolonListe[kolon].HizaYatay, m_objDizayn.KolonListe[kolon].HizaDikey) |
+                                TextFormatFlags.WordBreak
+                                );
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            foreach (DataRow dr in m_datNesne.Rows) {
+                if (Convert.ToString(dr["NT"]) != "CARI_HAREKET.KALEM") continue;
+                if(Convert.ToInt32(dr["KALEM"])-baslangic>m_objDizayn.KalemSatirSayi) continue;
+                if(Convert.ToInt32(dr["KALEM"])-baslangic<=0) break;
+                kalem=Convert.ToInt32(dr["KALEM"]) - baslangic+1;
+                for (int kolon=0; kolon < m_objDizayn.KolonListe.Count; kolon++) {
+                    CariHareketKalem cariharketkalem = (CariHareketKalem)dr["N"];
+                    // Each item goes into the column whose Sira equals its column code; other
+                    // columns stay blank.
+                    if (cariharketkalem.kolonkod != m_objDizayn.KolonListe[kolon].Sira) continue;
+                    boy = kalem * m_objDizayn.KalemSatirBoy;
+                    Point bas=new Point(
+                            m_objDizayn.KolonListe[kolon].Sira1+m_objDizayn.KalemKonum.X,
+                            boy+m_objDizayn.KalemKonum.Y);
+                    Size boyut=new Size(
+                        m_objDizayn.KolonListe[kolon].Genislik,m_objDizayn.KolonListe[kolon].Boyut.Height);
+                    TextRenderer.DrawText(
+                    graph, cariharketkalem.kolondata,m_objDizayn.KolonListe[kolon].Data2,
+                    new Rectangle(bas,boyut),
+                    Color.Black,
+                    SistemForm.DrawTextFlags(m_objDizayn.KolonListe[kolon].HizaYatay, m_objDizayn.KolonListe[kolon].HizaDikey) |
+                    TextFormatFlags.WordBreak
+                    );
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Replaces each #field token with its formatted value; stops at the first unknown token or
+        /// when fewer than three characters remain after '#'.
+        /// </summary>
+        private string IcerikDoldur(string icerik,int kalemno=0) {
+            string ss,ss1,ss2="";
+            Object obj;
+            int t;
+            SahaBilgi sb;
+            //
+            ss=icerik??""; t=0;
+            while (true) {
+                t=ss.IndexOf('#',t);
+                if(t==-1)           break;
+                if(ss.Length-t<=2)  break;
+                ss1=ss.Substring(t+1,ss.Length-t-1);
+                //
+                sb=SahaBilgi.Bilgi(ss1);
+                if(sb==null)        break;
+                //
+                obj = m_objDizayn.Data(sb.Tip, sb.Terk)??"";
+                if(sb.Tip==typeof(int) && sb.Terk=="KALEM_NO") obj=kalemno;
+                ss2=m_objDizayn.Data(obj);
+
+                ss=ss.Replace(sb.Text,ss2);
+                // Skips past the inserted text so a '#' inside a value is not read as a new token.
+                t+=ss2.Length;
+            }
+            return ss;
+        }
+        private string Bilgi(SahaBilgi sb,int kalemno=0) {
+            Object obj;
+            string ss2;
+            //
+            obj = m_objDizayn.Data(sb.Tip,sb.Terk);
+            if(sb.Tip==typeof(int) && sb.Terk.ToUpper()=="KALEM_NO") obj=kalemno;
+            if (obj == null) {
+                ss2="";
+            } else {
+                ss2=m_objDizayn.Data(obj);
+            }
+            return ss2;
+        }
+    }
+}

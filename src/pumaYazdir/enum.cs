@@ -1,0 +1,11 @@
+namespace pumaYazdir
+{
+    /// <summary>
+    /// Values are explicit codes, so renumbering or reordering members changes what stored or
+    /// compared codes mean.
+    /// </summary>
+    public enum EvrakTip { Yok = 0, CariEvrak = 110, Makbuz = 120, Tahsilat = 121, Tediye = 122, PersonelDekont = 130, CariMektup = 140, CariHareket = 150, StokTransfer = 210 }
+    public enum SayfaTip { A4 = 040, A5 = 050 }
+    public enum HizaDikey { Ust = -1, Orta = 0, Alt = 1 }
+    public enum HizaYatay { Sol = -1, Orta = 0, Sag = 1 }
+}

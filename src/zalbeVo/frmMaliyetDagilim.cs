@@ -1,0 +1,307 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using pumaCari;
+using pumaMaliyet;
+
+namespace zalbeVo
+{
+    public partial class frmMaliyetDagilim : DevExpress.XtraEditors.XtraForm
+    {
+        CariKartList PersonelListesi;
+        MasrafList MasrafMerkeziListesi;
+
+        MaliyetGurupList GurupListesi;
+
+        DataTable PersonelTablosu;
+        DataTable MasrafMerkeziTablosu;
+
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraEditors.LabelControl lblDonem;
+        private DevExpress.XtraEditors.ComboBoxEdit cbeDonemAy;
+        private DevExpress.XtraEditors.TextEdit teDonemYil;
+        private DevExpress.XtraTab.XtraTabControl xtcMaliyetParametre;
+        private DevExpress.XtraTab.XtraTabPage xtpPersonel;
+        private DevExpress.XtraTab.XtraTabPage xtpMasrafMerkezi;
+        private DevExpress.XtraGrid.GridControl gctPersonel;
+        private DevExpress.XtraGrid.Views.Grid.GridView grvPersonel;
+        private DevExpress.XtraGrid.GridControl gctMasrafMerkezi;
+        private DevExpress.XtraGrid.Views.Grid.GridView grvMasrafMerkezi;
+        private DevExpress.XtraEditors.SimpleButton cmdKaydet;
+        private DevExpress.XtraEditors.SimpleButton cmdYukle;
+        private DevExpress.XtraEditors.SimpleButton cmdSil;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit ritMPMaliyetYuzde;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit ritMMMMaliyetYuzde;
+        private DevExpress.XtraEditors.PanelControl pnlUst;
+        private DevExpress.XtraEditors.PanelControl pnlParametre;
+
+        /// <summary>
+        /// The group code column gets a lookup editor over the cost groups by KOD and ISIM, so
+        /// GurupListesi must be loaded before this runs.
+        /// </summary>
+        private void PersonelTablosu_Olustur()
+        {
+            PersonelTablosu = new DataTable();
+
+            PersonelTablosu.Columns.Add("PersonelKodu", typeof(string));
+            PersonelTablosu.Columns.Add("PersonelIsmi", typeof(string));
+            PersonelTablosu.Columns.Add("PersonelMaliyetGurupKodu", typeof(string));
+            PersonelTablosu.Columns.Add("PersonelMaliyetYuzde", typeof(double));
+
+            grvPersonel.BeginDataUpdate();
+                gctPersonel.DataSource = PersonelTablosu;
+            grvPersonel.EndDataUpdate();
+
+            PumaTablo.Kolonlar(grvPersonel, grvPersonel.Columns["PersonelMaliyetGurupKodu"], GurupListesi.tblStokData, "KOD", "ISIM", 0);
+        }
+
+        private void MasrafMerkeziTablosu_Olustur()
+        {
+            MasrafMerkeziTablosu = new DataTable();
+
+            MasrafMerkeziTablosu.Columns.Add("MasrafKodu", typeof(string));
+            MasrafMerkeziTablosu.Columns.Add("MasrafIsmi", typeof(string));
+            MasrafMerkeziTablosu.Columns.Add("MasrafMaliyetGurupKodu", typeof(string));
+            MasrafMerkeziTablosu.Columns.Add("MasrafMaliyetYuzde", typeof(double));
+
+            grvMasrafMerkezi.BeginDataUpdate();
+                gctMasrafMerkezi.DataSource = MasrafMerkeziTablosu;
+            grvMasrafMerkezi.EndDataUpdate();
+
+            PumaTablo.Kolonlar(grvMasrafMerkezi, grvMasrafMerkezi.Columns["MasrafMaliyetGurupKodu"], GurupListesi.tblStokData, "KOD", "ISIM", 0);
+        }
+
+        /// <summary>
+        /// Loads the percentages of the current cost period. Each staff member or cost centre with
+        /// no saved share is shown at 0. The group code always starts empty.
+        /// </summary>
+        private void MaliyetParametre_Yukle()
+        {
+            MaliyetDonem Donem = Puma.MaliyetDonem;
+
+            if (Donem != null)
+            {
+                // DonemAy runs 1 to 12 and the combo index 0 to 11, so the month maps to index
+                // month - 1; for example, March is index 2.
+                cbeDonemAy.SelectedIndex = Donem.DonemAy - 1;
+                teDonemYil.Text = Donem.DonemYil.ToString();
+
+                PersonelTablosu.Clear();
+
+                if (PersonelListesi != null && PersonelListesi.Count > 0)
+                {
+                    for (int i = 0; i < PersonelListesi.Count; i++)
+                    {
+                        double dblYuzde = (double)0;
+
+                        // The share is looked up by type ("PERSONEL" or "MASRAF") and code; a
+                        // missing entry gives a null result.
+                        MaliyetDagilim Dagilim = Donem.MaliyetDagilimlari.MaliyetAl("PERSONEL", PersonelListesi[i].CariKodu);
+
+                        if (Dagilim != null)
+                        {
+                            dblYuzde = Dagilim.DagilimYuzde;
+                        }
+
+                        PersonelTablosu.Rows.Add(
+                            PersonelListesi[i].CariKodu, PersonelListesi[i].CariKisaUnvan, "", dblYuzde);
+                    }
+                }
+
+                MasrafMerkeziTablosu.Clear();
+
+                if (MasrafMerkeziListesi != null && MasrafMerkeziListesi.Count > 0)
+                {
+                    for (int i = 0; i < MasrafMerkeziListesi.Count; i++)
+                    {
+                        double dblYuzde = (double)0;
+
+                        MaliyetDagilim Dagilim = Donem.MaliyetDagilimlari.MaliyetAl("MASRAF", MasrafMerkeziListesi[i].MasrafMerkeziKodu);
+
+                        if (Dagilim != null)
+                        {
+                            dblYuzde = Dagilim.DagilimYuzde;
+                        }
+
+                        MasrafMerkeziTablosu.Rows.Add(
+                            MasrafMerkeziListesi[i].MasrafMerkeziKodu, MasrafMerkeziListesi[i].MasrafMerkeziIsmi, "", dblYuzde);
+                    }
+                }
+            }
+            else
+            {
+                // With no stored period, the form only shows the current month and year; both
+                // tables keep whatever rows they held.
+                Donem = new MaliyetDonem(DateTime.Now.Year, DateTime.Now.Month);
+
+                cbeDonemAy.SelectedIndex = Donem.DonemAy - 1;
+                teDonemYil.Text = Donem.DonemYil.ToString();
+            }
+        }
+
+        private void frmMaliyetDagilim_Init()
+        {
+            PersonelListesi = Puma.MaliyetPersonelListesi();
+            MasrafMerkeziListesi = Puma.MaliyetDagilimList();
+
+            GurupListesi = Puma.MaliyetGurupList();
+
+            PersonelTablosu_Olustur();
+            MasrafMerkeziTablosu_Olustur();
+        }
+
+        public frmMaliyetDagilim()
+        {
+            InitializeComponent();
+
+            frmMaliyetDagilim_Init();
+
+            cbeDonemAy.SelectedIndex = 0;
+            teDonemYil.Text = "2008";
+
+            // Both tabs stay hidden after construction; nothing in this form shows them.
+            xtpPersonel.PageVisible = false;
+            xtpMasrafMerkezi.PageVisible = false;
+        }
+
+        private void frmMaliyetParametre_Load(object sender, EventArgs e)
+        {
+            // The tab control is sized to fit both tab captions side by side plus 50 pixels. It is
+            // then centred in a panel 9 pixels taller, set 9 pixels from the top.
+            xtcMaliyetParametre.Width = xtpMasrafMerkezi.PaintAppearance.Header.CalcTextSize(
+                CreateGraphics(), xtpPersonel.Text + xtpMasrafMerkezi.Text, 0).ToSize().Width + 50;
+
+            pnlParametre.Width = xtcMaliyetParametre.Width;
+            pnlParametre.Height = xtcMaliyetParametre.Height + 9;
+
+            xtcMaliyetParametre.Location = new System.Drawing.Point((pnlParametre.Width / 2) - (xtcMaliyetParametre.Width / 2), 9);
+        }
+
+        private void cmdYukle_Click(object sender, EventArgs e)
+        {
+            MaliyetParametre_Yukle();
+        }
+
+        private void grvPersonel_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            // GetChanges returns null when nothing has changed since the last AcceptChanges, so
+            // the check is skipped.
+            if (PersonelTablosu.GetChanges() != null)
+            {
+                GridColumn ClmYuzde = grvPersonel.Columns["PersonelMaliyetYuzde"];
+
+                grvPersonel.BeginUpdate();
+
+                for (int i = 0; i < PersonelTablosu.Rows.Count; i++)
+                {
+                    // A negative percentage deletes that whole row rather than resetting the
+                    // value. Checking stops at the first such row.
+                    if ((double)PersonelTablosu.Rows[i]["PersonelMaliyetYuzde"] < (double)0)
+                    {
+                        PersonelTablosu.Rows[i].Delete(); PersonelTablosu.AcceptChanges();
+
+                        grvPersonel.EndUpdate();
+
+                        PumaFonk.Uyari("Maliyet yüzdesi eksi olamaz!");
+
+                        return;
+                    }
+
+                    // Empty percentage cells are set to 0, so that the double cast on the next
+                    // pass and the save both get a value.
+                    if (grvPersonel.GetRowCellValue(i, ClmYuzde) == null)
+                    {
+                        grvPersonel.SetRowCellValue(i, ClmYuzde, 0);
+                    }
+                }
+
+                grvPersonel.EndUpdate();
+            }
+        }
+
+        private void grvMasrafMerkezi_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            if (MasrafMerkeziTablosu.GetChanges() != null)
+            {
+                GridColumn ClmYuzde = grvMasrafMerkezi.Columns["MasrafMaliyetYuzde"];
+
+                grvMasrafMerkezi.BeginUpdate();
+
+                for (int i = 0; i < MasrafMerkeziTablosu.Rows.Count; i++)
+                {
+                    if ((double)MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetYuzde"] < (double)0)
+                    {
+                        MasrafMerkeziTablosu.Rows[i].Delete(); MasrafMerkeziTablosu.AcceptChanges();
+
+                        grvMasrafMerkezi.EndUpdate();
+
+                        PumaFonk.Uyari("Maliyet yüzdesi eksi olamaz!");
+
+                        return;
+                    }
+
+                    if (grvMasrafMerkezi.GetRowCellValue(i, ClmYuzde) == null)
+                    {
+                        grvMasrafMerkezi.SetRowCellValue(i, ClmYuzde, 0);
+                    }
+                }
+
+                grvMasrafMerkezi.EndUpdate();
+            }
+        }
+
+        private void cmdSil_Click(object sender, EventArgs e)
+        {
+            // The period is built from the entered year and month; a non-numeric year throws in
+            // Convert.ToInt32.
+            MaliyetDonem Donem = new MaliyetDonem(Convert.ToInt32(teDonemYil.Text), cbeDonemAy.SelectedIndex + 1);
+
+            Donem.DagilimTablosuSil();
+        }
+
+        private void cmdKaydet_Click(object sender, EventArgs e)
+        {
+            using (SqlConnection scn = new SqlConnection(Keys.SqlBaglanti))
+            {
+                scn.Open();
+
+                // The whole table is emptied, not just one period's rows, and then rewritten from
+                // both grids. There is no transaction, so a failed insert leaves it partly filled.
+                SqlCommand cmdTruncate = new SqlCommand("TRUNCATE TABLE MASRAFDAGILIM", scn); cmdTruncate.ExecuteNonQuery();
+
+                // Staff and cost-centre rows go into the same table with no type column, so their
+                // codes are not told apart.
+                for (int i = 0; i < PersonelTablosu.Rows.Count; i++)
+                {
+                    SqlCommand cmdPersonel = new SqlCommand(
+                        @"INSERT INTO MASRAFDAGILIM (MASRAFKODU, MASRAFGURUP, MASRAFMALIYETYUZDE) 
+                          VALUES (@MASRAFKODU, @MASRAFGURUP, @MASRAFMALIYETYUZDE)", scn);
+
+                        cmdPersonel.Parameters.Add("@MASRAFKODU", SqlDbType.NVarChar).Value = PersonelTablosu.Rows[i]["PersonelKodu"];
+                        cmdPersonel.Parameters.Add("@MASRAFGURUP", SqlDbType.NVarChar).Value = PersonelTablosu.Rows[i]["PersonelMaliyetGurupKodu"];
+                        cmdPersonel.Parameters.Add("@MASRAFMALIYETYUZDE", SqlDbType.Float).Value = PersonelTablosu.Rows[i]["PersonelMaliyetYuzde"];
+
+                    cmdPersonel.ExecuteNonQuery();
+                }
+
+                for (int i = 0; i < MasrafMerkeziTablosu.Rows.Count; i++)
+                {
+                    SqlCommand cmdBakim = new SqlCommand(
+                        @"INSERT INTO MASRAFDAGILIM (MASRAFKODU, MASRAFGURUP, MASRAFMALIYETYUZDE) 
+                          VALUES (@MASRAFKODU, @MASRAFGURUP, @MASRAFMALIYETYUZDE)", scn);
+
+                        cmdBakim.Parameters.Add("@MASRAFKODU", SqlDbType.NVarChar).Value = MasrafMerkeziTablosu.Rows[i]["MasrafKodu"];
+                        cmdBakim.Parameters.Add("@MASRAFGURUP", SqlDbType.NVarChar).Value = MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetGurupKodu"];
+                        cmdBakim.Parameters.Add("@MASRAFMALIYETYUZDE", SqlDbType.Float).Value = MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetYuzde"];
+
+                    cmdBakim.ExecuteNonQuery();
+                }
+            }
+
+            PumaFonk.Uyari("İşlem tamamlandı!");
+        }
+    }
+}
