@@ -295,12 +295,18 @@ namespace pumaRapor
         }
 
         /// <summary>
-        /// Always gives 0.
+        /// Gives the number of stored rows with this row's HavuzID and KalemNo: 0 when it is not saved.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public long InUse(SqlConnection scn, SqlTransaction trn)
         {
-            return 0;
+            SqlCommand cmd;
+
+            cmd = new SqlCommand("SELECT COUNT(*) FROM RaporHavuzTezgahSatis WHERE HavuzID = @HavuzID AND KalemNo = @KalemNo", scn, trn);
+            cmd.Parameters.AddWithValue("@HavuzID", m_lngHavuzID);
+            cmd.Parameters.AddWithValue("@KalemNo", m_intKalemNo);
+
+            return Convert.ToInt64(cmd.ExecuteScalar());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

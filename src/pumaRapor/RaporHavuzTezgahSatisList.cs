@@ -15,6 +15,7 @@ namespace pumaRapor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Init()
         {
+            Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

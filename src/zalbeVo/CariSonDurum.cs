@@ -45,23 +45,14 @@ namespace zalbeVo
             {
                 scn.Open();
 
-                arac.pumaAracView aGuncel;
+                pumaArac.pumaAracView aGuncel;
                 PersonelView pGuncel;
                 pumaCariView cGuncel = new pumaCariView(scn, null, cariid);
-                // This tests the result of the connection call, not of the pumaCariView
-                // constructor, so which branch runs depends on that earlier result.
-                if (m_objSonuc.ErrorFound)
-                {
-                    aGuncel = new arac.pumaAracView(scn, null, cariid);
-                    pGuncel = new PersonelView(scn, null, cariid);
-                }
-                else
-                {
-                    aGuncel = null;
-                    pGuncel = null;
-                }
-                // The table used for the MAX(Tarih) grouping changes by customer kind. When both
-                // views exist, the later assignment wins and the personnel table is used.
+                // Vehicle (CariTip 2) and staff (CariTip 3) accounts are loaded through their own
+                // views; any other account kind leaves both null.
+                aGuncel = cGuncel.CariTip == 2 ? new pumaArac.pumaAracView(scn, null, cariid) : null;
+                pGuncel = cGuncel.CariTip == 3 ? new PersonelView(scn, null, cariid) : null;
+                // The table used for the MAX(Tarih) grouping changes by account kind.
                 string m_strCariSonDurumTablo = "pumaCariSonDurum";
 
                 if (aGuncel != null)

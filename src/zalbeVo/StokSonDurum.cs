@@ -3,6 +3,7 @@ using System.Linq;
 using zalbeVo;
 using System.Data.SqlClient;
 using System.Data;
+using pumaSistem;
 
 namespace zalbeVo
 {
@@ -128,7 +129,7 @@ namespace zalbeVo
 
                     // The stale flag is kept only for the production depot (DepoUretim); every
                     // other depot folds it into the non-stale entry.
-                    bool bayat = m_lngDepoID == pumaPos.Library.DepoUretim ? item.BayatStok : false;
+                    bool bayat = m_lngDepoID == pumaPOS.Library.DepoUretim ? item.BayatStok : false;
 
                     dbdurum = StokDurumData.Durum(m_lstDurum, m_lngDepoID, stokid, bayat);
                     if (dbdurum == null)
@@ -138,10 +139,10 @@ namespace zalbeVo
                     // The date of the mirror entry only moves forward.
                     if (dbdurum.Tarih < durum.Tarih)
                         dbdurum.Tarih = durum.Tarih;
-                    // In and out are swapped and overwritten, not added. When bayat equals
-                    // item.BayatStok, this replaces the entry stored just above.
-                    dbdurum.ToplamGiris = durum.ToplamCikis;
-                    dbdurum.ToplamCikis = durum.ToplamGiris;
+                    // In and out are overwritten, not added. When bayat equals item.BayatStok,
+                    // this replaces the entry stored just above.
+                    dbdurum.ToplamGiris = durum.ToplamGiris;
+                    dbdurum.ToplamCikis = durum.ToplamCikis;
                     dbdurum.GuncellemeZamani = DateTime.Now;
                     StokDurumData.Durum(m_lstDurum, dbdurum);
 
@@ -191,7 +192,7 @@ namespace zalbeVo
 
 			// For example, with bayat true and BayatVarmi true, the lookup key becomes DepoUretim,
 			// whatever the depot this instance was built for.
-			Int64 depoid = (bayat && pumaPos.Library.BayatVarmi(stokid)) ? pumaPos.Library.DepoUretim : m_lngDepoID;
+			Int64 depoid = (bayat && pumaPOS.Library.BayatVarmi(stokid)) ? pumaPOS.Library.DepoUretim : m_lngDepoID;
 			return StokDurumData.Durum(m_lstDurum, depoid, stokid, bayat);
         }
 
@@ -204,7 +205,7 @@ namespace zalbeVo
 			if (!Guncelle(stokid))
 				return null;
 
-			Int64 hdepoid = (bayat && pumaPos.Library.BayatVarmi(stokid)) ? pumaPos.Library.DepoUretim : depoid;
+			Int64 hdepoid = (bayat && pumaPOS.Library.BayatVarmi(stokid)) ? pumaPOS.Library.DepoUretim : depoid;
 			return StokDurumData.Durum(m_lstDurum, hdepoid, stokid, bayat);
         }
 

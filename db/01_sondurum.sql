@@ -1,0 +1,109 @@
+-- Account and stock cards with the refresh stamps of their balance caches, the depots, and the
+-- running balance summaries that CariSonDurum and StokSonDurum read.
+CREATE TABLE pumaCari (
+    CariID BIGINT IDENTITY(1,1) PRIMARY KEY,
+    CariKod VARCHAR(15) NOT NULL,
+    CariTip INT NOT NULL DEFAULT 1,
+    CariKisaUnvan VARCHAR(50) NOT NULL DEFAULT '',
+    GuncellemeTarih DATETIME NULL
+)
+GO
+CREATE VIEW pumaCariView AS SELECT * FROM pumaCari
+GO
+CREATE VIEW pumaAracView AS SELECT * FROM pumaCari WHERE CariTip = 2
+GO
+CREATE VIEW PersonelView AS SELECT * FROM pumaCari WHERE CariTip = 3
+GO
+CREATE TABLE pumaCariSonDurum (
+    CariID BIGINT NOT NULL,
+    Tarih SMALLDATETIME NOT NULL,
+    ParaBirimi VARCHAR(20) NOT NULL,
+    ToplamBorc FLOAT NOT NULL,
+    ToplamAlacak FLOAT NOT NULL,
+    ToplamRiskBorc FLOAT NOT NULL,
+    ToplamRiskAlacak FLOAT NOT NULL,
+    CariKod VARCHAR(15) NOT NULL,
+    CariTip INT NOT NULL,
+    CariKisaUnvan VARCHAR(50) NOT NULL,
+    PRIMARY KEY (CariID, Tarih, ParaBirimi)
+)
+GO
+CREATE TABLE pumaAracCariSonDurum (
+    CariID BIGINT NOT NULL,
+    Tarih SMALLDATETIME NOT NULL,
+    ParaBirimi VARCHAR(20) NOT NULL,
+    ToplamBorc FLOAT NOT NULL,
+    ToplamAlacak FLOAT NOT NULL,
+    ToplamRiskBorc FLOAT NOT NULL,
+    ToplamRiskAlacak FLOAT NOT NULL,
+    CariKod VARCHAR(15) NOT NULL,
+    CariTip INT NOT NULL,
+    CariKisaUnvan VARCHAR(50) NOT NULL,
+    PRIMARY KEY (CariID, Tarih, ParaBirimi)
+)
+GO
+CREATE TABLE pumaPersonelCariSonDurum (
+    CariID BIGINT NOT NULL,
+    Tarih SMALLDATETIME NOT NULL,
+    ParaBirimi VARCHAR(20) NOT NULL,
+    ToplamBorc FLOAT NOT NULL,
+    ToplamAlacak FLOAT NOT NULL,
+    ToplamRiskBorc FLOAT NOT NULL,
+    ToplamRiskAlacak FLOAT NOT NULL,
+    CariKod VARCHAR(15) NOT NULL,
+    CariTip INT NOT NULL,
+    CariKisaUnvan VARCHAR(50) NOT NULL,
+    PRIMARY KEY (CariID, Tarih, ParaBirimi)
+)
+GO
+CREATE VIEW pumaCariSonDurumView AS
+    SELECT * FROM pumaCariSonDurum
+    UNION ALL SELECT * FROM pumaAracCariSonDurum
+    UNION ALL SELECT * FROM pumaPersonelCariSonDurum
+GO
+-- DepoTip: 2 production depot (keeps stale stock apart), 3 central depot.
+CREATE TABLE pumaDepo (
+    DepoID BIGINT IDENTITY(1,1) PRIMARY KEY,
+    DepoKod VARCHAR(10) NOT NULL,
+    DepoIsim VARCHAR(50) NOT NULL DEFAULT '',
+    DepoTip INT NOT NULL DEFAULT 1
+)
+GO
+CREATE TABLE pumaStok (
+    StokID BIGINT IDENTITY(1,1) PRIMARY KEY,
+    StokKod VARCHAR(20) NOT NULL,
+    StokIsim VARCHAR(50) NOT NULL DEFAULT '',
+    StokBirim VARCHAR(20) NOT NULL DEFAULT '',
+    StokTip INT NOT NULL DEFAULT 1,
+    BayatVar BIT NOT NULL DEFAULT 0,
+    GuncellemeTarih DATETIME NULL
+)
+GO
+CREATE VIEW pumaStokView AS SELECT * FROM pumaStok
+GO
+CREATE VIEW pumaMerkezStokView AS SELECT * FROM pumaStok
+GO
+CREATE TABLE pumaStokSonDurum (
+    StokID BIGINT NOT NULL,
+    BayatStok BIT NOT NULL,
+    DepoID BIGINT NOT NULL,
+    Tarih SMALLDATETIME NOT NULL,
+    ToplamGiris FLOAT NOT NULL,
+    ToplamCikis FLOAT NOT NULL,
+    StokKod VARCHAR(20) NOT NULL,
+    StokTip INT NOT NULL,
+    StokIsim VARCHAR(50) NOT NULL,
+    StokBirim VARCHAR(20) NOT NULL,
+    DepoKod VARCHAR(10) NOT NULL,
+    DepoTip INT NOT NULL,
+    DepoIsim VARCHAR(50) NOT NULL,
+    GuncellemeZamani DATETIME NOT NULL DEFAULT GETDATE(),
+    PRIMARY KEY (StokID, BayatStok, DepoID, Tarih)
+)
+GO
+CREATE VIEW pumaStokSonDurumView AS SELECT * FROM pumaStokSonDurum
+GO
+CREATE VIEW pumaDepoSonDurum AS SELECT * FROM pumaStokSonDurum
+GO
+CREATE VIEW pumaMerkezSonDurum AS SELECT * FROM pumaStokSonDurum
+GO

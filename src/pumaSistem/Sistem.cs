@@ -1,0 +1,68 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace pumaSistem
+{
+    /// <summary>
+    /// The program's working state: the connection to the company database, the working date and
+    /// the lock that refuses saves while another user holds it.
+    /// </summary>
+    public static class Sistem
+    {
+        private static string m_strHedefDBConnStr;
+
+        /// <summary>
+        /// The one connection setting (connectionStrings "HedefDB" in the program's config file).
+        /// The login points it at the chosen company database.
+        /// </summary>
+        public static string HedefDBConnStr
+        {
+            get
+            {
+                if (m_strHedefDBConnStr == null)
+                {
+                    ConnectionStringSettings ayar = ConfigurationManager.ConnectionStrings["HedefDB"];
+                    m_strHedefDBConnStr = ayar == null ? string.Empty : ayar.ConnectionString;
+                }
+                return m_strHedefDBConnStr;
+            }
+            set { m_strHedefDBConnStr = value; }
+        }
+
+        /// <summary>The working date; today until the login sets it.</summary>
+        public static DateTime Tarih { get; set; } = DateTime.Today;
+
+        /// <summary>The working date with the current time of day.</summary>
+        public static DateTime Zaman
+        {
+            get { return Tarih.Date + DateTime.Now.TimeOfDay; }
+        }
+
+        /// <summary>Set while another user is carrying out the operation; saves are refused then.</summary>
+        public static bool Istake { get; set; }
+
+        /// <summary>A new, closed connection to the company database.</summary>
+        public static SqlConnection SqlConnection()
+        {
+            return new SqlConnection(HedefDBConnStr);
+        }
+
+        /// <summary>Runs the command and gives its first result set; ri.Sonuc is false with the message on an error.</summary>
+        public static DataTable SqlDataTable(SqlCommand cmd, out ResultInfo ri)
+        {
+            DataTable dt = new DataTable();
+            ri = new ResultInfo();
+            try
+            {
+                new SqlDataAdapter(cmd).Fill(dt);
+            }
+            catch (SqlException err)
+            {
+                ri.Hata(err);
+            }
+            return dt;
+        }
+    }
+}
