@@ -76,6 +76,7 @@ CREATE TABLE pumaStok (
     StokBirim VARCHAR(20) NOT NULL DEFAULT '',
     StokTip INT NOT NULL DEFAULT 1,
     BayatVar BIT NOT NULL DEFAULT 0,
+    SonFiyat FLOAT NOT NULL DEFAULT 0,
     GuncellemeTarih DATETIME NULL
 )
 GO

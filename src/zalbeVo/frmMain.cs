@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 
@@ -17,6 +19,31 @@ namespace zalbeVo
         /// Held as a yyyy-MM-dd string, not a DateTime.
         /// </summary>
         private string PUMASKT = "2023-01-01";
+
+        /// <summary>
+        /// The screen each menu button opens, by the button's name. A screen joins the menu here
+        /// with one line; a button without a screen is not shown.
+        /// </summary>
+        private static readonly Dictionary<string, Type> Ekranlar = new Dictionary<string, Type>
+        {
+            { "bbiTIrsFatBilgi", typeof(frmTIrsFatBilgi) },
+        };
+
+        /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>
+        private static readonly string[] Islemler = { "bbiPUMASKT", "bbiNesneIslemSifirla", "bbiStokSonFiyatGuncelle" };
         #endregion
+
+        /// <summary>
+        /// Shows the login before the main window is built and gives the chosen company's place in
+        /// the company list; cancelling the login ends the program.
+        /// </summary>
+        public static int BaglantiFormIdGetir()
+        {
+            using (frmLogin giris = new frmLogin())
+            {
+                if (giris.ShowDialog() != DialogResult.OK) Environment.Exit(0);
+                return giris.ListeId;
+            }
+        }
     }
 }

@@ -48,6 +48,13 @@ namespace zalbeVo
             this.pbcSurec = new DevExpress.XtraEditors.ProgressBarControl();
             this.lblSurec = new DevExpress.XtraEditors.LabelControl();
 
+            this.lblSurec.Location = new System.Drawing.Point(12, 12);
+            this.pbcSurec.Location = new System.Drawing.Point(12, 36);
+            this.pbcSurec.Size = new System.Drawing.Size(360, 22);
+            this.ClientSize = new System.Drawing.Size(384, 72);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "İşlem";
             this.Controls.Add(this.lblSurec);
             this.Controls.Add(this.pbcSurec);
         }

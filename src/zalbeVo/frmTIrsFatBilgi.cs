@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
-using pumaCari;
 using pumaSistem;
 
 namespace zalbeVo

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using AnaForm = zalbeVo.frmMain;
 using pumaSistem;
 
 namespace zalbeVo
