@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using pumaSistem;
+using Xunit;
+
+namespace zalbeVo.Tests
+{
+    /// <summary>The login and the main ribbon window, as program.cs joins them.</summary>
+    [Collection("sql")]
+    public class GirisTestleri
+    {
+        private readonly SqlFixture m_objDb;
+
+        public GirisTestleri(SqlFixture db)
+        {
+            m_objDb = db;
+            Sistem.HedefDBConnStr = db.ConnStr;
+        }
+
+        internal static T Alan<T>(object nesne, string ad)
+        {
+            return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(nesne);
+        }
+
+        /// <summary>Runs the action, answering every message box it shows with Yes; gives their captions.</summary>
+        internal static List<string> MesajlariYanitla(Action islem)
+        {
+            List<string> basliklar = new List<string>();
+            Timer zamanlayici = new Timer { Interval = 100 };
+            zamanlayici.Tick += delegate
+            {
+                foreach (Form form in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (!form.GetType().Name.Contains("MessageBox")) continue;
+                    basliklar.Add(form.Text);
+                    form.DialogResult = DialogResult.Yes;
+                }
+            };
+            zamanlayici.Start();
+            try { islem(); }
+            finally { zamanlayici.Stop(); zamanlayici.Dispose(); }
+            return basliklar;
+        }
+
+        private static frmLogin Giris(string firma, string kullanici, string sifre)
+        {
+            frmLogin giris = new frmLogin();
+            giris.Show();
+            Alan<ComboBoxEdit>(giris, "cbeFirma").Text = firma;
+            Alan<TextEdit>(giris, "teKullanici").Text = kullanici;
+            Alan<TextEdit>(giris, "teSifre").Text = sifre;
+            Alan<DateEdit>(giris, "dteIslemTarihi").DateTime = new DateTime(2026, 12, 11);
+            return giris;
+        }
+
+        [Fact]
+        public void Login_WithTheRightPasswordKeepsUserCompanyAndDate()
+        {
+            using (frmLogin giris = Giris("TEST", "ADMIN", "ADMIN"))
+            {
+                Assert.Contains((object)DateTime.Today.Year, Alan<ComboBoxEdit>(giris, "cbeCalismaYili").Properties.Items);
+                List<string> mesajlar = MesajlariYanitla(() => Alan<SimpleButton>(giris, "cmdGiris").PerformClick());
+
+                Assert.Empty(mesajlar);
+                Assert.Equal(DialogResult.OK, giris.DialogResult);
+                Assert.Equal("ADMIN", Yonetim.AktifKullanici.KullaniciAdi);
+                Assert.True(Yonetim.AktifKullanici.Yonetici);
+                Assert.Equal("TEST", Ortam.Mekan);
+                Assert.Equal(new DateTime(2026, 12, 11), Sistem.Tarih);
+                Assert.Equal("TEST", new SqlConnectionStringBuilder(Sistem.HedefDBConnStr).InitialCatalog);
+                Assert.Equal(giris.ListeId, ((System.Collections.IList)Alan<ComboBoxEdit>(giris, "cbeFirma").Properties.Items).IndexOf("TEST"));
+            }
+        }
+
+        [Fact]
+        public void Login_WrongPasswordOrEmptyUserShowsAMessageAndDoesNotEnter()
+        {
+            Yonetim.AktifKullanici = new Kullanici();
+            foreach (string[] deneme in new[] { new[] { "ADMIN", "yanlis" }, new[] { "", "ADMIN" } })
+            {
+                using (frmLogin giris = Giris("TEST", deneme[0], deneme[1]))
+                {
+                    List<string> mesajlar = MesajlariYanitla(() => Alan<SimpleButton>(giris, "cmdGiris").PerformClick());
+
+                    Assert.Single(mesajlar);
+                    Assert.NotEqual(DialogResult.OK, giris.DialogResult);
+                    Assert.Equal("", Yonetim.AktifKullanici.KullaniciAdi);
+                }
+            }
+        }
+
+        [Fact]
+        public void Login_ToANewCompanyCreatesItsDatabaseWithTheFirstUser()
+        {
+            using (frmLogin giris = Giris("YENIFIRMA", "ADMIN", "ADMIN"))
+            {
+                List<string> mesajlar = MesajlariYanitla(() => Alan<SimpleButton>(giris, "cmdGiris").PerformClick());
+
+                Assert.Single(mesajlar);
+                Assert.Equal(DialogResult.OK, giris.DialogResult);
+                Assert.Equal("YENIFIRMA", new SqlConnectionStringBuilder(Sistem.HedefDBConnStr).InitialCatalog);
+                using (SqlConnection scn = Sistem.SqlConnection())
+                {
+                    scn.Open();
+                    Assert.Equal("ADMIN", new SqlCommand("SELECT KullaniciAdi FROM Kullanici", scn).ExecuteScalar());
+                }
+            }
+            Sistem.HedefDBConnStr = m_objDb.ConnStr;
+        }
+
+        private static frmMain AnaPencere()
+        {
+            Yonetim.AktifKullanici = new Kullanici { KullaniciKodu = 1, KullaniciAdi = "ADMIN", Yonetici = true };
+            frmMain ana = new frmMain();
+            ana.Show();
+            return ana;
+        }
+
+        [Fact]
+        public void MainWindow_AButtonOpensItsScreenOnceAndTheMenuFollowsUse()
+        {
+            m_objDb.Calistir("DELETE FROM MenuSayac");
+            using (frmMain ana = AnaPencere())
+            {
+                RibbonControl ribbon = Alan<RibbonControl>(ana, "rctMenu");
+                BarButtonItem ekran = Alan<BarButtonItem>(ana, "bbiTIrsFatBilgi");
+                Assert.Equal(BarItemVisibility.Always, ekran.Visibility);
+                Assert.Equal(BarItemVisibility.Never, Alan<BarButtonItem>(ana, "bbiStokKart").Visibility);
+
+                ekran.PerformClick();
+                ekran.PerformClick();
+
+                Assert.Single(ana.MdiChildren);
+                Assert.IsType<frmTIrsFatBilgi>(ana.MdiChildren[0]);
+                Assert.Equal(2, Convert.ToInt32(m_objDb.Calistir("SELECT Sayac FROM MenuSayac WHERE MenuKod = 'bbiTIrsFatBilgi'")));
+                Assert.Contains(Alan<RibbonPageGroup>(ana, "rpgSikKullanilan").ItemLinks, l => l.Item == ekran);
+
+                RibbonPageGroup pencereler = Alan<RibbonPageGroup>(ana, "rpgPencereler");
+                Assert.Single(pencereler.ItemLinks);
+                Form acik = ana.MdiChildren[0];
+                pencereler.ItemLinks[0].Item.PerformClick();
+                Assert.Same(acik, ana.ActiveMdiChild);
+
+                acik.Close();
+                Assert.Empty(pencereler.ItemLinks);
+            }
+        }
+
+        [Fact]
+        public void MainWindow_AUserWhoIsNoManagerSeesOnlyTheItemsHeMayRead()
+        {
+            m_objDb.Calistir("INSERT INTO KullaniciYetki (KullaniciKodu, MenuKod, Okuma) VALUES (7, 'bbiTIrsFatBilgi', 1)");
+            Yonetim.AktifKullanici = new Kullanici { KullaniciKodu = 7, KullaniciAdi = "KASA" };
+            frmMain ana = (frmMain)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(frmMain));
+
+            Assert.True(ana.frmMain_Yetki("bbiTIrsFatBilgi"));
+            Assert.False(ana.frmMain_Yetki("bbiNesneIslemSifirla"));
+        }
+
+        [Fact]
+        public void MainWindow_StockLastPriceTakesTheLatestSaleThatIsNoReturn()
+        {
+            long stok = Convert.ToInt64(m_objDb.Calistir("INSERT INTO pumaStok (StokKod, StokIsim) VALUES ('FYT-1', 'Simit'); SELECT SCOPE_IDENTITY()"));
+            string satis = "INSERT INTO RaporHavuzTezgahSatis (HavuzID, KalemNo, StokKod, Tarih, KayitZamani, Iade, Fiyat) VALUES (@p0, 0, 'FYT-1', @p1, @p1, @p2, @p3)";
+            m_objDb.Calistir(satis, 9001L, new DateTime(2026, 12, 1), false, 4.5);
+            m_objDb.Calistir(satis, 9002L, new DateTime(2026, 12, 5), false, 5.0);
+            m_objDb.Calistir(satis, 9003L, new DateTime(2026, 12, 6), true, 9.0);
+
+            using (frmMain ana = AnaPencere())
+                Alan<BarButtonItem>(ana, "bbiStokSonFiyatGuncelle").PerformClick();
+
+            Assert.Equal(5.0, m_objDb.Calistir("SELECT SonFiyat FROM pumaStok WHERE StokID=@p0", stok));
+        }
+    }
+}
