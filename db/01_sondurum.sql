@@ -1,18 +1,20 @@
 -- Account and stock cards with the refresh stamps of their balance caches, the depots, and the
 -- running balance summaries that CariSonDurum and StokSonDurum read.
-CREATE TABLE pumaCari (
+-- CariTipi: 2 vehicle, 3 staff, any other a trading account.
+CREATE TABLE CariKart (
     CariID BIGINT IDENTITY(1,1) PRIMARY KEY,
     CariKod VARCHAR(15) NOT NULL,
-    CariTip INT NOT NULL DEFAULT 1,
     CariKisaUnvan VARCHAR(50) NOT NULL DEFAULT '',
+    CariTipi INT NOT NULL DEFAULT 1,
+    CariKayitTarihi DATETIME NOT NULL DEFAULT GETDATE(),
     GuncellemeTarih DATETIME NULL
 )
 GO
-CREATE VIEW pumaCariView AS SELECT * FROM pumaCari
+CREATE VIEW pumaCariView AS SELECT CariID, CariKod, CariTipi AS CariTip, CariKisaUnvan, GuncellemeTarih FROM CariKart
 GO
-CREATE VIEW pumaAracView AS SELECT * FROM pumaCari WHERE CariTip = 2
+CREATE VIEW pumaAracView AS SELECT * FROM pumaCariView WHERE CariTip = 2
 GO
-CREATE VIEW PersonelView AS SELECT * FROM pumaCari WHERE CariTip = 3
+CREATE VIEW PersonelView AS SELECT * FROM pumaCariView WHERE CariTip = 3
 GO
 CREATE TABLE pumaCariSonDurum (
     CariID BIGINT NOT NULL,
@@ -62,14 +64,14 @@ CREATE VIEW pumaCariSonDurumView AS
     UNION ALL SELECT * FROM pumaPersonelCariSonDurum
 GO
 -- DepoTip: 2 production depot (keeps stale stock apart), 3 central depot.
-CREATE TABLE pumaDepo (
+CREATE TABLE StokDepo (
     DepoID BIGINT IDENTITY(1,1) PRIMARY KEY,
     DepoKod VARCHAR(10) NOT NULL,
     DepoIsim VARCHAR(50) NOT NULL DEFAULT '',
     DepoTip INT NOT NULL DEFAULT 1
 )
 GO
-CREATE TABLE pumaStok (
+CREATE TABLE StokKarti (
     StokID BIGINT IDENTITY(1,1) PRIMARY KEY,
     StokKod VARCHAR(20) NOT NULL,
     StokIsim VARCHAR(50) NOT NULL DEFAULT '',
@@ -80,9 +82,9 @@ CREATE TABLE pumaStok (
     GuncellemeTarih DATETIME NULL
 )
 GO
-CREATE VIEW pumaStokView AS SELECT * FROM pumaStok
+CREATE VIEW pumaStokView AS SELECT * FROM StokKarti
 GO
-CREATE VIEW pumaMerkezStokView AS SELECT * FROM pumaStok
+CREATE VIEW pumaMerkezStokView AS SELECT * FROM StokKarti
 GO
 CREATE TABLE pumaStokSonDurum (
     StokID BIGINT NOT NULL,

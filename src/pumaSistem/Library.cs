@@ -10,7 +10,7 @@ namespace pumaSistem
     /// </summary>
     public static class Library
     {
-        /// <summary>Depot type of the central (special) depot in pumaDepo.</summary>
+        /// <summary>Depot type of the central (special) depot in StokDepo.</summary>
         public const int DepoTipMerkez = 3;
 
         /// <summary>The central depot, whose stock also has a central card (pumaMerkezStokView); 0 when none is defined.</summary>
@@ -22,7 +22,7 @@ namespace pumaSistem
         /// <summary>The first depot of the given type, or 0.</summary>
         public static Int64 DepoBul(int depotip)
         {
-            SqlCommand cmd = new SqlCommand("SELECT ISNULL(MIN(DepoID), 0) FROM pumaDepo WHERE DepoTip=@DepoTip");
+            SqlCommand cmd = new SqlCommand("SELECT ISNULL(MIN(DepoID), 0) FROM StokDepo WHERE DepoTip=@DepoTip");
             cmd.Parameters.Add("@DepoTip", SqlDbType.Int).Value = depotip;
             ResultInfo ri = executeSCnTrnQuery(cmd);
             return ri.HasResultSet ? Convert.ToInt64(ri.ResultDataSet.Tables[0].Rows[0][0]) : 0;

@@ -233,7 +233,7 @@ namespace zalbeVo
         {
             // Each stock card takes the price of its latest counter sale that is not a return.
             DigerCS.ResultInfo ri;
-            System.Data.DataTable stoklar = DigerCS.Sistem.SqlDataTable(new System.Data.SqlClient.SqlCommand("SELECT StokID, StokKod FROM pumaStok ORDER BY StokKod", DigerCS.Sistem.SqlConnection()), out ri);
+            System.Data.DataTable stoklar = DigerCS.Sistem.SqlDataTable(new System.Data.SqlClient.SqlCommand("SELECT StokID, StokKod FROM StokKarti ORDER BY StokKod", DigerCS.Sistem.SqlConnection()), out ri);
             if (!ri.Sonuc)
             {
                 System.Windows.Forms.MessageBox.Show(ri.Str, e.Item.Caption);
@@ -252,7 +252,7 @@ namespace zalbeVo
                     System.Windows.Forms.Application.DoEvents();
 
                     System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(
-                        "UPDATE pumaStok SET SonFiyat = (SELECT TOP 1 Fiyat FROM RaporHavuzTezgahSatis WHERE StokKod = @StokKod AND Iade = 0 ORDER BY Tarih DESC, KayitZamani DESC) " +
+                        "UPDATE StokKarti SET SonFiyat = (SELECT TOP 1 Fiyat FROM RaporHavuzTezgahSatis WHERE StokKod = @StokKod AND Iade = 0 ORDER BY Tarih DESC, KayitZamani DESC) " +
                         "WHERE StokID = @StokID AND EXISTS (SELECT 1 FROM RaporHavuzTezgahSatis WHERE StokKod = @StokKod AND Iade = 0)", scn);
                     cmd.Parameters.AddWithValue("@StokKod", stoklar.Rows[i]["StokKod"]);
                     cmd.Parameters.AddWithValue("@StokID", stoklar.Rows[i]["StokID"]);

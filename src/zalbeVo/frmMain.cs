@@ -27,6 +27,9 @@ namespace zalbeVo
         private static readonly Dictionary<string, Type> Ekranlar = new Dictionary<string, Type>
         {
             { "bbiTIrsFatBilgi", typeof(frmTIrsFatBilgi) },
+            { "bbiParametreler", typeof(frmParametreler) },
+            { "bbiMobilSubePlan", typeof(frmMobilSubePlan) },
+            { "bbiNesneVergiIstisna", typeof(frmNesneVergiIstisna) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>

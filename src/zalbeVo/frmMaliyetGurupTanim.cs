@@ -95,6 +95,7 @@ namespace zalbeVo
             cmdSil.Text = VTM.Lng.Get("frmMaliyetGurupTanim:cmdSil.Text");
             cmdTemizle.Text = VTM.Lng.Get("frmMaliyetGurupTanim:cmdTemizle.Text");
 
+            Temizle();
             GurupListele();
         }
 

@@ -98,14 +98,14 @@ namespace zalbeVo
             CihazListe.DoldurAraligi(0, 1000);
 
             CariListe = new CariKartList(VTS.Baglanti());
-            CariListe.Doldur("KayitTarihi");
+            CariListe.Doldur("CariKayitTarihi");
 
             MasrafMerkeziListe = new MasrafList(VTS.Baglanti());
             MasrafMerkeziListe.DoldurTumu("Merkez", true);
             MasrafListe = new MasrafList(VTS.Baglanti());
             MasrafListe.DoldurTumu("Kod", true);
             DepoListe = new StokDepoList(VTS.Baglanti());
-            DepoListe.Doldur("Kod");
+            DepoListe.Doldur("DepoKod");
 
             rilMasrafMerkezi.DataSource = MasrafMerkeziListe;
             rilMasraf.DataSource = MasrafListe;

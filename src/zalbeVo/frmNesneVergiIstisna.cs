@@ -131,8 +131,8 @@ namespace zalbeVo
 
             ED_VergiIstisnaList Output = new ED_VergiIstisnaList(VTS.Baglanti());
 
-            // Only exemptions matching Aktif = "H" are offered in the lookup.
-            Output.DoldurVurgulu("Aktif", "H");
+            // Only exemptions in use (Aktif = "E") are offered in the lookup.
+            Output.DoldurVurgulu("Aktif", "E");
             IstisnaKodlListe = Output;
 
             lueIstisnaKod.Properties.ValueMember = "Kod";
@@ -281,16 +281,16 @@ namespace zalbeVo
                 {
                     case 0:
                         CariKartList CariListe = new CariKartList(VTS.Baglanti());
-                        CariListe.Doldur("Kod");
+                        CariListe.Doldur("CariKod");
                         foreach (CariKart Kart in CariListe)
-                            NesneTablo.Rows.Add(Kart.Kod, Kart.KisaUnvan);
+                            NesneTablo.Rows.Add(Kart.CariKod, Kart.CariKisaUnvan);
                         break;
 
                     case 1:
-                        StokKartList StokListe = new StokKartList(VTS.Baglanti());
-                        StokListe.Doldur("Kod");
-                        foreach (StokKart Kart in StokListe)
-                            NesneTablo.Rows.Add(Kart.Kod, Kart.Isim);
+                        StokKartiList StokListe = new StokKartiList(VTS.Baglanti());
+                        StokListe.Doldur("StokKod");
+                        foreach (StokKarti Kart in StokListe)
+                            NesneTablo.Rows.Add(Kart.StokKod, Kart.StokIsim);
                         break;
                 }
                 NesneListele();

@@ -31,6 +31,7 @@ namespace zalbeVo
         private DevExpress.XtraGrid.Columns.GridColumn grcBitis;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox ricListe;
         private DevExpress.XtraEditors.SimpleButton cmdTemizle;
+        private DevExpress.XtraEditors.SimpleButton cmdTamam;
         private DevExpress.XtraEditors.CheckedListBoxControl clbOdemeGun;
         private DevExpress.XtraEditors.LabelControl lblOdemeGun;
 
@@ -515,6 +516,7 @@ namespace zalbeVo
             this.grcBitis = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ricListe = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.cmdTemizle = new DevExpress.XtraEditors.SimpleButton();
+            this.cmdTamam = new DevExpress.XtraEditors.SimpleButton();
             this.clbOdemeGun = new DevExpress.XtraEditors.CheckedListBoxControl();
             this.lblOdemeGun = new DevExpress.XtraEditors.LabelControl();
             this.SuspendLayout();
@@ -575,8 +577,15 @@ namespace zalbeVo
             this.cmdTemizle.Text = "Temizle";
             this.cmdTemizle.Click += new System.EventHandler(this.cmdTemizle_Click);
 
+            this.cmdTamam.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.cmdTamam.Location = new System.Drawing.Point(614, 380);
+            this.cmdTamam.Name = "cmdTamam";
+            this.cmdTamam.Size = new System.Drawing.Size(90, 23);
+            this.cmdTamam.Text = "Tamam";
+
             this.ClientSize = new System.Drawing.Size(716, 414);
             this.Controls.Add(this.cmdTemizle);
+            this.Controls.Add(this.cmdTamam);
             this.Controls.Add(this.clbOdemeGun);
             this.Controls.Add(this.lblOdemeGun);
             this.Controls.Add(this.gctGiris);

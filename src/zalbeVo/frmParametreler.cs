@@ -117,7 +117,7 @@ namespace zalbeVo
             ParametreTablosu.Columns.Add("ModulBaslik", typeof(string));
             ParametreTablosu.Columns.Add("Satir", typeof(int));
             ParametreTablosu.Columns.Add("Baslik", typeof(string));
-            ParametreTablosu.Columns.Add("Tip", typeof(pumaSistem.CFGUIVeriTipi));
+            ParametreTablosu.Columns.Add("Tip", typeof(object));
             ParametreTablosu.Columns.Add("KiyasTip", typeof(pumaSistem.CFGUIKiyasTipi));
             ParametreTablosu.Columns.Add("ValueMember", typeof(string));
             ParametreTablosu.Columns.Add("DisplayMember", typeof(string));

@@ -26,7 +26,7 @@ namespace zalbeVo
 
 	/// <summary>
 	/// One account card of pumaCariView, with the refresh stamp of its balance cache. Save writes
-	/// the stamp back to the table pumaCari.
+	/// the stamp back to the table CariKart.
 	/// </summary>
 	public class pumaCariView
 	{
@@ -45,7 +45,7 @@ namespace zalbeVo
 		{
 		}
 
-		/// <summary>Loads the card from one of the views over pumaCari.</summary>
+		/// <summary>Loads the card from one of the views over CariKart.</summary>
 		protected pumaCariView(SqlConnection scn, SqlTransaction trn, Int64 CariID, string view)
 		{
 			SqlCommand cmd = new SqlCommand("SELECT * FROM " + view + " WHERE CariID=@CariID");
@@ -64,7 +64,7 @@ namespace zalbeVo
 		/// <summary>Writes the refresh stamp.</summary>
 		public ResultInfo Save(SqlConnection scn, SqlTransaction trn)
 		{
-			SqlCommand cmd = new SqlCommand("UPDATE pumaCari SET GuncellemeTarih=@GuncellemeTarih WHERE CariID=@CariID");
+			SqlCommand cmd = new SqlCommand("UPDATE CariKart SET GuncellemeTarih=@GuncellemeTarih WHERE CariID=@CariID");
 			cmd.Parameters.Add("@GuncellemeTarih", SqlDbType.DateTime).Value = m_objGuncelleme.Tarih;
 			cmd.Parameters.Add("@CariID", SqlDbType.BigInt).Value = m_lngCariID;
 			return pumaSistem.Library.executeSCnTrnQuery(scn, trn, cmd);

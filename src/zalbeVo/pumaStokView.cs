@@ -7,7 +7,7 @@ namespace zalbeVo
 {
 	/// <summary>
 	/// One stock card of pumaStokView, with the refresh stamp of its depot cache. Save writes the
-	/// stamp back to the table pumaStok.
+	/// stamp back to the table StokKarti.
 	/// </summary>
 	public class pumaStokView
 	{
@@ -21,7 +21,7 @@ namespace zalbeVo
 		{
 		}
 
-		/// <summary>Loads the card from one of the views over pumaStok; an unknown id leaves StokID at Int64.MinValue.</summary>
+		/// <summary>Loads the card from one of the views over StokKarti; an unknown id leaves StokID at Int64.MinValue.</summary>
 		protected pumaStokView(SqlConnection scn, SqlTransaction trn, Int64 StokID, string view)
 		{
 			SqlCommand cmd = new SqlCommand("SELECT StokID, GuncellemeTarih FROM " + view + " WHERE StokID=@StokID");
@@ -37,7 +37,7 @@ namespace zalbeVo
 		/// <summary>Writes the refresh stamp.</summary>
 		public ResultInfo Save(SqlConnection scn, SqlTransaction trn)
 		{
-			SqlCommand cmd = new SqlCommand("UPDATE pumaStok SET GuncellemeTarih=@GuncellemeTarih WHERE StokID=@StokID");
+			SqlCommand cmd = new SqlCommand("UPDATE StokKarti SET GuncellemeTarih=@GuncellemeTarih WHERE StokID=@StokID");
 			cmd.Parameters.Add("@GuncellemeTarih", SqlDbType.DateTime).Value = m_objGuncelleme.Tarih;
 			cmd.Parameters.Add("@StokID", SqlDbType.BigInt).Value = m_lngStokID;
 			return pumaSistem.Library.executeSCnTrnQuery(scn, trn, cmd);

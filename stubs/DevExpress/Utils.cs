@@ -8,6 +8,15 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
 
+    public enum FormatType { None, Numeric, DateTime, Custom }
+
+    /// <summary>How a value is turned into text: a .NET format string.</summary>
+    public class FormatInfo
+    {
+        public string FormatString { get; set; } = "";
+        public FormatType FormatType { get; set; }
+    }
+
     /// <summary>A list that tells its owner when items come, go or change (stand-in base of the DevExpress collections).</summary>
     public class ChangeCollection<T> : Collection<T>
     {

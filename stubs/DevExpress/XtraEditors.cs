@@ -1,13 +1,18 @@
 // Stand-in for the DevExpress controls (DevExpress.XtraEditors), written over System.Windows.Forms
 // because DevExpress can't be had here. Each editor is a thin Control that hosts one WinForms
-// control (TextBox, ComboBox, DateTimePicker, ProgressBar) and keeps EditValue in step with it.
+// control (TextBox, ComboBox, DateTimePicker, ProgressBar, CheckBox, RadioButtons) and keeps
+// EditValue in step with it. A LookUpEdit shows the DisplayMember of the DataSource row whose
+// ValueMember equals EditValue.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -22,6 +27,11 @@ namespace DevExpress.XtraEditors
     public class SimpleButton : Button { }
 
     public class CheckedListBoxControl : CheckedListBox { }
+
+    public class PanelControl : Panel
+    {
+        public PanelControl() { BorderStyle = BorderStyle.FixedSingle; }
+    }
 
     /// <summary>Base of the editors: hosts <see cref="Inner"/>, owns Properties and EditValue.</summary>
     public abstract class BaseEdit : Control
@@ -89,6 +99,9 @@ namespace DevExpress.XtraEditors
         }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Inner?.Focus(); }
+        /// <summary>Mono does not always dock the inner control to a new height by itself.</summary>
+        protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); if (Inner != null) Inner.Bounds = ClientRectangle; }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); PerformLayout(); }
     }
 
     public class TextEdit : BaseEdit
@@ -237,6 +250,193 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    public class MemoEdit : TextEdit
+    {
+        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
+        protected override Size DefaultSize => new Size(100, 96);
+
+        protected override Control CreateInner()
+        {
+            var t = (TextBox)base.CreateInner();
+            t.Multiline = true; t.AcceptsReturn = true; t.ScrollBars = ScrollBars.Vertical;
+            return t;
+        }
+    }
+
+    /// <summary>A drop-down list of the DataSource rows' DisplayMember texts; EditValue is the chosen row's ValueMember.</summary>
+    public class LookUpEdit : TextEdit
+    {
+        IList shown;   // the pair list the combo was last filled from
+        ComboBox Combo => (ComboBox)Inner;
+
+        public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEdit();
+
+        protected override Control CreateInner()
+        {
+            var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            c.SelectedIndexChanged += (s, e) =>
+            {
+                var p = Properties.Pairs;
+                if (c.SelectedIndex >= 0 && c.SelectedIndex < p.Count) ValueFromInner(p[c.SelectedIndex].Key);
+            };
+            c.DropDown += (s, e) => { if (!ReferenceEquals(shown, Properties.Pairs)) ApplyProperties(); };
+            return c;
+        }
+
+        protected override void ShowValue(object value)
+        {
+            int i = Properties.IndexOf(value);
+            if (Combo.SelectedIndex != i) Combo.SelectedIndex = i;
+        }
+
+        protected internal override void ApplyProperties()
+        {
+            if (!(Inner is ComboBox c)) return;
+            bool was = Syncing; Syncing = true;
+            try
+            {
+                var p = Properties.Pairs;
+                shown = (IList)p;
+                c.BeginUpdate();
+                c.Items.Clear();
+                foreach (var kv in p) c.Items.Add(kv.Value);
+                c.EndUpdate();
+                c.Enabled = !Properties.ReadOnly;
+                ShowValue(EditValue);
+            }
+            finally { Syncing = was; }
+        }
+
+        /// <summary>Index of the EditValue's row in the DataSource; setting it selects that row's value.</summary>
+        [Browsable(false)]
+        public int ItemIndex
+        {
+            get => Properties.IndexOf(EditValue);
+            set { var p = Properties.Pairs; EditValue = value >= 0 && value < p.Count ? p[value].Key : null; }
+        }
+
+        public override string Text { get => Properties?.GetDisplayText(EditValue) ?? ""; set { if (Properties != null) EditValue = Properties.ValueOfText(value); } }
+    }
+
+    public class CheckEdit : BaseEdit
+    {
+        CheckBox Box => (CheckBox)Inner;
+
+        public CheckEdit() { EditValue = false; }
+
+        public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckEdit();
+
+        protected override Control CreateInner()
+        {
+            var b = new CheckBox();
+            b.CheckedChanged += (s, e) => ValueFromInner(b.Checked);
+            return b;
+        }
+
+        internal static bool ToBool(object v)
+        {
+            if (v is bool b) return b;
+            if (v is string s) return bool.TryParse(s, out b) ? b : s == "1";
+            return v is IConvertible && !(v is DBNull) && Convert.ToDouble(v, CultureInfo.InvariantCulture) != 0;
+        }
+
+        protected override void ShowValue(object value) => Box.Checked = ToBool(value);
+
+        protected internal override void ApplyProperties()
+        {
+            if (!(Inner is CheckBox b)) return;
+            b.Text = Properties.Caption;
+            b.AutoCheck = !Properties.ReadOnly;
+        }
+
+        [Browsable(false)]
+        public bool Checked { get => ToBool(EditValue); set => EditValue = value; }
+
+        /// <summary>The caption (Properties.Caption), as DevExpress has it.</summary>
+        public override string Text { get => Properties?.Caption ?? ""; set { if (Properties != null) Properties.Caption = value; } }
+    }
+
+    /// <summary>A row of radio buttons, one per Properties.Items entry; EditValue is the chosen item's Value.</summary>
+    public class RadioGroup : BaseEdit
+    {
+        int selectedIndex = -1;
+
+        public event EventHandler SelectedIndexChanged;
+
+        public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)base.Properties;
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemRadioGroup();
+        protected override Control CreateInner() => new Panel();
+
+        [Browsable(false)]
+        public int SelectedIndex
+        {
+            get => selectedIndex;
+            set => Select(value >= 0 && value < Properties.Items.Count ? value : -1);
+        }
+
+        public override object EditValue
+        {
+            get => base.EditValue;
+            set
+            {
+                int i = -1;
+                for (int k = 0; k < Properties.Items.Count && i < 0; k++) if (Equals(Properties.Items[k].Value, value)) i = k;
+                Select(i, value);
+            }
+        }
+
+        void Select(int i) => Select(i, i >= 0 ? Properties.Items[i].Value : null);
+
+        void Select(int i, object value)
+        {
+            bool changed = i != selectedIndex;
+            selectedIndex = i;
+            SetEditValue(value, true);
+            if (changed) OnSelectedIndexChanged(EventArgs.Empty);
+        }
+
+        protected virtual void OnSelectedIndexChanged(EventArgs e) => SelectedIndexChanged?.Invoke(this, e);
+
+        protected override void ShowValue(object value)
+        {
+            for (int k = 0; k < Inner.Controls.Count; k++) ((RadioButton)Inner.Controls[k]).Checked = k == selectedIndex;
+        }
+
+        protected internal override void ApplyProperties()
+        {
+            if (Inner == null) return;
+            bool was = Syncing; Syncing = true;
+            try
+            {
+                Inner.Controls.Clear();
+                for (int k = 0; k < Properties.Items.Count; k++)
+                {
+                    int index = k;
+                    var r = new RadioButton { Text = Properties.Items[k].Description, AutoCheck = !Properties.ReadOnly };
+                    r.CheckedChanged += (s, e) => { if (!Syncing && r.Checked) Select(index); };
+                    Inner.Controls.Add(r);
+                }
+                if (selectedIndex >= Properties.Items.Count) selectedIndex = -1;
+                ShowValue(EditValue);
+                LayoutItems();
+            }
+            finally { Syncing = was; }
+        }
+
+        /// <summary>Items side by side, each an equal share of the width.</summary>
+        void LayoutItems()
+        {
+            int n = Inner?.Controls.Count ?? 0;
+            for (int k = 0; k < n; k++)
+                Inner.Controls[k].Bounds = new Rectangle(k * ClientSize.Width / n + 2, 0, ClientSize.Width / n - 2, ClientSize.Height);
+        }
+
+        protected override void OnResize(EventArgs e) { base.OnResize(e); LayoutItems(); }
+    }
+
     public class ProgressBarControl : BaseEdit
     {
         ProgressBar Bar => (ProgressBar)Inner;
@@ -275,7 +475,42 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
+    public enum ButtonPredefines { Glyph, Ellipsis, Combo }
+
     public class ComboBoxItemCollection : ChangeCollection<object> { }
+
+    /// <summary>A button of a button edit; the stand-in editors draw their own drop-down arrow, so it only records its kind.</summary>
+    public class EditorButton
+    {
+        public EditorButton() { }
+        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public ButtonPredefines Kind { get; set; }
+    }
+
+    public class EditorButtonCollection : ChangeCollection<EditorButton> { }
+
+    public class RadioGroupItem
+    {
+        public RadioGroupItem() { }
+        public RadioGroupItem(object value, string description) { Value = value; Description = description; }
+        public object Value { get; set; }
+        public string Description { get; set; }
+    }
+
+    public class RadioGroupItemCollection : ChangeCollection<RadioGroupItem> { }
+}
+
+namespace DevExpress.XtraEditors.Mask
+{
+    public enum MaskType { None, DateTime, Numeric }
+
+    /// <summary>Mask settings of a text editor. The grid reads them: a Numeric mask makes the cell parse numbers.</summary>
+    public class MaskProperties
+    {
+        public string EditMask { get; set; } = "";
+        public MaskType MaskType { get; set; }
+        public bool UseMaskAsDisplayFormat { get; set; }
+    }
 }
 
 namespace DevExpress.XtraEditors.Repository
@@ -287,6 +522,10 @@ namespace DevExpress.XtraEditors.Repository
         [Browsable(false)] public BaseEdit OwnerEdit { get; internal set; }
         public string Name { get; set; }
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnPropertiesChanged(); } }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public FormatInfo EditFormat { get; } = new FormatInfo();
         protected void OnPropertiesChanged() => OwnerEdit?.ApplyProperties();
         public void BeginInit() { }
         public void EndInit() => OnPropertiesChanged();
@@ -298,12 +537,18 @@ namespace DevExpress.XtraEditors.Repository
         public char PasswordChar { get => passwordChar; set { passwordChar = value; OnPropertiesChanged(); } }
         public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; OnPropertiesChanged(); } }
         public int MaxLength { get => maxLength; set { maxLength = value; OnPropertiesChanged(); } }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public MaskProperties Mask { get; } = new MaskProperties();
     }
+
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         TextEditStyles style;
         public TextEditStyles TextEditStyle { get => style; set { style = value; OnPropertiesChanged(); } }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
     }
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
@@ -314,6 +559,82 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit { }
+
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
+
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        string caption = "";
+        public string Caption { get => caption; set { caption = value ?? ""; OnPropertiesChanged(); } }
+    }
+
+    public class RepositoryItemRadioGroup : RepositoryItem
+    {
+        public RepositoryItemRadioGroup() { Items.Changed = OnPropertiesChanged; }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
+    }
+
+    /// <summary>
+    /// Lookup settings, shared by LookUpEdit and the grid's lookup cells: the DataSource rows as
+    /// (ValueMember value, DisplayMember text) pairs, rebuilt when the source or the members change.
+    /// </summary>
+    public class RepositoryItemLookUpEdit : RepositoryItemButtonEdit
+    {
+        object dataSource; string valueMember = "", displayMember = "";
+        List<KeyValuePair<object, string>> pairs;
+        IBindingList watched;
+
+        public object DataSource { get => dataSource; set { dataSource = value; Reset(); } }
+        public string ValueMember { get => valueMember; set { valueMember = value ?? ""; Reset(); } }
+        public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; Reset(); } }
+
+        void Reset() { pairs = null; OnPropertiesChanged(); }
+
+        internal IList<KeyValuePair<object, string>> Pairs
+        {
+            get
+            {
+                var list = dataSource == null ? null : ListBindingHelper.GetList(dataSource) as IList;
+                if (pairs != null && list != null && (list is IBindingList || pairs.Count == list.Count)) return pairs;
+                if (watched != null) watched.ListChanged -= ListChanged;
+                watched = list as IBindingList;
+                if (watched != null) watched.ListChanged += ListChanged;
+                pairs = new List<KeyValuePair<object, string>>();
+                if (list == null) return pairs;
+                var props = ListBindingHelper.GetListItemProperties(list);
+                var vp = valueMember.Length > 0 ? props.Find(valueMember, true) : null;
+                var dp = displayMember.Length > 0 ? props.Find(displayMember, true) : null;
+                foreach (var item in list)
+                {
+                    object v = vp != null ? vp.GetValue(item) : item;
+                    pairs.Add(new KeyValuePair<object, string>(v, Convert.ToString(dp != null ? dp.GetValue(item) : v)));
+                }
+                return pairs;
+            }
+        }
+
+        void ListChanged(object sender, ListChangedEventArgs e) => pairs = null;
+
+        /// <summary>Row index of a value; a value of another type matches by its text (an int code given as a string).</summary>
+        internal int IndexOf(object value)
+        {
+            if (value == null || value == DBNull.Value) return -1;
+            var p = Pairs;
+            for (int i = 0; i < p.Count; i++) if (Equals(p[i].Key, value)) return i;
+            string s = Convert.ToString(value, CultureInfo.InvariantCulture);
+            for (int i = 0; i < p.Count; i++) if (Convert.ToString(p[i].Key, CultureInfo.InvariantCulture) == s) return i;
+            return -1;
+        }
+
+        internal string GetDisplayText(object value) { int i = IndexOf(value); return i < 0 ? "" : Pairs[i].Value; }
+
+        internal object ValueOfText(string text)
+        {
+            foreach (var kv in Pairs) if (kv.Value == text) return kv.Key;
+            return null;
+        }
+    }
 
     public class RepositoryItemProgressBar : RepositoryItem
     {

@@ -28,7 +28,7 @@ namespace zalbeVo.Tests
             return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(nesne);
         }
 
-        /// <summary>Runs the action, answering every message box it shows with Yes; gives their captions.</summary>
+        /// <summary>Runs the action, answering every message box it shows with its first button (OK, Yes); gives their captions.</summary>
         internal static List<string> MesajlariYanitla(Action islem)
         {
             List<string> basliklar = new List<string>();
@@ -39,7 +39,9 @@ namespace zalbeVo.Tests
                 {
                     if (!form.GetType().Name.Contains("MessageBox")) continue;
                     basliklar.Add(form.Text);
-                    form.DialogResult = DialogResult.Yes;
+                    Button ilk = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<Button>(form.Controls));
+                    if (ilk != null) ilk.PerformClick();
+                    else form.DialogResult = DialogResult.Yes;
                 }
             };
             zamanlayici.Start();
@@ -166,7 +168,7 @@ namespace zalbeVo.Tests
         [Fact]
         public void MainWindow_StockLastPriceTakesTheLatestSaleThatIsNoReturn()
         {
-            long stok = Convert.ToInt64(m_objDb.Calistir("INSERT INTO pumaStok (StokKod, StokIsim) VALUES ('FYT-1', 'Simit'); SELECT SCOPE_IDENTITY()"));
+            long stok = Convert.ToInt64(m_objDb.Calistir("INSERT INTO StokKarti (StokKod, StokIsim) VALUES ('FYT-1', 'Simit'); SELECT SCOPE_IDENTITY()"));
             string satis = "INSERT INTO RaporHavuzTezgahSatis (HavuzID, KalemNo, StokKod, Tarih, KayitZamani, Iade, Fiyat) VALUES (@p0, 0, 'FYT-1', @p1, @p1, @p2, @p3)";
             m_objDb.Calistir(satis, 9001L, new DateTime(2026, 12, 1), false, 4.5);
             m_objDb.Calistir(satis, 9002L, new DateTime(2026, 12, 5), false, 5.0);
@@ -175,7 +177,7 @@ namespace zalbeVo.Tests
             using (frmMain ana = AnaPencere())
                 Alan<BarButtonItem>(ana, "bbiStokSonFiyatGuncelle").PerformClick();
 
-            Assert.Equal(5.0, m_objDb.Calistir("SELECT SonFiyat FROM pumaStok WHERE StokID=@p0", stok));
+            Assert.Equal(5.0, m_objDb.Calistir("SELECT SonFiyat FROM StokKarti WHERE StokID=@p0", stok));
         }
     }
 }

@@ -22,7 +22,7 @@ namespace zalbeVo.Tests
 
         private long YeniCari(string kod, int tip)
         {
-            return Convert.ToInt64(m_objDb.Calistir("INSERT INTO pumaCari (CariKod, CariTip, CariKisaUnvan) VALUES (@p0, @p1, @p0); SELECT SCOPE_IDENTITY()", kod, tip));
+            return Convert.ToInt64(m_objDb.Calistir("INSERT INTO CariKart (CariKod, CariTipi, CariKisaUnvan) VALUES (@p0, @p1, @p0); SELECT SCOPE_IDENTITY()", kod, tip));
         }
 
         private void CariSatir(string tablo, long cariid, DateTime tarih, string pb, double borc, double alacak, double riskborc, double riskalacak)
@@ -34,12 +34,12 @@ namespace zalbeVo.Tests
         private long Depo(string kod, int tip)
         {
             if (tip == pumaPOS.Library.DepoTipUretim && pumaPOS.Library.DepoUretim > 0) return pumaPOS.Library.DepoUretim;
-            return Convert.ToInt64(m_objDb.Calistir("INSERT INTO pumaDepo (DepoKod, DepoIsim, DepoTip) VALUES (@p0, @p0, @p1); SELECT SCOPE_IDENTITY()", kod, tip));
+            return Convert.ToInt64(m_objDb.Calistir("INSERT INTO StokDepo (DepoKod, DepoIsim, DepoTip) VALUES (@p0, @p0, @p1); SELECT SCOPE_IDENTITY()", kod, tip));
         }
 
         private long YeniStok(string kod, bool bayatvar)
         {
-            return Convert.ToInt64(m_objDb.Calistir("INSERT INTO pumaStok (StokKod, StokIsim, BayatVar) VALUES (@p0, @p0, @p1); SELECT SCOPE_IDENTITY()", kod, bayatvar));
+            return Convert.ToInt64(m_objDb.Calistir("INSERT INTO StokKarti (StokKod, StokIsim, BayatVar) VALUES (@p0, @p0, @p1); SELECT SCOPE_IDENTITY()", kod, bayatvar));
         }
 
         private void StokSatir(long stokid, bool bayat, long depoid, DateTime tarih, double giris, double cikis)
@@ -60,7 +60,7 @@ namespace zalbeVo.Tests
             Assert.Equal(1100, tl.Bakiye);
             Assert.Equal(15, tl.RiskBakiye);
             Assert.Null(durum.Mevcut(cari, "-TL"));
-            DateTime damga = (DateTime)m_objDb.Calistir("SELECT GuncellemeTarih FROM pumaCari WHERE CariID=@p0", cari);
+            DateTime damga = (DateTime)m_objDb.Calistir("SELECT GuncellemeTarih FROM CariKart WHERE CariID=@p0", cari);
             Assert.True(damga > new DateTime(2026, 12, 1));
 
             // A row dated before the stamp is not read again; a newer one is, with its mirror.
@@ -74,7 +74,7 @@ namespace zalbeVo.Tests
             CariDurumData ayna = durum.Mevcut(cari, "-TL");
             Assert.Equal(700, ayna.ToplamBorc);
             Assert.Equal(2000, ayna.ToplamAlacak);
-            Assert.Equal(yeni, (DateTime)m_objDb.Calistir("SELECT GuncellemeTarih FROM pumaCari WHERE CariID=@p0", cari));
+            Assert.Equal(yeni, (DateTime)m_objDb.Calistir("SELECT GuncellemeTarih FROM CariKart WHERE CariID=@p0", cari));
         }
 
         [Fact]
@@ -88,7 +88,7 @@ namespace zalbeVo.Tests
 
             Assert.Equal(180, tl.Bakiye);
             // No rebuild: the stamp is the newest row's date, not the time of the call.
-            Assert.Equal(tarih, (DateTime)m_objDb.Calistir("SELECT GuncellemeTarih FROM pumaCari WHERE CariID=@p0", arac));
+            Assert.Equal(tarih, (DateTime)m_objDb.Calistir("SELECT GuncellemeTarih FROM CariKart WHERE CariID=@p0", arac));
         }
 
         [Fact]

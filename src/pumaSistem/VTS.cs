@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace pumaSistem
+{
+    /// <summary>
+    /// Data access of the definition screens: a connection to the company database and plain
+    /// queries whose values are bound as @p0, @p1, ...
+    /// </summary>
+    public static class VTS
+    {
+        /// <summary>A new, closed connection of the program's connection setting.</summary>
+        public static SqlConnection Baglanti()
+        {
+            return Sistem.SqlConnection();
+        }
+
+        private static SqlCommand Komut(SqlConnection baglanti, string sql, object[] degerler)
+        {
+            SqlCommand cmd = new SqlCommand(sql, baglanti);
+            for (int i = 0; i < degerler.Length; i++)
+                cmd.Parameters.AddWithValue("@p" + i, degerler[i] ?? DBNull.Value);
+            return cmd;
+        }
+
+        public static DataTable Tablo(SqlConnection baglanti, string sql, params object[] degerler)
+        {
+            DataTable dt = new DataTable();
+            new SqlDataAdapter(Komut(baglanti, sql, degerler)).Fill(dt);
+            return dt;
+        }
+
+        /// <summary>Runs a statement and gives the rows it touched.</summary>
+        public static int Calistir(SqlConnection baglanti, string sql, params object[] degerler)
+        {
+            bool acik = baglanti.State == ConnectionState.Open;
+            if (!acik) baglanti.Open();
+            try
+            {
+                return Komut(baglanti, sql, degerler).ExecuteNonQuery();
+            }
+            finally
+            {
+                if (!acik) baglanti.Close();
+            }
+        }
+    }
+
+    /// <summary>
+    /// A list of records filled by a query on the connection it was made with; each row becomes
+    /// one record through Yeni.
+    /// </summary>
+    public abstract class VTListe<T> : List<T>
+    {
+        protected SqlConnection Baglanti;
+
+        protected VTListe(SqlConnection baglanti)
+        {
+            Baglanti = baglanti;
+        }
+
+        /// <summary>Points the list at another connection.</summary>
+        public void CheckBaglanti(SqlConnection baglanti)
+        {
+            Baglanti = baglanti;
+        }
+
+        protected abstract T Yeni(DataRow satir);
+
+        protected void Oku(string sql, params object[] degerler)
+        {
+            Clear();
+            foreach (DataRow satir in VTS.Tablo(Baglanti, sql, degerler).Rows)
+                Add(Yeni(satir));
+        }
+    }
+}

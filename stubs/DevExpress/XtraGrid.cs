@@ -1,0 +1,722 @@
+// Stand-in for the DevExpress controls (DevExpress.XtraGrid and its Columns / Views namespaces),
+// written over System.Windows.Forms because DevExpress can't be had here. A GridControl hosts a
+// DataGridView in virtual mode: its GridView reads and writes the DataSource's items (a DataTable
+// through its own DataView, a DataView, a list of objects) through their property descriptors,
+// turns the GridColumns into DataGridView columns and the DataGridView's events into the DevExpress
+// ones. A row handle is the row's index in the displayed order; the new-item row, when shown, is
+// the last row (Mono's own new-row support for bound grids is not usable). Grouped columns
+// (GroupIndex >= 0) come first, the rows sorted by them, the group value shown on the first row of
+// each group only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControl : Control
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        public const int NewItemRowHandle = int.MinValue + 1;
+
+        object dataSource; BaseView mainView;
+        Keys editorKey;
+        /// <summary>The WinForms grid that does the work.</summary>
+        internal readonly DataGridView Grid;
+        /// <summary>The footer line with the column summaries (OptionsView.ShowFooter).</summary>
+        internal readonly Label Footer = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleLeft };
+
+        public GridControl()
+        {
+            Grid = new DataGridView
+            {
+                Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+                AllowUserToResizeRows = false, MultiSelect = false, RowHeadersWidth = 24,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
+                EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2,
+                BackgroundColor = SystemColors.Window, BorderStyle = BorderStyle.FixedSingle,
+            };
+            Grid.CellValueNeeded += (s, e) => View?.GridCellValueNeeded(e);
+            Grid.CellValuePushed += (s, e) => View?.GridCellValuePushed(e);
+            Grid.CurrentCellChanged += (s, e) => View?.CheckFocus();
+            Grid.CellMouseClick += (s, e) => View?.GridCellMouseClick(e);
+            Grid.CellClick += (s, e) => View?.GridCellClick(e);
+            Grid.ColumnHeaderMouseClick += (s, e) => View?.GridHeaderClick(e);
+            Grid.RowPostPaint += (s, e) => View?.GridRowPostPaint(e);
+            Grid.KeyDown += (s, e) => { if (editorKey == e.KeyData) editorKey = Keys.None; else View?.RaiseKeyDown(e); };
+            Grid.KeyUp += (s, e) => editorKey = Keys.None;
+            Grid.EditingControlShowing += (s, e) => { e.Control.KeyDown -= EditorKeyDown; e.Control.KeyDown += EditorKeyDown; };
+            // a check box commits at once, as DevExpress's does (Mono would wait until the cell is left)
+            Grid.CellMouseUp += (s, e) => CommitCheckBox();
+            Grid.KeyUp += (s, e) => { if (e.KeyCode == Keys.Space) CommitCheckBox(); };
+            Grid.DataError += (s, e) => e.ThrowException = false;
+            Controls.Add(Grid);
+            Controls.Add(Footer);
+        }
+
+        /// <summary>Keys in an open editor reach the view's KeyDown; Enter then closes the editor, posting its value (Mono's grid would ignore it).</summary>
+        void EditorKeyDown(object sender, KeyEventArgs e)
+        {
+            editorKey = e.KeyData;   // Mono hands the same key to the grid afterwards
+            View?.RaiseKeyDown(e);
+            if (!e.Handled && e.KeyCode == Keys.Enter && !(sender is ComboBox c && c.DroppedDown)) { Grid.EndEdit(); e.Handled = true; }
+        }
+
+        void CommitCheckBox() { if (Grid.IsCurrentCellInEditMode && Grid.CurrentCell is DataGridViewCheckBoxCell) Grid.EndEdit(); }
+
+        GridView View => mainView as GridView;
+        protected override Size DefaultSize => new Size(400, 200);
+
+        public object DataSource { get => dataSource; set { dataSource = value; View?.Bind(); } }
+
+        public BaseView MainView
+        {
+            get => mainView;
+            set { mainView = value; if (value != null) value.GridControl = this; View?.Bind(); }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ChangeCollection<BaseView> ViewCollection { get; } = new ChangeCollection<BaseView>();
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ChangeCollection<RepositoryItem> RepositoryItems { get; } = new ChangeCollection<RepositoryItem>();
+    }
+
+    /// <summary>
+    /// The cell of every non-check-box column. It asks its view which RepositoryItem edits it (the
+    /// column's ColumnEdit, or what CustomRowCellEdit chooses for the row) each time it is drawn,
+    /// parsed or edited: a lookup shows the DisplayMember text and edits in a list of those texts, a
+    /// combo box edits in a list of its Items, a date or numeric editor parses the typed text.
+    /// </summary>
+    internal sealed class ItemCell : DataGridViewTextBoxCell
+    {
+        static Font bold, boldOf;
+        GridColumn Column => OwningColumn?.Tag as GridColumn;
+
+        internal RepositoryItem ItemAt(int row) { var c = Column; return c == null ? null : c.View?.CellEditor(row, c) ?? c.ColumnEdit; }
+
+        static bool IsList(RepositoryItem i) => i is RepositoryItemComboBox || i is RepositoryItemLookUpEdit;
+        static bool IsNumeric(RepositoryItem i) => i is RepositoryItemTextEdit t && t.Mask.MaskType == MaskType.Numeric;
+
+        public override Type EditType => IsList(ItemAt(RowIndex)) ? typeof(ListEditor) : base.EditType;
+
+        public override Type ValueType
+        {
+            get
+            {
+                var t = base.ValueType;
+                if (t != null && t != typeof(object)) return t;
+                var item = ItemAt(RowIndex);
+                return item is RepositoryItemDateEdit || item is RepositoryItemTimeEdit ? typeof(DateTime) : IsNumeric(item) ? typeof(decimal) : t;
+            }
+            set => base.ValueType = value;
+        }
+
+        static string FormatOf(RepositoryItem item)
+        {
+            if (item == null) return null;
+            if (!string.IsNullOrEmpty(item.DisplayFormat.FormatString)) return item.DisplayFormat.FormatString;
+            if (item is RepositoryItemTimeEdit) return "T";
+            if (item is RepositoryItemDateEdit) return "d";
+            return IsNumeric(item) && ((RepositoryItemTextEdit)item).Mask.UseMaskAsDisplayFormat ? ((RepositoryItemTextEdit)item).Mask.EditMask : null;
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+            TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            var col = Column;
+            if (col != null && col.GroupIndex >= 0 && col.View != null)
+            {
+                if (!col.View.StartsGroup(rowIndex, col)) return "";
+                var f = cellStyle.Font ?? DataGridView.Font;
+                if (boldOf != f) { boldOf = f; bold = new Font(f, FontStyle.Bold); }
+                cellStyle = new DataGridViewCellStyle(cellStyle) { Font = bold };
+            }
+            var item = ItemAt(rowIndex);
+            if (item is RepositoryItemLookUpEdit l) return l.GetDisplayText(value);
+            string format = FormatOf(item) ?? cellStyle.Format;
+            if (!string.IsNullOrEmpty(format) && value is IFormattable fv) return fv.ToString(format, CultureInfo.CurrentCulture);
+            if (value == null || value == DBNull.Value) return "";
+            return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            string s = Convert.ToString(formattedValue) ?? "";
+            var item = ItemAt(RowIndex);
+            if (item is RepositoryItemLookUpEdit l) return l.ValueOfText(s) ?? (object)DBNull.Value;
+            if (item is RepositoryItemComboBox c)
+                foreach (var o in c.Items) if (Convert.ToString(o) == s) return o;
+            var t = Nullable.GetUnderlyingType(ValueType ?? typeof(object)) ?? ValueType ?? typeof(object);
+            if (t == typeof(object) || t == typeof(string)) return s;
+            if (s.Trim().Length == 0) return DBNull.Value;
+            if (t == typeof(DateTime)) return DateTime.Parse(s, CultureInfo.CurrentCulture);
+            if (t == typeof(decimal) || t == typeof(double) || t == typeof(float) || t == typeof(int) || t == typeof(long) || t == typeof(short) || t == typeof(byte))
+                return Convert.ChangeType(decimal.Parse(s, NumberStyles.Any, CultureInfo.CurrentCulture), t, CultureInfo.CurrentCulture);
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            if (!(DataGridView.EditingControl is ListEditor e))
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                return;
+            }
+            e.EditingControlDataGridView = DataGridView;
+            e.EditingControlRowIndex = rowIndex;
+            e.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
+            var item = ItemAt(rowIndex);   // a CustomRowCellEdit handler may refill the items for this row
+            e.Items.Clear();
+            if (item is RepositoryItemLookUpEdit l) foreach (var kv in l.Pairs) e.Items.Add(kv.Value);
+            else foreach (var o in ((RepositoryItemComboBox)item).Items) e.Items.Add(Convert.ToString(o));
+            e.DropDownStyle = item is RepositoryItemComboBox cb && cb.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            string text = initialFormattedValue as string ?? "";
+            e.SelectedIndex = e.Items.IndexOf(text);
+            if (e.DropDownStyle == ComboBoxStyle.DropDown) e.Text = text;
+            e.EditingControlValueChanged = false;
+        }
+    }
+
+    /// <summary>The in-place list of a combo box or lookup cell.</summary>
+    internal sealed class ListEditor : ComboBox, IDataGridViewEditingControl
+    {
+        public DataGridView EditingControlDataGridView { get; set; }
+        public object EditingControlFormattedValue { get => Text; set => Text = Convert.ToString(value); }
+        public int EditingControlRowIndex { get; set; }
+        public bool EditingControlValueChanged { get; set; }
+        public Cursor EditingPanelCursor => Cursors.Default;
+        public bool RepositionEditingControlOnValueChange => false;
+
+        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle style) { Font = style.Font; }
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) => Text;
+        public void PrepareEditingControlForEdit(bool selectAll) { if (selectAll && DropDownStyle == ComboBoxStyle.DropDown) SelectAll(); }
+
+        public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey)
+        {
+            switch (keyData & Keys.KeyCode)
+            {
+                case Keys.Up: case Keys.Down: case Keys.PageUp: case Keys.PageDown: return DroppedDown;
+                case Keys.Left: case Keys.Right: case Keys.Home: case Keys.End: return DropDownStyle == ComboBoxStyle.DropDown;
+                default: return !dataGridViewWantsInputKey;
+            }
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {   // F4 or Alt+Down opens the list (Mono's ComboBox leaves that to the grid)
+            if (e.KeyCode == Keys.F4 || e.Alt && e.KeyCode == Keys.Down) { DroppedDown = !DroppedDown; e.Handled = true; }
+            base.OnKeyDown(e);
+        }
+
+        void Changed() { if (EditingControlDataGridView == null) return; EditingControlValueChanged = true; EditingControlDataGridView.NotifyCurrentCellDirty(true); }
+        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); Changed(); }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Changed(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class OptionsColumn
+    {
+        bool allowEdit = true, readOnly;
+        internal Action Changed;
+        public bool AllowEdit { get => allowEdit; set { allowEdit = value; Changed?.Invoke(); } }
+        public bool ReadOnly { get => readOnly; set { readOnly = value; Changed?.Invoke(); } }
+    }
+
+    public class GridColumn
+    {
+        string fieldName = "", caption; bool visible; int visibleIndex = -1, groupIndex = -1, width = 75;
+        RepositoryItem columnEdit;
+
+        public GridColumn() { OptionsColumn.Changed = () => View?.ColumnChanged(this, false); }
+
+        /// <summary>The view whose Columns hold this column.</summary>
+        [Browsable(false)] public GridView View { get; internal set; }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public string FieldName { get => fieldName; set { fieldName = value ?? ""; View?.ColumnChanged(this, true); } }
+        public string Caption { get => caption ?? fieldName; set { caption = value; View?.ColumnChanged(this, false); } }
+        public int Width { get => width; set { width = value; View?.ColumnChanged(this, false); } }
+        public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; View?.ColumnChanged(this, true); } }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
+
+        public bool Visible
+        {
+            get => visible;
+            set { visible = value; if (value && visibleIndex < 0) visibleIndex = int.MaxValue; if (!value) visibleIndex = -1; View?.ColumnChanged(this, true); }
+        }
+
+        public int VisibleIndex { get => visible ? visibleIndex : -1; set { visibleIndex = value; visible = value >= 0; View?.ColumnChanged(this, true); } }
+
+        /// <summary>Grouping level; the rows are sorted by the grouped columns, which are shown first.</summary>
+        public int GroupIndex { get => groupIndex; set { groupIndex = value; View?.Bind(); } }
+    }
+
+    public class GridColumnSummaryItem
+    {
+        public DevExpress.Data.SummaryItemType SummaryType { get; set; } = DevExpress.Data.SummaryItemType.None;
+    }
+
+    public class GridColumnCollection : ChangeCollection<GridColumn>
+    {
+        internal GridColumnCollection(GridView view)
+        {
+            Inserted = c => c.View = view;
+            Removed = c => c.View = null;
+            Changed = view.Bind;
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+
+    public abstract class BaseView : Component
+    {
+        GridControl gridControl;
+        public string Name { get; set; }
+        public GridControl GridControl { get => gridControl; set { gridControl = value; OnGridControlChanged(); } }
+        protected virtual void OnGridControlChanged() { }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum NewItemRowPosition { None, Top, Bottom }
+
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+
+    public class RowClickEventArgs : MouseEventArgs
+    {
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+
+    public class CustomRowCellEditEventArgs : EventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem repositoryItem) { RowHandle = rowHandle; Column = column; RepositoryItem = repositoryItem; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        /// <summary>The editor of the cell; a handler may put another one here.</summary>
+        public RepositoryItem RepositoryItem { get; set; }
+    }
+
+    public class GridOptionsView
+    {
+        NewItemRowPosition newItemRowPosition;
+        internal Action Changed;
+        public bool ShowGroupPanel { get; set; } = true;
+        bool showFooter;
+        public bool ShowFooter { get => showFooter; set { showFooter = value; Changed?.Invoke(); } }
+        public NewItemRowPosition NewItemRowPosition { get => newItemRowPosition; set { newItemRowPosition = value; Changed?.Invoke(); } }
+    }
+
+    public class GridOptionsBehavior
+    {
+        bool editable = true;
+        internal Action Changed;
+        public bool Editable { get => editable; set { editable = value; Changed?.Invoke(); } }
+    }
+
+    public class GridView : BaseView
+    {
+        int focused = GridControl.InvalidRowHandle;
+        bool binding;
+        List<GridColumn> autoColumns = new List<GridColumn>();   // shown when Columns is empty
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
+        public event RowClickEventHandler RowClick;
+        public event KeyEventHandler KeyDown;
+
+        public GridView()
+        {
+            Columns = new GridColumnCollection(this);
+            OptionsView.Changed = Layout;
+            OptionsBehavior.Changed = Layout;
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public GridColumnCollection Columns { get; }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+
+        DataGridView Dgv => GridControl?.MainView == this ? GridControl.Grid : null;
+        protected override void OnGridControlChanged() => Bind();
+
+        IList list;                          // the shown items, in displayed order
+        IBindingList watched;                // the same list, when it reports its changes
+        PropertyDescriptorCollection props = new PropertyDescriptorCollection(null);
+        string sortField; bool sortDescending;
+
+        #region Binding and columns
+        /// <summary>Binds the DataSource (a DataTable through its own DataView, sorted by the grouped columns) and lays out the columns.</summary>
+        internal void Bind()
+        {
+            var dgv = Dgv; if (dgv == null || binding) return;
+            binding = true;
+            try
+            {
+                if (dgv.IsCurrentCellInEditMode) dgv.CancelEdit();
+                if (watched != null) watched.ListChanged -= ListChanged;
+                object ds = GridControl.DataSource;
+                if (ds is DataTable t) ds = new DataView(t);
+                else if (ds is DataView v) ds = new DataView(v.Table, v.RowFilter, v.Sort, v.RowStateFilter);
+                else if (ds is IListSource ls) ds = ls.GetList();
+                list = ds as IList ?? (ds is System.Collections.IEnumerable e ? e.Cast<object>().ToList() : null);
+                if (list is DataView dv) dv.Sort = SortText(dv.Sort);
+                watched = list as IBindingList;
+                if (watched != null) watched.ListChanged += ListChanged;
+                props = list == null ? new PropertyDescriptorCollection(null) : ListBindingHelper.GetListItemProperties(list);
+                Layout();
+            }
+            finally { binding = false; }
+            SyncRows();
+        }
+
+        /// <summary>The DataView sort: the grouped columns, then the column sorted by a header click.</summary>
+        string SortText(string given)
+        {
+            var keys = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).Select(c => "[" + c.FieldName + "]").ToList();
+            if (sortField != null) keys.Add("[" + sortField + "]" + (sortDescending ? " DESC" : ""));
+            return keys.Count > 0 ? string.Join(", ", keys) : given;
+        }
+
+        void ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted) Bind();
+            else SyncRows();
+        }
+
+        bool ShowsNewRow => OptionsBehavior.Editable && OptionsView.NewItemRowPosition != NewItemRowPosition.None
+            && list != null && (list is IBindingList b ? b.AllowNew : !list.IsFixedSize && !list.IsReadOnly
+                && ListBindingHelper.GetListItemType(list).GetConstructor(Type.EmptyTypes) != null);
+
+        /// <summary>Gives the DataGridView one row per item (and the new-item row) and redraws it.</summary>
+        void SyncRows()
+        {
+            var dgv = Dgv; if (dgv == null || binding) return;
+            int want = dgv.ColumnCount == 0 ? 0 : RowCount + (ShowsNewRow ? 1 : 0);
+            if (dgv.RowCount != want)
+            {
+                if (want < dgv.RowCount && dgv.IsCurrentCellInEditMode && dgv.CurrentCell.RowIndex >= want) dgv.CancelEdit();
+                dgv.RowCount = want;
+            }
+            dgv.Invalidate();
+            CheckFocus();
+            UpdateFooter();
+        }
+
+        /// <summary>Writes the footer: each column's SummaryItem over the shown rows (numbers for Sum, Average, Min and Max).</summary>
+        void UpdateFooter()
+        {
+            var footer = GridControl.Footer;
+            footer.Visible = OptionsView.ShowFooter;
+            var parts = new List<string>();
+            foreach (var c in Columns.Where(c => c.SummaryItem.SummaryType != DevExpress.Data.SummaryItemType.None))
+            {
+                var values = Enumerable.Range(0, RowCount).Select(i => GetRowCellValue(i, c.FieldName)).Where(v => v != null && v != DBNull.Value).ToList();
+                var nums = values.Select(v => double.TryParse(Convert.ToString(v, CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? (double?)d : null)
+                    .Where(d => d.HasValue).Select(d => d.Value).DefaultIfEmpty(0).ToList();
+                switch (c.SummaryItem.SummaryType)
+                {
+                    case DevExpress.Data.SummaryItemType.Count: parts.Add(c.Caption + ": " + values.Count); break;
+                    case DevExpress.Data.SummaryItemType.Sum: parts.Add(c.Caption + ": " + nums.Sum().ToString("N2")); break;
+                    case DevExpress.Data.SummaryItemType.Average: parts.Add(c.Caption + ": " + nums.Average().ToString("N2")); break;
+                    case DevExpress.Data.SummaryItemType.Min: parts.Add(c.Caption + ": " + nums.Min().ToString("N2")); break;
+                    case DevExpress.Data.SummaryItemType.Max: parts.Add(c.Caption + ": " + nums.Max().ToString("N2")); break;
+                }
+            }
+            footer.Text = string.Join("    ", parts);
+        }
+
+        /// <summary>Rebuilds the DataGridView columns from Columns (grouped ones first, then by VisibleIndex).</summary>
+        void Layout()
+        {
+            var dgv = Dgv; if (dgv == null) return;
+            if (dgv.IsCurrentCellInEditMode) dgv.EndEdit();
+            autoColumns = Columns.Count > 0 ? new List<GridColumn>()
+                : props.Cast<PropertyDescriptor>().Select(p => new GridColumn { FieldName = p.Name, Visible = true, View = this }).ToList();
+            var shown = (Columns.Count > 0 ? Columns.ToList() : autoColumns)
+                .Where(c => c.GroupIndex >= 0 || c.Visible)
+                .Select((c, i) => new { c, i })
+                .OrderBy(x => x.c.GroupIndex >= 0 ? 0 : 1).ThenBy(x => x.c.GroupIndex >= 0 ? x.c.GroupIndex : x.c.VisibleIndex).ThenBy(x => x.i)
+                .Select(x => x.c);
+            dgv.Rows.Clear();
+            dgv.Columns.Clear();
+            foreach (var c in shown)
+            {
+                var pd = props.Find(c.FieldName, true);
+                var item = c.ColumnEdit;
+                DataGridViewCell cell = item is RepositoryItemCheckEdit || item == null && pd?.PropertyType == typeof(bool) ? new DataGridViewCheckBoxCell() : (DataGridViewCell)new ItemCell();
+                var d = new DataGridViewColumn(cell) { Name = c.Name ?? c.FieldName, Tag = c, ValueType = pd?.PropertyType ?? typeof(object) };
+                d.SortMode = DataGridViewColumnSortMode.Programmatic;
+                dgv.Columns.Add(d);
+                Update(c, d);
+            }
+            dgv.SelectionMode = OptionsBehavior.Editable ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+            SyncRows();
+        }
+
+        void Update(GridColumn c, DataGridViewColumn d)
+        {
+            d.HeaderText = c.Caption;
+            d.FillWeight = Math.Max(1, c.Width);
+            var pd = props.Find(c.FieldName, true);
+            d.ReadOnly = !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || c.GroupIndex >= 0 || pd == null || pd.IsReadOnly;
+            d.DefaultCellStyle.Format = c.DisplayFormat.FormatString;
+        }
+
+        DataGridViewColumn DgvColumn(GridColumn c) => Dgv?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(d => d.Tag == c);
+        GridColumn Column(string fieldName) => Columns.Concat(autoColumns).FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
+
+        /// <summary>A column property changed: a structural change lays the columns out again, any other is applied in place.</summary>
+        internal void ColumnChanged(GridColumn c, bool structural)
+        {
+            if (binding) return;
+            var d = DgvColumn(c);
+            if (structural || d == null) Layout(); else Update(c, d);
+        }
+
+        /// <summary>The editor of a cell: the column's ColumnEdit, or what a CustomRowCellEdit handler puts in its place.</summary>
+        internal RepositoryItem CellEditor(int rowHandle, GridColumn column)
+        {
+            if (CustomRowCellEdit == null || rowHandle < 0 || rowHandle >= RowCount) return column.ColumnEdit;
+            var e = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
+            CustomRowCellEdit(this, e);
+            return e.RepositoryItem;
+        }
+
+        /// <summary>True when the row is the first of its group at this column's grouping level.</summary>
+        internal bool StartsGroup(int rowHandle, GridColumn column)
+        {
+            if (rowHandle <= 0) return true;
+            foreach (var g in Columns.Where(c => c.GroupIndex >= 0 && c.GroupIndex <= column.GroupIndex))
+                if (!Equals(GetRowCellValue(rowHandle, g), GetRowCellValue(rowHandle - 1, g))) return true;
+            return false;
+        }
+        #endregion
+
+        #region Rows and cells
+        /// <summary>The number of data rows (the new-item row not counted).</summary>
+        [Browsable(false)]
+        public int RowCount => list?.Count ?? 0;
+
+        bool Valid(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
+
+        [Browsable(false)]
+        public int FocusedRowHandle
+        {
+            get
+            {
+                var cell = Dgv?.CurrentCell;
+                if (cell != null && cell.RowIndex >= 0) return cell.RowIndex < RowCount ? cell.RowIndex : GridControl.NewItemRowHandle;
+                return RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
+            }
+            set
+            {
+                var dgv = Dgv; if (dgv == null || !Valid(value)) return;
+                int col = dgv.CurrentCell?.ColumnIndex ?? dgv.Columns.Cast<DataGridViewColumn>().FirstOrDefault(d => d.Visible)?.Index ?? -1;
+                if (col >= 0 && value < dgv.RowCount) { try { dgv.CurrentCell = dgv[col, value]; } catch (InvalidOperationException) { } }
+                CheckFocus();
+            }
+        }
+
+        [Browsable(false)]
+        public GridColumn FocusedColumn
+        {
+            get => Dgv?.CurrentCell?.OwningColumn?.Tag as GridColumn;
+            set
+            {
+                var dgv = Dgv; var d = value == null ? null : DgvColumn(value);
+                if (d != null && dgv.CurrentCell != null) dgv.CurrentCell = dgv[d.Index, dgv.CurrentCell.RowIndex];
+            }
+        }
+
+        /// <summary>The value of any field of the row's item, shown as a column or not.</summary>
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            if (!Valid(rowHandle) || fieldName == null) return null;
+            return props.Find(fieldName, true)?.GetValue(list[rowHandle]);
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column?.FieldName);
+        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
+        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
+
+        /// <summary>Writes a value into the data source and raises CellValueChanged.</summary>
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            var pd = props.Find(fieldName ?? "", true);
+            if (!Valid(rowHandle) || pd == null) return;
+            Write(list[rowHandle], pd, value);
+            RefreshRow(rowHandle);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Column(fieldName), GetRowCellValue(rowHandle, fieldName)));
+        }
+
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value) => SetRowCellValue(rowHandle, column?.FieldName, value);
+
+        public DataRow GetDataRow(int rowHandle) => Valid(rowHandle) ? (list[rowHandle] as DataRowView)?.Row : null;
+        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
+
+        public void RefreshRow(int rowHandle) { var dgv = Dgv; if (dgv != null && rowHandle >= 0 && rowHandle < dgv.RowCount) dgv.InvalidateRow(rowHandle); }
+
+        /// <summary>Posts the open editor's value and closes it.</summary>
+        public void CloseEditor() => Dgv?.EndEdit();
+        public void PostEditor() => Dgv?.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        public void UpdateCurrentRow() => CloseEditor();
+
+        public void DeleteRow(int rowHandle)
+        {
+            var dgv = Dgv; if (dgv == null || !Valid(rowHandle)) return;
+            if (dgv.IsCurrentCellInEditMode) dgv.CancelEdit();
+            list.RemoveAt(rowHandle);
+            SyncRows();
+        }
+
+        /// <summary>Stores a value in an item (DBNull for a DataRow's empty value, null for an object's) and ends the item's edit.</summary>
+        static void Write(object item, PropertyDescriptor pd, object value)
+        {
+            if (item is DataRowView) { if (value == null) value = DBNull.Value; }
+            else if (value == DBNull.Value) value = null;
+            pd.SetValue(item, value);
+            (item as IEditableObject)?.EndEdit();
+        }
+
+        /// <summary>Makes the item of the new-item row: added to the list, or null when the list cannot make one.</summary>
+        object AddItem()
+        {
+            if (list is IBindingList b) return b.AllowNew ? b.AddNew() : null;
+            var type = ListBindingHelper.GetListItemType(list);
+            if (type.GetConstructor(Type.EmptyTypes) == null) return null;
+            var item = Activator.CreateInstance(type);
+            list.Add(item);
+            return item;
+        }
+        #endregion
+
+        #region Events from the DataGridView
+        internal void CheckFocus()
+        {
+            if (binding || Dgv == null) return;
+            int now = FocusedRowHandle;
+            if (now == focused) return;
+            int prev = focused; focused = now;
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
+        }
+
+        internal void GridCellValueNeeded(DataGridViewCellValueEventArgs e)
+        {
+            var c = Dgv.Columns[e.ColumnIndex].Tag as GridColumn;
+            e.Value = c == null ? null : GetRowCellValue(e.RowIndex, c.FieldName);
+        }
+
+        /// <summary>An edit was committed: the value goes into the item (a new one for the new-item row) and CellValueChanged is raised.</summary>
+        internal void GridCellValuePushed(DataGridViewCellValueEventArgs e)
+        {
+            if (!(Dgv.Columns[e.ColumnIndex].Tag is GridColumn c)) return;
+            var pd = props.Find(c.FieldName, true);
+            if (pd == null || pd.IsReadOnly) return;
+            int handle = e.RowIndex;
+            if (handle >= RowCount)
+            {
+                object item;
+                binding = true;   // no row syncing while the item is half made
+                try { item = AddItem(); if (item != null) Write(item, pd, e.Value); }
+                finally { binding = false; }
+                if (item == null) return;
+                handle = list.IndexOf(item);
+                if (handle < 0 && item is DataRowView v) handle = Enumerable.Range(0, RowCount).FirstOrDefault(i => (list[i] as DataRowView)?.Row == v.Row);
+                SyncRows();
+            }
+            else
+            {
+                object now = pd.GetValue(list[handle]);
+                // Mono pushes unchanged values too (an object field's int comes back as its text)
+                if (Equals(now, e.Value) || Convert.ToString(now, CultureInfo.CurrentCulture) == Convert.ToString(e.Value, CultureInfo.CurrentCulture)) return;
+                Write(list[handle], pd, e.Value);
+            }
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(handle, c, GetRowCellValue(handle, c.FieldName)));
+        }
+
+        internal void GridCellMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            if (Valid(e.RowIndex)) RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex));
+        }
+
+        internal void GridCellClick(DataGridViewCellEventArgs e)
+        {   // a click opens the cell's editor, as in DevExpress
+            var dgv = Dgv;
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !dgv.IsCurrentCellInEditMode && !dgv[e.ColumnIndex, e.RowIndex].ReadOnly
+                && !(dgv[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell))
+                dgv.BeginEdit(true);
+        }
+
+        /// <summary>A header click sorts a DataView source by that column (within the groups).</summary>
+        internal void GridHeaderClick(DataGridViewCellMouseEventArgs e)
+        {
+            if (!(list is DataView dv) || !(Dgv.Columns[e.ColumnIndex].Tag is GridColumn c) || c.GroupIndex >= 0 || props.Find(c.FieldName, true) == null) return;
+            sortDescending = sortField == c.FieldName && !sortDescending;
+            sortField = c.FieldName;
+            Dgv.EndEdit();
+            dv.Sort = SortText("");
+            foreach (DataGridViewColumn d in Dgv.Columns)
+                d.HeaderCell.SortGlyphDirection = d.Tag == c ? (sortDescending ? SortOrder.Descending : SortOrder.Ascending) : SortOrder.None;
+        }
+
+        /// <summary>Marks the new-item row with a star in its row header.</summary>
+        internal void GridRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            if (e.RowIndex < RowCount || !ShowsNewRow) return;
+            var r = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, Dgv.RowHeadersWidth, e.RowBounds.Height);
+            TextRenderer.DrawText(e.Graphics, "*", Dgv.Font, r, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+
+        internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
+        #endregion
+    }
+}
+
+namespace DevExpress.Data
+{
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+}
