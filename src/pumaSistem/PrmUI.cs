@@ -147,6 +147,8 @@ namespace pumaSistem
             if (deger is DateTime) metin = ((DateTime)deger).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             else if (deger is bool) metin = (bool)deger ? "1" : "0";
             else metin = Convert.ToString(deger, CultureInfo.InvariantCulture);
+            bool ikili;
+            if (Tip == CFGUIVeriTipi.Ikili && bool.TryParse(metin, out ikili)) metin = ikili ? "1" : "0";
             if (metin == Convert.ToString((secenek ?? Satir)[sutun])) return;
 
             (secenek ?? Satir)[sutun] = metin;
