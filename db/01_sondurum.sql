@@ -1,13 +1,48 @@
 -- Account and stock cards with the refresh stamps of their balance caches, the depots, and the
 -- running balance summaries that CariSonDurum and StokSonDurum read.
--- CariTipi: 2 vehicle, 3 staff, any other a trading account.
+-- CariTipi: 2 vehicle, 3 staff, any other a trading account. Staff keep their own fields in the
+-- CariOzelKod slots. CariKartDurum: 1 inserted, 2 updated, 3 deleted (kept, no longer listed).
 CREATE TABLE CariKart (
     CariID BIGINT IDENTITY(1,1) PRIMARY KEY,
     CariKod VARCHAR(15) NOT NULL,
     CariKisaUnvan VARCHAR(50) NOT NULL DEFAULT '',
     CariTipi INT NOT NULL DEFAULT 1,
     CariKayitTarihi DATETIME NOT NULL DEFAULT GETDATE(),
-    GuncellemeTarih DATETIME NULL
+    GuncellemeTarih DATETIME NULL,
+    CariAdres NVARCHAR(250) NOT NULL DEFAULT '',
+    CariTelefon NVARCHAR(30) NOT NULL DEFAULT '',
+    CariFax NVARCHAR(30) NOT NULL DEFAULT '',
+    CariEPosta NVARCHAR(100) NOT NULL DEFAULT '',
+    CariVergiNo NVARCHAR(20) NOT NULL DEFAULT '',
+    CariVergiDairesi NVARCHAR(50) NOT NULL DEFAULT '',
+    CariOzelKod1 NVARCHAR(50) NOT NULL DEFAULT '',
+    CariOzelKod2 INT NOT NULL DEFAULT 0,
+    CariOzelKod3 FLOAT NOT NULL DEFAULT 0,
+    CariOzelKod4 FLOAT NOT NULL DEFAULT 0,
+    CariOzelKod5 NVARCHAR(50) NOT NULL DEFAULT '',
+    CariOzelKod6 NVARCHAR(50) NOT NULL DEFAULT '',
+    CariOzelKod7 NVARCHAR(50) NOT NULL DEFAULT '',
+    CariOzelKod8 INT NOT NULL DEFAULT 0,
+    CariOzelKod9 NVARCHAR(50) NOT NULL DEFAULT '',
+    CariOzelKod10 NVARCHAR(250) NULL,
+    CariOzelKod11 NVARCHAR(50) NOT NULL DEFAULT '',
+    CariOzelKod12 NVARCHAR(50) NOT NULL DEFAULT '',
+    CariOzelKod13 NVARCHAR(50) NOT NULL DEFAULT '',
+    CariOzelKod14 NVARCHAR(50) NOT NULL DEFAULT '',
+    CariOzelKod15 NVARCHAR(50) NOT NULL DEFAULT '',
+    CariOzelKod16 FLOAT NOT NULL DEFAULT 0,
+    CariOzelKod32 NVARCHAR(50) NOT NULL DEFAULT '',
+    CariOzelKod33 FLOAT NOT NULL DEFAULT 0,
+    CariOzelKod34 INT NOT NULL DEFAULT 0,
+    CariOzelKod35 NVARCHAR(50) NOT NULL DEFAULT '',
+    CariOzelKod63 NVARCHAR(MAX) NOT NULL DEFAULT '',
+    CariKaraListeBit INT NOT NULL DEFAULT 0,
+    CariKartDurum INT NOT NULL DEFAULT 1,
+    CariKontrolKart INT NOT NULL DEFAULT 0,
+    CariIslemTarihi DATETIME NULL,
+    CariSilinmeTarihi DATETIME NULL,
+    CariKaydiAcanKullanici NVARCHAR(50) NOT NULL DEFAULT '',
+    CariSilenKullanici NVARCHAR(50) NOT NULL DEFAULT ''
 )
 GO
 CREATE VIEW pumaCariView AS SELECT CariID, CariKod, CariTipi AS CariTip, CariKisaUnvan, GuncellemeTarih FROM CariKart
@@ -66,8 +101,8 @@ GO
 -- DepoTip: 2 production depot (keeps stale stock apart), 3 central depot.
 CREATE TABLE StokDepo (
     DepoID BIGINT IDENTITY(1,1) PRIMARY KEY,
-    DepoKod VARCHAR(10) NOT NULL,
-    DepoIsim VARCHAR(50) NOT NULL DEFAULT '',
+    DepoKodu VARCHAR(10) NOT NULL,
+    DepoAdi VARCHAR(50) NOT NULL DEFAULT '',
     DepoTip INT NOT NULL DEFAULT 1
 )
 GO

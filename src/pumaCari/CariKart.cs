@@ -1,17 +1,99 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Reflection;
 using pumaSistem;
 
 namespace pumaCari
 {
-    /// <summary>An account card (table CariKart). CariTipi: 2 vehicle, 3 staff, others trading accounts.</summary>
+    /// <summary>
+    /// An account card (table CariKart, one column per property). CariTipi: 2 vehicle, 3 staff,
+    /// others trading accounts. Staff keep their own fields in the numbered CariOzelKod slots.
+    /// A card marked ENTITY_KAYIT_DURUM_DELETE stays in the table but is no longer listed.
+    /// </summary>
     public class CariKart
     {
+        public const int ENTITY_KAYIT_DURUM_INSERT = 1;
+        public const int ENTITY_KAYIT_DURUM_UPDATE = 2;
+        public const int ENTITY_KAYIT_DURUM_DELETE = 3;
+
         public long CariID { get; set; }
         public string CariKod { get; set; } = string.Empty;
         public string CariKisaUnvan { get; set; } = string.Empty;
         public int CariTipi { get; set; } = 1;
+        public string CariAdres { get; set; } = string.Empty;
+        public string CariTelefon { get; set; } = string.Empty;
+        public string CariFax { get; set; } = string.Empty;
+        public string CariEPosta { get; set; } = string.Empty;
+        public string CariVergiNo { get; set; } = string.Empty;
+        public string CariVergiDairesi { get; set; } = string.Empty;
+        public string CariOzelKod1 { get; set; } = string.Empty;
+        public int CariOzelKod2 { get; set; }
+        public double CariOzelKod3 { get; set; }
+        public double CariOzelKod4 { get; set; }
+        public string CariOzelKod5 { get; set; } = string.Empty;
+        public string CariOzelKod6 { get; set; } = string.Empty;
+        public string CariOzelKod7 { get; set; } = string.Empty;
+        public int CariOzelKod8 { get; set; }
+        public string CariOzelKod9 { get; set; } = string.Empty;
+        public string CariOzelKod10 { get; set; }
+        public string CariOzelKod11 { get; set; } = string.Empty;
+        public string CariOzelKod12 { get; set; } = string.Empty;
+        public string CariOzelKod13 { get; set; } = string.Empty;
+        public string CariOzelKod14 { get; set; } = string.Empty;
+        public string CariOzelKod15 { get; set; } = string.Empty;
+        public double CariOzelKod16 { get; set; }
+        public string CariOzelKod32 { get; set; } = string.Empty;
+        public double CariOzelKod33 { get; set; }
+        public int CariOzelKod34 { get; set; }
+        public string CariOzelKod35 { get; set; } = string.Empty;
+        public string CariOzelKod63 { get; set; } = string.Empty;
+        public int CariKaraListeBit { get; set; }
+        public int CariKartDurum { get; set; }
+        public int CariKontrolKart { get; set; }
+        public DateTime CariKayitTarihi { get; set; } = DateTime.Now;
+        public DateTime CariIslemTarihi { get; set; } = DateTime.Now;
+        public DateTime? CariSilinmeTarihi { get; set; }
+        public string CariKaydiAcanKullanici { get; set; } = string.Empty;
+        public string CariSilenKullanici { get; set; } = string.Empty;
+
+        /// <summary>The properties, each a column of CariKart.</summary>
+        internal static readonly PropertyInfo[] Sahalar = typeof(CariKart).GetProperties();
+
+        /// <summary>The card of a table row; a column that is NULL keeps the property's default.</summary>
+        internal static CariKart Oku(DataRow satir)
+        {
+            CariKart kart = new CariKart();
+            foreach (PropertyInfo saha in Sahalar)
+            {
+                if (!satir.Table.Columns.Contains(saha.Name) || satir[saha.Name] == DBNull.Value) continue;
+                Type tip = Nullable.GetUnderlyingType(saha.PropertyType) ?? saha.PropertyType;
+                saha.SetValue(kart, Convert.ChangeType(satir[saha.Name], tip));
+            }
+            return kart;
+        }
+
+        /// <summary>Inserts the card (and takes its new CariID) or writes it over the stored one.</summary>
+        internal void Yaz(SqlConnection baglanti)
+        {
+            System.Collections.Generic.List<string> sutunlar = new System.Collections.Generic.List<string>(), yerler = new System.Collections.Generic.List<string>();
+            System.Collections.Generic.List<object> degerler = new System.Collections.Generic.List<object>();
+            foreach (PropertyInfo saha in Sahalar)
+            {
+                if (saha.Name == "CariID") continue;
+                sutunlar.Add(saha.Name);
+                yerler.Add("@p" + degerler.Count);
+                degerler.Add(saha.GetValue(this));
+            }
+            if (CariID > 0)
+            {
+                degerler.Add(CariID);
+                VTS.Calistir(baglanti, "UPDATE CariKart SET " + string.Join(", ", sutunlar.ConvertAll(s => s + " = " + yerler[sutunlar.IndexOf(s)])) + " WHERE CariID = @p" + (degerler.Count - 1), degerler.ToArray());
+                return;
+            }
+            DataTable dt = VTS.Tablo(baglanti, "INSERT INTO CariKart (" + string.Join(", ", sutunlar) + ") VALUES (" + string.Join(", ", yerler) + "); SELECT SCOPE_IDENTITY()", degerler.ToArray());
+            CariID = Convert.ToInt64(dt.Rows[0][0]);
+        }
     }
 
     public class CariKartList : VTListe<CariKart>
@@ -22,19 +104,53 @@ namespace pumaCari
 
         protected override CariKart Yeni(DataRow satir)
         {
-            return new CariKart
-            {
-                CariID = Convert.ToInt64(satir["CariID"]),
-                CariKod = Convert.ToString(satir["CariKod"]),
-                CariKisaUnvan = Convert.ToString(satir["CariKisaUnvan"]),
-                CariTipi = Convert.ToInt32(satir["CariTipi"])
-            };
+            return CariKart.Oku(satir);
         }
 
         /// <summary>Every account card in the order of the named column.</summary>
         public void Doldur(string siralama)
         {
-            Oku("SELECT * FROM CariKart ORDER BY " + siralama);
+            Oku("SELECT * FROM CariKart WHERE CariKartDurum <> " + CariKart.ENTITY_KAYIT_DURUM_DELETE + " ORDER BY " + siralama);
+        }
+
+        /// <summary>The cards of the company database mekan that the condition selects, in the order of the named column.</summary>
+        public static CariKartList HepsiniGetir(string mekan, string kosul, string siralama)
+        {
+            CariKartList liste = new CariKartList(VTS.Baglanti(mekan));
+            liste.Oku("SELECT * FROM CariKart WHERE CariKartDurum <> " + CariKart.ENTITY_KAYIT_DURUM_DELETE + (kosul.Length > 0 ? " AND (" + kosul + ")" : "") + " ORDER BY " + siralama);
+            return liste;
+        }
+    }
+
+    /// <summary>The account cards looked up by code.</summary>
+    public static class CariHavuzu
+    {
+        /// <summary>The card with the code, or an empty card (CariID 0) when there is none.</summary>
+        public static CariKart Ara(string kod)
+        {
+            CariKartList liste = CariKartList.HepsiniGetir(Tanimlar.Mekan, "CariKod = '" + kod.Replace("'", "''") + "'", "CariID");
+            return liste.Count > 0 ? liste[0] : new CariKart();
+        }
+    }
+
+    /// <summary>The entitlements of a staff card (table HPersonelCari); the rows of CariID 0 are the ones a new card starts with.</summary>
+    public static class CariHakedis
+    {
+        /// <summary>Replaces the card's entitlements with the rows of the table (ID, Hakedis, Tutar).</summary>
+        public static void PersonelCariHakedisKaydet(long cariid, DataTable hakedisler)
+        {
+            using (SqlConnection baglanti = VTS.Baglanti())
+            {
+                baglanti.Open();
+                VTS.Calistir(baglanti, "DELETE FROM HPersonelCari WHERE CariID = @p0", cariid);
+                int sira = 0;
+                foreach (DataRow satir in hakedisler.Rows)
+                {
+                    if (satir.RowState == DataRowState.Deleted) continue;
+                    VTS.Calistir(baglanti, "INSERT INTO HPersonelCari (CariID, HakedisID, Hakedis, HakedisTutar) VALUES (@p0, @p1, @p2, @p3)",
+                        cariid, ++sira, satir["Hakedis"], satir["Tutar"]);
+                }
+            }
         }
     }
 }

@@ -17,6 +17,14 @@ namespace pumaSistem
             return Sistem.SqlConnection();
         }
 
+        /// <summary>A new, closed connection to the company database mekan (the login's one when empty).</summary>
+        public static SqlConnection Baglanti(string mekan)
+        {
+            SqlConnectionStringBuilder scb = new SqlConnectionStringBuilder(Sistem.HedefDBConnStr);
+            if (!string.IsNullOrEmpty(mekan)) scb.InitialCatalog = mekan;
+            return new SqlConnection(scb.ConnectionString);
+        }
+
         private static SqlCommand Komut(SqlConnection baglanti, string sql, object[] degerler)
         {
             SqlCommand cmd = new SqlCommand(sql, baglanti);

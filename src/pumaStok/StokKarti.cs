@@ -35,8 +35,8 @@ namespace pumaStok
     public class StokDepo
     {
         public long DepoID { get; set; }
-        public string DepoKod { get; set; } = string.Empty;
-        public string DepoIsim { get; set; } = string.Empty;
+        public string DepoKodu { get; set; } = string.Empty;
+        public string DepoAdi { get; set; } = string.Empty;
         public int DepoTip { get; set; }
     }
 
@@ -48,13 +48,21 @@ namespace pumaStok
 
         protected override StokDepo Yeni(DataRow satir)
         {
-            return new StokDepo { DepoID = Convert.ToInt64(satir["DepoID"]), DepoKod = Convert.ToString(satir["DepoKod"]), DepoIsim = Convert.ToString(satir["DepoIsim"]), DepoTip = Convert.ToInt32(satir["DepoTip"]) };
+            return new StokDepo { DepoID = Convert.ToInt64(satir["DepoID"]), DepoKodu = Convert.ToString(satir["DepoKodu"]), DepoAdi = Convert.ToString(satir["DepoAdi"]), DepoTip = Convert.ToInt32(satir["DepoTip"]) };
         }
 
         /// <summary>Every depot in the order of the named column.</summary>
         public void Doldur(string siralama)
         {
             Oku("SELECT * FROM StokDepo ORDER BY " + siralama);
+        }
+
+        /// <summary>The depots of the company database mekan that the condition selects, in the order of the named column.</summary>
+        public static StokDepoList HepsiniGetir(string mekan, string kosul, string siralama)
+        {
+            StokDepoList liste = new StokDepoList(VTS.Baglanti(mekan));
+            liste.Oku("SELECT * FROM StokDepo" + (kosul.Length > 0 ? " WHERE " + kosul : "") + " ORDER BY " + siralama);
+            return liste;
         }
     }
 }

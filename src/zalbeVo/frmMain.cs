@@ -30,6 +30,7 @@ namespace zalbeVo
             { "bbiParametreler", typeof(frmParametreler) },
             { "bbiMobilSubePlan", typeof(frmMobilSubePlan) },
             { "bbiNesneVergiIstisna", typeof(frmNesneVergiIstisna) },
+            { "bbiPersonel", typeof(frmPersonelTanim) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>

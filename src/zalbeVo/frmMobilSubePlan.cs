@@ -105,7 +105,7 @@ namespace zalbeVo
             MasrafListe = new MasrafList(VTS.Baglanti());
             MasrafListe.DoldurTumu("Kod", true);
             DepoListe = new StokDepoList(VTS.Baglanti());
-            DepoListe.Doldur("DepoKod");
+            DepoListe.Doldur("DepoKodu");
 
             rilMasrafMerkezi.DataSource = MasrafMerkeziListe;
             rilMasraf.DataSource = MasrafListe;

@@ -6,8 +6,6 @@ using DevExpress.XtraEditors;
 using pumaStok;
 using System.Data;
 using pumaCari;
-using DevExpress.XtraRichEdit.Utils;
-using DevExpress.XtraRichEdit;
 using DevExpress.Utils;
 using System.IO;
 using pumaSistem;
@@ -154,6 +152,8 @@ namespace zalbeVo
             // Extra row with ID -1, BilgiTipi "Ana" and Sirali 0, added after the fill for a new
             // card.
             KimlikBilgiTablosu.Rows.Add(-1, "Ana Bilgi", "", "Ana", 0);
+            // The identity grid shows this table; later loads refill the same table.
+            gctKimlikBilgi.DataSource = KimlikBilgiTablosu;
 
             // Items are cleared first so the combo editor never holds duplicate entries.
             ricKBBilgi.Items.Clear();
@@ -206,7 +206,7 @@ namespace zalbeVo
                 teCariOzelKod4.EditValue = Personel.CariOzelKod14;
                 teCariOzelKod5.EditValue = Personel.CariOzelKod15;
                 teBankadanOdenen.EditValue = Personel.CariOzelKod16;
-                chkRapor.EditValue = Personel.CariOzelKod13;
+                chkRapor.EditValue = Personel.CariOzelKod8;
                 // CariKaraListeBit equal to 1 means the Aktif box is checked. Save writes 1 or 0
                 // the same way.
                 chkAktif.Checked = (Personel.CariKaraListeBit == 1);
@@ -303,8 +303,8 @@ namespace zalbeVo
         }
 
         /// <summary>
-        /// Order matters here. Depots are fetched before Init binds them, and both DataTables are
-        /// created before Init adds columns.
+        /// Order matters here. Depots are fetched before Init binds them, both DataTables are
+        /// created before Init adds columns, and the staff list is bound after Init.
         /// </summary>
         private void frmPersonelTanim_Load(object sender, EventArgs e)
         {
@@ -312,8 +312,6 @@ namespace zalbeVo
 
             // Left list shows every staff card (CariTipi 3), ordered by code.
             PersonelListesi  = CariKartList.HepsiniGetir(Tanimlar.Mekan, "CariTipi = 3", "CariKod");
-
-            Havuz.CariHavuzu_XtraGrid_Hazirla(gctPersonel, grvPersonel, PersonelListesi);
 
 
             KimlikBilgiTablosu = new DataTable();
@@ -326,6 +324,10 @@ namespace zalbeVo
             cmdCariSil.Visible = Tus.Sil;
 
             frmPersonelTanim_Init();
+
+            // The list is bound after Init: binding focuses its first row, which loads that card
+            // into the tables Init has set up.
+            Havuz.CariHavuzu_XtraGrid_Hazirla(gctPersonel, grvPersonel, PersonelListesi);
 
             // A code preset in Tanimlar.PersonelKodu opens that card directly. Otherwise the form
             // starts blank.
@@ -429,6 +431,7 @@ namespace zalbeVo
             Personel.CariOzelKod32 = lueDepo.EditValue == null ? "" : lueDepo.EditValue.ToString();
             Personel.CariOzelKod33 = Ortam.VeriOku_Input(teUcretMiktar);
             Personel.CariOzelKod34 = chkSurucu.Checked ? 1 : 0;
+            Personel.CariOzelKod8 = chkRapor.Checked ? 1 : 0;
             // A cleared date is stored as "". Otherwise the DateTime's ToString text is stored.
             Personel.CariOzelKod35 = ((DateEdit)dteFiiliIseGirisTarihi).EditValue == null ? "" : ((DateEdit)dteFiiliIseGirisTarihi).EditValue.ToString();
             // Type 3 is the filter the staff list and PersonelGoster query on, so a card saved
@@ -439,13 +442,13 @@ namespace zalbeVo
 
             Ortam.UyariMesaji_DegisiklikKontrol(Personel.CariKartDurum == CariKart.ENTITY_KAYIT_DURUM_UPDATE);
 
-            Havuz.PersonelHavuzu_Guncelle();
+            Havuz.PersonelHavuzu_Guncelle(Personel);
 
-            // The card is reloaded before entitlements are saved. The entitlement key is taken
-            // from the code field's value converted to a number, not from CariID.
+            // Entitlements are saved under the card's CariID, the key they are loaded by, before
+            // the card is reloaded.
+            CariHakedis.PersonelCariHakedisKaydet(Personel.CariID, HakedisTablosu);
+
             PersonelGoster(Personel.CariKod);
-
-            CariHakedis.PersonelCariHakedisKaydet(Ortam.SayiDonustur(teCariKod.EditValue), HakedisTablosu);
         }
 
         /// <summary>
@@ -471,7 +474,7 @@ namespace zalbeVo
                     Personel.CariSilenKullanici = Yonetim.AktifKullanici.KullaniciAdi;
                     Personel.CariSilinmeTarihi = Tarih_Saat.Ozet;
 
-                    Havuz.PersonelHavuzu_Guncelle();
+                    Havuz.PersonelHavuzu_Guncelle(Personel);
                 }
             }
 

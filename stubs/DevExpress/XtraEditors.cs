@@ -2,13 +2,16 @@
 // because DevExpress can't be had here. Each editor is a thin Control that hosts one WinForms
 // control (TextBox, ComboBox, DateTimePicker, ProgressBar, CheckBox, RadioButtons) and keeps
 // EditValue in step with it. A LookUpEdit shows the DisplayMember of the DataSource row whose
-// ValueMember equals EditValue.
+// ValueMember equals EditValue. A TextEdit with a Numeric mask takes only number keys, keeps a
+// decimal as EditValue and shows it in the mask's format (a .NET format string such as "n2")
+// once it is left; a SpinEdit is a NumericUpDown.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -31,6 +34,31 @@ namespace DevExpress.XtraEditors
     public class PanelControl : Panel
     {
         public PanelControl() { BorderStyle = BorderStyle.FixedSingle; }
+    }
+
+    /// <summary>A panel with its Text in a caption bar across the top; docked children sit below the bar.</summary>
+    public class GroupControl : PanelControl
+    {
+        const int Bar = 20;
+        public GroupControl()
+        {
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+            Padding = new Padding(0, Bar, 0, 0);
+        }
+
+        [Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var r = new Rectangle(0, 0, ClientSize.Width, Bar - 2);
+            e.Graphics.FillRectangle(SystemBrushes.ControlLight, r);
+            e.Graphics.DrawLine(SystemPens.ControlDark, 0, Bar - 2, ClientSize.Width, Bar - 2);
+            r.X += 4; r.Width -= 4;
+            using (var f = new Font(Font, FontStyle.Bold))
+                TextRenderer.DrawText(e.Graphics, Text, f, r, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+        }
     }
 
     /// <summary>Base of the editors: hosts <see cref="Inner"/>, owns Properties and EditValue.</summary>
@@ -87,6 +115,9 @@ namespace DevExpress.XtraEditors
         /// <summary>Called by the inner control when the user changes it.</summary>
         protected void ValueFromInner(object value) { if (!Syncing) SetEditValue(value, false); }
 
+        /// <summary>Shows EditValue again (e.g. in its display format once the editor is left).</summary>
+        protected void Reshow() { bool was = Syncing; Syncing = true; try { ShowValue(EditValue); } finally { Syncing = was; } }
+
         protected virtual void OnEditValueChanged(EventArgs e) => EditValueChanged?.Invoke(this, e);
 
         /// <summary>Copies Properties onto the inner control; called whenever a property changes.</summary>
@@ -109,14 +140,43 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
 
+        bool Numeric => Properties.Mask.MaskType == MaskType.Numeric;
+
         protected override Control CreateInner()
         {
             var t = new TextBox();
-            t.TextChanged += (s, e) => ValueFromInner(t.Text);
+            t.TextChanged += (s, e) =>
+            {
+                if (!Numeric) ValueFromInner(t.Text);
+                else if (t.Text.Trim().Length == 0) ValueFromInner(0m);
+                else if (decimal.TryParse(t.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out var d)) ValueFromInner(d);
+            };
+            t.KeyPress += (s, e) => { if (Numeric && !char.IsControl(e.KeyChar) && !IsNumberChar(e.KeyChar)) e.Handled = true; };
+            t.Leave += (s, e) => { if (Numeric) Reshow(); };
             return t;
         }
 
-        protected override void ShowValue(object value) => Inner.Text = Convert.ToString(value, CultureInfo.CurrentCulture) ?? "";
+        static bool IsNumberChar(char c)
+        {
+            var n = CultureInfo.CurrentCulture.NumberFormat;
+            return char.IsDigit(c) || n.NumberDecimalSeparator.IndexOf(c) >= 0 || n.NumberGroupSeparator.IndexOf(c) >= 0 || n.NegativeSign.IndexOf(c) >= 0;
+        }
+
+        /// <summary>A number as a decimal (a number's text too), or null.</summary>
+        internal static decimal? ToNumber(object v)
+        {
+            if (v is string s) return decimal.TryParse(s, NumberStyles.Number, CultureInfo.CurrentCulture, out var d) ? d : (decimal?)null;
+            try { return v is IConvertible && !(v is DBNull) && !(v is bool) ? Convert.ToDecimal(v, CultureInfo.CurrentCulture) : (decimal?)null; }
+            catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException) { return null; }
+        }
+
+        protected override void ShowValue(object value)
+        {
+            decimal? d = Numeric ? ToNumber(value) : null;
+            if (d == null) { Inner.Text = Convert.ToString(value, CultureInfo.CurrentCulture) ?? ""; return; }
+            try { Inner.Text = d.Value.ToString(Properties.Mask.EditMask.Length > 0 ? Properties.Mask.EditMask : "G", CultureInfo.CurrentCulture); }
+            catch (FormatException) { Inner.Text = d.Value.ToString(CultureInfo.CurrentCulture); }
+        }
 
         protected internal override void ApplyProperties()
         {
@@ -126,7 +186,99 @@ namespace DevExpress.XtraEditors
             t.UseSystemPasswordChar = p.UseSystemPasswordChar;
             t.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             t.ReadOnly = p.ReadOnly;
+            t.CharacterCasing = p.CharacterCasing;
+            if (Numeric) { t.TextAlign = HorizontalAlignment.Right; Reshow(); }
         }
+    }
+
+    /// <summary>A number editor (NumericUpDown); MinValue = MaxValue = 0 means no limits, IsFloatValue = false keeps whole numbers.</summary>
+    public class SpinEdit : TextEdit
+    {
+        const decimal Limit = 1000000000000000m;
+        NumericUpDown Spin => (NumericUpDown)Inner;
+
+        public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
+
+        public SpinEdit() { EditValue = 0m; }
+
+        protected override Control CreateInner()
+        {
+            var n = new NumericUpDown { Minimum = -Limit, Maximum = Limit, TextAlign = HorizontalAlignment.Right };
+            n.ValueChanged += (s, e) => ValueFromInner(Fit(n.Value));
+            n.TextChanged += (s, e) => { var d = ToNumber(n.Text); if (d != null) ValueFromInner(Fit(d.Value)); };
+            n.Leave += (s, e) => Reshow();
+            return n;
+        }
+
+        decimal Fit(decimal d)
+        {
+            var p = Properties;
+            if (!p.IsFloatValue) d = Math.Round(d, 0, MidpointRounding.AwayFromZero);
+            if (p.MinValue != 0 || p.MaxValue != 0) d = Math.Max(p.MinValue, Math.Min(p.MaxValue, d));
+            return Math.Max(-Limit, Math.Min(Limit, d));
+        }
+
+        [Browsable(false)]
+        public decimal Value { get => ToNumber(EditValue) ?? 0m; set => EditValue = Fit(value); }
+
+        protected override void ShowValue(object value) => Spin.Value = Fit(ToNumber(value) ?? 0m);
+
+        protected internal override void ApplyProperties()
+        {
+            if (!(Inner is NumericUpDown n)) return;
+            var p = Properties;
+            int places = 0;
+            if (p.IsFloatValue)
+            {
+                string m = p.Mask.EditMask ?? "";
+                places = m.Length > 1 && "nNfF".IndexOf(m[0]) >= 0 && int.TryParse(m.Substring(1), out var k) ? k : 2;
+            }
+            n.DecimalPlaces = places;
+            n.ThousandsSeparator = p.Mask.EditMask.StartsWith("n", StringComparison.OrdinalIgnoreCase);
+            n.Increment = p.Increment;
+            n.ReadOnly = p.ReadOnly; n.InterceptArrowKeys = !p.ReadOnly;
+            Reshow();
+        }
+    }
+
+    /// <summary>Shows an Image (EditValue: an Image, or the bytes of one) as Properties.SizeMode says.</summary>
+    public class PictureEdit : BaseEdit
+    {
+        PictureBox Box => (PictureBox)Inner;
+
+        public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPictureEdit();
+        protected override Control CreateInner() => new PictureBox { BorderStyle = BorderStyle.FixedSingle };
+        protected override Size DefaultSize => new Size(100, 96);
+
+        [Browsable(false)]
+        public Image Image { get => EditValue is Image i ? i : EditValue == null ? null : Box.Image; set => EditValue = value; }
+
+        protected override void ShowValue(object value)
+        {
+            Image img = value as Image;
+            if (value is byte[] b && b.Length > 0)
+                try { img = Image.FromStream(new MemoryStream(b)); } catch (ArgumentException) { }
+            Box.Image = img;
+            ApplyProperties();
+        }
+
+        protected internal override void ApplyProperties()
+        {
+            if (!(Inner is PictureBox b)) return;
+            var img = b.Image;
+            switch (Properties.SizeMode)
+            {
+                case PictureSizeMode.Zoom: b.SizeMode = PictureBoxSizeMode.Zoom; break;
+                case PictureSizeMode.Clip: b.SizeMode = PictureBoxSizeMode.CenterImage; break;
+                case PictureSizeMode.Squeeze:   // shrunk to fit when larger, else as it is
+                    b.SizeMode = img != null && (img.Width > b.ClientSize.Width || img.Height > b.ClientSize.Height) ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.CenterImage; break;
+                default: b.SizeMode = PictureBoxSizeMode.StretchImage; break;
+            }
+        }
+
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplyProperties(); }
     }
 
     public class ComboBoxEdit : TextEdit
@@ -477,6 +629,8 @@ namespace DevExpress.XtraEditors.Controls
 
     public enum ButtonPredefines { Glyph, Ellipsis, Combo }
 
+    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
+
     public class ComboBoxItemCollection : ChangeCollection<object> { }
 
     /// <summary>A button of a button edit; the stand-in editors draw their own drop-down arrow, so it only records its kind.</summary>
@@ -507,8 +661,10 @@ namespace DevExpress.XtraEditors.Mask
     /// <summary>Mask settings of a text editor. The grid reads them: a Numeric mask makes the cell parse numbers.</summary>
     public class MaskProperties
     {
-        public string EditMask { get; set; } = "";
-        public MaskType MaskType { get; set; }
+        string editMask = ""; MaskType maskType;
+        internal Action Changed;
+        public string EditMask { get => editMask; set { editMask = value ?? ""; Changed?.Invoke(); } }
+        public MaskType MaskType { get => maskType; set { maskType = value; Changed?.Invoke(); } }
         public bool UseMaskAsDisplayFormat { get; set; }
     }
 }
@@ -534,11 +690,17 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTextEdit : RepositoryItem
     {
         char passwordChar; bool useSystemPasswordChar; int maxLength;
+        CharacterCasing casing;
         public char PasswordChar { get => passwordChar; set { passwordChar = value; OnPropertiesChanged(); } }
+        public CharacterCasing CharacterCasing { get => casing; set { casing = value; OnPropertiesChanged(); } }
+        /// <summary>Text for an empty value; the stand-in's editors do not draw it.</summary>
+        public string NullText { get; set; } = "";
         public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; OnPropertiesChanged(); } }
         public int MaxLength { get => maxLength; set { maxLength = value; OnPropertiesChanged(); } }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public MaskProperties Mask { get; } = new MaskProperties();
+        public MaskProperties Mask { get; }
+
+        public RepositoryItemTextEdit() { Mask = new MaskProperties { Changed = OnPropertiesChanged }; }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
@@ -561,6 +723,21 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit { }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
+
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+    {
+        decimal minValue, maxValue, increment = 1; bool isFloatValue = true;
+        public decimal MinValue { get => minValue; set { minValue = value; OnPropertiesChanged(); } }
+        public decimal MaxValue { get => maxValue; set { maxValue = value; OnPropertiesChanged(); } }
+        public decimal Increment { get => increment; set { increment = value; OnPropertiesChanged(); } }
+        public bool IsFloatValue { get => isFloatValue; set { isFloatValue = value; OnPropertiesChanged(); } }
+    }
+
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+        PictureSizeMode sizeMode;
+        public PictureSizeMode SizeMode { get => sizeMode; set { sizeMode = value; OnPropertiesChanged(); } }
+    }
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {

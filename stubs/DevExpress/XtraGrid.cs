@@ -54,6 +54,10 @@ namespace DevExpress.XtraGrid
             Grid.CurrentCellChanged += (s, e) => View?.CheckFocus();
             Grid.CellMouseClick += (s, e) => View?.GridCellMouseClick(e);
             Grid.CellClick += (s, e) => View?.GridCellClick(e);
+            Grid.Click += (s, e) => View?.RaiseClick(e);
+            Grid.DoubleClick += (s, e) => View?.RaiseDoubleClick(e);
+            // a cell whose editor is ReadOnly does not open it
+            Grid.CellBeginEdit += (s, e) => { if ((Grid[e.ColumnIndex, e.RowIndex] as ItemCell)?.ItemAt(e.RowIndex)?.ReadOnly == true) e.Cancel = true; };
             Grid.ColumnHeaderMouseClick += (s, e) => View?.GridHeaderClick(e);
             Grid.RowPostPaint += (s, e) => View?.GridRowPostPaint(e);
             Grid.KeyDown += (s, e) => { if (editorKey == e.KeyData) editorKey = Keys.None; else View?.RaiseKeyDown(e); };
@@ -108,7 +112,7 @@ namespace DevExpress.XtraGrid
         internal RepositoryItem ItemAt(int row) { var c = Column; return c == null ? null : c.View?.CellEditor(row, c) ?? c.ColumnEdit; }
 
         static bool IsList(RepositoryItem i) => i is RepositoryItemComboBox || i is RepositoryItemLookUpEdit;
-        static bool IsNumeric(RepositoryItem i) => i is RepositoryItemTextEdit t && t.Mask.MaskType == MaskType.Numeric;
+        static bool IsNumeric(RepositoryItem i) => i is RepositoryItemSpinEdit || i is RepositoryItemTextEdit t && t.Mask.MaskType == MaskType.Numeric;
 
         public override Type EditType => IsList(ItemAt(RowIndex)) ? typeof(ListEditor) : base.EditType;
 
@@ -365,6 +369,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event RowClickEventHandler RowClick;
         public event KeyEventHandler KeyDown;
+        public event EventHandler Click, DoubleClick;
 
         public GridView()
         {
@@ -594,6 +599,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) => SetRowCellValue(rowHandle, column?.FieldName, value);
+        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
+        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
+
+        /// <summary>The view the grid shows (a stand-in grid has one view, its MainView).</summary>
+        [Browsable(false)]
+        public bool IsFocusedView => GridControl != null && GridControl.MainView == this;
+
+        /// <summary>Opens the focused cell's editor.</summary>
+        public void ShowEditor() { var c = Dgv?.CurrentCell; if (c != null && !c.ReadOnly && !Dgv.IsCurrentCellInEditMode) Dgv.BeginEdit(true); }
 
         public DataRow GetDataRow(int rowHandle) => Valid(rowHandle) ? (list[rowHandle] as DataRowView)?.Row : null;
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
@@ -712,6 +726,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
+        internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
+        internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
         #endregion
     }
 }

@@ -50,6 +50,26 @@ namespace zalbeVo.Tests
             return basliklar;
         }
 
+        /// <summary>Runs the action, answering the file dialog it shows with the given file (typed in its name box).</summary>
+        internal static void DosyaYanitla(string dosya, Action islem)
+        {
+            Timer zamanlayici = new Timer { Interval = 200 };
+            zamanlayici.Tick += delegate
+            {
+                foreach (Form form in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (!form.GetType().FullName.Contains("DialogForm")) continue;
+                    zamanlayici.Stop();
+                    // The second plain combo box is the file name box (the first is the file type).
+                    System.Linq.Enumerable.ElementAt(System.Linq.Enumerable.Where(System.Linq.Enumerable.OfType<ComboBox>(form.Controls), c => c.GetType() == typeof(ComboBox)), 1).Text = dosya;
+                    System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<Button>(form.Controls), b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                }
+            };
+            zamanlayici.Start();
+            try { islem(); }
+            finally { zamanlayici.Stop(); zamanlayici.Dispose(); }
+        }
+
         private static frmLogin Giris(string firma, string kullanici, string sifre)
         {
             frmLogin giris = new frmLogin();

@@ -34,7 +34,7 @@ namespace zalbeVo.Tests
         private long Depo(string kod, int tip)
         {
             if (tip == pumaPOS.Library.DepoTipUretim && pumaPOS.Library.DepoUretim > 0) return pumaPOS.Library.DepoUretim;
-            return Convert.ToInt64(m_objDb.Calistir("INSERT INTO StokDepo (DepoKod, DepoIsim, DepoTip) VALUES (@p0, @p0, @p1); SELECT SCOPE_IDENTITY()", kod, tip));
+            return Convert.ToInt64(m_objDb.Calistir("INSERT INTO StokDepo (DepoKodu, DepoAdi, DepoTip) VALUES (@p0, @p0, @p1); SELECT SCOPE_IDENTITY()", kod, tip));
         }
 
         private long YeniStok(string kod, bool bayatvar)

@@ -1,0 +1,175 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using pumaSistem;
+using Xunit;
+using static zalbeVo.Tests.GirisTestleri;
+
+namespace zalbeVo.Tests
+{
+    /// <summary>The staff screen, opened from the ribbon.</summary>
+    [Collection("sql")]
+    public class PersonelTestleri
+    {
+        private readonly SqlFixture m_objDb;
+
+        public PersonelTestleri(SqlFixture db)
+        {
+            m_objDb = db;
+            Sistem.HedefDBConnStr = db.ConnStr;
+            Tanimlar.Mekan = Ortam.Mekan = "";
+            Yonetim.AktifKullanici = new Kullanici { KullaniciKodu = 1, KullaniciAdi = "ADMIN", Yonetici = true };
+        }
+
+        private static frmPersonelTanim Ac(frmMain ana)
+        {
+            Alan<DevExpress.XtraBars.BarButtonItem>(ana, "bbiPersonel").PerformClick();
+            return ana.MdiChildren.OfType<frmPersonelTanim>().Single();
+        }
+
+        private static void Yaz(Form form, string alan, object deger)
+        {
+            Alan<BaseEdit>(form, alan).EditValue = deger;
+        }
+
+        private static object Oku(Form form, string alan)
+        {
+            return Alan<BaseEdit>(form, alan).EditValue;
+        }
+
+        private static void Satir(DataTable tablo, string sutun, object deger, string hedef, object yeni)
+        {
+            tablo.Rows.Cast<DataRow>().First(r => Equals(r[sutun], deger))[hedef] = yeni;
+        }
+
+        [Fact]
+        public void Staff_ASavedCardComesBackWithEveryFieldThenChangesAndIsMarkedDeleted()
+        {
+            m_objDb.Calistir("INSERT INTO StokDepo (DepoKodu, DepoAdi) VALUES ('PRS', 'Personel Deposu')");
+            object[][] alanlar =
+            {
+                new object[] { "teCariKisaUnvan", "Ayşe Yılmaz" }, new object[] { "meCariAdres", "Çarşı Mah. 5" },
+                new object[] { "teCariTelefon", "0212 555 00 00" }, new object[] { "teCariFaks", "0212 555 00 01" },
+                new object[] { "teCariEPosta", "ayse@ornek.com" }, new object[] { "teCariTCKimlikNo", "12345678901" },
+                new object[] { "teCariVergiNo", "1234567890" }, new object[] { "teCariVergiDairesi", "Kadıköy" },
+                new object[] { "teCariGSM", "0532 000 00 00" }, new object[] { "teGorev", "Fırıncı" },
+                new object[] { "teBilgiSGKSicilNo", "SGK-77" }, new object[] { "cbeBilgiSGKKurum", "İstanbul" },
+                new object[] { "teCariOzelKod1", "Ö1" }, new object[] { "teCariOzelKod2", "Ö2" }, new object[] { "teCariOzelKod3", "Ö3" },
+                new object[] { "teCariOzelKod4", "Ö4" }, new object[] { "teCariOzelKod5", "Ö5" }, new object[] { "lueDepo", "PRS" },
+            };
+            using (frmMain ana = new frmMain())
+            {
+                ana.Show();
+                frmPersonelTanim form = Ac(ana);
+                Yaz(form, "teCariKod", "P-001");
+                foreach (object[] a in alanlar) Yaz(form, (string)a[0], a[1]);
+                Alan<ComboBoxEdit>(form, "cbeUcretTip").SelectedIndex = 1;
+                Yaz(form, "speMaasOdeme", 15m);
+                Yaz(form, "teMaas", 25000.5);
+                Yaz(form, "teBankadanOdenen", 20000.0);
+                Yaz(form, "teUcretMiktar", 100.0);
+                Alan<CheckEdit>(form, "chkRapor").Checked = true;
+                Alan<CheckEdit>(form, "chkAktif").Checked = true;
+                Yaz(form, "dteFiiliIseGirisTarihi", new DateTime(2026, 3, 1));
+                Satir(Alan<DataTable>(form, "HakedisTablosu"), "Hakedis", "Yemek", "Tutar", 1500m);
+                Satir(Alan<DataTable>(form, "KimlikBilgiTablosu"), "Baslik", "Kan Grubu", "Bilgi", "A Rh+");
+                MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdCariKaydet").PerformClick());
+                form.Close();
+
+                long id = Convert.ToInt64(m_objDb.Calistir("SELECT CariID FROM CariKart WHERE CariKod = 'P-001' AND CariTipi = 3"));
+                Assert.Equal(1500m, m_objDb.Calistir("SELECT HakedisTutar FROM HPersonelCari WHERE CariID = @p0 AND Hakedis = 'Yemek'", id));
+
+                form = Ac(ana);
+                GridView liste = Alan<GridView>(form, "grvPersonel");
+                liste.FocusedRowHandle = Enumerable.Range(0, liste.RowCount).First(i => (string)liste.GetRowCellValue(i, "CariKod") == "P-001");
+                Cagir(form, "grvPersonel_Click", liste, EventArgs.Empty);
+                foreach (object[] a in alanlar) Assert.Equal(a[1], Convert.ToString(Oku(form, (string)a[0])));
+                Assert.Equal(1, Alan<ComboBoxEdit>(form, "cbeUcretTip").SelectedIndex);
+                Assert.Equal(15.0, Convert.ToDouble(Oku(form, "speMaasOdeme")));
+                Assert.Equal(25000.5, Convert.ToDouble(Oku(form, "teMaas")));
+                Assert.Equal(20000.0, Convert.ToDouble(Oku(form, "teBankadanOdenen")));
+                Assert.True(Alan<CheckEdit>(form, "chkRapor").Checked);
+                Assert.True(Alan<CheckEdit>(form, "chkAktif").Checked);
+                Assert.Equal(new DateTime(2026, 3, 1), Alan<DateEdit>(form, "dteFiiliIseGirisTarihi").DateTime);
+                Assert.Equal(1500m, Alan<DataTable>(form, "HakedisTablosu").Rows.Cast<DataRow>().First(r => (string)r["Hakedis"] == "Yemek")["Tutar"]);
+                Assert.Equal("A Rh+", Alan<DataTable>(form, "KimlikBilgiTablosu").Rows.Cast<DataRow>().First(r => (string)r["Baslik"] == "Kan Grubu")["Bilgi"]);
+                Assert.False(Alan<TextEdit>(form, "teCariKod").Enabled);
+
+                Yaz(form, "teGorev", "Usta");
+                MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdCariKaydet").PerformClick());
+                Assert.Equal("Usta", m_objDb.Calistir("SELECT CariOzelKod1 FROM CariKart WHERE CariID = @p0", id));
+                Assert.Equal(1L, Convert.ToInt64(m_objDb.Calistir("SELECT COUNT(*) FROM CariKart WHERE CariKod = 'P-001'")));
+
+                MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdCariSil").PerformClick());
+                Assert.Equal("ADMIN", m_objDb.Calistir("SELECT CariSilenKullanici FROM CariKart WHERE CariID = @p0 AND CariKartDurum = 3", id));
+                Assert.DoesNotContain(Enumerable.Range(0, liste.RowCount), i => (string)liste.GetRowCellValue(i, "CariKod") == "P-001");
+                Assert.True(Alan<TextEdit>(form, "teCariKod").Enabled);
+            }
+        }
+
+        [Fact]
+        public void Staff_AnUnknownCodeBlanksTheFormForANewCard()
+        {
+            m_objDb.Calistir("INSERT INTO CariKart (CariKod, CariKisaUnvan, CariTipi, CariOzelKod1) VALUES ('P-100', 'Ali Veli', 3, 'Şoför')");
+            using (frmMain ana = new frmMain())
+            {
+                ana.Show();
+                frmPersonelTanim form = Ac(ana);
+                TextEdit kod = Alan<TextEdit>(form, "teCariKod");
+                kod.EditValue = "P-100";
+                Cagir(form, "teCariKod_Leave", kod, EventArgs.Empty);
+                Assert.Equal("Şoför", Oku(form, "teGorev"));
+
+                Alan<SimpleButton>(form, "cmdCariTemizle").PerformClick();
+                Assert.Equal("", Oku(form, "teGorev"));
+                Assert.True(kod.Enabled);
+                kod.EditValue = "P-YENI";
+                Cagir(form, "teCariKod_Leave", kod, EventArgs.Empty);
+                Assert.Equal("", Oku(form, "teCariKisaUnvan"));
+            }
+        }
+
+        [Fact]
+        public void Staff_IdentityPictureAndPhotoAreCopiedTheQRCodeIsSavedAndAnUnknownDepotIsRefused()
+        {
+            string resim = Path.Combine(Path.GetTempPath(), "kimlik-" + Guid.NewGuid().ToString("N") + ".png");
+            using (Bitmap bmp = new Bitmap(4, 4)) bmp.Save(resim);
+            using (frmMain ana = new frmMain())
+            {
+                ana.Show();
+                frmPersonelTanim form = Ac(ana);
+                Alan<SimpleButton>(form, "cmdDigerBilgiler").PerformClick();
+                GridView kimlik = Alan<GridView>(form, "grvKimlikBilgi");
+                kimlik.FocusedRowHandle = Enumerable.Range(0, kimlik.RowCount).First(i => (string)kimlik.GetRowCellValue(i, "BilgiTipi") == "ResimDosyasi");
+                kimlik.SetFocusedRowCellValue("Bilgi", resim);
+                Assert.True(File.Exists(Path.Combine(Tanimlar.TanimYolu, Path.GetFileName(resim))));
+                Assert.NotNull(Alan<PictureEdit>(form, "picResim").Image);
+
+                Alan<SimpleButton>(form, "cmdResimTemizle").PerformClick();
+                Assert.Null(Alan<PictureEdit>(form, "picResim").Image);
+                DosyaYanitla(resim, () => Alan<SimpleButton>(form, "cmdResimYukle").PerformClick());
+                Assert.Equal("@" + Path.GetFileName(resim), Alan<string>(form, "ResimDosyasi"));
+                Assert.NotNull(Alan<PictureEdit>(form, "picResim").Image);
+
+                Alan<TextEdit>(form, "teCariKod").EditValue = "P-QR";
+                string qr = Path.Combine(Path.GetTempPath(), "PID_P-QR-" + Guid.NewGuid().ToString("N") + ".jpg");
+                DosyaYanitla(qr, () => Alan<SimpleButton>(form, "cmdQRCode").PerformClick());
+                using (Image kod = Image.FromFile(qr)) Assert.True(kod.Width > 20);
+
+                LookUpEdit depo = Alan<LookUpEdit>(form, "lueDepo");
+                depo.Text = "Böyle bir depo yok";
+                Assert.Single(MesajlariYanitla(() => Cagir(form, "lueDepo_KeyDown", depo, new KeyEventArgs(Keys.Enter))));
+            }
+        }
+
+        private static void Cagir(object form, string metot, params object[] degerler)
+        {
+            form.GetType().GetMethod(metot, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, degerler);
+        }
+    }
+}
