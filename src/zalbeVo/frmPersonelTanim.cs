@@ -354,8 +354,10 @@ namespace zalbeVo
         private void teCariKod_Leave(object sender, EventArgs e)
         {
             // Leaving the code field looks the typed code up, loading an existing card or blanking
-            // the form.
-            PersonelGoster(((DevExpress.XtraEditors.TextEdit)sender).EditValue.ToString());
+            // the form; an unknown code stays in the field as the new card's code.
+            string kod = ((DevExpress.XtraEditors.TextEdit)sender).EditValue.ToString();
+            PersonelGoster(kod);
+            if (PersonelListesi.Count == 0) teCariKod.EditValue = kod;
         }
 
         private void grvPersonel_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
@@ -510,9 +512,10 @@ namespace zalbeVo
 
         private void grvKimlikBilgi_KeyDown(object sender, KeyEventArgs e)
         {
-            // Ctrl+Y (key value 89) pastes clipboard text into the focused Bilgi cell. Clipboard
-            // errors are swallowed so the key press has no further effect.
-            if (e.Control == true && e.KeyValue == 89)
+            // Ctrl+Y pastes clipboard text into the focused Bilgi cell. The key code is compared,
+            // as Mono's KeyValue carries the modifier bits. Clipboard errors are swallowed so the
+            // key press has no further effect.
+            if (e.Control == true && e.KeyCode == Keys.Y)
             {
                 try
                 {

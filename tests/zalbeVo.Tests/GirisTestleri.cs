@@ -31,43 +31,47 @@ namespace zalbeVo.Tests
         /// <summary>Runs the action, answering every message box it shows with its first button (OK, Yes); gives their captions.</summary>
         internal static List<string> MesajlariYanitla(Action islem)
         {
-            List<string> basliklar = new List<string>();
-            Timer zamanlayici = new Timer { Interval = 100 };
-            zamanlayici.Tick += delegate
-            {
-                foreach (Form form in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
-                {
-                    if (!form.GetType().Name.Contains("MessageBox")) continue;
-                    basliklar.Add(form.Text);
-                    Button ilk = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<Button>(form.Controls));
-                    if (ilk != null) ilk.PerformClick();
-                    else form.DialogResult = DialogResult.Yes;
-                }
-            };
-            zamanlayici.Start();
-            try { islem(); }
-            finally { zamanlayici.Stop(); zamanlayici.Dispose(); }
-            return basliklar;
+            return Yanitla(null, islem);
         }
 
         /// <summary>Runs the action, answering the file dialog it shows with the given file (typed in its name box).</summary>
         internal static void DosyaYanitla(string dosya, Action islem)
         {
-            Timer zamanlayici = new Timer { Interval = 200 };
+            Yanitla(dosya, islem);
+        }
+
+        /// <summary>
+        /// Answers the dialogs the action shows: a message box with its first button, a file dialog
+        /// with the file. The answer is posted, so that a dialog opened by the answer is seen too.
+        /// </summary>
+        private static List<string> Yanitla(string dosya, Action islem)
+        {
+            List<string> basliklar = new List<string>();
+            HashSet<Form> yanitlanan = new HashSet<Form>();
+            Timer zamanlayici = new Timer { Interval = 100 };
             zamanlayici.Tick += delegate
             {
-                foreach (Form form in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                List<Form> acik = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
+                Form mesaj = System.Linq.Enumerable.FirstOrDefault(acik, f => f.GetType().Name.Contains("MessageBox") && !yanitlanan.Contains(f));
+                if (mesaj != null)
                 {
-                    if (!form.GetType().FullName.Contains("DialogForm")) continue;
-                    zamanlayici.Stop();
-                    // The second plain combo box is the file name box (the first is the file type).
-                    System.Linq.Enumerable.ElementAt(System.Linq.Enumerable.Where(System.Linq.Enumerable.OfType<ComboBox>(form.Controls), c => c.GetType() == typeof(ComboBox)), 1).Text = dosya;
-                    System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<Button>(form.Controls), b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                    yanitlanan.Add(mesaj);
+                    basliklar.Add(mesaj.Text);
+                    mesaj.BeginInvoke((Action)System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<Button>(mesaj.Controls)).PerformClick);
+                    return;
                 }
+                // A file dialog is answered on every tick while it stays open (it may first say
+                // that the folder it starts in does not exist).
+                Form dialog = System.Linq.Enumerable.FirstOrDefault(acik, f => f.GetType().FullName.Contains("DialogForm"));
+                if (dosya == null || dialog == null || System.Linq.Enumerable.Any(acik, f => f.GetType().Name.Contains("MessageBox"))) return;
+                // The second plain combo box is the file name box (the first is the file type).
+                System.Linq.Enumerable.ElementAt(System.Linq.Enumerable.Where(System.Linq.Enumerable.OfType<ComboBox>(dialog.Controls), c => c.GetType() == typeof(ComboBox)), 1).Text = dosya;
+                dialog.BeginInvoke((Action)System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<Button>(dialog.Controls), b => b.Text == "Save" || b.Text == "Open").PerformClick);
             };
             zamanlayici.Start();
             try { islem(); }
             finally { zamanlayici.Stop(); zamanlayici.Dispose(); }
+            return basliklar;
         }
 
         private static frmLogin Giris(string firma, string kullanici, string sifre)

@@ -131,13 +131,17 @@ namespace zalbeVo.Tests
                 kod.EditValue = "P-YENI";
                 Cagir(form, "teCariKod_Leave", kod, EventArgs.Empty);
                 Assert.Equal("", Oku(form, "teCariKisaUnvan"));
+                Assert.Equal("P-YENI", kod.EditValue);
             }
         }
 
         [Fact]
         public void Staff_IdentityPictureAndPhotoAreCopiedTheQRCodeIsSavedAndAnUnknownDepotIsRefused()
         {
-            string resim = Path.Combine(Path.GetTempPath(), "kimlik-" + Guid.NewGuid().ToString("N") + ".png");
+            // A folder of its own and no picture extension: Mono's file dialog makes no thumbnails then
+            // (closing it while it makes them can hang).
+            string klasor = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "kimlik-" + Guid.NewGuid().ToString("N"))).FullName;
+            string resim = Path.Combine(klasor, "kimlik.dat");
             using (Bitmap bmp = new Bitmap(4, 4)) bmp.Save(resim);
             using (frmMain ana = new frmMain())
             {
@@ -152,12 +156,13 @@ namespace zalbeVo.Tests
 
                 Alan<SimpleButton>(form, "cmdResimTemizle").PerformClick();
                 Assert.Null(Alan<PictureEdit>(form, "picResim").Image);
+                Alan<OpenFileDialog>(form, "ofdResim").InitialDirectory = klasor;
                 DosyaYanitla(resim, () => Alan<SimpleButton>(form, "cmdResimYukle").PerformClick());
                 Assert.Equal("@" + Path.GetFileName(resim), Alan<string>(form, "ResimDosyasi"));
                 Assert.NotNull(Alan<PictureEdit>(form, "picResim").Image);
 
                 Alan<TextEdit>(form, "teCariKod").EditValue = "P-QR";
-                string qr = Path.Combine(Path.GetTempPath(), "PID_P-QR-" + Guid.NewGuid().ToString("N") + ".jpg");
+                string qr = Path.Combine(klasor, "PID_P-QR.jpg");
                 DosyaYanitla(qr, () => Alan<SimpleButton>(form, "cmdQRCode").PerformClick());
                 using (Image kod = Image.FromFile(qr)) Assert.True(kod.Width > 20);
 
