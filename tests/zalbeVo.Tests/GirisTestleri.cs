@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -51,22 +52,22 @@ namespace zalbeVo.Tests
             Timer zamanlayici = new Timer { Interval = 100 };
             zamanlayici.Tick += delegate
             {
-                List<Form> acik = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
-                Form mesaj = System.Linq.Enumerable.FirstOrDefault(acik, f => f.GetType().Name.Contains("MessageBox") && !yanitlanan.Contains(f));
+                List<Form> acik = Application.OpenForms.Cast<Form>().ToList();
+                Form mesaj = acik.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && !yanitlanan.Contains(f));
                 if (mesaj != null)
                 {
                     yanitlanan.Add(mesaj);
                     basliklar.Add(mesaj.Text);
-                    mesaj.BeginInvoke((Action)System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<Button>(mesaj.Controls)).PerformClick);
+                    mesaj.BeginInvoke((Action)mesaj.Controls.OfType<Button>().First().PerformClick);
                     return;
                 }
                 // A file dialog is answered on every tick while it stays open (it may first say
                 // that the folder it starts in does not exist).
-                Form dialog = System.Linq.Enumerable.FirstOrDefault(acik, f => f.GetType().FullName.Contains("DialogForm"));
-                if (dosya == null || dialog == null || System.Linq.Enumerable.Any(acik, f => f.GetType().Name.Contains("MessageBox"))) return;
+                Form dialog = acik.FirstOrDefault(f => f.GetType().FullName.Contains("DialogForm"));
+                if (dosya == null || dialog == null || acik.Any(f => f.GetType().Name.Contains("MessageBox"))) return;
                 // The second plain combo box is the file name box (the first is the file type).
-                System.Linq.Enumerable.ElementAt(System.Linq.Enumerable.Where(System.Linq.Enumerable.OfType<ComboBox>(dialog.Controls), c => c.GetType() == typeof(ComboBox)), 1).Text = dosya;
-                dialog.BeginInvoke((Action)System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<Button>(dialog.Controls), b => b.Text == "Save" || b.Text == "Open").PerformClick);
+                dialog.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = dosya;
+                dialog.BeginInvoke((Action)dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick);
             };
             zamanlayici.Start();
             try { islem(); }
