@@ -322,6 +322,7 @@ namespace DevExpress.XtraEditors
             var p = Properties;
             c.DropDownStyle = p.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
             c.Enabled = !p.ReadOnly;
+            c.MaxDropDownItems = p.DropDownRows;
             itemSync = true; Syncing = true;
             try
             {
@@ -631,7 +632,11 @@ namespace DevExpress.XtraEditors.Controls
 
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
 
-    public class ComboBoxItemCollection : ChangeCollection<object> { }
+    public class ComboBoxItemCollection : ChangeCollection<object>
+    {
+        /// <summary>Adds the items of any collection (another editor's Items, a list of texts).</summary>
+        public void AddRange(ICollection items) { if (items != null) base.AddRange(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<object>(items))); }
+    }
 
     /// <summary>A button of a button edit; the stand-in editors draw their own drop-down arrow, so it only records its kind.</summary>
     public class EditorButton
@@ -695,6 +700,8 @@ namespace DevExpress.XtraEditors.Repository
         public CharacterCasing CharacterCasing { get => casing; set { casing = value; OnPropertiesChanged(); } }
         /// <summary>Text for an empty value; the stand-in's editors do not draw it.</summary>
         public string NullText { get; set; } = "";
+        /// <summary>Prompt text for an empty editor; kept for the callers, not drawn.</summary>
+        public string NullValuePrompt { get; set; } = "";
         public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; OnPropertiesChanged(); } }
         public int MaxLength { get => maxLength; set { maxLength = value; OnPropertiesChanged(); } }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -715,7 +722,10 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
+        int dropDownRows = 7;
         public RepositoryItemComboBox() { Items.Changed = OnPropertiesChanged; }
+        /// <summary>How many items the open list shows at once (1 to 100).</summary>
+        public int DropDownRows { get => dropDownRows; set { dropDownRows = Math.Max(1, Math.Min(100, value)); OnPropertiesChanged(); } }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
     }

@@ -188,6 +188,7 @@ namespace DevExpress.XtraGrid
             if (item is RepositoryItemLookUpEdit l) foreach (var kv in l.Pairs) e.Items.Add(kv.Value);
             else foreach (var o in ((RepositoryItemComboBox)item).Items) e.Items.Add(Convert.ToString(o));
             e.DropDownStyle = item is RepositoryItemComboBox cb && cb.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            if (item is RepositoryItemComboBox rows) e.MaxDropDownItems = rows.DropDownRows;
             string text = initialFormattedValue as string ?? "";
             e.SelectedIndex = e.Items.IndexOf(text);
             if (e.DropDownStyle == ComboBoxStyle.DropDown) e.Text = text;
@@ -499,6 +500,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Update(c, d);
             }
             dgv.SelectionMode = OptionsBehavior.Editable ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+            if (rowHeight > 0) RowHeight = rowHeight;
+            if (columnPanelRowHeight > 0) ColumnPanelRowHeight = columnPanelRowHeight;
             SyncRows();
         }
 
@@ -542,6 +545,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         #endregion
 
         #region Rows and cells
+        /// <summary>The height of a data row (the DataGridView's row height).</summary>
+        public int RowHeight
+        {
+            get => rowHeight > 0 ? rowHeight : Dgv?.RowTemplate.Height ?? 22;
+            set { rowHeight = value; var dgv = Dgv; if (dgv != null && value > 0) { dgv.RowTemplate.Height = value; foreach (DataGridViewRow r in dgv.Rows) r.Height = value; } }
+        }
+        int rowHeight = -1, columnPanelRowHeight = -1;
+
+        /// <summary>The height of the column header row.</summary>
+        public int ColumnPanelRowHeight
+        {
+            get => columnPanelRowHeight > 0 ? columnPanelRowHeight : Dgv?.ColumnHeadersHeight ?? 22;
+            set { columnPanelRowHeight = value; var dgv = Dgv; if (dgv != null && value > 0) { dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; dgv.ColumnHeadersHeight = value; } }
+        }
+
         /// <summary>The number of data rows (the new-item row not counted).</summary>
         [Browsable(false)]
         public int RowCount => list?.Count ?? 0;
