@@ -76,19 +76,20 @@ namespace pumaCari
         /// <summary>Inserts the card (and takes its new CariID) or writes it over the stored one.</summary>
         internal void Yaz(SqlConnection baglanti)
         {
-            System.Collections.Generic.List<string> sutunlar = new System.Collections.Generic.List<string>(), yerler = new System.Collections.Generic.List<string>();
+            System.Collections.Generic.List<string> sutunlar = new System.Collections.Generic.List<string>(), yerler = new System.Collections.Generic.List<string>(), atamalar = new System.Collections.Generic.List<string>();
             System.Collections.Generic.List<object> degerler = new System.Collections.Generic.List<object>();
             foreach (PropertyInfo saha in Sahalar)
             {
                 if (saha.Name == "CariID") continue;
                 sutunlar.Add(saha.Name);
                 yerler.Add("@p" + degerler.Count);
+                atamalar.Add(saha.Name + " = @p" + degerler.Count);
                 degerler.Add(saha.GetValue(this));
             }
             if (CariID > 0)
             {
                 degerler.Add(CariID);
-                VTS.Calistir(baglanti, "UPDATE CariKart SET " + string.Join(", ", sutunlar.ConvertAll(s => s + " = " + yerler[sutunlar.IndexOf(s)])) + " WHERE CariID = @p" + (degerler.Count - 1), degerler.ToArray());
+                VTS.Calistir(baglanti, "UPDATE CariKart SET " + string.Join(", ", atamalar) + " WHERE CariID = @p" + (degerler.Count - 1), degerler.ToArray());
                 return;
             }
             DataTable dt = VTS.Tablo(baglanti, "INSERT INTO CariKart (" + string.Join(", ", sutunlar) + ") VALUES (" + string.Join(", ", yerler) + "); SELECT SCOPE_IDENTITY()", degerler.ToArray());

@@ -29,6 +29,12 @@ namespace zalbeVo.Tests
             return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(nesne);
         }
 
+        /// <summary>Calls a private handler of the form, as its control would.</summary>
+        internal static void Cagir(object form, string metot, params object[] degerler)
+        {
+            form.GetType().GetMethod(metot, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, degerler);
+        }
+
         /// <summary>Runs the action, answering every message box it shows with its first button (OK, Yes); gives their captions.</summary>
         internal static List<string> MesajlariYanitla(Action islem)
         {

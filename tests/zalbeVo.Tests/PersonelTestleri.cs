@@ -171,10 +171,5 @@ namespace zalbeVo.Tests
                 Assert.Single(MesajlariYanitla(() => Cagir(form, "lueDepo_KeyDown", depo, new KeyEventArgs(Keys.Enter))));
             }
         }
-
-        private static void Cagir(object form, string metot, params object[] degerler)
-        {
-            form.GetType().GetMethod(metot, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, degerler);
-        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -31,11 +30,6 @@ namespace zalbeVo.Tests
         {
             Alan<BarButtonItem>(ana, dugme).PerformClick();
             return ana.MdiChildren.OfType<T>().Single();
-        }
-
-        private static void Cagir(object form, string metot, params object[] degerler)
-        {
-            form.GetType().GetMethod(metot, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, degerler);
         }
 
         private static int Satir(GridView view, string alan, object deger)
