@@ -86,3 +86,11 @@ namespace pumaArac
         }
     }
 }
+
+namespace pumaArac
+{
+    /// <summary>The routes of the vehicles; the screens that hold one read no member of it yet.</summary>
+    public class AracGuzergahList : System.Collections.Generic.List<object>
+    {
+    }
+}

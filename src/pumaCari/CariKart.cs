@@ -48,6 +48,8 @@ namespace pumaCari
         public int CariOzelKod34 { get; set; }
         public string CariOzelKod35 { get; set; } = string.Empty;
         public string CariOzelKod63 { get; set; } = string.Empty;
+        /// <summary>The account's region (CariBolge.BolgeID).</summary>
+        public int CariBolge { get; set; }
         public int CariKaraListeBit { get; set; }
         public int CariKartDurum { get; set; }
         public int CariKontrolKart { get; set; }
@@ -56,6 +58,9 @@ namespace pumaCari
         public DateTime? CariSilinmeTarihi { get; set; }
         public string CariKaydiAcanKullanici { get; set; } = string.Empty;
         public string CariSilenKullanici { get; set; } = string.Empty;
+
+        /// <summary>The card's reference values (a field: it is no column of CariKart).</summary>
+        public System.Collections.Generic.List<ReferansDeger> ReferansListesi = new System.Collections.Generic.List<ReferansDeger>();
 
         /// <summary>The properties, each a column of CariKart.</summary>
         internal static readonly PropertyInfo[] Sahalar = typeof(CariKart).GetProperties();
@@ -119,6 +124,9 @@ namespace pumaCari
         {
             CariKartList liste = new CariKartList(VTS.Baglanti(mekan));
             liste.Oku("SELECT * FROM CariKart WHERE CariKartDurum <> " + CariKart.ENTITY_KAYIT_DURUM_DELETE + (kosul.Length > 0 ? " AND (" + kosul + ")" : "") + " ORDER BY " + siralama);
+            System.Collections.Generic.Dictionary<long, System.Collections.Generic.List<ReferansDeger>> referanslar = ReferansDeger.Kartlar("CARI");
+            foreach (CariKart kart in liste)
+                if (referanslar.ContainsKey(kart.CariID)) kart.ReferansListesi = referanslar[kart.CariID];
             return liste;
         }
     }
@@ -131,6 +139,38 @@ namespace pumaCari
         {
             CariKartList liste = CariKartList.HepsiniGetir(Tanimlar.Mekan, "CariKod = '" + kod.Replace("'", "''") + "'", "CariID");
             return liste.Count > 0 ? liste[0] : new CariKart();
+        }
+
+        /// <summary>The special codes of the cards (kind CK), as the items of a combo.</summary>
+        public static object[] OzelKodListesi()
+        {
+            return OzelKodlar.Liste("CK");
+        }
+
+        /// <summary>The special codes of the account movements (kind CH).</summary>
+        public static object[] HareketListesi()
+        {
+            return OzelKodlar.Liste("CH");
+        }
+
+        public static long OzelKod_ID(string kod)
+        {
+            return OzelKodlar.ID("CK", kod);
+        }
+
+        public static long Hareket_ID(string kod)
+        {
+            return OzelKodlar.ID("CH", kod);
+        }
+
+        public static System.Collections.Generic.List<ReferansTanim> ReferansListesi()
+        {
+            return ReferansTanim.Liste("CARI");
+        }
+
+        public static ReferansTanim ReferansTanim_ByTabloReferans(string ad)
+        {
+            return ReferansTanim.Bul("CARI", ad);
         }
     }
 

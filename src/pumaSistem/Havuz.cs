@@ -27,6 +27,13 @@ namespace pumaSistem
             using (SqlConnection baglanti = VTS.Baglanti(Tanimlar.Mekan))
                 personel.Yaz(baglanti);
         }
+
+        /// <summary>The number (FirmaNo) of the company named mekan; 0 when there is none.</summary>
+        public static long MekanKod_ID(string mekan)
+        {
+            DataTable dt = VTS.Tablo(VTS.Baglanti(mekan), "SELECT FirmaNo FROM Firma WHERE FirmaAdi = @p0", mekan);
+            return dt.Rows.Count > 0 ? Ortam.SayiDonustur(dt.Rows[0][0]) : 0;
+        }
     }
 
     /// <summary>The rights of the active user on a page, kept in Tus by SayfaYetkileri.</summary>
@@ -83,6 +90,66 @@ namespace pumaSistem
         public static DataTable DataTableSorgula(string sql)
         {
             return VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), sql);
+        }
+
+        /// <summary>A code table (columns kod, bilgi) of the pairs given.</summary>
+        public static DataTable KodTablosu(params string[] kodBilgi)
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("kod");
+            dt.Columns.Add("bilgi");
+            for (int i = 0; i + 1 < kodBilgi.Length; i += 2)
+                dt.Rows.Add(kodBilgi[i], kodBilgi[i + 1]);
+            return dt;
+        }
+
+        /// <summary>
+        /// Adds a row of the (column, value) pairs to the table; null empties it instead, rows and
+        /// columns, for a result that is built anew.
+        /// </summary>
+        public static void DataTableKopyala(string[,] degerler, DataTable tablo)
+        {
+            if (degerler == null)
+            {
+                tablo.Rows.Clear();
+                tablo.Columns.Clear();
+                return;
+            }
+            DataRow satir = tablo.NewRow();
+            for (int i = 0; i < degerler.GetLength(0); i++)
+                satir[degerler[i, 0]] = degerler[i, 1];
+            tablo.Rows.Add(satir);
+        }
+
+        /// <summary>Empties the table's rows and makes sure it has the columns named (comma separated).</summary>
+        public static void DataTableDoldur(string sahalar, DataTable tablo)
+        {
+            tablo.Rows.Clear();
+            foreach (string saha in sahalar.Split(','))
+                if (!tablo.Columns.Contains(saha.Trim())) tablo.Columns.Add(saha.Trim());
+        }
+
+        /// <summary>
+        /// Writes the table to an Excel file (xlsx, the first row its column names): to dosya, or
+        /// where the user picks when it is null (nothing is written when he cancels). ac opens
+        /// the file afterwards. Gives the file written, or null.
+        /// </summary>
+        public static string ExcelKaydet(DataTable tablo, string baslik, bool ac, string dosya)
+        {
+            if (dosya == null)
+            {
+                using (System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog())
+                {
+                    sfd.Filter = "Excel (*.xlsx)|*.xlsx";
+                    sfd.FileName = baslik + ".xlsx";
+                    if (sfd.ShowDialog() != System.Windows.Forms.DialogResult.OK) return null;
+                    dosya = sfd.FileName;
+                }
+            }
+            if (System.IO.File.Exists(dosya)) System.IO.File.Delete(dosya);
+            MiniExcelLibs.MiniExcel.SaveAs(dosya, tablo);
+            if (ac) System.Diagnostics.Process.Start(dosya);
+            return dosya;
         }
     }
 }

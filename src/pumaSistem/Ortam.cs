@@ -62,5 +62,38 @@ namespace pumaSistem
             MessageBox.Show(mesaj, VTM.ProgramAdi, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return false;
         }
-    }
+    
+        /// <summary>The number a value holds (a code, an ID, an editor's value); 0 when it holds none.</summary>
+        public static long SayiDonustur(object deger)
+        {
+            long sayi;
+            return long.TryParse(Convert.ToString(deger).Trim(), out sayi) ? sayi : 0;
+        }
+
+        /// <summary>The digits of the text, in their order.</summary>
+        public static string SadeceSayiKalsin(string metin)
+        {
+            System.Text.StringBuilder rakamlar = new System.Text.StringBuilder();
+            foreach (char c in metin ?? "")
+                if (char.IsDigit(c)) rakamlar.Append(c);
+            return rakamlar.ToString();
+        }
+
+        /// <summary>
+        /// The companies ticked in a list (items whose value is a FirmaNo) as one bit code: bit 0
+        /// for company 1, bit 1 for company 2, ...; 0 when none is ticked.
+        /// </summary>
+        public static long Firma_BitKodu_Yap(IEnumerable ogeler)
+        {
+            long bitKodu = 0;
+            foreach (object oge in ogeler)
+            {
+                DevExpress.XtraEditors.Controls.CheckedListBoxItem firma = oge as DevExpress.XtraEditors.Controls.CheckedListBoxItem;
+                if (firma == null || firma.CheckState != CheckState.Checked) continue;
+                long no = SayiDonustur(firma.Value);
+                if (no > 0 && no < 64) bitKodu |= 1L << (int)(no - 1);
+            }
+            return bitKodu;
+        }
+}
 }

@@ -12,6 +12,8 @@ namespace pumaSistem
     public static class Tanimlar
     {
         public static string Mekan { get; set; } = string.Empty;
+        /// <summary>The number of the location Mekan (its FirmaNo); 0 until it is looked up.</summary>
+        public static long MekanKod { get; set; }
         /// <summary>The staff card the staff screen opens with; empty for a blank form.</summary>
         public static string PersonelKodu { get; set; } = string.Empty;
 

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
 using System.Data.SqlClient;
 using pumaSistem;
 
@@ -11,6 +13,32 @@ namespace pumaStok
         public long StokID { get; set; }
         public string StokKod { get; set; } = string.Empty;
         public string StokIsim { get; set; } = string.Empty;
+        public string StokBirim { get; set; } = string.Empty;
+        public int StokTip { get; set; }
+        public string StokMarka { get; set; } = string.Empty;
+        public string StokYerTanimlayiciKodu { get; set; } = string.Empty;
+        public string StokOzelKod1 { get; set; } = string.Empty;
+        public string StokOzelKod2 { get; set; } = string.Empty;
+        public string StokOzelKod3 { get; set; } = string.Empty;
+        public string StokOzelKod4 { get; set; } = string.Empty;
+        public string StokOzelKod5 { get; set; } = string.Empty;
+        public string StokOzelKod6 { get; set; } = string.Empty;
+        public string StokOzelKod7 { get; set; } = string.Empty;
+        public string StokOzelKod8 { get; set; } = string.Empty;
+        public string StokOzelKod9 { get; set; } = string.Empty;
+        public string StokOzelKod10 { get; set; } = string.Empty;
+
+        /// <summary>The card's reference values (a field: it is no column of StokKarti).</summary>
+        public List<ReferansDeger> ReferansListesi = new List<ReferansDeger>();
+
+        /// <summary>The brands the stock cards of the company database mekan carry, once each, in order.</summary>
+        public static object[] TumStokMarka(string mekan)
+        {
+            List<object> markalar = new List<object>();
+            foreach (DataRow dr in VTS.Tablo(VTS.Baglanti(mekan), "SELECT DISTINCT StokMarka FROM StokKarti WHERE StokMarka <> '' ORDER BY StokMarka").Rows)
+                markalar.Add(dr[0].ToString());
+            return markalar.ToArray();
+        }
     }
 
     public class StokKartiList : VTListe<StokKarti>
@@ -21,7 +49,22 @@ namespace pumaStok
 
         protected override StokKarti Yeni(DataRow satir)
         {
-            return new StokKarti { StokID = Convert.ToInt64(satir["StokID"]), StokKod = Convert.ToString(satir["StokKod"]), StokIsim = Convert.ToString(satir["StokIsim"]) };
+            StokKarti kart = new StokKarti();
+            foreach (PropertyInfo saha in typeof(StokKarti).GetProperties())
+                if (satir.Table.Columns.Contains(saha.Name) && satir[saha.Name] != DBNull.Value)
+                    saha.SetValue(kart, Convert.ChangeType(satir[saha.Name], saha.PropertyType));
+            return kart;
+        }
+
+        /// <summary>The cards of the company database mekan that the condition selects, in the order of the named column, with their references.</summary>
+        public static StokKartiList HepsiniGetir(string mekan, string kosul, string siralama)
+        {
+            StokKartiList liste = new StokKartiList(VTS.Baglanti(mekan));
+            liste.Oku("SELECT * FROM StokKarti" + (kosul.Length > 0 ? " WHERE " + kosul : "") + " ORDER BY " + siralama);
+            Dictionary<long, List<ReferansDeger>> referanslar = ReferansDeger.Kartlar("STOK");
+            foreach (StokKarti kart in liste)
+                if (referanslar.ContainsKey(kart.StokID)) kart.ReferansListesi = referanslar[kart.StokID];
+            return liste;
         }
 
         /// <summary>Every stock card in the order of the named column.</summary>
@@ -38,6 +81,8 @@ namespace pumaStok
         public string DepoKodu { get; set; } = string.Empty;
         public string DepoAdi { get; set; } = string.Empty;
         public int DepoTip { get; set; }
+        /// <summary>1 for a depot the report screen's depot type 1 lists.</summary>
+        public int DepoTOCheck { get; set; }
     }
 
     public class StokDepoList : VTListe<StokDepo>
@@ -48,7 +93,7 @@ namespace pumaStok
 
         protected override StokDepo Yeni(DataRow satir)
         {
-            return new StokDepo { DepoID = Convert.ToInt64(satir["DepoID"]), DepoKodu = Convert.ToString(satir["DepoKodu"]), DepoAdi = Convert.ToString(satir["DepoAdi"]), DepoTip = Convert.ToInt32(satir["DepoTip"]) };
+            return new StokDepo { DepoID = Convert.ToInt64(satir["DepoID"]), DepoKodu = Convert.ToString(satir["DepoKodu"]), DepoAdi = Convert.ToString(satir["DepoAdi"]), DepoTip = Convert.ToInt32(satir["DepoTip"]), DepoTOCheck = Convert.ToInt32(satir["DepoTOCheck"]) };
         }
 
         /// <summary>Every depot in the order of the named column.</summary>

@@ -44,6 +44,7 @@ namespace zalbeVo
         {
             InitializeComponent();
             MenuDuzenle();
+            RaporMenusuDuzenle();
             SikKullanilanlarDuzenle();
             tmrMenu.Start();
         }
@@ -53,6 +54,28 @@ namespace zalbeVo
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RaporMenusuDuzenle()
         {
+            // A report button shows when a RaporTanim row names it and the user may read it; its caption is the report's name.
+            Raporlar = DigerCS.RaporTanimList.HepsiniGetir();
+            foreach (DigerCS.RaporTanim rapor in Raporlar)
+            {
+                DevExpress.XtraBars.BarItem item = rctMenu.Items[rapor.Tus];
+                if (item == null) continue;
+                item.Caption = rapor.RaporAdi;
+                item.Visibility = frmMain_Yetki(item.Name) ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
+            }
+        }
+
+        /// <summary>Opens the report screen with the code of the report behind the clicked button.</summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void RaporAc(DevExpress.XtraBars.BarItem item)
+        {
+            DigerCS.RaporTanim rapor = Raporlar.TusRaporu(item.Name);
+            if (rapor == null) return;
+            MenuSayacArttir(item.Name, item.Caption);
+            frmRapor ekran = new frmRapor(rapor.RID);
+            FormDuzenle(ekran);
+            ekran.Show();
+            tmrMenu_Tick(this, System.EventArgs.Empty);
         }
 
         #endregion
@@ -153,16 +176,19 @@ namespace zalbeVo
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RaporListe_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            RaporAc(e.Item);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RaporEkstre_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            RaporAc(e.Item);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RaporDiger_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            RaporAc(e.Item);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -7,7 +7,6 @@ using System.Data;
 using pumaCari;
 using pumaArac;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraRichEdit.API.Native;
 using pumaStok;
 using pumaSistem;
 using pumaMaliyet;
@@ -207,6 +206,32 @@ namespace zalbeVo
         }
         #endregion
 
+        /// <summary>A special-code criteria table with its one row, titled baslik.</summary>
+        static DataTable OzelKodKriterTablosu(string baslik)
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("Baslik");
+            dt.Columns.Add("Deger0");
+            dt.Columns.Add("Deger1");
+            dt.Rows.Add(baslik, "", "");
+            return dt;
+        }
+
+        /// <summary>The criteria of the navigation bar that the reports read besides the special codes.</summary>
+        RaporKriter Kriterler()
+        {
+            RaporKriter k = new RaporKriter();
+            k.Tarih0 = dteTarih0.EditValue; k.Tarih1 = dteTarih1.EditValue;
+            k.VadeTarihi0 = dteVadeTarihi0.EditValue; k.VadeTarihi1 = dteVadeTarihi1.EditValue;
+            k.Cari0 = lueCari0.EditValue; k.Cari1 = lueCari1.EditValue;
+            k.Stok0 = lueStok0.EditValue; k.Stok1 = lueStok1.EditValue; k.StokTip = lueStokTip.EditValue;
+            k.Depo0 = lueDepo0.EditValue; k.Depo1 = lueDepo1.EditValue;
+            k.Marka0 = cbeStokMarka0.EditValue; k.Marka1 = cbeStokMarka1.EditValue;
+            k.MasrafMerkezi0 = lueMasrafMerkezi0.EditValue; k.MasrafMerkezi1 = lueMasrafMerkezi1.EditValue;
+            k.Masraf0 = lueMasraf0.EditValue; k.Masraf1 = lueMasraf1.EditValue;
+            return k;
+        }
+
         #region Raporlar
         /// <summary>
         /// Fills RaporSonuc for the current report code. Each branch returns after its call, so at
@@ -227,7 +252,7 @@ namespace zalbeVo
                                                      CariHavuzu.OzelKod_ID(Convert.ToString(grvCKOK.GetFocusedRowCellValue(grcCKOK1))),
                                                      CariHavuzu.Hareket_ID(Convert.ToString(grvCHOK.GetFocusedRowCellValue(grcCHOK0))),
                                                      CariHavuzu.Hareket_ID(Convert.ToString(grvCHOK.GetFocusedRowCellValue(grcCHOK1))),
-                                                     Ortam.Firma_BitKodu_Yap(lbcFirma.Items), lbcOzetSaha.Items);
+                                                     Ortam.Firma_BitKodu_Yap(lbcFirma.Items), lbcOzetSaha.Items, Kriterler());
                 return;
             }
             if (RaporKodu == "CARIBOLGE")
@@ -240,7 +265,7 @@ namespace zalbeVo
                                                      CariHavuzu.OzelKod_ID(Convert.ToString(grvCKOK.GetFocusedRowCellValue(grcCKOK1))),
                                                      CariHavuzu.Hareket_ID(Convert.ToString(grvCHOK.GetFocusedRowCellValue(grcCHOK0))),
                                                      CariHavuzu.Hareket_ID(Convert.ToString(grvCHOK.GetFocusedRowCellValue(grcCHOK1))),
-                                                     Ortam.Firma_BitKodu_Yap(lbcFirma.Items), lbcOzetSaha.Items);
+                                                     Ortam.Firma_BitKodu_Yap(lbcFirma.Items), lbcOzetSaha.Items, Kriterler());
                 return;
             }
             if (RaporKodu == "STOK")
@@ -254,7 +279,7 @@ namespace zalbeVo
                                                          StokHavuzu.OzelKod_ID(Convert.ToString(grvSKOK.GetFocusedRowCellValue(grcSKOK1))),
                                                          StokHavuzu.Hareket_ID(Convert.ToString(grvSHOK.GetFocusedRowCellValue(grcSHOK0))),
                                                          StokHavuzu.Hareket_ID(Convert.ToString(grvSHOK.GetFocusedRowCellValue(grcSHOK1))),
-                                                         Ortam.Firma_BitKodu_Yap(lbcFirma.Items), RapSah);
+                                                         Ortam.Firma_BitKodu_Yap(lbcFirma.Items), RapSah, Kriterler());
                 return;
             }
             if (RaporKodu == "CEKSENET")
@@ -264,7 +289,7 @@ namespace zalbeVo
                                                      CariHavuzu.OzelKod_ID(Convert.ToString(grvCKOK.GetFocusedRowCellValue(grcCKOK1))),
                                                      CariHavuzu.Hareket_ID(Convert.ToString(grvCHOK.GetFocusedRowCellValue(grcCHOK0))),
                                                      CariHavuzu.Hareket_ID(Convert.ToString(grvCHOK.GetFocusedRowCellValue(grcCHOK1))),
-                                                     Ortam.Firma_BitKodu_Yap(lbcFirma.Items), lbcOzetSaha.Items);
+                                                     Ortam.Firma_BitKodu_Yap(lbcFirma.Items), lbcOzetSaha.Items, Kriterler());
                 return;
             }
             if (RaporKodu == "BIDESEN")
@@ -274,7 +299,7 @@ namespace zalbeVo
                                                      CariHavuzu.OzelKod_ID(Convert.ToString(grvCKOK.GetFocusedRowCellValue(grcCKOK1))),
                                                      CariHavuzu.Hareket_ID(Convert.ToString(grvCHOK.GetFocusedRowCellValue(grcCHOK0))),
                                                      CariHavuzu.Hareket_ID(Convert.ToString(grvCHOK.GetFocusedRowCellValue(grcCHOK1))),
-                                                     Ortam.Firma_BitKodu_Yap(lbcFirma.Items), lbcOzetSaha.Items);
+                                                     Ortam.Firma_BitKodu_Yap(lbcFirma.Items), lbcOzetSaha.Items, Kriterler());
                 return;
             }
             if (RaporKodu == "MASREF")
@@ -283,12 +308,12 @@ namespace zalbeVo
                 // summary fields.
                 RaporMasrefTipi RapMasref = new RaporMasrefTipi();
 
-                Rapor_Masref.Rapor_Masref(RaporSonuc, chkOzetRapor.Checked ? Rapor_Masref_Tipi.Ozet : Rapor_Masref_Tipi.Liste,
+                Rapor_Masraf.Rapor_Masref(RaporSonuc, chkOzetRapor.Checked ? Rapor_Masref_Tipi.Ozet : Rapor_Masref_Tipi.Liste,
                                                      CariHavuzu.OzelKod_ID(Convert.ToString(grvCKOK.GetFocusedRowCellValue(grcCKOK0))),
                                                      CariHavuzu.OzelKod_ID(Convert.ToString(grvCKOK.GetFocusedRowCellValue(grcCKOK1))),
                                                      CariHavuzu.Hareket_ID(Convert.ToString(grvCHOK.GetFocusedRowCellValue(grcCHOK0))),
                                                      CariHavuzu.Hareket_ID(Convert.ToString(grvCHOK.GetFocusedRowCellValue(grcCHOK1))),
-                                                     Ortam.Firma_BitKodu_Yap(lbcFirma.Items), RapMasref);
+                                                     Ortam.Firma_BitKodu_Yap(lbcFirma.Items), RapMasref, Kriterler());
                 return;
             }
         }
@@ -345,6 +370,23 @@ namespace zalbeVo
             OzelKodTablo.Columns.Add("OzelKod");
             OzelKodTablo.Columns.Add("OzelKodAdi");
             OzelKodTablo.Columns.Add("IHRACAT_KODU");
+
+            // One criteria row in each special-code grid: its start (Deger0) and end (Deger1).
+            SKOKTablo = OzelKodKriterTablosu(nbgSKOK.Caption);
+            SHOKTablo = OzelKodKriterTablosu(nbgSHOK.Caption);
+            CKOKTablo = OzelKodKriterTablosu(nbgCKOK.Caption);
+            CHOKTablo = OzelKodKriterTablosu(nbgCHOK.Caption);
+            GridDuzenle();
+
+            // The companies, the login's one ticked; the summary fields of the report; the regions.
+            foreach (DataRow firma in DataTable_Yardimcisi.DataTableSorgula("SELECT FirmaNo, FirmaAdi FROM Firma ORDER BY FirmaNo").Rows)
+                lbcFirma.Items.Add(new DevExpress.XtraEditors.Controls.CheckedListBoxItem(firma["FirmaNo"], firma["FirmaAdi"].ToString(), Convert.ToInt32(firma["FirmaNo"]) == Ortam.FirmaNo ? CheckState.Checked : CheckState.Unchecked));
+            lbcOzetSaha.Items.AddRange(RaporOzetSaha.Sahalar(RaporKodu));
+            foreach (DataRow bolge in Rapor_Cari.BolgeTablosu().Rows)
+            {
+                cbeCariBolge0.Properties.Items.Add(bolge["BolgeAdi"]);
+                cbeCariBolge1.Properties.Items.Add(bolge["BolgeAdi"]);
+            }
 
 
             lueCari0.Properties.ValueMember = "CariKod";
@@ -407,7 +449,7 @@ namespace zalbeVo
             lueStokTip.Properties.ValueMember = "kod";
             lueStokTip.Properties.DisplayMember = "bilgi";
             lueStokTip.Properties.NullText = "";
-            StokTipTablo = StatikStok_Cari.StokTipTablosu();
+            StokTipTablo = StatikStok_Stok.StokTipTablosu();
             foreach (ReferansTanim rt in StokHavuzu.ReferansListesi())
             {
                 StokTipTablo.Rows.Add(rt.TabloReferans + "ID", rt.TabloReferansBilgi);
@@ -460,7 +502,7 @@ namespace zalbeVo
                 // CariIsim, then CariOzelKod1 to CariOzelKod10.
                 dtCari.Rows.Add(sk.CariID
                     , sk.CariKod
-                    , sk.CariIsim
+                    , sk.CariKisaUnvan
                     , sk.CariOzelKod1
                     , sk.CariOzelKod2
                     , sk.CariOzelKod3
@@ -485,8 +527,8 @@ namespace zalbeVo
                 // Positional again, so this list must follow _NVStok's column order. The fifth
                 // value is always 0.
                 dtStok.Rows.Add(sk.StokID
-                    , sk.StokKodu
-                    , sk.StokAdi
+                    , sk.StokKod
+                    , sk.StokIsim
                     , sk.StokYerTanimlayiciKodu
                     , 0
                     , sk.StokOzelKod1
@@ -601,6 +643,7 @@ namespace zalbeVo
         {
             if (lueCariTip.ItemIndex == 0)
             {
+                ((DataTable)(lueCari0.Properties.DataSource)).DefaultView.RowFilter = "";
                 lueCari0.EditValue = lueCari0.Properties.NullValuePrompt;
                 lueCari1.EditValue = lueCari1.Properties.NullValuePrompt;
             }
@@ -641,6 +684,7 @@ namespace zalbeVo
         {
             if (lueStokTip.ItemIndex == 0)
             {
+                ((DataTable)(lueStok0.Properties.DataSource)).DefaultView.RowFilter = "";
                 lueStok0.EditValue = lueStok0.Properties.NullValuePrompt;
                 lueStok1.EditValue = lueStok1.Properties.NullValuePrompt;
             }

@@ -29,7 +29,24 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button { }
 
-    public class CheckedListBoxControl : CheckedListBox { }
+    /// <summary>A checked list whose items may be CheckedListBoxItems: their CheckState follows the box, and the box shows theirs.</summary>
+    public class CheckedListBoxControl : CheckedListBox
+    {
+        public CheckedListBoxControl() { CheckOnClick = true; }
+
+        protected override void OnItemCheck(ItemCheckEventArgs ice)
+        {
+            if (Items[ice.Index] is Controls.CheckedListBoxItem item) item.CheckState = ice.NewValue;
+            base.OnItemCheck(ice);
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            for (int i = 0; i < Items.Count; i++)
+                if (Items[i] is Controls.CheckedListBoxItem item) SetItemCheckState(i, item.CheckState);
+        }
+    }
 
     public class PanelControl : Panel
     {
@@ -829,5 +846,20 @@ namespace DevExpress.XtraEditors.Repository
         public int Minimum { get => minimum; set { minimum = value; OnPropertiesChanged(); } }
         public int Maximum { get => maximum; set { maximum = value; OnPropertiesChanged(); } }
         public int Step { get => step; set { step = value; OnPropertiesChanged(); } }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class CheckedListBoxItem
+    {
+        public CheckedListBoxItem(object value, string description, System.Windows.Forms.CheckState checkState = System.Windows.Forms.CheckState.Unchecked)
+        {
+            Value = value; Description = description; CheckState = checkState;
+        }
+        public object Value { get; set; }
+        public string Description { get; set; }
+        public System.Windows.Forms.CheckState CheckState { get; set; }
+        public override string ToString() => Description;
     }
 }
