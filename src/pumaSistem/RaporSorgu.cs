@@ -99,6 +99,24 @@ namespace pumaSistem
             else Kosul(saha + " <= " + Deger(bit));
         }
 
+        /// <summary>
+        /// The code column lies between the numbers bas and bit as numbers compare (a longer code
+        /// is the greater), without converting the column, which may hold codes that are no numbers.
+        /// </summary>
+        public void KodAralik(string saha, object bas, object bit)
+        {
+            if (!Bos(bas))
+            {
+                string p = Deger(Convert.ToString(bas));
+                Kosul("(LEN(" + saha + ") > LEN(" + p + ") OR (LEN(" + saha + ") = LEN(" + p + ") AND " + saha + " >= " + p + "))");
+            }
+            if (!Bos(bit))
+            {
+                string p = Deger(Convert.ToString(bit));
+                Kosul("(LEN(" + saha + ") < LEN(" + p + ") OR (LEN(" + saha + ") = LEN(" + p + ") AND " + saha + " <= " + p + "))");
+            }
+        }
+
         /// <summary>The column holds a special code of the kind (OzelKod.Tablo) whose OzelKodID is between id0 and id1 (0: open).</summary>
         public void OzelKod(string saha, string tablo, long id0, long id1)
         {

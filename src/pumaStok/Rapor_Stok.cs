@@ -57,10 +57,10 @@ namespace pumaStok
             s.OzelKod("h.HareketOzelKod", "SH", hok0, hok1);
             s.Firma("h.FirmaNo", firma);
             string hareket = s.Al();
-            s.Aralik("CAST(DepoKodu AS BIGINT)", kriter.Depo0, kriter.Depo1);
+            s.KodAralik("DepoKodu", kriter.Depo0, kriter.Depo1);
             string depo = s.Al();
             if (depo.Length > 0) hareket += " AND h.DepoID IN (SELECT DepoID FROM StokDepo WHERE 1 = 1" + depo + ")";
-            s.Aralik("CAST(s.StokKod AS BIGINT)", kriter.Stok0, kriter.Stok1);
+            s.KodAralik("s.StokKod", kriter.Stok0, kriter.Stok1);
             s.Aralik("s.StokMarka", kriter.Marka0, kriter.Marka1);
             if (Ortam.SayiDonustur(kriter.StokTip) > 0) s.Kosul("s.StokTip = " + s.Deger(Ortam.SayiDonustur(kriter.StokTip)));
             s.OzelKod("s.StokOzelKod1", "SK", ok0, ok1);

@@ -434,10 +434,10 @@ namespace zalbeVo
             lueStok1.Properties.ValueMember = "KOD";
             lueStok0.Properties.DisplayMember = "isim";
             lueStok1.Properties.DisplayMember = "isim";
-            // "top 0" returns only the _NVStok schema. KOD and ID are retyped to Int64 while the
-            // table is still empty, which DataTable only allows before it has rows.
+            // "top 0" returns only the _NVStok schema. ID is retyped to Int64 while the table is
+            // still empty, which DataTable only allows before it has rows. KOD stays text: a stock
+            // code need not be a number.
             DataTable dtStok = DataTable_Yardimcisi.DataTableSorgula("SELECT top 0 * FROM _NVStok;");
-            dtStok.Columns["KOD"].DataType = typeof(Int64);
             dtStok.Columns["ID"].DataType = typeof(Int64);
             foreach (ReferansTanim rt in StokHavuzu.ReferansListesi())
             {
@@ -486,7 +486,7 @@ namespace zalbeVo
             Depolar = StokDepoList.HepsiniGetir(Ortam.Mekan, "", "DepoKodu");
             DataTable dtDepo = new DataTable();
             dtDepo.Columns.Add("Id", typeof(Int64));
-            dtDepo.Columns.Add("DepoKodu", typeof(Int64));
+            dtDepo.Columns.Add("DepoKodu");
             dtDepo.Columns.Add("DepoAdi");
             foreach (ReferansTanim rt in StokHavuzu.ReferansListesi())
             {

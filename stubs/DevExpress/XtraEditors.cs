@@ -457,6 +457,8 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue(object value)
         {
+            // Rows added to the source since the combo was filled are taken in first.
+            if (!ReferenceEquals(shown, Properties.Pairs) && Combo.Items.Count != Properties.Pairs.Count) { ApplyProperties(); return; }
             int i = Properties.IndexOf(value);
             if (Combo.SelectedIndex != i) Combo.SelectedIndex = i;
         }
