@@ -493,7 +493,8 @@ namespace zalbeVo
                 dtDepo.Columns.Add(rt.TabloReferans + "ID", typeof(Int64));
             }
             lueDepo0.Properties.DataSource = dtDepo;
-            lueDepo1.Properties.DataSource = dtDepo;
+            // Each depot lookup has its own table: the type change adds every depot to both.
+            lueDepo1.Properties.DataSource = dtDepo.Clone();
 
             Cariler = CariKartList.HepsiniGetir(Ortam.Mekan, "", "CariKod");
             foreach (CariKart sk in Cariler)

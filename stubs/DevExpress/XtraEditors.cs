@@ -381,6 +381,9 @@ namespace DevExpress.XtraEditors
         {
             var p = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = " " };
             p.ValueChanged += (s, e) => { if (!Syncing) { p.CustomFormat = Format; ValueFromInner(p.Value); } };
+            // An empty date shows its parts while focused, so that they can be typed.
+            p.Enter += (s, e) => { if (!(EditValue is DateTime)) { Syncing = true; p.Value = DateTime.Today; Syncing = false; p.CustomFormat = Format; } };
+            p.Leave += (s, e) => { if (!(EditValue is DateTime)) p.CustomFormat = " "; };
             return p;
         }
 

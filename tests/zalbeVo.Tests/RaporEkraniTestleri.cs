@@ -178,6 +178,10 @@ namespace zalbeVo.Tests
         {
             using (frmRapor ekran = Ekran("STOK"))
             {
+                // Depot type 1 lists the depots to count stock in, once in each lookup.
+                Alan<LookUpEdit>(ekran, "lueDepoTip").EditValue = "1";
+                foreach (string depo in new[] { "lueDepo0", "lueDepo1" })
+                    Assert.Single(((DataTable)Alan<LookUpEdit>(ekran, depo).Properties.DataSource).Select("DepoKodu = '91'"));
                 Aralik(ekran, "lueStok", "9101", "9102");
                 Aralik(ekran, "lueDepo", "91", "91");
                 Assert.Equal("9101 R-Un 10 0 10 | 9102 R-Tuz 0 2 -2", Satirlar(Listele(ekran), "StokKod", "StokIsim", "Giris", "Cikis", "Kalan"));
