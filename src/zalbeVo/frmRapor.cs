@@ -649,11 +649,11 @@ namespace zalbeVo
                 lueCari1.EditValue = lueCari1.Properties.NullValuePrompt;
             }
 
-            if (lueCariTip.ItemIndex >= 1)
+            if (lueCariTip.ItemIndex >= 1 && lueCariTip.ItemIndex < 10)
             {
                 // The type index picks the special-code column, offset by one. For example, index
-                // 2 filters on CariOzelKod3. Only the digits of the type value are kept in the
-                // LIKE pattern.
+                // 2 filters on CariOzelKod3 (the lookups hold CariOzelKod1 to 10). Only the digits
+                // of the type value are kept in the LIKE pattern.
                 string ws = "CariOzelKod" + (lueCariTip.ItemIndex + 1).ToString() + " LIKE '%" + Ortam.SadeceSayiKalsin(Convert.ToString(lueCariTip.EditValue)) + "%' ";
                 lueCari0.Text = "";
                 lueCari1.Text = "";
@@ -663,9 +663,9 @@ namespace zalbeVo
                 lueCari1.EditValue = lueCari1.Properties.NullValuePrompt;
             }
 
-            // From index 36 the reference filter (its ID column non-zero) replaces the one set
-            // above, because both blocks run and this one is applied last.
-            if (Convert.ToInt64(lueCariTip.ItemIndex) >= 36)
+            // For a reference type the reference filter (its ID column non-zero) replaces the one
+            // set above, because both blocks run and this one is applied last.
+            if (CariHavuzu.ReferansTanim_ByTabloReferans(Convert.ToString(lueCariTip.EditValue)) != null)
             {
                 string ws = CariHavuzu.ReferansTanim_ByTabloReferans(Convert.ToString(lueCariTip.EditValue)).TabloReferans + "ID<>0 ";
                 lueCari0.Text = "";
@@ -678,8 +678,8 @@ namespace zalbeVo
         }
 
         /// <summary>
-        /// Changing the stock type resets both stock lookups. Only indexes from 10 up apply a
-        /// filter, which requires the chosen reference's ID column to be non-zero.
+        /// Changing the stock type resets both stock lookups. Only reference types apply a filter,
+        /// which requires the chosen reference's ID column to be non-zero.
         /// </summary>
         private void lueStokTip_EditValueChanged(object sender, EventArgs e)
         {
@@ -690,7 +690,7 @@ namespace zalbeVo
                 lueStok1.EditValue = lueStok1.Properties.NullValuePrompt;
             }
             
-            if (Convert.ToInt64(lueStokTip.ItemIndex) >= 10 )
+            if (StokHavuzu.ReferansTanim_ByTabloReferans(Convert.ToString(lueStokTip.EditValue)) != null)
             {
                 string ws = StokHavuzu.ReferansTanim_ByTabloReferans(Convert.ToString(lueStokTip.EditValue)).TabloReferans + "ID<>0 ";
                 lueStok0.Text = "";

@@ -255,8 +255,11 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
-        public void TypeFilter_NarrowsTheAccountLookupsToTheTypeAndIndexZeroClearsIt()
+        public void TypeFilter_NarrowsTheAccountLookupsToTheTypeOrReferenceAndIndexZeroClearsIt()
         {
+            m_objDb.Calistir("DELETE FROM ReferansTanim WHERE TabloReferans = 'RGUZ'");
+            Ekle("ReferansTanim", "Tablo, TabloReferans, TabloReferansBilgi, Sira", "CARI", "RGUZ", "Güzergah", 1);
+            Ekle("ReferansDeger", "Tablo, KartID, TabloReferans, Deger", "CARI", Cari("R-03"), "RGUZ", 4);
             using (frmRapor ekran = Ekran("CARI"))
             {
                 LookUpEdit tip = Alan<LookUpEdit>(ekran, "lueCariTip");
@@ -264,6 +267,9 @@ namespace zalbeVo.Tests
                 tip.EditValue = "A1";
                 Assert.Contains("R-01", cariler.Cast<DataRowView>().Select(r => r["CariKod"]));
                 Assert.DoesNotContain("R-02", cariler.Cast<DataRowView>().Select(r => r["CariKod"]));
+
+                tip.EditValue = "RGUZID";
+                Assert.Equal(new object[] { "R-03" }, cariler.Cast<DataRowView>().Select(r => r["CariKod"]).Where(k => k.ToString().StartsWith("R-")));
 
                 tip.EditValue = "0";
                 Assert.Contains("R-02", cariler.Cast<DataRowView>().Select(r => r["CariKod"]));
