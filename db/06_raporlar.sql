@@ -58,7 +58,23 @@ CREATE TABLE CariHareket (
     Aciklama NVARCHAR(100) NOT NULL DEFAULT '',
     Borc FLOAT NOT NULL DEFAULT 0,
     Alacak FLOAT NOT NULL DEFAULT 0,
-    HareketOzelKod NVARCHAR(50) NOT NULL DEFAULT ''
+    HareketOzelKod NVARCHAR(50) NOT NULL DEFAULT '',
+    -- As entered on the account movement screen: Tutar in ParaBirimi at rate Kur on side BA
+    -- (B debit, A credit; Borc/Alacak hold Tutar * Kur), the counter-movement of a two-account
+    -- operation (KarsiID), four codes and the receipt.
+    BA CHAR(1) NOT NULL DEFAULT 'B',
+    Tutar FLOAT NOT NULL DEFAULT 0,
+    ParaBirimi NVARCHAR(10) NOT NULL DEFAULT 'TL',
+    Kur FLOAT NOT NULL DEFAULT 1,
+    KarsiID BIGINT NOT NULL DEFAULT 0,
+    Kod1 NVARCHAR(50) NOT NULL DEFAULT '',
+    Kod2 NVARCHAR(50) NOT NULL DEFAULT '',
+    Kod3 NVARCHAR(50) NOT NULL DEFAULT '',
+    Kod4 NVARCHAR(50) NOT NULL DEFAULT '',
+    MakbuzSNo NVARCHAR(30) NOT NULL DEFAULT '',
+    MakbuzTarih DATETIME NULL,
+    AktarimDurumu INT NOT NULL DEFAULT 0,
+    KaynakTur INT NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE StokHareket (

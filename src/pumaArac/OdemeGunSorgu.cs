@@ -89,8 +89,25 @@ namespace pumaArac
 
 namespace pumaArac
 {
-    /// <summary>The routes of the vehicles; the screens that hold one read no member of it yet.</summary>
-    public class AracGuzergahList : System.Collections.Generic.List<object>
+    /// <summary>A vehicle route (table AracGuzergah) with its length.</summary>
+    public class AracGuzergah
     {
+        public long ID { get; set; }
+        public string Isim { get; set; }
+        public decimal Kilometre { get; set; }
+    }
+
+    /// <summary>The vehicle routes.</summary>
+    public class AracGuzergahList
+    {
+        public System.Collections.Generic.List<AracGuzergah> Liste = new System.Collections.Generic.List<AracGuzergah>();
+
+        /// <summary>The route with the ID, or all of them for 0.</summary>
+        public void Listele(long id, bool bos)
+        {
+            Liste.Clear();
+            foreach (System.Data.DataRow dr in pumaSistem.VTS.Tablo(pumaSistem.VTS.Baglanti(pumaSistem.Tanimlar.Mekan), "SELECT * FROM AracGuzergah WHERE ID = @p0 OR @p0 = 0 ORDER BY ISIM", id).Rows)
+                Liste.Add(new AracGuzergah { ID = System.Convert.ToInt64(dr["ID"]), Isim = dr["ISIM"].ToString(), Kilometre = System.Convert.ToDecimal(dr["KM"]) });
+        }
     }
 }

@@ -108,6 +108,23 @@ namespace pumaCari
         {
         }
 
+        /// <summary>A list of the company database's cards.</summary>
+        public CariKartList() : base(VTS.Baglanti(Tanimlar.Mekan))
+        {
+        }
+
+        /// <summary>The cards, as the older screens name the list.</summary>
+        public CariKartList Liste
+        {
+            get { return this; }
+        }
+
+        /// <summary>The cards of the type (CariTipi; 0 all) that meet the condition, by code; cariTuru "" or SabitCari takes every kind.</summary>
+        public void Listele(int tip, bool bos, bool aktif, string cariTuru, string kosul)
+        {
+            Oku("SELECT * FROM CariKart WHERE CariKartDurum <> " + CariKart.ENTITY_KAYIT_DURUM_DELETE + " AND (CariTipi = @p0 OR @p0 = 0)" + (kosul.Length > 0 ? " AND (" + kosul + ")" : "") + " ORDER BY CariKod", tip);
+        }
+
         protected override CariKart Yeni(DataRow satir)
         {
             return CariKart.Oku(satir);

@@ -47,6 +47,28 @@ namespace pumaStok
         {
         }
 
+        /// <summary>A list of the company database's cards for the older screens, which read Liste.</summary>
+        public StokKartiList() : base(VTS.Baglanti(Tanimlar.Mekan))
+        {
+        }
+
+        public List<StokKartiTanim> Liste = new List<StokKartiTanim>();
+
+        /// <summary>
+        /// Fills Liste by code with the cards of the type (StokTip; 0 all), leaving out deleted ones
+        /// unless silinenler; sevkiyat takes the cards sent by vehicle, else the others (custody stock).
+        /// </summary>
+        public void Listele(int tip, bool silinenler, bool sevkiyat)
+        {
+            Liste.Clear();
+            foreach (DataRow dr in VTS.Tablo(Baglanti, "SELECT * FROM StokKarti WHERE (StokTip = @p0 OR @p0 = 0) AND (Silindi = 0 OR @p1 = 1) AND Sevkiyat = @p2 ORDER BY StokKod", tip, silinenler, sevkiyat).Rows)
+                Liste.Add(new StokKartiTanim
+                {
+                    ID = Convert.ToInt64(dr["StokID"]), Kod = dr["StokKod"].ToString(), Isim = dr["StokIsim"].ToString(), Gurup = dr["StokGurup"].ToString(), Kriterler = dr["StokKriterler"].ToString(),
+                    Sevkiyat = Convert.ToBoolean(dr["Sevkiyat"]), Barkod = dr["Barkod"].ToString(), Degisken = Convert.ToBoolean(dr["Degisken"]), Silindi = Convert.ToBoolean(dr["Silindi"])
+                });
+        }
+
         protected override StokKarti Yeni(DataRow satir)
         {
             StokKarti kart = new StokKarti();
@@ -91,6 +113,30 @@ namespace pumaStok
         {
         }
 
+        public StokDepoList() : base(VTS.Baglanti(Tanimlar.Mekan))
+        {
+        }
+
+        /// <summary>Every depot by code.</summary>
+        public void Listele(bool bos, bool aktif)
+        {
+            Doldur("DepoKodu");
+        }
+
+        /// <summary>The depot with the ID as "code name".</summary>
+        public string GetKodAdi(string depoID)
+        {
+            StokDepo depo = Find(d => d.DepoID.ToString() == depoID);
+            return depo == null ? "" : depo.DepoKodu + " " + depo.DepoAdi;
+        }
+
+        /// <summary>Records that the dispatch of the depot was deleted, with the reason and the user.</summary>
+        public void SevkSil(string sevkNo, string depoID, DateTime tarih, string neden)
+        {
+            VTS.Calistir(Baglanti, "INSERT INTO SevkSilme (FISKODU, DEPOID, TARIH, NEDEN, KULLANICI) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                Convert.ToInt32(sevkNo), Convert.ToInt64(depoID), tarih.Date, neden ?? "", Yonetim.AktifKullanici.KullaniciAdi);
+        }
+
         protected override StokDepo Yeni(DataRow satir)
         {
             return new StokDepo { DepoID = Convert.ToInt64(satir["DepoID"]), DepoKodu = Convert.ToString(satir["DepoKodu"]), DepoAdi = Convert.ToString(satir["DepoAdi"]), DepoTip = Convert.ToInt32(satir["DepoTip"]), DepoTOCheck = Convert.ToInt32(satir["DepoTOCheck"]) };
@@ -109,5 +155,30 @@ namespace pumaStok
             liste.Oku("SELECT * FROM StokDepo" + (kosul.Length > 0 ? " WHERE " + kosul : "") + " ORDER BY " + siralama);
             return liste;
         }
+    }
+
+    /// <summary>A stock card as the dispatch screen lists it: its group and criteria, whether it is sent by vehicle.</summary>
+    public class StokKartiTanim
+    {
+        public long ID { get; set; }
+        public string Kod { get; set; }
+        public string Isim { get; set; }
+        public string Gurup { get; set; }
+        public string Kriterler { get; set; }
+        public bool Sevkiyat { get; set; }
+        public string Barkod { get; set; }
+        public bool Degisken { get; set; }
+        public bool Silindi { get; set; }
+    }
+
+    /// <summary>The kind of stock card the lookups list (StokTip 1).</summary>
+    public static class StokTanimTuru
+    {
+        public const string SabitStokTuru = "1";
+    }
+
+    public static class StokHesapTuru
+    {
+        public const string Normal = "N";
     }
 }

@@ -72,6 +72,9 @@ public partial class frmAracSevk : DevExpress.XtraEditors.XtraForm
 		pumaSistem.GenelIslemler.TarihEdit_Hazirla(dteTarih, true, false, false);
 		SevkTablosuHazirla();
 		StokKriterTablosu = null;
+		StokListe = new pumaStok.StokKartiList();
+		StokListe.Listele(0, false, true);
+		StokKriterGiris_Doldur();
 		
 		IslemPlan = false;
 	}
@@ -340,7 +343,7 @@ public partial class frmAracSevk : DevExpress.XtraEditors.XtraForm
 			
 			pumaSistem.dlgMesaj Mesaj = new pumaSistem.dlgMesaj();
 			Mesaj.Mesaj = lueArac.Text + " isimli " + pumaSistem.Degerler.ARACAdi + " kartına " + dteTarih.Text.Substring(0, 10) + " tarihiyle, " + speSevkNo.Value.ToString() +
-						  " nolu sevk toplam " + ((pumaSistem.Talimatlar.ToplamDegerleriGoster) ? pumaCari.CariOdemeHesapla.ParaYaz(Convert.ToInt32(lblSevk0.Text.Substring(25).Substring(0, lblSevk0.Text.Substring(25).IndexOf("/") - 1))) : Convert.ToInt32(lblSevk0.Text.Substring(25).Substring(0, lblSevk0.Text.Substring(25).IndexOf("/") - 1)).ToString()) +
+						  " nolu sevk toplam " + ((pumaSistem.Talimatlar.ToplamDegerleriGoster) ? pumaCari.CariOdemeHesapla.ParaYaz(grvSevk.RowCount) : grvSevk.RowCount.ToString()) +
 						  " stok girişi yapılmıştır. Miktarlar " + speSevkNo.Value.ToString() + " numaralı " + pumaSistem.Degerler.ArHesTabloAdi + " dosyasında, fiziki olark ise " + DepoListe.GetKodAdi(lueDepo.EditValue.ToString()) + " daki stoklar da düzenlenmiştir.";
 			Mesaj.ShowDialog();
 			SevkTablosuHazirla();
@@ -606,6 +609,18 @@ public partial class frmAracSevk : DevExpress.XtraEditors.XtraForm
 				Mesaj.ShowDialog();
 				lueKIOSK.Text = "";
 			}
+		}
+	}
+
+	/// <summary>The features in use (table KullanimDurumu): ARACSEVKNO proposes a free number, ARAÇBARKOD writes the rows of the stocks sent by vehicle.</summary>
+	System.Collections.Generic.Dictionary<string, bool> KullanimDurumu
+	{
+		get
+		{
+			System.Collections.Generic.Dictionary<string, bool> Durum = new System.Collections.Generic.Dictionary<string, bool>();
+			foreach (DataRow Row in pumaSistem.VTS.Tablo(pumaSistem.VTS.Baglanti(pumaSistem.Tanimlar.Mekan), "SELECT Anahtar, Durum FROM KullanimDurumu").Rows)
+				Durum[Row["Anahtar"].ToString()] = Convert.ToBoolean(Row["Durum"]);
+			return Durum;
 		}
 	}
 }

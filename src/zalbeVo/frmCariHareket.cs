@@ -95,12 +95,10 @@ public partial class frmCariHareket : DevExpress.XtraEditors.XtraForm
 
 	private void grvHareket_Click(object sender, EventArgs e)
 	{
-		if (grvHareket.FocusedRowHandle >= 0)
-		{
-			grvHareket_FocusedRowChanged(null, null);
-			pnlIslem.Visible = true;
-			pnlListe.Visible = false;
-		}
+		// With no row to show, the click opens the empty form for a new movement.
+		if (grvHareket.FocusedRowHandle >= 0) grvHareket_FocusedRowChanged(null, null);
+		pnlIslem.Visible = true;
+		pnlListe.Visible = false;
 	}
 
 	private void grvHareket_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
@@ -171,8 +169,8 @@ public partial class frmCariHareket : DevExpress.XtraEditors.XtraForm
 		if (HareketID == 0)
 		{
 			pumaCari.CariIslemList Islemler = new pumaCari.CariIslemList();
-			Islemler.Ekle(dteTarih.Text, lueIslem.Text, lueCari.Text, teTutar.Text, teBA.Text, lueParaBirimi.Text, teKur.EditValue.ToString(), cbeKod1.Text, cbeKod2.Text, 
-				          cbeKod3.Text, cbeKod4.Text, cbeKod1.Text, cbeKod2.Text, cbeKod3.Text, cbeKod4.Text, teMakbuzSNo.Text, dteMakbuzTarih.Text, teAciklama.Text, lueKarsiCari.Text, pumaSistem.Talimatlar.TAHVERKOD);
+			Islemler.Ekle(dteTarih.Text, Convert.ToString(lueIslem.EditValue), Convert.ToString(lueCari.EditValue), teTutar.Text, teBA.Text, lueParaBirimi.Text, teKur.EditValue.ToString(), cbeKod1.Text, cbeKod2.Text, 
+				          cbeKod3.Text, cbeKod4.Text, cbeKod1.Text, cbeKod2.Text, cbeKod3.Text, cbeKod4.Text, teMakbuzSNo.Text, dteMakbuzTarih.Text, teAciklama.Text, Convert.ToString(lueKarsiCari.EditValue), pumaSistem.Talimatlar.TAHVERKOD);
 			
 			pumaSistem.dlgMesaj Mesaj = new pumaSistem.dlgMesaj();
 			Mesaj.Mesaj = lueIslem.Text + " işleminiz " + lueCari.Text + " cari kartında " + dteTarih.Text.Substring(0, 10) + " tarihiyle muhasebeleşiyor.";
@@ -180,9 +178,9 @@ public partial class frmCariHareket : DevExpress.XtraEditors.XtraForm
 		}
 		else
 		{
-			HareketListesi.Guncelle(HareketID, dteTarih.Text, lueIslem.Text, lueCari.Text, cbeKod1.Text, cbeKod2.Text, 
+			HareketListesi.Guncelle(HareketID, dteTarih.Text, Convert.ToString(lueIslem.EditValue), Convert.ToString(lueCari.EditValue), cbeKod1.Text, cbeKod2.Text, 
 				                    cbeKod3.Text, cbeKod4.Text, cbeKod1.Text, cbeKod2.Text, cbeKod3.Text, cbeKod4.Text,
-				                    teTutar.Text, teBA.Text, lueParaBirimi.Text, teKur.EditValue.ToString(), teMakbuzSNo.Text, dteMakbuzTarih.Text, teAciklama.Text, lueKarsiCari.Text);
+				                    teTutar.Text, teBA.Text, lueParaBirimi.Text, teKur.EditValue.ToString(), teMakbuzSNo.Text, dteMakbuzTarih.Text, teAciklama.Text, Convert.ToString(lueKarsiCari.EditValue));
 		}
 		cmdTemizle_Click(null, null);
 		rgFiltre_SelectedIndexChanged(null, null);
@@ -338,17 +336,39 @@ public partial class frmCariHareket : DevExpress.XtraEditors.XtraForm
 	{
 		if (pumaSistem.Talimatlar.CariClassicGoster)
 		{
-			pumaSistem.GenelIslemler.GridControlGenelYazdir(gctHareket, TaslakAdi, "Makbuz Listesi", CariListesi.Liste[0].Isim);
+			pumaSistem.GenelIslemler.GridControlGenelYazdir(gctHareket, TaslakAdi, "Makbuz Listesi", CariListesi.Liste[0].CariKisaUnvan);
 		}
 		else
 		{
-			pumaSistem.GenelIslemler.GridControlGenelYazdir(gctHareket, "CEKMAKBUZLISTESI", "Makbuz Listesi", CariListesi.Liste[0].Isim);
+			pumaSistem.GenelIslemler.GridControlGenelYazdir(gctHareket, "CEKMAKBUZLISTESI", "Makbuz Listesi", CariListesi.Liste[0].CariKisaUnvan);
 		}
 	}
 	
 	private void cbeTaslak_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
 	{
 		pumaSistem.GenelIslemler.GridViewColumnPopup(cbeTaslak, gctHareket, TaslakAdi, "Cari_Hareket", pumaSistem.Talimatlar.KayitTuru, (e != null) ? e.Button : null);
+	}
+
+	/// <summary>The print and layout template: the one written in cbeTaslak.</summary>
+	string TaslakAdi
+	{
+		get { return cbeTaslak.Text; }
+	}
+
+	/// <summary>Fills the code combos with the account special codes (OzelKod kind CK), in the order CariOzelKodIndexBul counts.</summary>
+	void CariOzelKodlariDoldur(params DevExpress.XtraEditors.ComboBoxEdit[] Kodlar)
+	{
+		foreach (DevExpress.XtraEditors.ComboBoxEdit Kod in Kodlar)
+		{
+			Kod.Properties.Items.Clear();
+			Kod.Properties.Items.AddRange(pumaSistem.OzelKodlar.Liste("CK"));
+		}
+	}
+
+	/// <summary>The titles of the four codes, as their labels show them.</summary>
+	void CariOzelKodBaslikDoldur(ref List<string> Basliklar)
+	{
+		Basliklar = new List<string> { lblKod1.Text, lblKod2.Text, lblKod3.Text, lblKod4.Text };
 	}
 }
 }

@@ -31,6 +31,8 @@ namespace zalbeVo
             { "bbiMobilSubePlan", typeof(frmMobilSubePlan) },
             { "bbiNesneVergiIstisna", typeof(frmNesneVergiIstisna) },
             { "bbiPersonel", typeof(frmPersonelTanim) },
+            { "bbiAracSevk", typeof(frmAracSevk) },
+            { "bbiCariHareket", typeof(frmCariHareket) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>

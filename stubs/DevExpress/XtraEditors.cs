@@ -22,9 +22,13 @@ namespace DevExpress.XtraEditors
 {
     public class XtraForm : Form { }
 
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+
     public class LabelControl : Label
     {
         public LabelControl() { AutoSize = true; }
+        /// <summary>None keeps the size the layout gives; any other mode sizes to the text.</summary>
+        public LabelAutoSizeMode AutoSizeMode { get => AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None; set => AutoSize = value != LabelAutoSizeMode.None; }
     }
 
     public class SimpleButton : Button { }
@@ -304,6 +308,8 @@ namespace DevExpress.XtraEditors
         ComboBox Combo => (ComboBox)Inner;
 
         public event EventHandler SelectedIndexChanged;
+        /// <summary>Raised when the drop-down button is pressed.</summary>
+        public event ButtonPressedEventHandler ButtonClick;
 
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemComboBox();
@@ -318,6 +324,7 @@ namespace DevExpress.XtraEditors
                 OnSelectedIndexChanged(e);
             };
             c.TextChanged += (s, e) => { if (!itemSync && c.SelectedIndex < 0) ValueFromInner(c.Text); };
+            c.DropDown += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Combo)));
             return c;
         }
 
@@ -443,6 +450,9 @@ namespace DevExpress.XtraEditors
         IList shown;   // the pair list the combo was last filled from
         ComboBox Combo => (ComboBox)Inner;
 
+        /// <summary>Raised when the drop-down button is pressed.</summary>
+        public event ButtonPressedEventHandler ButtonClick;
+
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEdit();
 
@@ -454,7 +464,11 @@ namespace DevExpress.XtraEditors
                 var p = Properties.Pairs;
                 if (c.SelectedIndex >= 0 && c.SelectedIndex < p.Count) ValueFromInner(p[c.SelectedIndex].Key);
             };
-            c.DropDown += (s, e) => { if (!ReferenceEquals(shown, Properties.Pairs)) ApplyProperties(); };
+            c.DropDown += (s, e) =>
+            {
+                ButtonClick?.Invoke(this, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Combo)));
+                if (!ReferenceEquals(shown, Properties.Pairs)) ApplyProperties();
+            };
             return c;
         }
 
@@ -479,6 +493,7 @@ namespace DevExpress.XtraEditors
                 foreach (var kv in p) c.Items.Add(kv.Value);
                 c.EndUpdate();
                 c.Enabled = !Properties.ReadOnly;
+                c.MaxDropDownItems = Math.Max(1, Math.Min(100, Properties.DropDownRows));
                 ShowValue(EditValue);
             }
             finally { Syncing = was; }
@@ -670,6 +685,14 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButtonCollection : ChangeCollection<EditorButton> { }
 
+    public class ButtonPressedEventArgs : EventArgs
+    {
+        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
+        public EditorButton Button { get; }
+    }
+
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
+
     public class RadioGroupItem
     {
         public RadioGroupItem() { }
@@ -791,6 +814,11 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEdit : RepositoryItemButtonEdit
     {
         object dataSource; string valueMember = "", displayMember = "";
+        /// <summary>The columns of the drop-down; the stand-in's drop-down shows the display text only.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ChangeCollection<string> Columns { get; } = new ChangeCollection<string>();
+        /// <summary>How many rows the open list shows at once.</summary>
+        public int DropDownRows { get; set; } = 7;
         List<KeyValuePair<object, string>> pairs;
         IBindingList watched;
 

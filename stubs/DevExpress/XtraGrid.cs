@@ -85,6 +85,8 @@ namespace DevExpress.XtraGrid
         protected override Size DefaultSize => new Size(400, 200);
 
         public object DataSource { get => dataSource; set { dataSource = value; View?.Bind(); } }
+        /// <summary>Shows the source again (rows or columns changed outside its change events).</summary>
+        public void RefreshDataSource() => View?.Bind();
 
         public BaseView MainView
         {
@@ -257,6 +259,10 @@ namespace DevExpress.XtraGrid.Columns
         public string Caption { get => caption ?? fieldName; set { caption = value; View?.ColumnChanged(this, false); } }
         public int Width { get => width; set { width = value; View?.ColumnChanged(this, false); } }
         public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; View?.ColumnChanged(this, true); } }
+        /// <summary>A column no field of the source holds: a DataTable source gets a column of the expression (DataColumn syntax; IIF, [field]).</summary>
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
+        public string UnboundExpression { get => unboundExpression; set { unboundExpression = value; View?.ColumnChanged(this, true); } }
+        string unboundExpression;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -405,7 +411,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (dgv.IsCurrentCellInEditMode) dgv.CancelEdit();
                 if (watched != null) watched.ListChanged -= ListChanged;
                 object ds = GridControl.DataSource;
-                if (ds is DataTable t) ds = new DataView(t);
+                if (ds is DataTable t)
+                {
+                    foreach (GridColumn c in Columns)
+                        if (!string.IsNullOrEmpty(c.UnboundExpression) && c.FieldName.Length > 0 && !t.Columns.Contains(c.FieldName))
+                            t.Columns.Add(c.FieldName, c.UnboundType == DevExpress.Data.UnboundColumnType.Decimal ? typeof(decimal) : typeof(object), c.UnboundExpression);
+                    ds = new DataView(t);
+                }
                 else if (ds is DataView v) ds = new DataView(v.Table, v.RowFilter, v.Sort, v.RowStateFilter);
                 else if (ds is IListSource ls) ds = ls.GetList();
                 list = ds as IList ?? (ds is System.Collections.IEnumerable e ? e.Cast<object>().ToList() : null);
@@ -753,4 +765,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 namespace DevExpress.Data
 {
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
 }
