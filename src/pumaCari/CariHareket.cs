@@ -117,7 +117,7 @@ namespace pumaCari
         /// </summary>
         public void Listele(int donem, bool bos, bool aktif)
         {
-            DateTime gun = Sistem.Tarih.Date, bas = DateTime.MinValue, bit = DateTime.MaxValue;
+            DateTime gun = Sistem.Tarih.Date, bas = new DateTime(1900, 1, 1), bit = new DateTime(9999, 1, 1);
             switch (donem)
             {
                 case -1: bas = new DateTime(gun.Year, gun.Month, 1); bit = bas.AddMonths(1); break;
@@ -144,7 +144,8 @@ namespace pumaCari
             using (System.Data.SqlClient.SqlConnection baglanti = VTS.Baglanti(Tanimlar.Mekan))
             {
                 baglanti.Open();
-                long karsi = CariIslemList.Yaz(baglanti, id, tarih, islem, cari, tutar, ba, paraBirimi, kur, kod1, kod2, kod3, kod4, makbuzSNo, makbuzTarih, aciklama, eski.KarsiOID, "");
+                CariIslemList.Yaz(baglanti, id, tarih, islem, cari, tutar, ba, paraBirimi, kur, kod1, kod2, kod3, kod4, makbuzSNo, makbuzTarih, aciklama, eski.KarsiOID, "");
+                long karsi = eski.KarsiOID;
                 if (karsiCari != "")
                     karsi = CariIslemList.Yaz(baglanti, karsi, tarih, islem, karsiCari, tutar, ba == "B" ? "A" : "B", paraBirimi, kur, karsiKod1, karsiKod2, karsiKod3, karsiKod4, makbuzSNo, makbuzTarih, aciklama, id, "");
                 else if (karsi != 0) VTS.Calistir(baglanti, "DELETE FROM CariHareket WHERE HareketID = @p0", karsi);

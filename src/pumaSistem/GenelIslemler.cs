@@ -297,21 +297,21 @@ namespace pumaSistem
         /// <summary>Every currency with its latest rate.</summary>
         public void Listele(int id, bool bos, bool aktif)
         {
-            Oku(DateTime.MaxValue, null);
+            Oku(new DateTime(9999, 1, 1), null);
         }
 
-        /// <summary>The currency named paraAdi with its rate on the date (dd.MM.yyyy); none when it has no rate by then.</summary>
+        /// <summary>The local currency and the one named paraAdi with its rate on the date (dd.MM.yyyy); only the local one when it has no rate by then.</summary>
         public void Listele(int id, bool bos, bool aktif, string tarih, string paraAdi)
         {
             Oku(DateTime.ParseExact(tarih, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture).AddDays(1), paraAdi);
         }
 
-        /// <summary>The currencies (paraAdi: that one only) with their last rate before the time sinir.</summary>
+        /// <summary>The currencies (paraAdi: the local one and that one) with their last rate before the time sinir.</summary>
         void Oku(DateTime sinir, string paraAdi)
         {
             Liste.Clear();
             foreach (DataRow dr in VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan),
-                "SELECT d.Kod, d.Isim, d.Sira, (SELECT k.Kur FROM DovizKur k WHERE k.Kod = d.Kod AND k.Tarih = (SELECT MAX(Tarih) FROM DovizKur WHERE Kod = d.Kod AND Tarih < @p0)) AS Kur FROM Doviz d WHERE @p1 IS NULL OR d.Isim = @p1 ORDER BY d.Sira",
+                "SELECT d.Kod, d.Isim, d.Sira, (SELECT k.Kur FROM DovizKur k WHERE k.Kod = d.Kod AND k.Tarih = (SELECT MAX(Tarih) FROM DovizKur WHERE Kod = d.Kod AND Tarih < @p0)) AS Kur FROM Doviz d WHERE @p1 IS NULL OR d.Isim = @p1 OR d.Sira = 0 ORDER BY d.Sira",
                 sinir, (object)paraAdi).Rows)
             {
                 bool yerel = Convert.ToInt32(dr["Sira"]) == 0;

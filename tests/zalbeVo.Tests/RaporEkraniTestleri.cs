@@ -22,10 +22,7 @@ namespace zalbeVo.Tests
         public RaporEkraniTestleri(SqlFixture db)
         {
             m_objDb = db;
-            Sistem.HedefDBConnStr = db.ConnStr;
-            Ortam.Mekan = Tanimlar.Mekan = "TEST";
-            Ortam.FirmaNo = 1;
-            Yonetim.AktifKullanici = new Kullanici { KullaniciKodu = 1, KullaniciAdi = "ADMIN", Yonetici = true };
+            db.OturumAc();
             if (m_blnVeriVar) return;
             m_blnVeriVar = true;
 

@@ -43,6 +43,15 @@ namespace zalbeVo.Tests
             pumaSistem.Sistem.HedefDBConnStr = ConnStr;
         }
 
+        /// <summary>The session of a screen test: this database as the company TEST (company 1), the manager ADMIN logged in.</summary>
+        public void OturumAc()
+        {
+            pumaSistem.Sistem.HedefDBConnStr = ConnStr;
+            pumaSistem.Ortam.Mekan = pumaSistem.Tanimlar.Mekan = "TEST";
+            pumaSistem.Ortam.FirmaNo = 1;
+            pumaSistem.Yonetim.AktifKullanici = new pumaSistem.Kullanici { KullaniciKodu = 1, KullaniciAdi = "ADMIN", Yonetici = true };
+        }
+
         /// <summary>Runs one statement with @p0, @p1, ... bound to the values; gives the first column of the first row.</summary>
         public object Calistir(string sql, params object[] degerler)
         {
