@@ -225,7 +225,8 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreateInner()
         {
-            var n = new NumericUpDown { Minimum = -Limit, Maximum = Limit, TextAlign = HorizontalAlignment.Right };
+            // Left-aligned: Mono draws no text in a right-aligned NumericUpDown.
+            var n = new NumericUpDown { Minimum = -Limit, Maximum = Limit };
             n.ValueChanged += (s, e) => ValueFromInner(Fit(n.Value));
             n.TextChanged += (s, e) => { var d = ToNumber(n.Text); if (d != null) ValueFromInner(Fit(d.Value)); };
             n.Leave += (s, e) => Reshow();
