@@ -198,14 +198,18 @@ namespace zalbeVo.Tests
         public void AracSevk_LoadsTheStocksSavesTheQuantitiesShowsThemAgainAndDeletesWithAReason()
         {
             long depo = Id("SELECT DepoID FROM StokDepo WHERE DepoKodu = '81'"), arac = Id("SELECT CariID FROM CariKart WHERE CariKod = 'H-ARAC'");
+            m_objDb.Calistir("INSERT INTO AracGuzergah (ISIM, KM) VALUES ('H-Rota', 12.5)");
             using (frmAracSevk ekran = Sevk(depo, arac, 7))
             {
                 DataTable sevk = Alan<DataTable>(ekran, "SevkTablosu");
                 Assert.Equal("8101 0 0 0 0 | 8102 0 0 0 0", Miktarlar(ekran));
                 DataRow ekmek = sevk.Select("KOD = '8101'")[0];
                 ekmek["TAZESEVK"] = 40; ekmek["TAZEIADE"] = 3; ekmek["BAYATSEVK"] = 5; ekmek["BAYATIADE"] = 1;
+                // The route of the km popup gives every line its name and length.
+                Alan<LookUpEdit>(ekran, "lueAKGGuzergah").EditValue = Id("SELECT ID FROM AracGuzergah WHERE ISIM = 'H-Rota'");
                 Assert.Single(MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick()));
-                Assert.Equal(40, Convert.ToInt32(m_objDb.Calistir("SELECT TAZESEVK FROM ARACSEVK WHERE FISKODU = 7 AND KODU = '8101' AND DEPOID = @p0 AND ARACID = @p1", depo, arac)));
+                Assert.Equal("40 H-Rota 12,5", m_objDb.Calistir("SELECT CAST(TAZESEVK AS NVARCHAR(10)) + ' ' + KMBASLIK FROM ARACSEVK WHERE FISKODU = 7 AND KODU = '8101' AND DEPOID = @p0 AND ARACID = @p1", depo, arac)
+                    + " " + Convert.ToDecimal(m_objDb.Calistir("SELECT KM FROM ARACSEVK WHERE FISKODU = 7")).ToString("0.0"));
             }
             using (frmAracSevk ekran = Sevk(depo, arac, 7))
             {
