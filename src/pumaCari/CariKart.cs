@@ -27,6 +27,15 @@ namespace pumaCari
         public string CariEPosta { get; set; } = string.Empty;
         public string CariVergiNo { get; set; } = string.Empty;
         public string CariVergiDairesi { get; set; } = string.Empty;
+        public string CariResmiUnvan { get; set; } = string.Empty;
+        public string CariYetkili { get; set; } = string.Empty;
+        public string CariGSM { get; set; } = string.Empty;
+        public string CariAdrPostaKodu { get; set; } = string.Empty;
+        public string CariAdrIl { get; set; } = string.Empty;
+        public string CariAdrIlce { get; set; } = string.Empty;
+        public string CariAdrUlke { get; set; } = string.Empty;
+        /// <summary>The account's group ("PERAKENDE" for the retail accounts a head office may use).</summary>
+        public string CariGurupKodu { get; set; } = string.Empty;
         public string CariOzelKod1 { get; set; } = string.Empty;
         public int CariOzelKod2 { get; set; }
         public double CariOzelKod3 { get; set; }
@@ -117,6 +126,20 @@ namespace pumaCari
         public CariKartList Liste
         {
             get { return this; }
+        }
+
+        /// <summary>The card with the code, or null.</summary>
+        public CariKart CariAl(string kod)
+        {
+            return Find(k => k.CariKod == kod);
+        }
+
+        /// <summary>The rows the list was read from whose column holds the value, for a lookup.</summary>
+        public DataTable Where(string saha, object deger)
+        {
+            DataView dv = new DataView(Tablo);
+            dv.RowFilter = saha + " = '" + Convert.ToString(deger).Replace("'", "''") + "'";
+            return dv.ToTable();
         }
 
         /// <summary>The cards of the type (CariTipi; 0 all) that meet the condition, by code; cariTuru "" or SabitCari takes every kind.</summary>

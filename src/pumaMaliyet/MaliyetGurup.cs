@@ -72,6 +72,25 @@ namespace pumaMaliyet
             return new MaliyetGurup(Baglanti, satir);
         }
 
+        /// <summary>The groups read, as a code table (KOD, ISIM) for lookups.</summary>
+        public DataTable tblStokData
+        {
+            get
+            {
+                DataTable dt = new DataTable();
+                dt.Columns.Add("KOD");
+                dt.Columns.Add("ISIM");
+                foreach (MaliyetGurup gurup in this) dt.Rows.Add(gurup.Kod, gurup.Isim);
+                return dt;
+            }
+        }
+
+        /// <summary>Every group by code.</summary>
+        public void Doldur()
+        {
+            Oku("SELECT * FROM MaliyetGurup ORDER BY Kod");
+        }
+
         /// <summary>One page of the groups in the order of the named column; pages count from 1.</summary>
         public void DoldurSayfali(string siralama, int sayfa, int boyut)
         {

@@ -17,6 +17,17 @@ namespace pumaMaliyet
         {
             get { return Isim; }
         }
+
+        /// <summary>A cost centre's code and name (of a "Group" entry, both the centre).</summary>
+        public string MasrafMerkeziKodu
+        {
+            get { return Kod; }
+        }
+
+        public string MasrafMerkeziIsmi
+        {
+            get { return Isim; }
+        }
     }
 
     public class MasrafList : VTListe<Masraf>
@@ -45,6 +56,50 @@ namespace pumaMaliyet
             kalemler.DoldurTumu("Kod", true);
             liste.AddRange(kalemler);
             return liste;
+        }
+    }
+}
+
+namespace pumaMaliyet
+{
+    /// <summary>The share (percentage) and cost group of a staff member or cost centre in a period (table MASRAFDAGILIM).</summary>
+    public class MaliyetDagilim
+    {
+        public string DagilimTipi { get; set; }
+        public string DagilimKodu { get; set; }
+        public string DagilimGurup { get; set; }
+        public double DagilimYuzde { get; set; }
+    }
+
+    public class MaliyetDagilimList : System.Collections.Generic.List<MaliyetDagilim>
+    {
+        /// <summary>The share of the type ("PERSONEL" or "MASRAF") and code, or null.</summary>
+        public MaliyetDagilim MaliyetAl(string tip, string kod)
+        {
+            return Find(d => d.DagilimTipi == tip && d.DagilimKodu == kod);
+        }
+    }
+
+    /// <summary>A month of cost allocation with the shares saved for it.</summary>
+    public class MaliyetDonem
+    {
+        public int DonemYil { get; private set; }
+        public int DonemAy { get; private set; }
+        public MaliyetDagilimList MaliyetDagilimlari { get; } = new MaliyetDagilimList();
+
+        public MaliyetDonem(int yil, int ay)
+        {
+            DonemYil = yil;
+            DonemAy = ay;
+            foreach (DataRow dr in VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT * FROM MASRAFDAGILIM WHERE MASRAFYIL = @p0 AND MASRAFAY = @p1", yil, ay).Rows)
+                MaliyetDagilimlari.Add(new MaliyetDagilim { DagilimTipi = dr["MASRAFTIP"].ToString(), DagilimKodu = dr["MASRAFKODU"].ToString(), DagilimGurup = dr["MASRAFGURUP"].ToString(), DagilimYuzde = Convert.ToDouble(dr["MASRAFMALIYETYUZDE"]) });
+        }
+
+        /// <summary>Deletes the shares of the period.</summary>
+        public void DagilimTablosuSil()
+        {
+            VTS.Calistir(VTS.Baglanti(Tanimlar.Mekan), "DELETE FROM MASRAFDAGILIM WHERE MASRAFYIL = @p0 AND MASRAFAY = @p1", DonemYil, DonemAy);
+            MaliyetDagilimlari.Clear();
         }
     }
 }

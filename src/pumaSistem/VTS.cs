@@ -77,10 +77,14 @@ namespace pumaSistem
 
         protected abstract T Yeni(DataRow satir);
 
-        protected void Oku(string sql, params object[] degerler)
+        /// <summary>The rows the list was last read from.</summary>
+        public DataTable Tablo { get; private set; }
+
+        protected internal void Oku(string sql, params object[] degerler)
         {
             Clear();
-            foreach (DataRow satir in VTS.Tablo(Baglanti, sql, degerler).Rows)
+            Tablo = VTS.Tablo(Baglanti, sql, degerler);
+            foreach (DataRow satir in Tablo.Rows)
                 Add(Yeni(satir));
         }
     }

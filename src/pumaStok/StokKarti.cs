@@ -16,6 +16,7 @@ namespace pumaStok
         public string StokBirim { get; set; } = string.Empty;
         public int StokTip { get; set; }
         public string StokMarka { get; set; } = string.Empty;
+        public string StokGurup { get; set; } = string.Empty;
         public string StokYerTanimlayiciKodu { get; set; } = string.Empty;
         public string StokOzelKod1 { get; set; } = string.Empty;
         public string StokOzelKod2 { get; set; } = string.Empty;

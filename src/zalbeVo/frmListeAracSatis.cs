@@ -48,7 +48,7 @@ namespace zalbeVo
         {
             RaporTemizle();
 
-            using (SqlConnection scn = new SqlConnection(Keys.SqlBaglanti))
+            using (SqlConnection scn = new SqlConnection(pumaSistem.Sistem.HedefDBConnStr))
             {
                 scn.Open();
 
@@ -200,6 +200,11 @@ namespace zalbeVo
             dteTarih1.EditValue = tarih1;
         }
 
+        /// <summary>Opened from the menu: the working month, with no stock chosen yet.</summary>
+        public frmListeAracSatis() : this(new DateTime(pumaSistem.Sistem.Tarih.Year, pumaSistem.Sistem.Tarih.Month, 1), pumaSistem.Sistem.Tarih, "")
+        {
+        }
+
         private void lueKriter_EditValueChanged(object sender, EventArgs e)
         {
             RaporTemizle();
@@ -216,6 +221,8 @@ namespace zalbeVo
 
         private void cmdYazdir_Click(object sender, EventArgs e)
         {
+            // The preview prints the result grid.
+            new DevExpress.XtraPrinting.PrintableComponentLink(prsRapor) { Component = gctRapor }.CreateDocument();
             prsRapor.PreviewFormEx.ShowDialog();
         }
     }

@@ -137,10 +137,10 @@ namespace zalbeVo
 
                     lueUlke.EditValue = Cari.CariAdrUlke;
 
-                    teFaks.Text = Cari.CariFaks;
+                    teFaks.Text = Cari.CariFax;
                     teGSM.Text = Cari.CariGSM;
                     teEPosta.Text = Cari.CariEPosta;
-                    meAdres.Text = Cari.CariAdrAdres;                   
+                    meAdres.Text = Cari.CariAdres;                   
                 }
             }
         }
@@ -161,6 +161,7 @@ namespace zalbeVo
             // Countries are matched on the "Ulke" column, so the stored country value must equal
             // that text.
             lueUlke.Properties.ValueMember = "Ulke";
+            gctMerkez.DataSource = MerkezListe;
         }
 
         /// <summary>

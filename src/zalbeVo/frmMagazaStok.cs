@@ -61,13 +61,13 @@ namespace zalbeVo
         }
 
         /// <summary>
-        /// Subtracts the entered quantity from the branch's stored stock. The row must already
-        /// exist, because a missing row updates nothing.
+        /// Adds the entered quantity to the branch's stored stock. The row must already exist,
+        /// because a missing row updates nothing.
         /// </summary>
         private void Guncelle(SqlConnection scn, DataRow dr)
         {
             SqlCommand cmd = new SqlCommand(@"
-                 UPDATE MagazaStok SET MagazaStok.MSTOKMIKTAR = MagazaStok.MSTOKMIKTAR - @MIKTAR            
+                 UPDATE MagazaStok SET MagazaStok.MSTOKMIKTAR = MagazaStok.MSTOKMIKTAR + @MIKTAR            
                  WHERE
                     MagazaStok.MSUBEKODU    = @SUBEKODU AND
                     MagazaStok.MSTOKKODU    = @STOKKODU", scn);
@@ -87,7 +87,7 @@ namespace zalbeVo
         {
             if (dr["STOK_KOD"] != null && dr["Miktar"] != null)
             {
-                using (SqlConnection scn = new SqlConnection(Keys.SqlBaglanti))
+                using (SqlConnection scn = new SqlConnection(pumaSistem.Sistem.HedefDBConnStr))
                 {
                     scn.Open();
 
@@ -121,6 +121,7 @@ namespace zalbeVo
         {
             InitializeComponent();
 
+            Puma.Yetkiler("bbiMagazaStok", out blnYetkiYeni, out blnYetkiKayit, out blnYetkiSil);
             MerkezListe = Puma.MagazaMerkezListesi();
 
             StokTablo_Temizle();
@@ -204,12 +205,12 @@ namespace zalbeVo
                     {
                         DataRow drStok = StokTablo.NewRow();
 
-                        drStok["STOK_KOD"] = StokListe[i].StokKodu;
-                        drStok["STOK_ISIM"] = StokListe[i].STOKISIM;
+                        drStok["STOK_KOD"] = StokListe[i].StokKod;
+                        drStok["STOK_ISIM"] = StokListe[i].StokIsim;
                         drStok["Miktar"] = (double)0;
 
-                        drStok["GURUP_KOD"] = StokListe[i].StokGurupKodu;
-                        drStok["GURUP_ISIM"] = StokListe[i].StokGurupIsmi;
+                        drStok["GURUP_KOD"] = StokListe[i].StokGurup;
+                        drStok["GURUP_ISIM"] = StokListe[i].StokGurup;
 
                         StokTablo.Rows.Add(drStok);
                     }

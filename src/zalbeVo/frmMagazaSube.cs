@@ -60,7 +60,8 @@ namespace zalbeVo
         {
             SqlCommand cmd = new SqlCommand(@"
                 SELECT
-                    CARIMERKEZKODU  [MERKEZ_KOD],
+                    CAST(1 AS BIT)  [SEC],
+                    MSUBEMERKEZKODU [MERKEZ_KOD],
                     CARIKODU        [CARI_KOD],
                     CARIKISAUNVAN   [CARI_KISAUNVAN],
                     BOLGEID         [BOLGE_ID],
@@ -139,7 +140,7 @@ namespace zalbeVo
             // SUBE_ID reach the DELETE.
             if ((int)dr["SUBE_ID"] > 0)
             {
-                using (SqlConnection scn = new SqlConnection(Keys.SqlBaglanti))
+                using (SqlConnection scn = new SqlConnection(pumaSistem.Sistem.HedefDBConnStr))
                 {
                     scn.Open();
 
@@ -156,7 +157,7 @@ namespace zalbeVo
 
         private void Kaydet(DataRow dr)
         {
-            using (SqlConnection scn = new SqlConnection(Keys.SqlBaglanti))
+            using (SqlConnection scn = new SqlConnection(pumaSistem.Sistem.HedefDBConnStr))
             {
                 scn.Open();
 
@@ -172,14 +173,16 @@ namespace zalbeVo
                         INSERT INTO MAGAZASUBE
                             (MSUBEDONEM, MSUBEMERKEZKODU, MSUBEKODU, MBOLGEID)
                         VALUES
-                            (@DONEM, @MERKEZKODU, @SUBEKODU, @BOLGEKODU)", scn);
+                            (@DONEM, @MERKEZKODU, @SUBEKODU, @BOLGEKODU);
+                        SELECT SCOPE_IDENTITY()", scn);
 
                     cmd.Parameters.Add("@DONEM", SqlDbType.NVarChar).Value = Puma.Donem;
                     cmd.Parameters.Add("@MERKEZKODU", SqlDbType.NVarChar).Value = dr["MERKEZ_KOD"];
                     cmd.Parameters.Add("@SUBEKODU", SqlDbType.NVarChar).Value = dr["CARI_KOD"];
                     cmd.Parameters.Add("@BOLGEKODU", SqlDbType.NVarChar).Value = dr["BOLGE_ID"];
 
-                    cmd.ExecuteNonQuery();
+                    // The new id makes the next edit update the row instead of inserting it again.
+                    dr["SUBE_ID"] = Convert.ToInt32(cmd.ExecuteScalar());
                 }
             }
         }
@@ -203,7 +206,7 @@ namespace zalbeVo
 
             SubeTablo_Temizle();
             // The connection is passed unopened; the adapter opens and closes it.
-            SubeTablo_Doldur(new SqlConnection(Keys.SqlBaglanti));
+            SubeTablo_Doldur(new SqlConnection(pumaSistem.Sistem.HedefDBConnStr));
 
             // Binds the head office lookup to the code and name columns, then makes it the
             // column's default editor.

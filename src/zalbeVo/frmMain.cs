@@ -33,6 +33,11 @@ namespace zalbeVo
             { "bbiPersonel", typeof(frmPersonelTanim) },
             { "bbiAracSevk", typeof(frmAracSevk) },
             { "bbiCariHareket", typeof(frmCariHareket) },
+            { "bbiMagazaMerkez", typeof(frmMagazaMerkez) },
+            { "bbiMagazaSube", typeof(frmMagazaSube) },
+            { "bbiMagazaStok", typeof(frmMagazaStok) },
+            { "bbiRASMaliyetDagilim", typeof(frmMaliyetDagilim) },
+            { "bbiRASAlisSatis", typeof(frmListeAracSatis) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>

@@ -76,7 +76,7 @@ namespace zalbeVo
 
         /// <summary>
         /// Loads the percentages of the current cost period. Each staff member or cost centre with
-        /// no saved share is shown at 0. The group code always starts empty.
+        /// no saved share is shown at 0 with no group.
         /// </summary>
         private void MaliyetParametre_Yukle()
         {
@@ -99,7 +99,7 @@ namespace zalbeVo
 
                         // The share is looked up by type ("PERSONEL" or "MASRAF") and code; a
                         // missing entry gives a null result.
-                        MaliyetDagilim Dagilim = Donem.MaliyetDagilimlari.MaliyetAl("PERSONEL", PersonelListesi[i].CariKodu);
+                        MaliyetDagilim Dagilim = Donem.MaliyetDagilimlari.MaliyetAl("PERSONEL", PersonelListesi[i].CariKod);
 
                         if (Dagilim != null)
                         {
@@ -107,7 +107,7 @@ namespace zalbeVo
                         }
 
                         PersonelTablosu.Rows.Add(
-                            PersonelListesi[i].CariKodu, PersonelListesi[i].CariKisaUnvan, "", dblYuzde);
+                            PersonelListesi[i].CariKod, PersonelListesi[i].CariKisaUnvan, Dagilim != null ? Dagilim.DagilimGurup : "", dblYuzde);
                     }
                 }
 
@@ -127,7 +127,7 @@ namespace zalbeVo
                         }
 
                         MasrafMerkeziTablosu.Rows.Add(
-                            MasrafMerkeziListesi[i].MasrafMerkeziKodu, MasrafMerkeziListesi[i].MasrafMerkeziIsmi, "", dblYuzde);
+                            MasrafMerkeziListesi[i].MasrafMerkeziKodu, MasrafMerkeziListesi[i].MasrafMerkeziIsmi, Dagilim != null ? Dagilim.DagilimGurup : "", dblYuzde);
                     }
                 }
             }
@@ -160,11 +160,8 @@ namespace zalbeVo
             frmMaliyetDagilim_Init();
 
             cbeDonemAy.SelectedIndex = 0;
-            teDonemYil.Text = "2008";
+            teDonemYil.Text = pumaSistem.Sistem.Tarih.Year.ToString();
 
-            // Both tabs stay hidden after construction; nothing in this form shows them.
-            xtpPersonel.PageVisible = false;
-            xtpMasrafMerkezi.PageVisible = false;
         }
 
         private void frmMaliyetParametre_Load(object sender, EventArgs e)
@@ -264,21 +261,23 @@ namespace zalbeVo
 
         private void cmdKaydet_Click(object sender, EventArgs e)
         {
-            using (SqlConnection scn = new SqlConnection(Keys.SqlBaglanti))
+            using (SqlConnection scn = new SqlConnection(pumaSistem.Sistem.HedefDBConnStr))
             {
                 scn.Open();
 
-                // The whole table is emptied, not just one period's rows, and then rewritten from
-                // both grids. There is no transaction, so a failed insert leaves it partly filled.
-                SqlCommand cmdTruncate = new SqlCommand("TRUNCATE TABLE MASRAFDAGILIM", scn); cmdTruncate.ExecuteNonQuery();
-
-                // Staff and cost-centre rows go into the same table with no type column, so their
-                // codes are not told apart.
+                // The entered period's shares are rewritten from both grids, under the type and
+                // period the load looks them up by. There is no transaction, so a failed insert
+                // leaves the period partly filled.
+                MaliyetDonem Donem = new MaliyetDonem(Convert.ToInt32(teDonemYil.Text), cbeDonemAy.SelectedIndex + 1);
+                Donem.DagilimTablosuSil();
                 for (int i = 0; i < PersonelTablosu.Rows.Count; i++)
                 {
                     SqlCommand cmdPersonel = new SqlCommand(
-                        @"INSERT INTO MASRAFDAGILIM (MASRAFKODU, MASRAFGURUP, MASRAFMALIYETYUZDE) 
-                          VALUES (@MASRAFKODU, @MASRAFGURUP, @MASRAFMALIYETYUZDE)", scn);
+                        @"INSERT INTO MASRAFDAGILIM (MASRAFTIP, MASRAFYIL, MASRAFAY, MASRAFKODU, MASRAFGURUP, MASRAFMALIYETYUZDE) 
+                          VALUES ('PERSONEL', @MASRAFYIL, @MASRAFAY, @MASRAFKODU, @MASRAFGURUP, @MASRAFMALIYETYUZDE)", scn);
+
+                        cmdPersonel.Parameters.Add("@MASRAFYIL", SqlDbType.Int).Value = Donem.DonemYil;
+                        cmdPersonel.Parameters.Add("@MASRAFAY", SqlDbType.Int).Value = Donem.DonemAy;
 
                         cmdPersonel.Parameters.Add("@MASRAFKODU", SqlDbType.NVarChar).Value = PersonelTablosu.Rows[i]["PersonelKodu"];
                         cmdPersonel.Parameters.Add("@MASRAFGURUP", SqlDbType.NVarChar).Value = PersonelTablosu.Rows[i]["PersonelMaliyetGurupKodu"];
@@ -290,8 +289,11 @@ namespace zalbeVo
                 for (int i = 0; i < MasrafMerkeziTablosu.Rows.Count; i++)
                 {
                     SqlCommand cmdBakim = new SqlCommand(
-                        @"INSERT INTO MASRAFDAGILIM (MASRAFKODU, MASRAFGURUP, MASRAFMALIYETYUZDE) 
-                          VALUES (@MASRAFKODU, @MASRAFGURUP, @MASRAFMALIYETYUZDE)", scn);
+                        @"INSERT INTO MASRAFDAGILIM (MASRAFTIP, MASRAFYIL, MASRAFAY, MASRAFKODU, MASRAFGURUP, MASRAFMALIYETYUZDE) 
+                          VALUES ('MASRAF', @MASRAFYIL, @MASRAFAY, @MASRAFKODU, @MASRAFGURUP, @MASRAFMALIYETYUZDE)", scn);
+
+                        cmdBakim.Parameters.Add("@MASRAFYIL", SqlDbType.Int).Value = Donem.DonemYil;
+                        cmdBakim.Parameters.Add("@MASRAFAY", SqlDbType.Int).Value = Donem.DonemAy;
 
                         cmdBakim.Parameters.Add("@MASRAFKODU", SqlDbType.NVarChar).Value = MasrafMerkeziTablosu.Rows[i]["MasrafKodu"];
                         cmdBakim.Parameters.Add("@MASRAFGURUP", SqlDbType.NVarChar).Value = MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetGurupKodu"];

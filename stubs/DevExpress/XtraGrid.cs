@@ -294,6 +294,9 @@ namespace DevExpress.XtraGrid.Columns
             Removed = c => c.View = null;
             Changed = view.Bind;
         }
+
+        /// <summary>The column of the field, or null.</summary>
+        public GridColumn this[string fieldName] => this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
     }
 }
 
@@ -641,6 +644,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public DataRow GetDataRow(int rowHandle) => Valid(rowHandle) ? (list[rowHandle] as DataRowView)?.Row : null;
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
+        /// <summary>Brackets a change of the source; the view shows the source again at the end.</summary>
+        public void BeginDataUpdate() { }
+        public void EndDataUpdate() => Bind();
+        public void BeginUpdate() { }
+        public void EndUpdate() => Dgv?.Invalidate();
 
         public void RefreshRow(int rowHandle) { var dgv = Dgv; if (dgv != null && rowHandle >= 0 && rowHandle < dgv.RowCount) dgv.InvalidateRow(rowHandle); }
 
