@@ -494,12 +494,13 @@ public partial class frmAracSevk : DevExpress.XtraEditors.XtraForm
 				    	(FiltreListe.Liste[i].Kriterler.IndexOf(grvSKGiris.GetRowCellValue(j, "KRITER").ToString()) >= 0)) &&
 			    		(FiltreKriter.IndexOf(FiltreListe.Liste[i].Gurup) >= 0) && (FiltreKriter.IndexOf(FiltreListe.Liste[i].Kriterler) >= 0))
 						break;
-		    		if (j == grvSKGiris.RowCount - 1)
-		    		{
-		    			FiltreListe.Liste.RemoveAt(i);
-		    			break;
-		    		}
   				}
+  				// A stock no ticked row matched is dropped once the last row is passed, ticked or not.
+	    		if ((j == grvSKGiris.RowCount - 1) && (FiltreKriter != ""))
+	    		{
+	    			FiltreListe.Liste.RemoveAt(i);
+	    			break;
+	    		}
   			}
   		}
 		StokListe.Liste.Clear();

@@ -266,8 +266,23 @@ class Tr
 		}
 		if (lim != null || off != null) { o.Add(new Tok('w', "LIMIT")); o.AddRange(lim ?? Lex.Run("-1")); }
 		if (off != null) { o.Add(new Tok('w', "OFFSET")); o.AddRange(off); }
-		FixDates(o); FixPlus(o);
+		FixDates(o); FixCompare(o); FixPlus(o);
 		return o;
+	}
+
+	// A text variable compared with a date column is converted to a date first, as SQL Server
+	// converts by type precedence ('20261201' against a DATETIME column).
+	static void FixCompare(List<Tok> o)
+	{
+		for (int j = 1; j + 1 < o.Count; j++)
+		{
+			if (!(o[j].K == 'o' && "=<>!".Contains(o[j].T[0]))) continue;
+			int v = o[j - 1].Dt && o[j + 1].K == 'v' && o[j + 1].Txt ? j + 1 : o[j + 1].Dt && o[j - 1].K == 'v' && o[j - 1].Txt ? j - 1 : -1;
+			if (v < 0) continue;
+			var r = Conv("DATETIME", new List<Tok> { o[v] }, null);
+			r[0].Sp = o[v].Sp; o.RemoveAt(v); o.InsertRange(v, r);
+			if (v > j) j += r.Count;
+		}
 	}
 
 	// date +/- number becomes __dateadd('day', ...), as T-SQL adds days to a datetime.
