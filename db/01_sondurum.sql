@@ -142,7 +142,17 @@ CREATE TABLE StokKarti (
     Sevkiyat BIT NOT NULL DEFAULT 0,
     Barkod NVARCHAR(30) NOT NULL DEFAULT '',
     Degisken BIT NOT NULL DEFAULT 0,
-    Silindi BIT NOT NULL DEFAULT 0
+    Silindi BIT NOT NULL DEFAULT 0,
+    KDVSekil NVARCHAR(10) NOT NULL DEFAULT '',
+    KDVYuzde FLOAT NOT NULL DEFAULT 0,
+    -- The names the older stock screens read the card by.
+    SIRANO AS (StokID),
+    PLUKOD AS (StokKod),
+    ISIM AS (StokIsim),
+    BIRIM AS (StokBirim),
+    TIP AS (StokTip),
+    GURUP AS (StokGurup),
+    AKTIF AS (CASE WHEN Silindi = 0 THEN 1 ELSE 0 END)
 )
 GO
 CREATE VIEW pumaStokView AS SELECT * FROM StokKarti

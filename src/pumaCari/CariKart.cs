@@ -71,6 +71,12 @@ namespace pumaCari
         /// <summary>The card's reference values (a field: it is no column of CariKart).</summary>
         public System.Collections.Generic.List<ReferansDeger> ReferansListesi = new System.Collections.Generic.List<ReferansDeger>();
 
+        /// <summary>Gives the cards the new codes of the rows marked "*" (columns Kod, YeniKod, Yazilacak); a code in use is left out.</summary>
+        public static void TopluKaydet(SqlConnection baglanti, DataTable kayitlar)
+        {
+            VTS.KodlariDegistir(baglanti, kayitlar, "CariKart", "CariKod", "");
+        }
+
         /// <summary>The properties, each a column of CariKart.</summary>
         internal static readonly PropertyInfo[] Sahalar = typeof(CariKart).GetProperties();
 

@@ -34,6 +34,12 @@ namespace pumaSistem
         /// <summary>The working date; today until the login sets it.</summary>
         public static DateTime Tarih { get; set; } = DateTime.Today;
 
+        /// <summary>Whether the program works without its database, on the central one; never here, where the one connection setting is the central database.</summary>
+        public static bool OfflineMode
+        {
+            get { return false; }
+        }
+
         /// <summary>The working date with the current time of day.</summary>
         public static DateTime Zaman
         {

@@ -40,6 +40,22 @@ namespace pumaSistem
             return dt;
         }
 
+        /// <summary>
+        /// Recodes the records of the table (its code column) by the rows marked "*" in Yazilacak:
+        /// Kod becomes YeniKod, unless YeniKod is empty or already in use; kosul narrows the
+        /// records (a condition on @p2).
+        /// </summary>
+        public static void KodlariDegistir(SqlConnection baglanti, DataTable kayitlar, string tablo, string kodSaha, string kosul, object kosulDeger = null)
+        {
+            foreach (DataRow satir in kayitlar.Rows)
+            {
+                string yeni = Convert.ToString(satir["YeniKod"]).Trim();
+                if (Convert.ToString(satir["Yazilacak"]) != "*" || yeni.Length == 0) continue;
+                Calistir(baglanti, "UPDATE " + tablo + " SET " + kodSaha + " = @p0 WHERE " + kodSaha + " = @p1" + kosul +
+                    " AND NOT EXISTS (SELECT 1 FROM " + tablo + " WHERE " + kodSaha + " = @p0)", yeni, Convert.ToString(satir["Kod"]), kosulDeger);
+            }
+        }
+
         /// <summary>Runs a statement and gives the rows it touched.</summary>
         public static int Calistir(SqlConnection baglanti, string sql, params object[] degerler)
         {

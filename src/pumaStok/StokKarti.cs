@@ -29,8 +29,40 @@ namespace pumaStok
         public string StokOzelKod9 { get; set; } = string.Empty;
         public string StokOzelKod10 { get; set; } = string.Empty;
 
+        public string KDVSekil { get; set; } = string.Empty;
+        public double KDVYuzde { get; set; }
+
         /// <summary>The card's reference values (a field: it is no column of StokKarti).</summary>
         public List<ReferansDeger> ReferansListesi = new List<ReferansDeger>();
+
+        /// <summary>Whether a card has the code.</summary>
+        public static bool KodVar(string kod)
+        {
+            return Convert.ToInt32(VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT COUNT(*) FROM StokKarti WHERE StokKod = @p0", kod).Rows[0][0]) > 0;
+        }
+
+        /// <summary>Records a new card with its main unit and, when named, a second unit; gives its ID.</summary>
+        public static long YeniKart(string kod, string isim, int tip, string birim, string kdvSekil, double kdvYuzde, string birim2, double carpan2, double bolen2, bool degisken2)
+        {
+            using (SqlConnection baglanti = VTS.Baglanti(Tanimlar.Mekan))
+            {
+                baglanti.Open();
+                long id = Convert.ToInt64(VTS.Tablo(baglanti, "INSERT INTO StokKarti (StokKod, StokIsim, StokTip, StokBirim, KDVSekil, KDVYuzde) VALUES (@p0, @p1, @p2, @p3, @p4, @p5); SELECT SCOPE_IDENTITY()",
+                    kod, isim, tip, birim, kdvSekil, kdvYuzde).Rows[0][0]);
+                if (!string.IsNullOrEmpty(birim2))
+                    VTS.Calistir(baglanti, "INSERT INTO StokBirim (StokID, Sira, Birim, Carpan, Bolen, Degisken) VALUES (@p0, 2, @p1, @p2, @p3, @p4)", id, birim2, carpan2, bolen2, degisken2);
+                return id;
+            }
+        }
+
+        /// <summary>
+        /// Gives the cards the new codes of the rows marked "*" (columns Kod, YeniKod, Yazilacak);
+        /// a new code another card already has is left out.
+        /// </summary>
+        public static void TopluKaydet(SqlConnection baglanti, DataTable kayitlar)
+        {
+            VTS.KodlariDegistir(baglanti, kayitlar, "StokKarti", "StokKod", "");
+        }
 
         /// <summary>The brands the stock cards of the company database mekan carry, once each, in order.</summary>
         public static object[] TumStokMarka(string mekan)

@@ -158,4 +158,14 @@ namespace zalbeVo
         public const Keys aktar = Keys.F4;
         public const Keys secim = Keys.Insert;
     }
+
+    public static class NesneArac
+    {
+        /// <summary>Sets the object's property of the name to the value, converted to the property's type.</summary>
+        public static void SetPropertyValue(object nesne, string saha, object deger)
+        {
+            System.Reflection.PropertyInfo ozellik = nesne.GetType().GetProperty(saha);
+            ozellik.SetValue(nesne, Convert.ChangeType(deger, Nullable.GetUnderlyingType(ozellik.PropertyType) ?? ozellik.PropertyType));
+        }
+    }
 }

@@ -44,6 +44,16 @@ namespace zalbeVo
             KriterTablo.Columns.Add("ADET");
         }
 
+        /// <summary>The groups of the criteria offered, once each, in the order they come.</summary>
+        private void GurupTablo_Olustur()
+        {
+            GurupTablo = new DataTable();
+            GurupTablo.Columns.Add("KOD");
+            foreach (StokKriter kriter in KriterListe)
+                if (GurupTablo.Select("KOD = '" + kriter.KriterGurupKodu.Replace("'", "''") + "'").Length == 0) GurupTablo.Rows.Add(kriter.KriterGurupKodu);
+            gctGuruplar.DataSource = GurupTablo;
+        }
+
         private void SecimTablo_Olustur()
         {
             SecimTablo = new DataTable();
@@ -92,6 +102,7 @@ namespace zalbeVo
 
             KriterTablo_Olustur();
             SecimTablo_Olustur();
+            GurupTablo_Olustur();
         }
 
         /// <summary>
@@ -108,6 +119,7 @@ namespace zalbeVo
 
             KriterTablo_Olustur();
             SecimTablo_Olustur();
+            GurupTablo_Olustur();
         }
 
         private void cmdKapat_Click(object sender, EventArgs e)

@@ -203,25 +203,79 @@ namespace zalbeVo
             this.ritMiktar = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.lblPartiNo = new DevExpress.XtraEditors.LabelControl();
             this.tePartiNo = new DevExpress.XtraEditors.TextEdit();
+            this.SuspendLayout();
+
+            this.lblDepo.Location = new System.Drawing.Point(12, 15);
+            this.lblDepo.Name = "lblDepo";
+            this.lblDepo.TabIndex = 0;
+            this.lblDepo.Text = "Depo";
+
+            this.lueDepo.Location = new System.Drawing.Point(80, 12);
+            this.lueDepo.Name = "lueDepo";
+            this.lueDepo.Size = new System.Drawing.Size(220, 20);
+            this.lueDepo.TabIndex = 1;
+
+            this.lblTarih.Location = new System.Drawing.Point(320, 15);
+            this.lblTarih.Name = "lblTarih";
+            this.lblTarih.TabIndex = 2;
+            this.lblTarih.Text = "Tarih";
+
+            this.dteTarih.Location = new System.Drawing.Point(370, 12);
+            this.dteTarih.Name = "dteTarih";
+            this.dteTarih.Size = new System.Drawing.Size(120, 20);
+            this.dteTarih.TabIndex = 3;
+
+            this.cmdKaydet.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmdKaydet.Location = new System.Drawing.Point(448, 407);
+            this.cmdKaydet.Name = "cmdKaydet";
+            this.cmdKaydet.Size = new System.Drawing.Size(100, 25);
+            this.cmdKaydet.TabIndex = 7;
+            this.cmdKaydet.Text = "Kaydet";
 
             this.lueDepo.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.lueDepo_ButtonClick);
             this.lueDepo.EditValueChanged += new System.EventHandler(this.PaketKriter_EditValueChanged);
             this.dteTarih.EditValueChanged += new System.EventHandler(this.PaketKriter_EditValueChanged);
             this.cmdKaydet.Click += new System.EventHandler(this.cmdKaydet_Click);
 
+            this.gctPaket.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gctPaket.Location = new System.Drawing.Point(0, 68);
+            this.gctPaket.Name = "gctPaket";
+            this.gctPaket.Size = new System.Drawing.Size(560, 376);
+            this.gctPaket.TabIndex = 6;
             this.gctPaket.MainView = this.grvPaket;
             this.gctPaket.RepositoryItems.Add(this.ritMiktar);
             this.gctPaket.ViewCollection.Add(this.grvPaket);
 
+            this.ritMiktar.Name = "ritMiktar";
+
+            this.grcPaketKod.Caption = "Paket Kodu";
+            this.grcPaketKod.Name = "grcPaketKod";
+            this.grcPaketKod.Width = 90;
             this.grcPaketKod.FieldName = "StokID";
             this.grcPaketKod.Visible = true;
+            this.grcPaketKod.VisibleIndex = 0;
+            this.grcPaketIsim.Caption = "Paket İsmi";
+            this.grcPaketIsim.FieldName = "Aciklama";
+            this.grcPaketIsim.Name = "grcPaketIsim";
+            this.grcPaketIsim.Width = 220;
             this.grcPaketIsim.Visible = true;
+            this.grcPaketIsim.VisibleIndex = 1;
+            this.grcPaketBirim.Caption = "Birim";
+            this.grcPaketBirim.Name = "grcPaketBirim";
+            this.grcPaketBirim.Width = 70;
             this.grcPaketBirim.FieldName = "Birim1";
             this.grcPaketBirim.Visible = true;
+            this.grcPaketBirim.VisibleIndex = 2;
+            this.grcMiktarYeni.Caption = "Miktar";
+            this.grcMiktarYeni.Name = "grcMiktarYeni";
+            this.grcMiktarYeni.Width = 80;
             this.grcMiktarYeni.FieldName = "Miktar1";
             this.grcMiktarYeni.ColumnEdit = this.ritMiktar;
             this.grcMiktarYeni.Visible = true;
+            this.grcMiktarYeni.VisibleIndex = 3;
 
+            this.grvPaket.Name = "grvPaket";
+            this.grvPaket.OptionsView.ShowGroupPanel = false;
             this.grvPaket.GridControl = this.gctPaket;
             this.grvPaket.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
                 this.grcPaketKod,
@@ -231,8 +285,21 @@ namespace zalbeVo
             this.grvPaket.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.grvPaket_CellValueChanged);
             this.grvPaket.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.grvPaket_FocusedRowChanged);
 
+            this.lblPartiNo.Location = new System.Drawing.Point(12, 41);
+            this.lblPartiNo.Name = "lblPartiNo";
+            this.lblPartiNo.TabIndex = 4;
+            this.lblPartiNo.Text = "Parti No";
+
+            this.tePartiNo.Location = new System.Drawing.Point(80, 38);
+            this.tePartiNo.Name = "tePartiNo";
+            this.tePartiNo.Size = new System.Drawing.Size(220, 20);
+            this.tePartiNo.TabIndex = 5;
             this.tePartiNo.Leave += new System.EventHandler(this.tePartiNo_Leave);
 
+            this.ClientSize = new System.Drawing.Size(560, 444);
+            this.Name = "frmStokPaket";
+            this.Padding = new System.Windows.Forms.Padding(0, 68, 0, 44);
+            this.Text = "Paket Girişi";
             this.Controls.Add(this.lblDepo);
             this.Controls.Add(this.lueDepo);
             this.Controls.Add(this.lblTarih);
@@ -242,6 +309,8 @@ namespace zalbeVo
             this.Controls.Add(this.gctPaket);
             this.Controls.Add(this.cmdKaydet);
             this.Load += new System.EventHandler(this.frmStokPaket_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

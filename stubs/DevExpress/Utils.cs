@@ -37,3 +37,13 @@ namespace DevExpress.Utils
         protected override void ClearItems() { var old = this.ToList(); base.ClearItems(); foreach (var o in old) Removed?.Invoke(o); Notify(); }
     }
 }
+
+namespace DevExpress.Utils
+{
+    /// <summary>Colours a handler may give a row or cell.</summary>
+    public class AppearanceObject
+    {
+        public System.Drawing.Color BackColor { get; set; }
+        public System.Drawing.Color ForeColor { get; set; }
+    }
+}

@@ -56,6 +56,7 @@ namespace DevExpress.XtraGrid
             Grid.CellClick += (s, e) => View?.GridCellClick(e);
             Grid.Click += (s, e) => View?.RaiseClick(e);
             Grid.DoubleClick += (s, e) => View?.RaiseDoubleClick(e);
+            Grid.RowPrePaint += (s, e) => (View as DevExpress.XtraGrid.Views.Grid.GridView)?.RaiseRowStyle(e);
             // a cell whose editor is ReadOnly does not open it
             Grid.CellBeginEdit += (s, e) => { if ((Grid[e.ColumnIndex, e.RowIndex] as ItemCell)?.ItemAt(e.RowIndex)?.ReadOnly == true) e.Cancel = true; };
             Grid.ColumnHeaderMouseClick += (s, e) => View?.GridHeaderClick(e);
@@ -335,6 +336,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    }
+
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
     public class RowClickEventArgs : MouseEventArgs
     {
@@ -644,6 +654,25 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public DataRow GetDataRow(int rowHandle) => Valid(rowHandle) ? (list[rowHandle] as DataRowView)?.Row : null;
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
+        /// <summary>Moves the focus to the next row (not past the last).</summary>
+        public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle++; }
+        /// <summary>Shows the source's rows again.</summary>
+        public void RefreshData() => Bind();
+        /// <summary>The selected rows: the focused one (the stand-in selects one row at a time).</summary>
+        public int[] GetSelectedRows() => Valid(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0];
+        /// <summary>The index of the row's item in its source (a DataTable row's index in its table).</summary>
+        public int GetDataSourceRowIndex(int rowHandle) => !Valid(rowHandle) ? -1 : list[rowHandle] is DataRowView v ? v.Row.Table.Rows.IndexOf(v.Row) : rowHandle;
+        /// <summary>Whether the row is the grid's new-item row; the stand-in has none.</summary>
+        public bool IsNewItemRow(int rowHandle) => rowHandle == DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+        /// <summary>Raised before a row paints: the handler may set its colours.</summary>
+        public event RowStyleEventHandler RowStyle;
+        internal void RaiseRowStyle(DataGridViewRowPrePaintEventArgs e)
+        {
+            if (RowStyle == null) return;
+            var a = new RowStyleEventArgs(e.RowIndex);
+            RowStyle(this, a);
+            if (!a.Appearance.BackColor.IsEmpty) Dgv.Rows[e.RowIndex].DefaultCellStyle.BackColor = a.Appearance.BackColor;
+        }
         /// <summary>Brackets a change of the source; the view shows the source again at the end.</summary>
         public void BeginDataUpdate() { }
         public void EndDataUpdate() => Bind();
@@ -775,4 +804,10 @@ namespace DevExpress.Data
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
 
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+}
+
+namespace DevExpress.XtraGrid.Views.Card
+{
+    /// <summary>The card view, shown by the stand-in as a grid of one row per card.</summary>
+    public class CardView : DevExpress.XtraGrid.Views.Grid.GridView { }
 }
