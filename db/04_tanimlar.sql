@@ -31,7 +31,12 @@ INSERT INTO Parametre (SatirNo, ModulBaslik, Baslik, Tip, KiyasTip, Veri, Varsay
     (5, 'Fatura', 'Varsayılan KDV Oranı', 1, 0, '20', '20'),
     (6, 'Fatura', 'Fatura Kopya Sayısı', 2, 0, '1', '1'),
     (7, 'Stok', 'Fiyat Yuvarlama', 7, 1, 'Kuruş', 'Kuruş'),
-    (8, 'Stok', 'Eksi Stoğa İzin Ver', 0, 0, '0', '0')
+    (8, 'Stok', 'Eksi Stoğa İzin Ver', 0, 0, '0', '0'),
+    (9, 'firin', 'Partili Üretim', 0, 0, '0', '0'),
+    (10, 'Stok', 'Stok Alt Grupları', 0, 0, '1', '1'),
+    (11, 'Stok', 'Stok Kartı Şifresi', 6, 0, '', ''),
+    (12, 'Stok', 'Reçete Şifresi', 6, 0, '', ''),
+    (13, 'Stok', 'Şifre Hatırlansın', 0, 0, '0', '0')
 GO
 INSERT INTO ParametreSecenek (SatirNo, SiraNo, Metin, Deger) VALUES
     (7, 1, 'Yok', '0'),

@@ -407,9 +407,141 @@ namespace pumaSistem
         }
     }
 
-    /// <summary>The parameters of a screen; the dispatch screen keeps one that it does not read.</summary>
-    public class ParametreList : List<object>
+    /// <summary>
+    /// The named parameters of the screens, kept in the parameter table (Parametre, edited on the
+    /// parameters screen) under their titles; a module narrows them to its rows.
+    /// </summary>
+    public class ParametreList
     {
+        /// <summary>The parameter names the screens use, with the title they are stored under.</summary>
+        static readonly Dictionary<string, string> Basliklar = new Dictionary<string, string>
+        {
+            { "prmPartiliUretim", "Partili Üretim" },
+            { "prmStokKartiAltGrupAktifPasif", "Stok Alt Grupları" },
+            { "prmGozCard", "Stok Kartı Şifresi" },
+            { "prmGozRecete", "Reçete Şifresi" },
+            { "prmSifreTut", "Şifre Hatırlansın" }
+        };
+        readonly string modul;
+
+        public ParametreList() : this(null)
+        {
+        }
+
+        public ParametreList(string modul)
+        {
+            this.modul = modul;
+        }
+
+        public string prmStokKartiAltGrupAktifPasif { get { return "prmStokKartiAltGrupAktifPasif"; } }
+
+        /// <summary>The stored value of the parameter ("" when there is none).</summary>
+        public string Deger(string prm)
+        {
+            DataTable dt = VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT Veri FROM Parametre WHERE Baslik = @p0 AND (ModulBaslik = @p1 OR @p1 IS NULL)", Basliklar.ContainsKey(prm) ? Basliklar[prm] : prm, (object)modul);
+            return dt.Rows.Count > 0 ? Convert.ToString(dt.Rows[0][0]) : "";
+        }
+
+        /// <summary>Whether a yes/no parameter is on (1, True, E).</summary>
+        public bool ItemValueBoolean(string prm)
+        {
+            string deger = Deger(prm).Trim();
+            return deger == "1" || deger == "E" || deger.Equals("True", StringComparison.OrdinalIgnoreCase);
+        }
+
+        public bool PrmGetir(string prm)
+        {
+            return ItemValueBoolean(prm);
+        }
+
+        /// <summary>The passwords that open the stock cards and the recipes, and whether an opening lasts the session.</summary>
+        public string GozCard { get { return Deger("prmGozCard"); } }
+        public string GozRecete { get { return Deger("prmGozRecete"); } }
+        public bool SifreTut { get { return ItemValueBoolean("prmSifreTut"); } }
+
+        public SifreYetki Yetki_GozCard { get { return SifreYetki.GozCard; } }
+        public SifreYetki Yetki_GozRecete { get { return SifreYetki.GozRecete; } }
+    }
+
+    /// <summary>
+    /// A right opened by a password (viewing stock cards, viewing recipes), shared by the screens
+    /// that check it. Ilet asks for the password.
+    /// </summary>
+    public class SifreYetki
+    {
+        public static readonly SifreYetki GozCard = new SifreYetki(), GozRecete = new SifreYetki();
+
+        public bool SagYetkisi, Okunabilir, Izinli;
+        /// <summary>Whether the opening lasts the session (else the next list that checks it closes it).</summary>
+        public bool Tut;
+
+        /// <summary>
+        /// Asks for the password: the right one opens the right and gives true; a wrong one says so
+        /// and gives true (ask again); giving up gives false.
+        /// </summary>
+        public bool Ilet(string sifre, bool tut)
+        {
+            using (dlgSifre dlg = new dlgSifre())
+            {
+                if (dlg.ShowDialog() != DialogResult.OK) return false;
+                if (dlg.teSifre.Text != (sifre ?? ""))
+                {
+                    MessageBox.Show("Şifre yanlış.", VTM.ProgramAdi, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return true;
+                }
+            }
+            SagYetkisi = Okunabilir = Izinli = true;
+            Tut = tut;
+            return true;
+        }
+
+        /// <summary>Closes the right again unless it was opened for the session.</summary>
+        public void Kapat()
+        {
+            if (!Tut) SagYetkisi = Okunabilir = Izinli = false;
+        }
+    }
+
+    /// <summary>The password prompt of SifreYetki.Ilet.</summary>
+    public class dlgSifre : XtraForm
+    {
+        public readonly TextEdit teSifre = new TextEdit { Left = 10, Top = 30, Width = 260 };
+        public readonly SimpleButton cmdTamam = new SimpleButton { Text = "Tamam", Left = 190, Top = 60, Width = 80, DialogResult = DialogResult.OK };
+
+        public dlgSifre()
+        {
+            Text = "Şifre";
+            ClientSize = new System.Drawing.Size(280, 95);
+            StartPosition = FormStartPosition.CenterScreen;
+            teSifre.Properties.PasswordChar = '*';
+            Controls.Add(new LabelControl { Text = "Şifreyi yazınız:", Left = 10, Top = 10, AutoSize = true });
+            Controls.Add(teSifre);
+            Controls.Add(cmdTamam);
+            AcceptButton = cmdTamam;
+        }
+    }
+
+    /// <summary>The yes/no question of the older screens.</summary>
+    public static class pumaTamamIslemler
+    {
+        public static bool Soru(string soru)
+        {
+            return MessageBox.Show(soru, VTM.ProgramAdi, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        }
+    }
+
+    /// <summary>Conversions that take an empty value (null, DBNull, "") as the type's zero.</summary>
+    public static class tmpConvert
+    {
+        public static DateTime ToDateTime(object deger)
+        {
+            return RaporSorgu.Bos(deger) ? DateTime.MinValue : Convert.ToDateTime(deger);
+        }
+
+        public static double ToDouble(object deger)
+        {
+            return RaporSorgu.Bos(deger) ? 0 : Convert.ToDouble(deger);
+        }
     }
 }
 

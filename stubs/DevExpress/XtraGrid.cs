@@ -638,7 +638,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!Valid(rowHandle) || pd == null) return;
             Write(list[rowHandle], pd, value);
             RefreshRow(rowHandle);
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Column(fieldName), GetRowCellValue(rowHandle, fieldName)));
+            // Only a field shown as a column reports the change, as its CellValueChanged has a column.
+            if (Column(fieldName) != null) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Column(fieldName), GetRowCellValue(rowHandle, fieldName)));
         }
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) => SetRowCellValue(rowHandle, column?.FieldName, value);

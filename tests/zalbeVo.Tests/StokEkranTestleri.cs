@@ -1,0 +1,125 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using pumaSistem;
+using pumaStok;
+using Xunit;
+using static zalbeVo.Tests.GirisTestleri;
+
+namespace zalbeVo.Tests
+{
+    /// <summary>The stock screens: quick new card, bulk recoding, the stock and criteria pickers.</summary>
+    [Collection("sql")]
+    public class StokEkranTestleri
+    {
+        private readonly SqlFixture m_objDb;
+
+        public StokEkranTestleri(SqlFixture db)
+        {
+            m_objDb = db;
+            db.OturumAc();
+        }
+
+        [Fact]
+        public void StokYeni_RecordsTheCardWithTwoUnitsAndVat_AndRefusesAUsedCode()
+        {
+            using (frmStokYeni ekran = new frmStokYeni())
+            {
+                ekran.Show();
+                Alan<TextEdit>(ekran, "teStokKod").EditValue = "SY-1";
+                Alan<TextEdit>(ekran, "teStokIsim").EditValue = "Simit";
+                Alan<TextEdit>(ekran, "teStokBirim").EditValue = "Adet";
+                Alan<ComboBoxEdit>(ekran, "cbeStokKDVSekil").SelectedIndex = 0;
+                Alan<TextEdit>(ekran, "teStokKDVYuzde").EditValue = 10;
+                Alan<TextEdit>(ekran, "teBirim2").EditValue = "Koli";
+                Alan<TextEdit>(ekran, "teBirimCarpan2").EditValue = 50;
+                Alan<TextEdit>(ekran, "teBirimBolen2").EditValue = 1;
+                Alan<SimpleButton>(ekran, "cmdStokKaydet").PerformClick();
+
+                Assert.Equal("Simit Adet Dahil 10", m_objDb.Calistir("SELECT StokIsim + ' ' + StokBirim + ' ' + KDVSekil + ' ' + CAST(KDVYuzde AS NVARCHAR(10)) FROM StokKarti WHERE StokKod = 'SY-1'"));
+                Assert.Equal("Koli 50", m_objDb.Calistir("SELECT b.Birim + ' ' + CAST(b.Carpan AS NVARCHAR(10)) FROM StokBirim b JOIN StokKarti s ON s.StokID = b.StokID WHERE s.StokKod = 'SY-1'"));
+                Assert.Equal("", Alan<TextEdit>(ekran, "teStokKod").Text);
+
+                Alan<TextEdit>(ekran, "teStokKod").EditValue = "SY-1";
+                Assert.Single(MesajlariYanitla(() => Cagir(ekran, "teStokKod_Leave", null, EventArgs.Empty)));
+                Assert.Equal("", Alan<TextEdit>(ekran, "teStokKod").Text);
+            }
+        }
+
+        [Fact]
+        public void TopluKod_GivesTheMarkedRecordsTheirNewCodes_ButNotACodeInUse()
+        {
+            m_objDb.Calistir("INSERT INTO CariKart (CariKod, CariKisaUnvan, CariTipi) VALUES ('TK-1', 'Tarık', 3), ('TK-2', 'Tülin', 3), ('TK-9', 'Tuba', 1)");
+            using (frmTopluKod ekran = new frmTopluKod())
+            {
+                ekran.Show();
+                Alan<ComboBoxEdit>(ekran, "cbeModul").SelectedIndex = 2;
+                Alan<LookUpEdit>(ekran, "lueTip").EditValue = 3;
+                DataTable kayitlar = Alan<DataTable>(ekran, "KayitTablosu");
+                Assert.Empty(kayitlar.Select("Kod = 'TK-9'"));
+                GridView grv = Alan<GridView>(ekran, "grvKayit");
+                foreach (string[] degisim in new[] { new[] { "TK-1", "TK-10" }, new[] { "TK-2", "TK-9" } })
+                {
+                    grv.FocusedRowHandle = Enumerable.Range(0, grv.RowCount).First(i => grv.GetRowCellValue(i, "Kod").ToString() == degisim[0]);
+                    grv.SetFocusedRowCellValue("YeniKod", degisim[1]);
+                }
+                Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick();
+            }
+            Assert.Equal("Tarık", m_objDb.Calistir("SELECT CariKisaUnvan FROM CariKart WHERE CariKod = 'TK-10'"));
+            Assert.Equal("Tülin", m_objDb.Calistir("SELECT CariKisaUnvan FROM CariKart WHERE CariKod = 'TK-2'"));
+        }
+
+        [Fact]
+        public void SecimStok_FiltersAsTypedAndReturnsTheChosenCardAndUnit()
+        {
+            m_objDb.Calistir("INSERT INTO StokKarti (StokKod, StokIsim, StokBirim) VALUES ('SS-1', 'Açma', 'Adet'), ('SS-2', 'Poğaça', 'Adet')");
+            long id = Convert.ToInt64(m_objDb.Calistir("SELECT StokID FROM StokKarti WHERE StokKod = 'SS-2'"));
+            m_objDb.Calistir("INSERT INTO StokBirim (StokID, Sira, Birim, Carpan) VALUES (@p0, 2, 'Tepsi', 24)", id);
+            using (frmSecimStok ekran = new frmSecimStok(StokKartiList.HepsiniGetir("TEST", "StokKod LIKE 'SS-%'", "StokKod")))
+            {
+                ekran.Show();
+                Alan<TextEdit>(ekran, "teFiltre").EditValue = "poğ";
+                GridView grv = Alan<GridView>(ekran, "grvListe");
+                Assert.Equal("Adet Tepsi", string.Join(" ", Enumerable.Range(0, grv.RowCount).Select(i => grv.GetRowCellValue(i, "StokBirim"))));
+
+                Cagir(ekran, "teFiltre_KeyDown", null, new KeyEventArgs(Keys.Down));
+                Cagir(ekran, "teFiltre_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(DialogResult.OK, ekran.DialogResult);
+                Assert.Equal("SS-2 Tepsi 24", ekran.Secim.StokKod + " " + ekran.SecimBirim.Birim + " " + ekran.SecimBirim.Carpan);
+            }
+        }
+
+        [Fact]
+        public void KriterSecim_ListsTheGroupsAndWritesThePickedCriterionIntoTheCallersRow()
+        {
+            StokKriterList kriterler = new StokKriterList
+            {
+                new StokKriter { KriterKodu = "K1", KriterIsim = "Küçük", KriterGurupKodu = "BOY" },
+                new StokKriter { KriterKodu = "K2", KriterIsim = "Büyük", KriterGurupKodu = "BOY" },
+                new StokKriter { KriterKodu = "R1", KriterIsim = "Kırmızı", KriterGurupKodu = "RENK" }
+            };
+            DataTable cagiran = new DataTable();
+            cagiran.Columns.Add("KRITERKOD");
+            cagiran.Columns.Add("KRITERISIM");
+            DataRow satir = cagiran.Rows.Add();
+            using (frmKriterSecim ekran = new frmKriterSecim(kriterler, satir, "KOD;ISIM", "KRITERKOD;KRITERISIM"))
+            {
+                ekran.Show();
+                GridView guruplar = Alan<GridView>(ekran, "gcvGuruplar"), secenekler = Alan<GridView>(ekran, "gcvKriterler");
+                Assert.Equal(2, guruplar.RowCount);
+                guruplar.FocusedRowHandle = 1;
+                Cagir(ekran, "gcvGuruplar_FocusedRowChanged", null, null);
+                Assert.Equal(1, secenekler.RowCount);
+
+                guruplar.FocusedRowHandle = 0;
+                Cagir(ekran, "gcvGuruplar_FocusedRowChanged", null, null);
+                secenekler.FocusedRowHandle = 1;
+                Cagir(ekran, "gcvKriterler_Click", null, EventArgs.Empty);
+                Assert.Equal("K2 Büyük", satir["KRITERKOD"] + " " + satir["KRITERISIM"]);
+            }
+        }
+    }
+}
