@@ -87,7 +87,12 @@ CREATE TABLE StokHareket (
     Giris FLOAT NOT NULL DEFAULT 0,
     Cikis FLOAT NOT NULL DEFAULT 0,
     Tutar FLOAT NOT NULL DEFAULT 0,
-    HareketOzelKod NVARCHAR(50) NOT NULL DEFAULT ''
+    HareketOzelKod NVARCHAR(50) NOT NULL DEFAULT '',
+    -- Stale (bayat) goods, and what a packing entry records with them.
+    Bayat BIT NOT NULL DEFAULT 0,
+    Birim NVARCHAR(20) NOT NULL DEFAULT '',
+    PartiNo NVARCHAR(30) NOT NULL DEFAULT '',
+    Aciklama NVARCHAR(100) NOT NULL DEFAULT ''
 )
 GO
 CREATE TABLE CekSenet (

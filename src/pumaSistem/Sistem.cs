@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
@@ -33,6 +34,31 @@ namespace pumaSistem
 
         /// <summary>The working date; today until the login sets it.</summary>
         public static DateTime Tarih { get; set; } = DateTime.Today;
+
+        /// <summary>A named object of the program, read when asked for ("stokdepo.liste": the depots); null for an unknown name.</summary>
+        public static object NesneBilgisi(string ad, string liste, string anahtar)
+        {
+            switch (ad)
+            {
+                case "stokdepo.liste":
+                    return pumaStok.StokDepoList.HepsiniGetir(Tanimlar.Mekan, "", "DepoKodu");
+            }
+            return null;
+        }
+
+        /// <summary>Opens the program's screen of the name in the main window; a screen the program does not have is reported.</summary>
+        public static void FormGoster(string modul, string formAdi)
+        {
+            Type tip = typeof(Sistem).Assembly.GetType("zalbeVo." + formAdi);
+            if (tip == null || tip.GetConstructor(Type.EmptyTypes) == null)
+            {
+                System.Windows.Forms.MessageBox.Show(modul + " ekranı (" + formAdi + ") bu programda yok.", VTM.ProgramAdi);
+                return;
+            }
+            System.Windows.Forms.Form ekran = (System.Windows.Forms.Form)Activator.CreateInstance(tip);
+            ekran.MdiParent = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.IsMdiContainer);
+            ekran.Show();
+        }
 
         /// <summary>Whether the program works without its database, on the central one; never here, where the one connection setting is the central database.</summary>
         public static bool OfflineMode

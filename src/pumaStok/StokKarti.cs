@@ -35,6 +35,30 @@ namespace pumaStok
         /// <summary>The card's reference values (a field: it is no column of StokKarti).</summary>
         public List<ReferansDeger> ReferansListesi = new List<ReferansDeger>();
 
+        /// <summary>What came into the depot of the stock up to the end of the day (bayat: the stale goods only, else the fresh ones).</summary>
+        public double ToplamGiris(DateTime tarih, string depoKod, bool bayat)
+        {
+            return Toplam("Giris", tarih, depoKod, bayat);
+        }
+
+        public double ToplamCikis(DateTime tarih, string depoKod, bool bayat)
+        {
+            return Toplam("Cikis", tarih, depoKod, bayat);
+        }
+
+        /// <summary>What the depot holds of the stock at the end of the day: entries less exits.</summary>
+        public double Durum(DateTime tarih, string depoKod, bool bayat, int islem, string kod)
+        {
+            return ToplamGiris(tarih, depoKod, bayat) - ToplamCikis(tarih, depoKod, bayat);
+        }
+
+        double Toplam(string saha, DateTime tarih, string depoKod, bool bayat)
+        {
+            DataTable dt = VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT COALESCE(SUM(h." + saha + "), 0) FROM StokHareket h JOIN StokDepo d ON d.DepoID = h.DepoID WHERE h.StokID = @p0 AND d.DepoKodu = @p1 AND h.Tarih < @p2 AND h.Bayat = @p3",
+                StokID, depoKod, tarih.Date.AddDays(1), bayat);
+            return Convert.ToDouble(dt.Rows[0][0]);
+        }
+
         /// <summary>Whether a card has the code.</summary>
         public static bool KodVar(string kod)
         {
@@ -80,9 +104,45 @@ namespace pumaStok
         {
         }
 
-        /// <summary>A list of the company database's cards for the older screens, which read Liste.</summary>
+        /// <summary>A list of the company database's cards for the older screens, which read Liste; the password rights not opened for the session close.</summary>
         public StokKartiList() : base(VTS.Baglanti(Tanimlar.Mekan))
         {
+            Yetki_GozCard.Kapat();
+            Yetki_GozRecete.Kapat();
+        }
+
+        /// <summary>The password rights to view stock cards and recipes.</summary>
+        public SifreYetki Yetki_GozCard { get { return SifreYetki.GozCard; } }
+        public SifreYetki Yetki_GozRecete { get { return SifreYetki.GozRecete; } }
+
+        /// <summary>When set, ClearAndLoad reads nothing unless a viewing right is open.</summary>
+        public bool YetkiKontrol { get; set; }
+
+        /// <summary>Fills Liste with the cards of the query.</summary>
+        public void ClearAndLoad(string sql)
+        {
+            ClearAndLoad(sql, null, true);
+        }
+
+        public void ClearAndLoad(string sql, object baglanti, bool aktif)
+        {
+            Liste.Clear();
+            if (YetkiKontrol && !Yetki_GozCard.Okunabilir && !Yetki_GozRecete.Okunabilir) return;
+            foreach (DataRow dr in VTS.Tablo(Baglanti, sql).Rows)
+            {
+                StokKartiTanim kart = new StokKartiTanim();
+                foreach (PropertyInfo saha in typeof(StokKarti).GetProperties())
+                    if (dr.Table.Columns.Contains(saha.Name) && dr[saha.Name] != DBNull.Value && saha.CanWrite)
+                        saha.SetValue(kart, Convert.ChangeType(dr[saha.Name], saha.PropertyType));
+                kart.ID = kart.StokID; kart.Kod = kart.StokKod; kart.Isim = kart.StokIsim;
+                Liste.Add(kart);
+            }
+        }
+
+        /// <summary>Keeps in Liste the card of the code only (all cards for an empty code).</summary>
+        public void Filtrele(string kod)
+        {
+            if (!string.IsNullOrEmpty(kod)) Liste.RemoveAll(k => k.StokKod != kod);
         }
 
         public List<StokKartiTanim> Liste = new List<StokKartiTanim>();
@@ -138,6 +198,29 @@ namespace pumaStok
         public int DepoTip { get; set; }
         /// <summary>1 for a depot the report screen's depot type 1 lists.</summary>
         public int DepoTOCheck { get; set; }
+
+        public StokDepo()
+        {
+        }
+
+        /// <summary>The depot with the ID.</summary>
+        public StokDepo(long id)
+        {
+            DataTable dt = VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT * FROM StokDepo WHERE DepoID = @p0", id);
+            DepoID = id;
+            if (dt.Rows.Count == 0) return;
+            DepoKodu = dt.Rows[0]["DepoKodu"].ToString();
+            DepoAdi = dt.Rows[0]["DepoAdi"].ToString();
+            DepoTip = Convert.ToInt32(dt.Rows[0]["DepoTip"]);
+        }
+
+        /// <summary>Enters the packed quantity of the stock into the depot as an entry of the operation (nothing for no stock or no quantity).</summary>
+        public void PaketKaydet(string islem, string birim, DateTime tarih, double miktar, string partiNo, string aciklama, long stokID)
+        {
+            if (stokID == 0 || miktar <= 0) return;
+            VTS.Calistir(VTS.Baglanti(Tanimlar.Mekan), "INSERT INTO StokHareket (StokID, DepoID, Tarih, IslemTip, Giris, HareketOzelKod, Birim, PartiNo, Aciklama) VALUES (@p0, @p1, @p2, 1, @p3, @p4, @p5, @p6, @p7)",
+                stokID, DepoID, tarih, miktar, islem, birim, partiNo ?? "", aciklama ?? "");
+        }
     }
 
     public class StokDepoList : VTListe<StokDepo>
@@ -148,6 +231,26 @@ namespace pumaStok
 
         public StokDepoList() : base(VTS.Baglanti(Tanimlar.Mekan))
         {
+        }
+
+        /// <summary>The depots, every one read at once when yukle.</summary>
+        public StokDepoList(bool yukle) : this()
+        {
+            if (yukle) Doldur("DepoKodu");
+        }
+
+        /// <summary>The depots, as the older screens name the list.</summary>
+        public StokDepoList Liste
+        {
+            get { return this; }
+        }
+
+        /// <summary>Lists the depots in the lookup (value DepoID, text DepoAdi).</summary>
+        public void DataSourceLueDoldur(DevExpress.XtraEditors.LookUpEdit lue)
+        {
+            lue.Properties.ValueMember = "DepoID";
+            lue.Properties.DisplayMember = "DepoAdi";
+            lue.Properties.DataSource = this;
         }
 
         /// <summary>Every depot by code.</summary>
@@ -191,7 +294,7 @@ namespace pumaStok
     }
 
     /// <summary>A stock card as the dispatch screen lists it: its group and criteria, whether it is sent by vehicle.</summary>
-    public class StokKartiTanim
+    public class StokKartiTanim : StokKarti
     {
         public long ID { get; set; }
         public string Kod { get; set; }

@@ -38,6 +38,8 @@ namespace zalbeVo
             { "bbiMagazaStok", typeof(frmMagazaStok) },
             { "bbiRASMaliyetDagilim", typeof(frmMaliyetDagilim) },
             { "bbiRASAlisSatis", typeof(frmListeAracSatis) },
+            { "bbiTopluKod", typeof(frmTopluKod) },
+            { "bbiStokDurumToplu", typeof(frmStokDurum) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>

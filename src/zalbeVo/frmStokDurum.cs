@@ -79,18 +79,18 @@ namespace zalbeVo
                         foreach (StokKarti Stok in StokListe.Liste)
                         {
                             dr = DurumTablosu.NewRow();
-                            dr["KOD"] = Stok.PluKod;
-                            dr["ISIM"] = Stok.Isim;
-                            dr["BIRIM"] = Stok.Birim;
-                            dr["GIRIS"] = Stok.ToplamGiris(dteTarih.DateTime, Depo.DepoKod, false);
-                            dr["CIKIS"] = Stok.ToplamCikis(dteTarih.DateTime, Depo.DepoKod, false);
+                            dr["KOD"] = Stok.StokKod;
+                            dr["ISIM"] = Stok.StokIsim;
+                            dr["BIRIM"] = Stok.StokBirim;
+                            dr["GIRIS"] = Stok.ToplamGiris(dteTarih.DateTime, Depo.DepoKodu, false);
+                            dr["CIKIS"] = Stok.ToplamCikis(dteTarih.DateTime, Depo.DepoKodu, false);
                             // The trailing 0 and "0" arguments are passed as they stand in both
                             // branches. Keep them identical in the two branches so the same pair
                             // gives the same balance whichever grouping is chosen.
-                            dr["DURUM"] = Stok.Durum(dteTarih.DateTime, Depo.DepoKod, false, 0,"0");
-                            dr["GIRISB"] = Stok.ToplamGiris(dteTarih.DateTime, Depo.DepoKod, true);
-                            dr["CIKISB"] = Stok.ToplamCikis(dteTarih.DateTime, Depo.DepoKod, true);
-                            dr["DURUMB"] = Stok.Durum(dteTarih.DateTime, Depo.DepoKod, true, 0, "0");                            
+                            dr["DURUM"] = Stok.Durum(dteTarih.DateTime, Depo.DepoKodu, false, 0,"0");
+                            dr["GIRISB"] = Stok.ToplamGiris(dteTarih.DateTime, Depo.DepoKodu, true);
+                            dr["CIKISB"] = Stok.ToplamCikis(dteTarih.DateTime, Depo.DepoKodu, true);
+                            dr["DURUMB"] = Stok.Durum(dteTarih.DateTime, Depo.DepoKodu, true, 0, "0");                            
                             DurumTablosu.Rows.Add(dr);
                         }
                     }
@@ -101,15 +101,15 @@ namespace zalbeVo
                         foreach (StokDepo Depo in DepoListe.Liste)
                         {
                             dr = DurumTablosu.NewRow();
-                            dr["KOD"] = Stok.PluKod;
-                            dr["ISIM"] = Stok.Isim;
-                            dr["BIRIM"] = Stok.Birim;
-                            dr["GIRIS"] = Stok.ToplamGiris(dteTarih.DateTime, Depo.DepoKod, false);
-                            dr["CIKIS"] = Stok.ToplamCikis(dteTarih.DateTime, Depo.DepoKod, false);
-                            dr["DURUM"] = Stok.Durum(dteTarih.DateTime, Depo.DepoKod, false, 0, "0");
-                            dr["GIRISB"] = Stok.ToplamGiris(dteTarih.DateTime, Depo.DepoKod, true);
-                            dr["CIKISB"] = Stok.ToplamCikis(dteTarih.DateTime, Depo.DepoKod, true);
-                            dr["DURUMB"] = Stok.Durum(dteTarih.DateTime, Depo.DepoKod, true, 0, "0");
+                            dr["KOD"] = Stok.StokKod;
+                            dr["ISIM"] = Stok.StokIsim;
+                            dr["BIRIM"] = Stok.StokBirim;
+                            dr["GIRIS"] = Stok.ToplamGiris(dteTarih.DateTime, Depo.DepoKodu, false);
+                            dr["CIKIS"] = Stok.ToplamCikis(dteTarih.DateTime, Depo.DepoKodu, false);
+                            dr["DURUM"] = Stok.Durum(dteTarih.DateTime, Depo.DepoKodu, false, 0, "0");
+                            dr["GIRISB"] = Stok.ToplamGiris(dteTarih.DateTime, Depo.DepoKodu, true);
+                            dr["CIKISB"] = Stok.ToplamCikis(dteTarih.DateTime, Depo.DepoKodu, true);
+                            dr["DURUMB"] = Stok.Durum(dteTarih.DateTime, Depo.DepoKodu, true, 0, "0");
                             DurumTablosu.Rows.Add(dr);
                         }
                     }
@@ -123,6 +123,11 @@ namespace zalbeVo
         /// Stok selects the card-permission path (true) or the recipe-permission path (false). Kod
         /// is the filter applied to the loaded stock list.
         /// </summary>
+        /// <summary>Opened from the menu: every stock card, behind the stock card password.</summary>
+        public frmStokDurum() : this(true, "")
+        {
+        }
+
         public frmStokDurum(bool Stok,string Kod)
         {
             InitializeComponent();

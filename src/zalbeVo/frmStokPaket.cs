@@ -48,8 +48,8 @@ namespace zalbeVo
             //Depo Tablosu
             DepoListesi = (StokDepoList)Sistem.NesneBilgisi("stokdepo.liste", "stokdepo.liste", "stokdepo.liste");
             lueDepo.Properties.DataSource = DepoListesi.Liste;
-            lueDepo.Properties.DisplayMember = "Isim";
-            lueDepo.Properties.ValueMember = "ID";
+            lueDepo.Properties.DisplayMember = "DepoAdi";
+            lueDepo.Properties.ValueMember = "DepoID";
             // Index 0 preselects the first store, so a save never starts with an empty store value
             // unless the list is empty.
             lueDepo.ItemIndex = 0;
@@ -60,6 +60,22 @@ namespace zalbeVo
             // batch production is on.
             tePartiNo.Visible = (Parametreler.ItemValueBoolean("prmPartiliUretim"));
             lblPartiNo.Visible = tePartiNo.Visible;
+
+            // The packing rows: a stock picked from its lookup, its unit, quantity, note and batch.
+            PaketTablosu = new DataTable();
+            PaketTablosu.Columns.Add("StokID", typeof(long));
+            PaketTablosu.Columns.Add("Birim1");
+            PaketTablosu.Columns.Add("Miktar1", typeof(double));
+            PaketTablosu.Columns.Add("Aciklama");
+            PaketTablosu.Columns.Add("PartiNo");
+            DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit rleStok = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            rleStok.ValueMember = "StokID";
+            rleStok.DisplayMember = "StokIsim";
+            rleStok.DataSource = StokKartiList.HepsiniGetir(Tanimlar.Mekan, "Silindi = 0", "StokIsim");
+            gctPaket.RepositoryItems.Add(rleStok);
+            grcPaketKod.ColumnEdit = rleStok;
+            PaketTablosu_Doldur();
+            gctPaket.DataSource = PaketTablosu;
         }
 
         /// <summary>
@@ -98,8 +114,10 @@ namespace zalbeVo
 
         #region Buton İşlemleri
 
+        /// <summary>A new depot or date starts the packing rows afresh.</summary>
         void PaketKriter_EditValueChanged(object sender, EventArgs e)
         {
+            if (PaketTablosu != null) PaketTablosu_Doldur();
         }
 
         void cmdKaydet_Click(object sender, EventArgs e)
@@ -115,7 +133,7 @@ namespace zalbeVo
                     // the parse throw.
                     depo = new StokDepo(long.Parse(lueDepo.EditValue.ToString()));
                     
-                    // Every table row is sent, including rows whose quantity is still zero.
+                    // Every table row is sent; rows with no stock or no quantity record nothing.
                     for (int i = 0; i < PaketTablosu.Rows.Count; i++)
                     {
                         // The batch number is read from each row, where leaving the batch box
@@ -123,7 +141,7 @@ namespace zalbeVo
                         depo.PaketKaydet("Paketleme", PaketTablosu.Rows[i]["Birim1"].ToString(), 
                             tmpConvert.ToDateTime(dteTarih.EditValue), 
                             Convert.ToDouble(PaketTablosu.Rows[i]["Miktar1"]), PaketTablosu.Rows[i]["PartiNo"].ToString(), 
-                            "");
+                            PaketTablosu.Rows[i]["Aciklama"].ToString(), Convert.ToInt64(PaketTablosu.Rows[i]["StokID"]));
                     }                    
                 }
             }

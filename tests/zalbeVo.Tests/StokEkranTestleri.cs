@@ -121,5 +121,89 @@ namespace zalbeVo.Tests
                 Assert.Equal("K2 Büyük", satir["KRITERKOD"] + " " + satir["KRITERISIM"]);
             }
         }
+    
+        /// <summary>Runs the action, answering the password prompts with the passwords in turn and every message with its first button; gives the messages' count.</summary>
+        private static int SifreYanitla(Action islem, params string[] sifreler)
+        {
+            int sira = 0, mesaj = 0;
+            Timer zamanlayici = new Timer { Interval = 100 };
+            zamanlayici.Tick += delegate
+            {
+                foreach (Form acik in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (acik is dlgSifre dlg && dlg.Visible && dlg.Tag == null && sira < sifreler.Length)
+                    {
+                        dlg.Tag = "yanitlandi";
+                        dlg.teSifre.Text = sifreler[sira++];
+                        dlg.BeginInvoke((Action)dlg.cmdTamam.PerformClick);
+                    }
+                    else if (acik.GetType().Name.Contains("MessageBox") && acik.Tag == null)
+                    {
+                        acik.Tag = "yanitlandi";
+                        mesaj++;
+                        acik.BeginInvoke((Action)acik.Controls.OfType<Button>().First().PerformClick);
+                    }
+                }
+            };
+            zamanlayici.Start();
+            try { islem(); }
+            finally { zamanlayici.Stop(); zamanlayici.Dispose(); }
+            return mesaj;
+        }
+
+        [Fact]
+        public void StokDurum_AfterItsPasswordShowsTheFreshAndStaleBalanceOfEachDepotOnTheDate()
+        {
+            m_objDb.Calistir("UPDATE Parametre SET Veri = '1234' WHERE Baslik = 'Stok Kartı Şifresi'");
+            m_objDb.Calistir("INSERT INTO StokDepo (DepoKodu, DepoAdi) VALUES ('SD', 'SD Depo')");
+            m_objDb.Calistir("INSERT INTO StokKarti (StokKod, StokIsim, StokBirim) VALUES ('SD-1', 'Lavaş', 'Adet')");
+            long stok = Convert.ToInt64(m_objDb.Calistir("SELECT StokID FROM StokKarti WHERE StokKod = 'SD-1'")), depo = Convert.ToInt64(m_objDb.Calistir("SELECT DepoID FROM StokDepo WHERE DepoKodu = 'SD'"));
+            foreach (object[] h in new[] { new object[] { 1, 10, 0, 0 }, new object[] { 5, 0, 3, 0 }, new object[] { 5, 2, 0, 1 }, new object[] { 20, 100, 0, 0 } })
+                m_objDb.Calistir("INSERT INTO StokHareket (StokID, DepoID, Tarih, Giris, Cikis, Bayat) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", stok, depo, new DateTime(2026, 12, (int)h[0]), h[1], h[2], h[3]);
+            try
+            {
+                frmStokDurum ekran = null;
+                // A wrong password is said so and asked again.
+                Assert.Equal(1, SifreYanitla(() => ekran = new frmStokDurum(true, "SD-1"), "1111", "1234"));
+                using (ekran)
+                {
+                    ekran.Show();
+                    Alan<DateEdit>(ekran, "dteTarih").EditValue = new DateTime(2026, 12, 10);
+                    DataTable durum = Alan<DataTable>(ekran, "DurumTablosu");
+                    Assert.Contains("SD-1 Lavaş Adet 10 3 7 2 0 2", durum.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+                }
+            }
+            finally { m_objDb.Calistir("UPDATE Parametre SET Veri = '' WHERE Baslik = 'Stok Kartı Şifresi'"); }
+        }
+
+        [Fact]
+        public void StokPaket_EntersThePackedStockWithTheBatchIntoTheDepot()
+        {
+            m_objDb.Calistir("UPDATE Parametre SET Veri = '1' WHERE Baslik = 'Partili Üretim'");
+            m_objDb.Calistir("INSERT INTO StokDepo (DepoKodu, DepoAdi) VALUES ('SP', 'SP Depo')");
+            m_objDb.Calistir("INSERT INTO StokKarti (StokKod, StokIsim) VALUES ('SP-1', 'Kurabiye')");
+            long stok = Convert.ToInt64(m_objDb.Calistir("SELECT StokID FROM StokKarti WHERE StokKod = 'SP-1'")), depo = Convert.ToInt64(m_objDb.Calistir("SELECT DepoID FROM StokDepo WHERE DepoKodu = 'SP'"));
+            try
+            {
+                using (frmStokPaket ekran = new frmStokPaket())
+                {
+                    ekran.Show();
+                    Alan<LookUpEdit>(ekran, "lueDepo").EditValue = depo;
+                    Alan<DateEdit>(ekran, "dteTarih").EditValue = new DateTime(2026, 12, 9);
+                    GridView grv = Alan<GridView>(ekran, "grvPaket");
+                    grv.FocusedRowHandle = 0;
+                    grv.SetFocusedRowCellValue("StokID", stok);
+                    Assert.Equal(1.0, Convert.ToDouble(grv.GetRowCellValue(0, "Miktar1")));
+                    grv.SetFocusedRowCellValue("Miktar1", 6.0);
+                    Assert.Equal("Paket", grv.GetRowCellValue(0, "Birim1"));
+                    Alan<TextEdit>(ekran, "tePartiNo").EditValue = "P-77";
+                    Cagir(ekran, "tePartiNo_Leave", null, EventArgs.Empty);
+                    MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick());
+                }
+                Assert.Equal("6 Paket P-77 Paketleme", m_objDb.Calistir("SELECT CAST(Giris AS NVARCHAR(10)) + ' ' + Birim + ' ' + PartiNo + ' ' + HareketOzelKod FROM StokHareket WHERE StokID = @p0 AND DepoID = @p1", stok, depo));
+                Assert.Equal(1, Convert.ToInt32(m_objDb.Calistir("SELECT COUNT(*) FROM StokHareket WHERE DepoID = @p0", depo)));
+            }
+            finally { m_objDb.Calistir("UPDATE Parametre SET Veri = '0' WHERE Baslik = 'Partili Üretim'"); }
+        }
     }
 }
