@@ -657,8 +657,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
         /// <summary>Moves the focus to the next row (not past the last).</summary>
         public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle++; }
-        /// <summary>Shows the source's rows again.</summary>
-        public void RefreshData() => Bind();
+        /// <summary>Shows the source's rows again; a DataTable's view is live, so its rows are synced and the focused row stays.</summary>
+        public void RefreshData() { if (list is DataView) SyncRows(); else Bind(); }
         /// <summary>The selected rows: the focused one (the stand-in selects one row at a time).</summary>
         public int[] GetSelectedRows() => Valid(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0];
         /// <summary>The index of the row's item in its source (a DataTable row's index in its table).</summary>

@@ -387,13 +387,13 @@ class Tr
 		bool temp = tbl.EndsWith("__tmp");
 		if (i >= n.Count || !n[i].Is("(")) return new List<string> { Lex.Render(Seq(n)) };
 		var items = Lex.Split(n, i + 1, Lex.Match(n, i));
-		var cols = new List<string>(); var r = new List<string> { null };
+		var cols = new List<string>(); var r = new List<string> { null }; var decls = new Dictionary<string, string>(V.CI);
 		string ident = items.FirstOrDefault(it => it.Count > 0 && !Cons(it) && it.Any(x => x.Is("IDENTITY")))?[0].T;
 		foreach (var it0 in items)
 		{
 			var it = it0;
 			if (it.Count == 0 || it[0].Is("INDEX")) continue;
-			if (!Cons(it)) { cols.Add(ColumnDef(it, tbl, temp, r)); continue; }
+			if (!Cons(it)) { cols.Add(ColumnDef(it, tbl, temp, r, decls)); continue; }
 			if (it[0].Is("CONSTRAINT")) it = it.Skip(2).ToList();
 			it = it.Where(x => x.K != 'w' || !dropWords.Contains(x.T)).ToList();
 			if (it[0].Is("PRIMARY") && ident != null)
@@ -408,8 +408,9 @@ class Tr
 		return r;
 	}
 
-	string ColumnDef(List<Tok> it, string tbl, bool temp, List<string> extra)
+	string ColumnDef(List<Tok> it, string tbl, bool temp, List<string> extra, Dictionary<string, string> decls = null)
 	{
+		if (it.Count > 2 && it[1].Is("AS") && decls != null) return ComputedDef(it, decls);
 		if (it.Count < 2 || it[1].Is("AS")) return Lex.Render(Seq(it));
 		int j = 1; string decl = it[j++].T.ToUpperInvariant();
 		if (j < it.Count && (it[j].Is("PRECISION") || it[j].Is("VARYING"))) decl += " " + it[j++].U;
@@ -437,7 +438,22 @@ class Tr
 			if (seed != 1) extra.Add("INSERT INTO " + (temp ? "temp." : "") + "sqlite_sequence(name, seq) VALUES (" + q + ", " + (seed - 1) + ")");
 			return col + " INTEGER PRIMARY KEY AUTOINCREMENT " + Lex.Render(Seq(Norm(rest)));
 		}
-		return col + " " + (decl == "INTEGER" ? "INT" : a1 < 0 ? b : decl) + " " + Lex.Render(Seq(Norm(rest))) + (V.IsChar(b) ? " COLLATE NOCASE" : "");
+		string type = decl == "INTEGER" ? "INT" : a1 < 0 ? b : decl;
+		if (decls != null) decls[it[0].T] = type;
+		return col + " " + type + " " + Lex.Render(Seq(Norm(rest))) + (V.IsChar(b) ? " COLLATE NOCASE" : "");
+	}
+
+	// A computed column (name AS (expr)) is declared with the type SQL Server gives it, where the text shows it: that of a
+	// column declared before it, or INT for a CASE of whole numbers; SQLite then compares it with text as SQL Server does.
+	string ComputedDef(List<Tok> it, Dictionary<string, string> decls)
+	{
+		var e = it.Skip(2).ToList();
+		while (e.Count > 2 && e[0].Is("(") && Lex.Match(e, 0) == e.Count - 1) e = e.GetRange(1, e.Count - 2);
+		string type = null;
+		if (e.Count == 1 && e[0].Name) decls.TryGetValue(e[0].T, out type);
+		else if (e[0].Is("CASE") && Enumerable.Range(1, e.Count - 1).Where(k => e[k - 1].Is("THEN") || e[k - 1].Is("ELSE")).All(k => e[k].K == 'n' && !e[k].T.Contains("."))) type = "INT";
+		if (type == null) return Lex.Render(Seq(it));
+		return Lex.Out(it[0]) + " " + type + " AS (" + Lex.Render(Seq(Norm(e))) + ")" + (V.IsChar(V.Base(type, out _, out _)) ? " COLLATE NOCASE" : "");
 	}
 
 	// CREATE [UNIQUE] [NON]CLUSTERED INDEX ix ON t (cols) [INCLUDE (..)] [WHERE ..]: index names get the table's name in front.
