@@ -25,3 +25,25 @@ CREATE TABLE StokKriter (
     Adet INT NOT NULL DEFAULT 0
 )
 GO
+-- Stock groups. SIRANO is a group's key, which the cards (StokKarti.StokGurup) and the recipes
+-- (RECETE.GRUP) hold; a top group has TIP 'DON' and no MASTER, a sub-group TIP 'DAL' and its
+-- group's key as MASTER. NO is the order number the definitions screen shows.
+CREATE TABLE STOKGURUP (
+    ID INT IDENTITY(1,1) PRIMARY KEY,
+    SIRANO NVARCHAR(20) NOT NULL,
+    KOD NVARCHAR(30) NOT NULL DEFAULT '',
+    ISIM NVARCHAR(50) NOT NULL DEFAULT '',
+    POSISIM NVARCHAR(50) NOT NULL DEFAULT '',
+    TIP NVARCHAR(10) NOT NULL DEFAULT '',
+    MASTER NVARCHAR(20) NOT NULL DEFAULT '',
+    NO INT NOT NULL DEFAULT 0,
+    AKTIF BIT NOT NULL DEFAULT 1
+)
+GO
+-- Recipes, as far as the group rules read them: the group a recipe is filed under.
+CREATE TABLE RECETE (
+    SIRANO INT IDENTITY(1,1) PRIMARY KEY,
+    GRUP NVARCHAR(20) NOT NULL DEFAULT '',
+    AKTIF BIT NOT NULL DEFAULT 1
+)
+GO

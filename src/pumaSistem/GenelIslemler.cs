@@ -502,6 +502,33 @@ namespace pumaSistem
         }
     }
 
+    /// <summary>
+    /// The right to add and delete the cards of a menu item: a manager has it, another user when
+    /// his rights on the menu item (KullaniciYetki) allow both new records and deletes.
+    /// </summary>
+    public class KartYetki
+    {
+        /// <summary>The stock cards and their groups (menu item Stok Kart).</summary>
+        public static readonly KartYetki StokKart = new KartYetki("bbiStokKart");
+
+        public readonly string MenuKod;
+
+        public KartYetki(string menuKod)
+        {
+            MenuKod = menuKod;
+        }
+
+        /// <summary>Whether the user may do the job named by aciklama; a refusal is said so.</summary>
+        public bool Ilet(ServisIslem islem, System.Text.StringBuilder aciklama)
+        {
+            bool yeni, kayit, sil;
+            zalbeVo.Puma.Yetkiler(MenuKod, out yeni, out kayit, out sil);
+            if (yeni && sil) return true;
+            MessageBox.Show(aciklama + ": bu işlem için yetkiniz yok.", VTM.ProgramAdi, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+    }
+
     /// <summary>The password prompt of SifreYetki.Ilet.</summary>
     public class dlgSifre : XtraForm
     {

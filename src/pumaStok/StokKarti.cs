@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Data.SqlClient;
 using pumaSistem;
@@ -34,6 +35,15 @@ namespace pumaStok
 
         /// <summary>The card's reference values (a field: it is no column of StokKarti).</summary>
         public List<ReferansDeger> ReferansListesi = new List<ReferansDeger>();
+
+        /// <summary>The card's place in the stock groups (a field: it is no column of StokKarti).</summary>
+        public readonly StokKartiGurup Gurup = new StokKartiGurup();
+
+        /// <summary>The right to add and delete stock cards and their groups.</summary>
+        public KartYetki Yetki_KartEkleSil
+        {
+            get { return KartYetki.StokKart; }
+        }
 
         /// <summary>What came into the depot of the stock up to the end of the day (bayat: the stale goods only, else the fresh ones).</summary>
         public double ToplamGiris(DateTime tarih, string depoKod, bool bayat)
@@ -114,6 +124,21 @@ namespace pumaStok
         /// <summary>The password rights to view stock cards and recipes.</summary>
         public SifreYetki Yetki_GozCard { get { return SifreYetki.GozCard; } }
         public SifreYetki Yetki_GozRecete { get { return SifreYetki.GozRecete; } }
+
+        /// <summary>The condition, put ahead of a query's own, that leaves out deleted cards.</summary>
+        public string AktifFiltresi
+        {
+            get { return "AKTIF = 1 AND "; }
+        }
+
+        /// <summary>The cards the screen lets the user pick from (the screen fills it).</summary>
+        public List<StokKartiTanim> SeciliList;
+
+        /// <summary>The group whose cards were loaded last: their codes, in the order loaded.</summary>
+        public StokGurupTanim MevcutGurup
+        {
+            get { return new StokGurupTanim { StokKodListe = Liste.Select(k => k.StokKod).ToList() }; }
+        }
 
         /// <summary>When set, ClearAndLoad reads nothing unless a viewing right is open.</summary>
         public bool YetkiKontrol { get; set; }
@@ -293,13 +318,32 @@ namespace pumaStok
         }
     }
 
+    /// <summary>Files stock cards under the stock groups (StokKarti.StokGurup).</summary>
+    public class StokKartiGurup
+    {
+        /// <summary>
+        /// Files the card under the sub-group when one is given (its Master names the group), else
+        /// under the group: a card holds the key of the group it stands in directly.
+        /// </summary>
+        public void Update(string gurup, string altGurup, long stokID)
+        {
+            VTS.Calistir(VTS.Baglanti(Tanimlar.Mekan), "UPDATE StokKarti SET StokGurup = @p0 WHERE StokID = @p1", string.IsNullOrEmpty(altGurup) ? gurup : altGurup, stokID);
+        }
+
+        /// <summary>Takes the card out of its group.</summary>
+        public void Sil(long stokID)
+        {
+            Update("", "", stokID);
+        }
+    }
+
     /// <summary>A stock card as the dispatch screen lists it: its group and criteria, whether it is sent by vehicle.</summary>
     public class StokKartiTanim : StokKarti
     {
         public long ID { get; set; }
         public string Kod { get; set; }
         public string Isim { get; set; }
-        public string Gurup { get; set; }
+        public new string Gurup { get; set; }
         public string Kriterler { get; set; }
         public bool Sevkiyat { get; set; }
         public string Barkod { get; set; }

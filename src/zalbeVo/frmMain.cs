@@ -40,6 +40,8 @@ namespace zalbeVo
             { "bbiRASAlisSatis", typeof(frmListeAracSatis) },
             { "bbiTopluKod", typeof(frmTopluKod) },
             { "bbiStokDurumToplu", typeof(frmStokDurum) },
+            { "bbiStokGurup", typeof(frmStokGurup) },
+            { "bbiStokGurupTanim", typeof(frmStokGurupTanim) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>

@@ -21,7 +21,7 @@ namespace zalbeVo
     {
         /// <summary>
         /// StokTipTablo holds each distinct stock type found among the stocks that have a group.
-        /// StokTablo shows the stocks of the chosen group.
+        /// GurupStokTablo shows the stocks of the chosen group, StokTablo the stocks to pick from.
         /// </summary>
         DataTable GurupTablo, GurupStokTablo, StokTablo, StokTipTablo;
         StokGurupTanimList GurupListe;
@@ -82,19 +82,19 @@ namespace zalbeVo
         {
             if (StokListe.MevcutGurup != null)
             {
-                StokTablo.Rows.Clear();
+                GurupStokTablo.Rows.Clear();
                 foreach (string stokkod in StokListe.MevcutGurup.StokKodListe)
                 {
                     foreach (StokKarti stok in StokListe.Liste)
                     {
-                        if (stok.SiraNo == stokkod)
+                        if (stok.StokKod == stokkod)
                         {
                             DataRow dr;
 
-                            dr = StokTablo.NewRow();
-                            dr["KOD"] = stok.PluKod;
-                            dr["ISIM"] = stok.Isim;
-                            StokTablo.Rows.Add(dr);
+                            dr = GurupStokTablo.NewRow();
+                            dr["KOD"] = stok.StokKod;
+                            dr["ISIM"] = stok.StokIsim;
+                            GurupStokTablo.Rows.Add(dr);
                             break;
                         }
                     }
@@ -103,7 +103,7 @@ namespace zalbeVo
         }
 
         /// <summary>
-        /// Calls delete only on selected stocks whose SiraNo equals the given code. Returns true
+        /// Calls delete only on selected stocks whose code equals the given code. Returns true
         /// even if none matched.
         /// </summary>
         private bool GurupSil(string strStokKod)
@@ -116,8 +116,8 @@ namespace zalbeVo
 
             foreach (StokKarti stok in StokListe.SeciliList)
             {
-                if (stok.SiraNo == strStokKod)
-                    stok.Gurup.Sil(stok.SiraNo);
+                if (stok.StokKod == strStokKod)
+                    stok.Gurup.Sil(stok.StokID);
             }
 
             return true;
@@ -135,8 +135,8 @@ namespace zalbeVo
 
             foreach(StokKarti stok in StokListe.SeciliList)
             {
-                if(stok.SiraNo==strStokKod)
-                    stok.Gurup.Update(gurup.SiraNo, altgurup.SiraNo, stok.SiraNo);
+                if(stok.StokKod==strStokKod)
+                    stok.Gurup.Update(gurup.SiraNo, altgurup.SiraNo, stok.StokID);
             }
 
             return true;
@@ -160,6 +160,8 @@ namespace zalbeVo
 
             GurupListe = new StokGurupTanimList();
             StokListe = new StokKartiList();
+            StokListe.ClearAndLoad("SELECT * FROM STOKKARTI WHERE AKTIF = 1 ORDER BY PLUKOD");
+            StokListe.SeciliList = StokListe.Liste.ToList();
             GurupTablo = new DataTable();
             GurupStokTablo = new DataTable();
             StokTablo = new DataTable();
@@ -174,6 +176,9 @@ namespace zalbeVo
 
             StokTablo.Columns.Add("KOD", System.Type.GetType("System.String"));
             StokTablo.Columns.Add("ISIM", System.Type.GetType("System.String"));
+            StokTablo.Columns.Add("TIP", System.Type.GetType("System.String"));
+            GurupStokTablo.Columns.Add("KOD", System.Type.GetType("System.String"));
+            GurupStokTablo.Columns.Add("ISIM", System.Type.GetType("System.String"));
 
             StokTipTablo.Columns.Add("TIP", System.Type.GetType("System.String"));
 
@@ -184,10 +189,7 @@ namespace zalbeVo
                 dr["KOD"] = Gurup.Kod;
                 dr["ALT"] = Gurup.No;
                 dr["ISIM"] = Gurup.Isim;
-                // The column names are written in mixed case here, unlike "POSISIM" in Listele.
-                // DataRow lookup by name falls back to a case-insensitive match, so both reach the
-                // same column.
-                dr["POSIsim"] = Gurup.POSIsim;
+                dr["POSISIM"] = Gurup.POSIsim;
                 GurupTablo.Rows.Add(dr);
             }
             GurupTablo.AcceptChanges();
@@ -195,23 +197,25 @@ namespace zalbeVo
             foreach (StokKarti Stok in StokListe.Liste)
             {
                 dr = StokTablo.NewRow();
-                dr["KOD"] = Stok.PluKod;
-                dr["ISIM"] = Stok.Isim;
+                dr["KOD"] = Stok.StokKod;
+                dr["ISIM"] = Stok.StokIsim;
+                dr["TIP"] = Stok.StokTip;
                 StokTablo.Rows.Add(dr);
             }
 
             gctGurup.DataSource = GurupTablo;
             gctStok.DataSource = StokTablo;
+            gctGurupStok.DataSource = GurupStokTablo;
 
             // Only stocks that have a group add their type, and each type appears once. The loaded
             // stock list is then cleared, so the first group focus loads it again.
             foreach (StokKarti Stok in StokListe.Liste)
             {
-                if (Stok.Gurup.SiraNo != null && Stok.Gurup.SiraNo.Length > 0)
+                if (Stok.StokGurup != null && Stok.StokGurup.Length > 0)
                 {
 
                     dr = StokTipTablo.NewRow();
-                    dr["TIP"] = Stok.Tip;
+                    dr["TIP"] = Stok.StokTip;
                     bool tipVar = false;
                     foreach (DataRow tipSatir in StokTipTablo.Rows)
                     {
@@ -241,9 +245,9 @@ namespace zalbeVo
         #endregion
 
         /// <summary>
-        /// Loads the stocks that have the type focused in the type grid and the code of the focused
-        /// group. Quotes are doubled in both values. Any failure, such as having no focused row, is
-        /// swallowed and the stock grid is left unchanged.
+        /// Loads the stocks that have the type of the stock focused in the stock grid and the code of
+        /// the focused group. Quotes are doubled in both values. Any failure, such as having no
+        /// focused row, is swallowed and the stock grid is left unchanged.
         /// </summary>
         private void grvGurup_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
@@ -251,9 +255,9 @@ namespace zalbeVo
 
             try
             {
-                StokListe = new StokKartiList();
+                StokListe = new StokKartiList { SeciliList = StokListe.SeciliList };
                 StokListe.YetkiKontrol = false;
-                strGurup = $"SELECT * FROM STOKKARTI WHERE {StokListe.AktifFiltresi}TIP = '{Fonksiyonlar.MyDataAdapter(StokTipTablo, this).Rows[grvStok.FocusedRowHandle]["TIP"].ToString().Replace("'", "''")}' AND GURUP = '{Fonksiyonlar.MyDataAdapter(GurupTablo, this).Rows[grvGurup.FocusedRowHandle]["SKOD"].ToString().Replace("'", "''")}' ORDER BY PLUKOD";
+                strGurup = $"SELECT * FROM STOKKARTI WHERE {StokListe.AktifFiltresi}TIP = '{Fonksiyonlar.MyDataAdapter(StokTablo, this).Rows[grvStok.FocusedRowHandle]["TIP"].ToString().Replace("'", "''")}' AND GURUP = '{Fonksiyonlar.MyDataAdapter(GurupTablo, this).Rows[grvGurup.FocusedRowHandle]["SKOD"].ToString().Replace("'", "''")}' ORDER BY PLUKOD";
                 StokListe.ClearAndLoad(strGurup);
                 Goster();
             }
@@ -274,7 +278,7 @@ namespace zalbeVo
                     {
                         // Enter removes the focused stock's group. It then forces a reload of the
                         // group, because the list was cleared.
-                        GurupSil(Fonksiyonlar.MyDataAdapter(StokTablo, this).Rows[grvGurupStok.FocusedRowHandle]["KOD"].ToString());
+                        GurupSil(Fonksiyonlar.MyDataAdapter(GurupStokTablo, this).Rows[grvGurupStok.FocusedRowHandle]["KOD"].ToString());
                         StokListe.Liste.Clear();
                         grvGurup_FocusedRowChanged(grvGurup, null);
                         grvGurup.RefreshData();
@@ -296,7 +300,7 @@ namespace zalbeVo
 
                 case (Keys.Enter):
                     {
-                        if (StokListe.Liste.Count <= 0 || grvGurupStok.RowCount <= 0)
+                        if (grvStok.RowCount <= 0 || grvGurup.RowCount <= 0)
                         {
                             MesajForm.Goster(frmMesajlar.bagKaydiYok,"Gurup Ata");
                             return;
@@ -322,7 +326,7 @@ namespace zalbeVo
                             SecGAlt.SiraNo = SeciliGurup.SiraNo;
                         }
 
-                        GurupAta(Fonksiyonlar.MyDataAdapter(StokTablo, this).Rows[grvGurupStok.FocusedRowHandle]["KOD"].ToString(), SecGurup, SecGAlt);
+                        GurupAta(Fonksiyonlar.MyDataAdapter(StokTablo, this).Rows[grvStok.FocusedRowHandle]["KOD"].ToString(), SecGurup, SecGAlt);
                         StokListe.Liste.Clear();
                         grvGurup_FocusedRowChanged(grvGurup, null);
                         grvGurup.RefreshData();

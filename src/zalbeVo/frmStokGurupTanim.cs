@@ -183,15 +183,16 @@ namespace zalbeVo
                 return;
             }
 
-            // A new group is refused while the grid is empty, so one list must be shown first.
-            if (GurupTablo.Rows.Count == 0)
+            // A new group is refused until a list has been shown (an empty one will do).
+            if (AnaGurupListe == null)
             {
                 MesajForm.Goster(frmMesajlar.girGrupYok, "Grup Tanımla");
                 return;
             }
 
             StokGurupTanim Gurup = new StokGurupTanim();
-            Gurup.StokKarti.Yetki_KartEkleSil.Ilet(ServisIslem.Giden, new StringBuilder(@"Stok Grup Tanımla"));
+            if (!Gurup.StokKarti.Yetki_KartEkleSil.Ilet(ServisIslem.Giden, new StringBuilder(@"Stok Grup Tanımla")))
+                return;
 
             Gurup.Kod = teYeniKod.Text.Trim();
             Gurup.Isim = teYeniKod.Text.Trim();
@@ -229,8 +230,8 @@ namespace zalbeVo
                 }
                 if (Gurup != null)
                 {
-                    MesajForm.Goster($"{Gurup.Kod} {Gurup.Isim} Başarıyla kaydedilmiştir.", "Grup Tanımla");
                     Gurup.Kaydet();
+                    MesajForm.Goster($"{Gurup.Kod} {Gurup.Isim} Başarıyla kaydedilmiştir.", "Grup Tanımla");
                     teYeniKod.Text = "";
                     cmdListele_Click(cmdListele, null);
                 }
@@ -252,8 +253,8 @@ namespace zalbeVo
 
             if (gurup.Yetki_KartEkleSil.Ilet(ServisIslem.Giden, new StringBuilder(@"Stok Grup Sil")) == true)
             {
-                // SIRANO is unboxed straight to int; a null cell throws.
-                int siraNo = (int)grvGurup.GetRowCellValue(grvGurup.FocusedRowHandle, grvGurup.Columns["SIRANO"]);
+                // The group's key is in SKOD (the SIRANO grid column holds its order number).
+                string siraNo = grvGurup.GetRowCellValue(grvGurup.FocusedRowHandle, "SKOD").ToString();
                 StokGurup = new StokGurupTanim("SELECT * FROM STOKGURUP WHERE SIRANO = '" + siraNo + "'");
                 this.Cursor = Cursors.WaitCursor;
 
@@ -377,7 +378,7 @@ namespace zalbeVo
                     MevcutIsim = isim;
                 }
             }
-            else if (e.Column == grcPOSIsim && (!Fonksiyonlar.MyDataAdapter(GurupTablo, null).Columns["POSIsim"].ReadOnly))
+            else if (e.Column == grcPOSIsim && (!Fonksiyonlar.MyDataAdapter(GurupTablo, null).Columns["POSISIM"].ReadOnly))
             {
                 if (grvGurup.IsNewItemRow(e.RowHandle))
                     return;
@@ -433,9 +434,8 @@ namespace zalbeVo
                 {
                     foreach (StokGurupTanim Gurup in AnaGurupListe.Liste)
                     {
-                        // Matches groups whose key equals the old order number, which is the same
-                        // value that MevcutYaz read from SIRANO.
-                        if (Gurup.SiraNo == MevcutSiraNo.ToString())
+                        // Matches the group of the edited row by its key (SKOD).
+                        if (Gurup.SiraNo == grvGurup.GetDataRow(e.RowHandle)["SKOD"].ToString())
                             Gurup.Nolama(altSiraNo.ToString(), Gurup.SiraNo);
                     }
                     MevcutSiraNo = altSiraNo;

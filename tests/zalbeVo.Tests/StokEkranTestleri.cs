@@ -205,5 +205,104 @@ namespace zalbeVo.Tests
             }
             finally { m_objDb.Calistir("UPDATE Parametre SET Veri = '0' WHERE Baslik = 'Partili Üretim'"); }
         }
+
+        /// <summary>Focuses the grid's row whose field holds the value.</summary>
+        private static void Odakla(GridView grv, string saha, string deger)
+        {
+            grv.FocusedRowHandle = Enumerable.Range(0, grv.RowCount).First(i => Convert.ToString(grv.GetRowCellValue(i, saha)) == deger);
+        }
+
+        /// <summary>Adds the groups (SIRANO, KOD, TIP, MASTER), named by their codes.</summary>
+        private void Guruplar(params string[] guruplar)
+        {
+            foreach (string[] g in guruplar.Select(g => g.Split(' ')))
+                m_objDb.Calistir("INSERT INTO STOKGURUP (SIRANO, KOD, ISIM, POSISIM, TIP, MASTER, NO) VALUES (@p0, @p1, @p1, @p1, @p2, @p3, -1)", g[0], g[1], g[2], g.Length > 3 ? g[3] : "");
+        }
+
+        [Fact]
+        public void StokGurupTanim_DefinesATopGroupAndASubGroupUnderIt()
+        {
+            using (frmStokGurupTanim ekran = new frmStokGurupTanim())
+            {
+                ekran.Show();
+                Alan<SimpleButton>(ekran, "cmdListele").PerformClick();
+                Alan<TextEdit>(ekran, "teYeniKod").Text = "SG-A";
+                Assert.Equal(2, MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdYeni").PerformClick()).Count);
+                string ana = Convert.ToString(m_objDb.Calistir("SELECT SIRANO FROM STOKGURUP WHERE KOD = 'SG-A' AND TIP = 'DON' AND MASTER = '' AND NO = -1"));
+                Assert.NotEqual("", ana);
+
+                Alan<RadioGroup>(ekran, "rdgGurup").SelectedIndex = 1;
+                Alan<LookUpEdit>(ekran, "lueGurup").EditValue = ana;
+                Alan<TextEdit>(ekran, "teYeniKod").Text = "SG-A1";
+                MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdYeni").PerformClick());
+                Assert.Equal("DAL 0", m_objDb.Calistir("SELECT TIP + ' ' + CAST(NO AS NVARCHAR(5)) FROM STOKGURUP WHERE KOD = 'SG-A1' AND MASTER = @p0", ana));
+                Assert.Equal("SG-A1", Alan<GridView>(ekran, "grvGurup").GetRowCellValue(0, "KOD"));
+            }
+        }
+
+        [Fact]
+        public void StokGurupTanim_RenamesAndRenumbersTheEditedGroupOnly()
+        {
+            Guruplar("9101 SG-R DON", "9102 SG-S DON");
+            using (frmStokGurupTanim ekran = new frmStokGurupTanim())
+            {
+                ekran.Show();
+                Alan<SimpleButton>(ekran, "cmdListele").PerformClick();
+                GridView grv = Alan<GridView>(ekran, "grvGurup");
+                Odakla(grv, "KOD", "SG-R");
+                grv.SetFocusedRowCellValue("KOD", "SG-R2");
+                grv.SetFocusedRowCellValue("ISIM", "Simitler");
+                grv.SetFocusedRowCellValue("POSISIM", "SIMIT");
+                grv.SetFocusedRowCellValue("SIRANO", 5);
+            }
+            Assert.Equal("SG-R2 Simitler SIMIT 5", m_objDb.Calistir("SELECT KOD + ' ' + ISIM + ' ' + POSISIM + ' ' + CAST(NO AS NVARCHAR(5)) FROM STOKGURUP WHERE SIRANO = '9101'"));
+            Assert.Equal("SG-S -1", m_objDb.Calistir("SELECT KOD + ' ' + CAST(NO AS NVARCHAR(5)) FROM STOKGURUP WHERE SIRANO = '9102'"));
+        }
+
+        [Fact]
+        public void StokGurupTanim_DeletesAFreeGroup_ButNotOneACardARecipeOrASubGroupUses()
+        {
+            Guruplar("9201 SG-KART DON", "9202 SG-RECETE DON", "9203 SG-UST DON", "9204 SG-ALT DAL 9203", "9205 SG-BOS DON");
+            m_objDb.Calistir("INSERT INTO StokKarti (StokKod, StokIsim, StokGurup) VALUES ('SG-K9', 'Gevrek', '9201')");
+            m_objDb.Calistir("INSERT INTO RECETE (GRUP) VALUES ('9202')");
+            using (frmStokGurupTanim ekran = new frmStokGurupTanim())
+            {
+                ekran.Show();
+                Alan<SimpleButton>(ekran, "cmdListele").PerformClick();
+                foreach (string kod in new[] { "SG-KART", "SG-RECETE", "SG-UST", "SG-BOS" })
+                {
+                    Odakla(Alan<GridView>(ekran, "grvGurup"), "KOD", kod);
+                    MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdSil").PerformClick());
+                }
+            }
+            Assert.Equal("SG-ALT SG-KART SG-RECETE SG-UST", string.Join(" ", Enumerable.Range(1, 5).Select(i => m_objDb.Calistir("SELECT KOD FROM STOKGURUP WHERE SIRANO = @p0", (9200 + i).ToString())).Where(k => k != null).OrderBy(k => k)));
+        }
+
+        [Fact]
+        public void StokGurup_EnterFilesTheFocusedStockUnderTheGroupAndTakesItOut_EscCloses()
+        {
+            Guruplar("9301 SG-G DON", "9302 SG-GA DAL 9301");
+            m_objDb.Calistir("INSERT INTO StokKarti (StokKod, StokIsim) VALUES ('SG-K1', 'Açma'), ('SG-K2', 'Poğaça')");
+            using (frmStokGurup ekran = new frmStokGurup())
+            {
+                ekran.Show();
+                GridView guruplar = Alan<GridView>(ekran, "grvGurup"), stoklar = Alan<GridView>(ekran, "grvStok"), gurupStoklari = Alan<GridView>(ekran, "grvGurupStok");
+                Odakla(stoklar, "KOD", "SG-K1");
+                Odakla(guruplar, "KOD", "SG-G");
+                Cagir(ekran, "grvStok_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Odakla(stoklar, "KOD", "SG-K2");
+                Odakla(guruplar, "KOD", "SG-GA");
+                Cagir(ekran, "grvStok_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.Equal("SG-K2", gurupStoklari.GetRowCellValue(0, "KOD"));
+                Assert.Equal("9301 9302", string.Join(" ", new[] { "SG-K1", "SG-K2" }.Select(k => m_objDb.Calistir("SELECT StokGurup FROM StokKarti WHERE StokKod = @p0", k))));
+
+                Cagir(ekran, "grvGurupStok_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(0, gurupStoklari.RowCount);
+                Assert.Equal("", m_objDb.Calistir("SELECT StokGurup FROM StokKarti WHERE StokKod = 'SG-K2'"));
+
+                Cagir(ekran, "grvGurupStok_KeyDown", null, new KeyEventArgs(Keys.Escape));
+                Assert.False(ekran.Visible);
+            }
+        }
     }
 }
