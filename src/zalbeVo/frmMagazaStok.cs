@@ -214,6 +214,9 @@ namespace zalbeVo
 
                         StokTablo.Rows.Add(drStok);
                     }
+                    // Accepted, so that the upload's Delete of a zero row keeps it in the collection
+                    // and its loop index stays valid.
+                    StokTablo.AcceptChanges();
 
                     CariKart Sube = SubeListe.CariAl(lueSube.EditValue.ToString());
 
