@@ -145,6 +145,7 @@ CREATE TABLE StokKarti (
     Silindi BIT NOT NULL DEFAULT 0,
     KDVSekil NVARCHAR(10) NOT NULL DEFAULT '',
     KDVYuzde FLOAT NOT NULL DEFAULT 0,
+    MaliyetGurup NVARCHAR(20) NOT NULL DEFAULT '',
     -- The names the older stock screens read the card by.
     SIRANO AS (StokID),
     PLUKOD AS (StokKod),

@@ -1,5 +1,6 @@
 -- The units of a stock card after its main one (Sira 2, 3, ...): Carpan of the main unit make
--- Bolen of this one; Degisken marks a unit whose ratio may change.
+-- Bolen of this one; Degisken marks a unit whose ratio may change, Siparis the unit orders are
+-- taken in.
 CREATE TABLE StokBirim (
     StokID BIGINT NOT NULL,
     Sira INT NOT NULL,
@@ -7,6 +8,7 @@ CREATE TABLE StokBirim (
     Carpan FLOAT NOT NULL DEFAULT 1,
     Bolen FLOAT NOT NULL DEFAULT 1,
     Degisken BIT NOT NULL DEFAULT 0,
+    Siparis BIT NOT NULL DEFAULT 0,
     PRIMARY KEY (StokID, Sira)
 )
 GO
@@ -40,10 +42,82 @@ CREATE TABLE STOKGURUP (
     AKTIF BIT NOT NULL DEFAULT 1
 )
 GO
--- Recipes, as far as the group rules read them: the group a recipe is filed under.
+-- Recipes, as far as the group rules and the stock criteria read them: the name and the group a
+-- recipe is filed under.
 CREATE TABLE RECETE (
     SIRANO INT IDENTITY(1,1) PRIMARY KEY,
+    ISIM NVARCHAR(50) NOT NULL DEFAULT '',
     GRUP NVARCHAR(20) NOT NULL DEFAULT '',
     AKTIF BIT NOT NULL DEFAULT 1
+)
+GO
+-- The barcodes of a stock card: the unit a barcode sells, how many of it and at what share of the
+-- price, and the format of a scale barcode. No two cards hold the same barcode.
+CREATE TABLE StokBarkod (
+    StokID BIGINT NOT NULL,
+    Barkod NVARCHAR(30) NOT NULL,
+    Birim NVARCHAR(20) NOT NULL DEFAULT '',
+    MiktarCarpan FLOAT NOT NULL DEFAULT 1,
+    FiyatCarpan FLOAT NOT NULL DEFAULT 1,
+    BarkodFormat NVARCHAR(30) NOT NULL DEFAULT ''
+)
+GO
+-- The price criteria of a stock card: per criterion of a criteria group, a share and an amount
+-- added to the price, and the recipe the criterion makes the stock with.
+CREATE TABLE StokKriterFiyat (
+    StokID BIGINT NOT NULL,
+    KriterGurupKodu NVARCHAR(20) NOT NULL,
+    KriterKodu NVARCHAR(20) NOT NULL,
+    FiyatYuzde FLOAT NOT NULL DEFAULT 0,
+    FiyatTutar FLOAT NOT NULL DEFAULT 0,
+    ReceteID INT NULL
+)
+GO
+-- The code, name and group an account knows a stock card by, and the group the card's lines go
+-- under on the account's invoices.
+CREATE TABLE CariStokKod (
+    StokID BIGINT NOT NULL,
+    CariID BIGINT NOT NULL,
+    StokKod NVARCHAR(30) NOT NULL DEFAULT '',
+    StokIsim NVARCHAR(100) NOT NULL DEFAULT '',
+    StokGurupKod NVARCHAR(30) NOT NULL DEFAULT '',
+    StokGurupIsim NVARCHAR(50) NOT NULL DEFAULT ''
+)
+GO
+CREATE TABLE CariFaturaGurup (
+    StokID BIGINT NOT NULL,
+    CariID BIGINT NOT NULL,
+    FaturaGurup NVARCHAR(50) NOT NULL DEFAULT ''
+)
+GO
+-- What a package stock holds: the stocks in it, how many of each and whether stale ones.
+CREATE TABLE StokPaketIcerik (
+    StokID BIGINT NOT NULL,
+    IcerikStokID BIGINT NOT NULL,
+    Miktar FLOAT NOT NULL DEFAULT 1,
+    Bayat BIT NOT NULL DEFAULT 0
+)
+GO
+-- Files kept for a card (Tablo STOK, CARI); the copy lies in the program's Arsiv folder as
+-- "<ArsivID>_<DosyaIsmi>".
+CREATE TABLE Arsiv (
+    ArsivID BIGINT IDENTITY(1,1) PRIMARY KEY,
+    Tablo VARCHAR(10) NOT NULL,
+    KartID BIGINT NOT NULL,
+    VeriTipi NVARCHAR(20) NOT NULL DEFAULT '',
+    KayitZamani DATETIME NOT NULL,
+    DosyaIsmi NVARCHAR(250) NOT NULL,
+    Aciklama NVARCHAR(250) NOT NULL DEFAULT ''
+)
+GO
+-- What was done to the stock cards (Islem: Ekle, Degistir, Sil), by whom and when.
+CREATE TABLE StokLog (
+    LogID BIGINT IDENTITY(1,1) PRIMARY KEY,
+    StokID BIGINT NOT NULL,
+    StokKod VARCHAR(20) NOT NULL,
+    StokIsim VARCHAR(50) NOT NULL DEFAULT '',
+    Islem NVARCHAR(10) NOT NULL,
+    Kullanici NVARCHAR(50) NOT NULL DEFAULT '',
+    Zaman DATETIME NOT NULL
 )
 GO

@@ -41,4 +41,12 @@ namespace pumaSistem
             return this;
         }
     }
+
+    /// <summary>What was done to a card, as its log records it.</summary>
+    public enum IslemTipi
+    {
+        Ekle = 1,
+        Degistir = 2,
+        Sil = 3
+    }
 }

@@ -20,12 +20,21 @@ namespace pumaSistem
         /// <summary>The folder of the definitions' files, ending in a separator; "@" in a stored file name stands for it.</summary>
         public static string TanimYolu
         {
-            get
-            {
-                string yol = Path.Combine(Ortam.SistemDosyaYolu, "Tanim" + Path.DirectorySeparatorChar);
-                Directory.CreateDirectory(yol);
-                return yol;
-            }
+            get { return Klasor("Tanim"); }
+        }
+
+        /// <summary>The folder of the copies of the files kept for the cards (ArsivList), ending in a separator.</summary>
+        public static string ArsivYolu
+        {
+            get { return Klasor("Arsiv"); }
+        }
+
+        /// <summary>The folder of the name in the program's folder, made when missing, ending in a separator.</summary>
+        private static string Klasor(string ad)
+        {
+            string yol = Path.Combine(Ortam.SistemDosyaYolu, ad + Path.DirectorySeparatorChar);
+            Directory.CreateDirectory(yol);
+            return yol;
         }
 
         /// <summary>The picture of the file, or null when there is none; the file is not kept open.</summary>

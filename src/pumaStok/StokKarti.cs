@@ -32,6 +32,8 @@ namespace pumaStok
 
         public string KDVSekil { get; set; } = string.Empty;
         public double KDVYuzde { get; set; }
+        /// <summary>The cost group (MaliyetGurup.Kod) the card's costs go to.</summary>
+        public string MaliyetGurup { get; set; } = string.Empty;
 
         /// <summary>The card's reference values (a field: it is no column of StokKarti).</summary>
         public List<ReferansDeger> ReferansListesi = new List<ReferansDeger>();

@@ -42,6 +42,7 @@ namespace zalbeVo
             { "bbiStokDurumToplu", typeof(frmStokDurum) },
             { "bbiStokGurup", typeof(frmStokGurup) },
             { "bbiStokGurupTanim", typeof(frmStokGurupTanim) },
+            { "bbiStokKartToplu", typeof(frmStokKartToplu) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>

@@ -4,7 +4,7 @@
 // EditValue in step with it. A LookUpEdit shows the DisplayMember of the DataSource row whose
 // ValueMember equals EditValue. A TextEdit with a Numeric mask takes only number keys, keeps a
 // decimal as EditValue and shows it in the mask's format (a .NET format string such as "n2")
-// once it is left; a SpinEdit is a NumericUpDown.
+// once it is left; a SpinEdit is a NumericUpDown; a ButtonEdit is a TextEdit with a Button beside it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -51,6 +51,9 @@ namespace DevExpress.XtraEditors
                 if (Items[i] is Controls.CheckedListBoxItem item) SetItemCheckState(i, item.CheckState);
         }
     }
+
+    /// <summary>A list box (DataSource, DisplayMember, ValueMember, SelectedIndexChanged as WinForms has them).</summary>
+    public class ListBoxControl : ListBox { }
 
     public class PanelControl : Panel
     {
@@ -445,6 +448,33 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A text editor with a button at its right end (Properties.Buttons[0]); pressing it raises ButtonClick.</summary>
+    public class ButtonEdit : TextEdit
+    {
+        readonly Button button = new Button { Text = "..." };
+
+        public event ButtonPressedEventHandler ButtonClick;
+
+        public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemButtonEdit();
+
+        public ButtonEdit()
+        {
+            button.Click += (s, e) => PerformClick(Properties.Buttons.Count > 0 ? Properties.Buttons[0] : new EditorButton(ButtonPredefines.Ellipsis));
+            Controls.Add(button);
+        }
+
+        public void PerformClick(EditorButton editorButton) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(editorButton));
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int w = Math.Min(24, ClientSize.Width);
+            Inner.Bounds = new Rectangle(0, 0, ClientSize.Width - w, ClientSize.Height);
+            button.Bounds = new Rectangle(ClientSize.Width - w, 0, w, ClientSize.Height);
+        }
+    }
+
     /// <summary>A drop-down list of the DataSource rows' DisplayMember texts; EditValue is the chosen row's ValueMember.</summary>
     public class LookUpEdit : TextEdit
     {
@@ -545,6 +575,9 @@ namespace DevExpress.XtraEditors
 
         [Browsable(false)]
         public bool Checked { get => ToBool(EditValue); set => EditValue = value; }
+
+        public event EventHandler CheckedChanged;
+        protected override void OnEditValueChanged(EventArgs e) { base.OnEditValueChanged(e); CheckedChanged?.Invoke(this, e); }
 
         /// <summary>The caption (Properties.Caption), as DevExpress has it.</summary>
         public override string Text { get => Properties?.Caption ?? ""; set { if (Properties != null) Properties.Caption = value; } }

@@ -54,6 +54,7 @@ namespace DevExpress.XtraGrid
             Grid.CurrentCellChanged += (s, e) => View?.CheckFocus();
             Grid.CellMouseClick += (s, e) => View?.GridCellMouseClick(e);
             Grid.CellClick += (s, e) => View?.GridCellClick(e);
+            Grid.RowValidating += (s, e) => View?.GridRowValidating(e);
             Grid.Click += (s, e) => View?.RaiseClick(e);
             Grid.DoubleClick += (s, e) => View?.RaiseDoubleClick(e);
             Grid.RowPrePaint += (s, e) => (View as DevExpress.XtraGrid.Views.Grid.GridView)?.RaiseRowStyle(e);
@@ -313,6 +314,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public int FocusedRowHandle { get; }
     }
 
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+
+    /// <summary>The row about to be left after an edit: a handler that sets Valid false keeps the focus on it and shows ErrorText.</summary>
+    public class ValidateRowEventArgs : EventArgs
+    {
+        public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; } = "";
+    }
+
     public class CellValueChangedEventArgs : EventArgs
     {
         public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
@@ -390,6 +403,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowClickEventHandler RowClick;
         public event KeyEventHandler KeyDown;
         public event EventHandler Click, DoubleClick;
+        /// <summary>Raised when the number of data rows changes (a source bound, a row added or deleted).</summary>
+        public event EventHandler RowCountChanged;
+        /// <summary>Raised when a row edited since it got the focus is left (the DataGridView's RowValidating).</summary>
+        public event ValidateRowEventHandler ValidateRow;
+        int shownCount; bool edited;
 
         public GridView()
         {
@@ -475,6 +493,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.Invalidate();
             CheckFocus();
             UpdateFooter();
+            if (shownCount != RowCount) { shownCount = RowCount; RowCountChanged?.Invoke(this, EventArgs.Empty); }
         }
 
         /// <summary>Writes the footer: each column's SummaryItem over the shown rows (numbers for Sum, Average, Min and Max).</summary>
@@ -722,7 +741,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (binding || Dgv == null) return;
             int now = FocusedRowHandle;
             if (now == focused) return;
-            int prev = focused; focused = now;
+            int prev = focused; focused = now; edited = false;
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
         }
 
@@ -757,7 +776,19 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (Equals(now, e.Value) || Convert.ToString(now, CultureInfo.CurrentCulture) == Convert.ToString(e.Value, CultureInfo.CurrentCulture)) return;
                 Write(list[handle], pd, e.Value);
             }
+            edited = true;
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(handle, c, GetRowCellValue(handle, c.FieldName)));
+        }
+
+        /// <summary>An edited row is left: ValidateRow may keep it (its ErrorText is shown).</summary>
+        internal void GridRowValidating(DataGridViewCellCancelEventArgs e)
+        {
+            if (!edited || !Valid(e.RowIndex) || ValidateRow == null) return;
+            var a = new ValidateRowEventArgs(e.RowIndex, list[e.RowIndex]);
+            ValidateRow(this, a);
+            if (a.Valid) { edited = false; return; }
+            e.Cancel = true;
+            MessageBox.Show(a.ErrorText, GridControl.FindForm()?.Text ?? "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         internal void GridCellMouseClick(DataGridViewCellMouseEventArgs e)
