@@ -146,6 +146,9 @@ CREATE TABLE StokKarti (
     KDVSekil NVARCHAR(10) NOT NULL DEFAULT '',
     KDVYuzde FLOAT NOT NULL DEFAULT 0,
     MaliyetGurup NVARCHAR(20) NOT NULL DEFAULT '',
+    -- The margin the card's price is set at (%) and the discount given off it on shipments.
+    FiyatKarYuzde FLOAT NOT NULL DEFAULT 0,
+    FiyatIskontoTutar FLOAT NOT NULL DEFAULT 0,
     -- The names the older stock screens read the card by.
     SIRANO AS (StokID),
     PLUKOD AS (StokKod),

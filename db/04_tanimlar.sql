@@ -36,7 +36,10 @@ INSERT INTO Parametre (SatirNo, ModulBaslik, Baslik, Tip, KiyasTip, Veri, Varsay
     (10, 'Stok', 'Stok Alt Grupları', 0, 0, '1', '1'),
     (11, 'Stok', 'Stok Kartı Şifresi', 6, 0, '', ''),
     (12, 'Stok', 'Reçete Şifresi', 6, 0, '', ''),
-    (13, 'Stok', 'Şifre Hatırlansın', 0, 0, '0', '0')
+    (13, 'Stok', 'Şifre Hatırlansın', 0, 0, '0', '0'),
+    (14, 'Stok', 'Sevkiyat Programı', 0, 0, '0', '0'),
+    (15, 'Stok', 'Fiyat Bitiş Tarihi Kilitli', 0, 0, '0', '0'),
+    (16, 'Stok', 'Veri Mobil Adresi', 6, 0, 'http://127.0.0.1:14331', 'http://127.0.0.1:14331')
 GO
 INSERT INTO ParametreSecenek (SatirNo, SiraNo, Metin, Deger) VALUES
     (7, 1, 'Yok', '0'),

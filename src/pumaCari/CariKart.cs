@@ -80,17 +80,33 @@ namespace pumaCari
         /// <summary>The properties, each a column of CariKart.</summary>
         internal static readonly PropertyInfo[] Sahalar = typeof(CariKart).GetProperties();
 
+        public CariKart()
+        {
+        }
+
+        /// <summary>The card with the code (an empty card when there is none); the flags are not read.</summary>
+        public CariKart(string kod, bool bos, bool aktif)
+        {
+            DataTable dt = VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT * FROM CariKart WHERE CariKod = @p0", kod);
+            if (dt.Rows.Count > 0) Doldur(dt.Rows[0]);
+        }
+
         /// <summary>The card of a table row; a column that is NULL keeps the property's default.</summary>
         internal static CariKart Oku(DataRow satir)
         {
             CariKart kart = new CariKart();
+            kart.Doldur(satir);
+            return kart;
+        }
+
+        private void Doldur(DataRow satir)
+        {
             foreach (PropertyInfo saha in Sahalar)
             {
                 if (!satir.Table.Columns.Contains(saha.Name) || satir[saha.Name] == DBNull.Value) continue;
                 Type tip = Nullable.GetUnderlyingType(saha.PropertyType) ?? saha.PropertyType;
-                saha.SetValue(kart, Convert.ChangeType(satir[saha.Name], tip));
+                saha.SetValue(this, Convert.ChangeType(satir[saha.Name], tip));
             }
-            return kart;
         }
 
         /// <summary>Inserts the card (and takes its new CariID) or writes it over the stored one.</summary>
@@ -132,6 +148,12 @@ namespace pumaCari
         public CariKartList Liste
         {
             get { return this; }
+        }
+
+        /// <summary>Reads the cards with the code only.</summary>
+        public void Filtrele(string kod)
+        {
+            Oku("SELECT * FROM CariKart WHERE CariKod = @p0", kod);
         }
 
         /// <summary>The card with the code, or null.</summary>

@@ -24,6 +24,24 @@ namespace pumaSistem
                     kolon.DefaultValue = kaynak.Rows[lue.ItemIndex][kolon.ColumnName];
             return secim;
         }
+
+        /// <summary>How many company databases the server holds (its system databases left out, as on the login).</summary>
+        public static int VeritabaniSayisi()
+        {
+            return Convert.ToInt32(VTS.Tablo(VTS.Baglanti(), "SELECT COUNT(*) FROM sys.databases WHERE name NOT IN ('master', 'model', 'msdb', 'tempdb')").Rows[0][0]);
+        }
+
+        /// <summary>The stored text of the named parameter of the list ("" when there is none).</summary>
+        public static string PrmGetir(ParametreList liste, string prm)
+        {
+            return liste.Deger(prm);
+        }
+    }
+
+    /// <summary>A text built up piece by piece (a query to send).</summary>
+    public class StringPlus
+    {
+        public string Text { get; set; } = string.Empty;
     }
 
     /// <summary>The group types (STOKGURUP.TIP) the screens list by.</summary>
@@ -59,5 +77,6 @@ namespace pumaSistem
         public const string bagKaydiYok = "İşlem yapılacak kayıt yok.";
         public const string girGrupAdi = "Grup adını giriniz.";
         public const string girGrupYok = "Önce grupları listeleyiniz.";
+        public const string getiriYok = "Getirilecek kayıt yok.";
     }
 }

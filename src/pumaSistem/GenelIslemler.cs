@@ -420,7 +420,10 @@ namespace pumaSistem
             { "prmStokKartiAltGrupAktifPasif", "Stok Alt Grupları" },
             { "prmGozCard", "Stok Kartı Şifresi" },
             { "prmGozRecete", "Reçete Şifresi" },
-            { "prmSifreTut", "Şifre Hatırlansın" }
+            { "prmSifreTut", "Şifre Hatırlansın" },
+            { "prmSevkiyatProgrami", "Sevkiyat Programı" },
+            { "prmBitisKilit", "Fiyat Bitiş Tarihi Kilitli" },
+            { "prmVeriMobilIP", "Veri Mobil Adresi" }
         };
         readonly string modul;
 
@@ -434,6 +437,10 @@ namespace pumaSistem
         }
 
         public string prmStokKartiAltGrupAktifPasif { get { return "prmStokKartiAltGrupAktifPasif"; } }
+        public string prmSevkiyatProgrami { get { return "prmSevkiyatProgrami"; } }
+        public string prmBitisKilit { get { return "prmBitisKilit"; } }
+        /// <summary>The address of the mobile data server (its pages are under it).</summary>
+        public string prmVeriMobilIP { get { return "prmVeriMobilIP"; } }
 
         /// <summary>The stored value of the parameter ("" when there is none).</summary>
         public string Deger(string prm)

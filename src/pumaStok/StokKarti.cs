@@ -34,6 +34,40 @@ namespace pumaStok
         public double KDVYuzde { get; set; }
         /// <summary>The cost group (MaliyetGurup.Kod) the card's costs go to.</summary>
         public string MaliyetGurup { get; set; } = string.Empty;
+        /// <summary>The margin the card's price is set at (%), and the discount given off it on shipments.</summary>
+        public double FiyatKarYuzde { get; set; }
+        public double FiyatIskontoTutar { get; set; }
+
+        public StokKarti()
+        {
+        }
+
+        /// <summary>The card with the code (an empty card when there is none); the flags are not read.</summary>
+        public StokKarti(string kod, bool bos, bool aktif)
+        {
+            DataTable dt = VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT * FROM StokKarti WHERE StokKod = @p0", kod);
+            if (dt.Rows.Count > 0) Oku(dt.Rows[0]);
+        }
+
+        /// <summary>Takes the card's fields from the row's columns of their names (a NULL keeps the field).</summary>
+        internal void Oku(DataRow satir)
+        {
+            foreach (PropertyInfo saha in typeof(StokKarti).GetProperties())
+                if (satir.Table.Columns.Contains(saha.Name) && satir[saha.Name] != DBNull.Value && saha.CanWrite)
+                    saha.SetValue(this, Convert.ChangeType(satir[saha.Name], saha.PropertyType));
+        }
+
+        /// <summary>The card's daily prices (FiyatKart), oldest day first.</summary>
+        public StokFiyatList FiyatListe
+        {
+            get { return new StokFiyatList(StokKod); }
+        }
+
+        /// <summary>What the account (its code; "" the counter) has standing for the card (Id 0 when nothing); the flag is not read.</summary>
+        public StokBankaTanim SbtGetir(string cariKod, bool bos)
+        {
+            return new StokBankaTanim(StokKod, cariKod);
+        }
 
         /// <summary>The card's reference values (a field: it is no column of StokKarti).</summary>
         public List<ReferansDeger> ReferansListesi = new List<ReferansDeger>();
@@ -158,9 +192,7 @@ namespace pumaStok
             foreach (DataRow dr in VTS.Tablo(Baglanti, sql).Rows)
             {
                 StokKartiTanim kart = new StokKartiTanim();
-                foreach (PropertyInfo saha in typeof(StokKarti).GetProperties())
-                    if (dr.Table.Columns.Contains(saha.Name) && dr[saha.Name] != DBNull.Value && saha.CanWrite)
-                        saha.SetValue(kart, Convert.ChangeType(dr[saha.Name], saha.PropertyType));
+                kart.Oku(dr);
                 kart.ID = kart.StokID; kart.Kod = kart.StokKod; kart.Isim = kart.StokIsim;
                 Liste.Add(kart);
             }
@@ -192,9 +224,7 @@ namespace pumaStok
         protected override StokKarti Yeni(DataRow satir)
         {
             StokKarti kart = new StokKarti();
-            foreach (PropertyInfo saha in typeof(StokKarti).GetProperties())
-                if (satir.Table.Columns.Contains(saha.Name) && satir[saha.Name] != DBNull.Value)
-                    saha.SetValue(kart, Convert.ChangeType(satir[saha.Name], saha.PropertyType));
+            kart.Oku(satir);
             return kart;
         }
 

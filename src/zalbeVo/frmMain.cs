@@ -43,6 +43,7 @@ namespace zalbeVo
             { "bbiStokGurup", typeof(frmStokGurup) },
             { "bbiStokGurupTanim", typeof(frmStokGurupTanim) },
             { "bbiStokKartToplu", typeof(frmStokKartToplu) },
+            { "bbiStokFiyatGunlukCari", typeof(frmStokFiyatGunlukCari) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>

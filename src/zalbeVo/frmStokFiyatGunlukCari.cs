@@ -10,6 +10,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraPrinting;
 #region PumaSistem
 using pumaSistem;
 #endregion
@@ -76,8 +77,38 @@ namespace zalbeVo
         private LabelControl lblBarkod;
 
         /// <summary>
-        /// Sets the form up and then, in the same step, pulls prices from the mobile depot service
-        /// and writes them into FiyatKart. Opening the form therefore changes stored prices.
+        /// The daily price sheet: a row a stock with its code (BARKOD too, for the barcode box), name,
+        /// unit, price of the day with the two before it, last purchase, margin, discount, whether the
+        /// row is saved (KAYIT), and the counter, table, package and service prices. It opens on the
+        /// working day; the end day follows the price day and is locked to it by prmBitisKilit.
+        /// </summary>
+        public frmStokFiyatGunlukCari()
+        {
+            InitializeComponent();
+
+            StokFiyatTablosu = new DataTable();
+            foreach (string kolon in new[] { "STOKKOD", "BARKOD", "STOKISIM", "BIRIM" })
+                StokFiyatTablosu.Columns.Add(kolon, typeof(string));
+            foreach (string kolon in new[] { "SATISFIYAT", "ESKIFIYAT1", "ESKIFIYAT2", "SONALIS", "KARYUZDE", "ISKONTOTUTAR", "TEZGAH", "MASA", "PAKET", "SERVIS" })
+                StokFiyatTablosu.Columns.Add(kolon, typeof(double));
+            StokFiyatTablosu.Columns.Add("KAYIT", typeof(bool));
+            gctStokFiyat.DataSource = StokFiyatTablosu;
+
+            // The accounts to pick from, an empty one first for every account.
+            CariKartList cariler = CariKartList.HepsiniGetir(Tanimlar.Mekan, "", "CariKod");
+            cariler.Insert(0, new CariKart());
+            lueCari.Properties.DataSource = cariler;
+            lueCariGetir.Properties.DataSource = cariler;
+
+            frmStokFiyatGunluk_Init();
+            grcSFIskontoTutar.Visible = prmSevkiyatIskonto;
+            dteFiyatTarih2.Properties.ReadOnly = prmBitisKilit;
+            dteFiyatTarih.DateTime = Sistem.Tarih.Date;
+        }
+
+        /// <summary>
+        /// Sets the form up: the barcode entry, the account pickers and the parameter flags. The
+        /// prices of the mobile depot service are pulled by its button (VeriMobilDepoDoldur).
         /// </summary>
         private void frmStokFiyatGunluk_Init()
         {
@@ -119,6 +150,15 @@ namespace zalbeVo
             {
                 prmBitisKilit = true;
             }
+        }
+
+        /// <summary>
+        /// Pulls the prices from the mobile depot service and writes them into FiyatKart, for the
+        /// working day, with a transfer record per stock in ServisEntegrasyon.
+        /// </summary>
+        private void VeriMobilDepoDoldur()
+        {
+            ParametreList Parametreler = new ParametreList();
 
             #region VeriMobilYonet
             #region VeriMobilCgi
@@ -150,7 +190,7 @@ namespace zalbeVo
                         // row. Duplicate rows for the same stock that sit next to each other are
                         // written once, using the first row's price and customer. The same stock
                         // appearing again later, not next to the previous one, is processed again.
-                        if (SonId != stok.SiraNo) {
+                        if (SonId != stok.StokKod) {
                             //Servis entegrasyon olusturma
                             ServisEntegrasyon SE = new ServisEntegrasyon(VeriMobilDepo.GrupKodPlus());
                             SE.VeriTransferKod = VT.VeriTransferKod;
@@ -161,10 +201,10 @@ namespace zalbeVo
                             SE.Kaydet();
                             #region Stokkarti İlgilileri Veri Çekme
                             CariKart carikart = new CariKart(dr["CariKodu"].ToString(),false, false);
-                            // Customer prices are keyed by the customer SiraNo with "A" appended.
+                            // Customer prices are keyed by the customer code with "A" appended.
                             // The same key is used when a new card is created, so lookups and
                             // inserts match.
-                            FiyatKart fiyat = new FiyatKart(dr["StokKodu"].ToString(), carikart.SiraNo+"A",true,false);
+                            FiyatKart fiyat = new FiyatKart(dr["StokKodu"].ToString(), carikart.CariKod+"A",true,false);
 
                             // An existing price card has only Fiyat1 updated. A missing one is
                             // created with both timestamps set to now. A "Fiyat" value that cannot
@@ -178,14 +218,14 @@ namespace zalbeVo
                             else
                             {
                                 FiyatKart fiyatyeni = new FiyatKart();
-                                fiyatyeni.CariKod = carikart.SiraNo + "A";
+                                fiyatyeni.CariKod = carikart.CariKod + "A";
                                 fiyatyeni.StokKod = dr["StokKodu"].ToString();
                                 fiyatyeni.Fiyat1 = Convert.ToDouble(dr["Fiyat"].ToString());
                                 fiyatyeni.OlusturmaTarihi = DateTime.Now;
                                 fiyatyeni.DegistirmeTarihi = DateTime.Now;
                                 fiyatyeni.Kaydet();
                             }
-                            SonId = stok.SiraNo;
+                            SonId = stok.StokKod;
 
 
                             
@@ -201,9 +241,9 @@ namespace zalbeVo
         }
 
         /// <summary>
-        /// Returns the latest purchase per stock: rows with positive quantity, numbered by date
-        /// descending per stock, keeping RN = 1. Stocks that already have a FiyatKart row in the
-        /// named database are left out. The connection is opened and closed here, so the caller
+        /// Returns the latest purchase per stock: rows with a positive entry, numbered by date
+        /// descending per stock, keeping RN = 1; its price is the amount over the quantity. Stocks
+        /// that already have a FiyatKart row in the named database are left out. The connection is opened and closed here, so the caller
         /// must pass one that is closed.
         /// </summary>
         private DataTable StokAlisHareketTablo(SqlConnection scn)
@@ -216,11 +256,11 @@ namespace zalbeVo
 
             #region Query
             cmd = "SELECT STOKKODU,TARIH,ALISFIYATI,ALISMIKTARI";
-            cmd = cmd + " FROM  (SELECT sk.SiraNo AS STOKKODU,smh.TarihSaat AS TARIH,smh.Fiyat as ALISFIYATI,smh.Miktar as ALISMIKTARI";
-            cmd = cmd + ",ROW_NUMBER() OVER(PARTITION BY sk.SiraNo ORDER BY smh.TarihSaat DESC) AS RN";
+            cmd = cmd + " FROM  (SELECT sk.StokKod AS STOKKODU,smh.Tarih AS TARIH,smh.Tutar / smh.Giris as ALISFIYATI,smh.Giris as ALISMIKTARI";
+            cmd = cmd + ",ROW_NUMBER() OVER(PARTITION BY sk.StokKod ORDER BY smh.Tarih DESC) AS RN";
             cmd = cmd + " FROM dbo.StokHareket smh";
-            cmd = cmd + " INNER JOIN dbo.StokKarti sk ON smh.StokKod = sk.SiraNo";
-            cmd = cmd + " WHERE smh.Miktar>0 AND smh.StokKod NOT IN (SELECT StokKod FROM Operator2016.dbo.FiyatKart)";
+            cmd = cmd + " INNER JOIN dbo.StokKarti sk ON smh.StokID = sk.StokID";
+            cmd = cmd + " WHERE smh.Giris>0 AND sk.StokKod NOT IN (SELECT StokKod FROM Operator2016.dbo.FiyatKart)";
             cmd = cmd + "     ) AS TBL1";
             cmd = cmd + " WHERE RN = 1";
             #endregion
@@ -247,9 +287,9 @@ namespace zalbeVo
 
             foreach (DataRow dr in tablo.Rows)
             {
-                if (stok.SiraNo == dr["STOKKODU"].ToString())
+                if (stok.StokKod == dr["STOKKODU"].ToString())
                 {
-                    sonuc = (Math.Round(Convert.ToDouble(dr["ALISFIYATI"]) * (100 + stok.Vergi)) / 100);
+                    sonuc = (Math.Round(Convert.ToDouble(dr["ALISFIYATI"]) * (100 + stok.KDVYuzde)) / 100);
 
                     break;
                 }
@@ -317,10 +357,10 @@ namespace zalbeVo
                 dr = StokFiyatTablosu.NewRow();
 
                 #region Aktif Stoklar
-                dr["STOKKOD"] = stok.SiraNo;
-                dr["BARKOD"] = stok.PluKod;
-                dr["STOKISIM"] = stok.Isim;
-                dr["BIRIM"] = stok.Birim;
+                dr["STOKKOD"] = stok.StokKod;
+                dr["BARKOD"] = stok.StokKod;
+                dr["STOKISIM"] = stok.StokIsim;
+                dr["BIRIM"] = stok.StokBirim;
                 dr["KARYUZDE"] = stok.FiyatKarYuzde;
 
                 if (prmSevkiyatIskonto)
@@ -334,18 +374,10 @@ namespace zalbeVo
 
                 string KarYuzde;
 
-                // All price entries are walked in list order and each one that qualifies
-                // overwrites the one before. The row ends up holding the last qualifying entry,
-                // not the newest by date. Old prices above zero are written even from entries that
-                // are skipped afterwards.
+                // All price entries are walked oldest day first and each one that qualifies
+                // overwrites the one before, so the row ends up holding the newest qualifying entry.
                 foreach (StokFiyat f in stok.FiyatListe.Liste)
                 {
-                    if (f.Eski1Fiyat > 0)
-                        dr["ESKIFIYAT1"] = Math.Round(f.Eski1Fiyat, 2);
-
-                    if (f.Eski2Fiyat > 0)
-                        dr["ESKIFIYAT2"] = Math.Round(f.Eski2Fiyat, 2);
-
                     // An entry with no customer applies to everyone and is limited only by date. A
                     // customer entry must also match the selected customer.
                     if (f.CariSiraNo.Length == 0)
@@ -360,8 +392,8 @@ namespace zalbeVo
 
                         if (lueCari.EditValue != null)
                         {
-                            // When the filter finds no customer, Cari keeps the empty SiraNo. Then
-                            // only entries whose customer SiraNo is also empty pass, and a
+                            // When the filter finds no customer, Cari keeps the empty code. Then
+                            // only entries whose customer code is also empty pass, and a
                             // customer entry never has an empty one here.
                             CariKart Cari = new CariKart("", false, false);
                             CariListesi.Filtrele((string)(lueCari.EditValue));
@@ -369,7 +401,7 @@ namespace zalbeVo
                             if (CariListesi.Liste.Count > 0)
                                 Cari = CariListesi.Liste[0] as CariKart;
 
-                            if (f.CariSiraNo != Cari.SiraNo)
+                            if (f.CariSiraNo != Cari.CariKod)
                                 continue;
                         }
                     }
@@ -465,12 +497,12 @@ namespace zalbeVo
                 dr = StokFiyatTablosu.NewRow();
 
                 #region Aktif Stoklar
-                dr["STOKKOD"] = stok.SiraNo;
-                dr["BARKOD"] = stok.PluKod;
-                dr["STOKISIM"] = stok.Isim;
-                dr["BIRIM"] = stok.Birim;
+                dr["STOKKOD"] = stok.StokKod;
+                dr["BARKOD"] = stok.StokKod;
+                dr["STOKISIM"] = stok.StokIsim;
+                dr["BIRIM"] = stok.StokBirim;
 
-                StokFiyat fiyat = StokFiyat_Bul(stok.SiraNo, Tarih);
+                StokFiyat fiyat = StokFiyat_Bul(stok.StokKod, Tarih);
                 double KarYuzde, eskifiyat;
 
                 // When there is no old price, the current price is used as the base, which makes
@@ -565,6 +597,140 @@ namespace zalbeVo
                     break;
                 }
             }
+        }
+
+        /// <summary>The stock's price for every account on the day: its newest entry with no account up to the day (an empty price when none).</summary>
+        private StokFiyat StokFiyat_Bul(string stokKod, DateTime tarih)
+        {
+            StokFiyat sonuc = new StokFiyat();
+            foreach (StokFiyat f in new StokFiyatList(stokKod).Liste)
+                if (f.CariSiraNo.Length == 0 && f.Tarih <= tarih)
+                    sonuc = f;
+            return sonuc;
+        }
+
+        /// <summary>
+        /// Lists the day's prices of the chosen account, or with none chosen one price a stock for
+        /// every account; with chkSonAlis, each stock's last purchase price (tax added) and the margin
+        /// of its price over it. The listed prices are what a save compares with.
+        /// </summary>
+        private void cmdListele_Click(object sender, EventArgs e)
+        {
+            if (lueCari.EditValue == null || lueCari.EditValue.ToString().Length == 0)
+                StokFiyatTablosuGetir();
+            else
+                StokFiyatTablosuDoldur();
+
+            if (chkSonAlis.Checked)
+            {
+                DataTable alislar = StokAlisHareketTablo(VTS.Baglanti(Tanimlar.Mekan));
+                for (int i = 0; i < StokFiyatTablosu.Rows.Count; i++)
+                {
+                    StokFiyatTablosu.Rows[i]["SONALIS"] = FiyatSonAlis(alislar, UrunListesi.Liste[i]);
+                    KarYuzdeHesap(StokFiyatTablosu.Rows[i]);
+                }
+            }
+            StokFiyatTablosu.AcceptChanges();
+        }
+
+        /// <summary>
+        /// Saves the ticked rows whose price changed since the list, for the chosen account (none:
+        /// every account), on each day from the price day to the end day: the listed price and the
+        /// old price listed with it become the two prices before the new one.
+        /// </summary>
+        private void cmdKaydet_Click(object sender, EventArgs e)
+        {
+            grvStokFiyat.CloseEditor();
+            string cariKod = Convert.ToString(lueCari.EditValue);
+            if (cariKod.Length > 0)
+                cariKod += "A";
+            DateTime ilk = dteFiyatTarih.DateTime.Date;
+            DateTime son = dteFiyatTarih2.DateTime.Date < ilk ? ilk : dteFiyatTarih2.DateTime.Date;
+
+            foreach (DataRow dr in StokFiyatTablosu.Rows)
+            {
+                double eski = Convert.ToDouble(dr["SATISFIYAT", DataRowVersion.Original]);
+                if (!Convert.ToBoolean(dr["KAYIT"]) || Convert.ToDouble(dr["SATISFIYAT"]) == eski)
+                    continue;
+
+                for (DateTime gun = ilk; gun <= son; gun = gun.AddDays(1))
+                    new FiyatKart { StokKod = dr["STOKKOD"].ToString(), CariKod = cariKod, Tarih = gun, Fiyat1 = Convert.ToDouble(dr["SATISFIYAT"]), Eski1Fiyat = eski, Eski2Fiyat = Convert.ToDouble(dr["ESKIFIYAT1", DataRowVersion.Original]) }.Kaydet();
+            }
+            StokFiyatTablosu.AcceptChanges();
+        }
+
+        private void cmdTemizle_Click(object sender, EventArgs e)
+        {
+            StokFiyatTablosuTemizle();
+        }
+
+        /// <summary>Shows the print preview of the sheet as the grid shows it.</summary>
+        private void cmdYazdir_Click(object sender, EventArgs e)
+        {
+            PrintableComponentLink lnkFiyat = new PrintableComponentLink(prsYazdir);
+            lnkFiyat.Component = gctStokFiyat;
+            lnkFiyat.CreateDocument();
+            prsYazdir.PreviewFormEx.Text = this.Text;
+            prsYazdir.PreviewFormEx.Show();
+        }
+
+        /// <summary>Pulls the mobile depot's prices, then lists the sheet again when it is shown.</summary>
+        private void cmdDoldurMobilDepo_Click(object sender, EventArgs e)
+        {
+            VeriMobilDepoDoldur();
+            if (StokFiyatTablosu.Rows.Count > 0)
+                cmdListele_Click(sender, e);
+        }
+
+        /// <summary>Enter in the barcode box, or its button, goes to the price of the stock with the code.</summary>
+        private void beBarkod_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                StokBul(beBarkod.Text.Trim());
+        }
+
+        private void beBarkod_ButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            StokBul(beBarkod.Text.Trim());
+        }
+
+        /// <summary>The end day follows the price day; a sheet shown is listed again for it.</summary>
+        private void dteFiyatTarih_EditValueChanged(object sender, EventArgs e)
+        {
+            dteFiyatTarih2.DateTime = dteFiyatTarih.DateTime;
+            if (StokFiyatTablosu.Rows.Count > 0)
+                cmdListele_Click(sender, e);
+        }
+
+        /// <summary>An account chosen lists its prices.</summary>
+        private void lueCari_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lueCari.EditValue != null && lueCari.EditValue.ToString().Length > 0)
+                cmdListele_Click(sender, e);
+        }
+
+        /// <summary>An account chosen while every account's prices are shown brings the account picker back with it.</summary>
+        private void lueCariGetir_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lueCariGetir.EditValue == null)
+                return;
+
+            lueCari.Visible = true;
+            lueCariGetir.Visible = false;
+            lueCari.EditValue = lueCariGetir.EditValue;
+            lueCariGetir.EditValue = null;
+        }
+
+        /// <summary>A price typed ticks the row for saving and, with the last purchases shown, gives its margin.</summary>
+        private void grvStokFiyat_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            if (e.Column.FieldName != "SATISFIYAT")
+                return;
+
+            DataRow dr = grvStokFiyat.GetDataRow(e.RowHandle);
+            dr["KAYIT"] = true;
+            if (chkSonAlis.Checked)
+                KarYuzdeHesap(dr);
         }
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the DevExpress controls (DevExpress.XtraGrid and its Columns / Views namespaces),
+// Stand-in for the DevExpress controls (DevExpress.XtraGrid and its Columns / Views namespaces, and the GridLookUpEdit),
 // written over System.Windows.Forms because DevExpress can't be had here. A GridControl hosts a
 // DataGridView in virtual mode: its GridView reads and writes the DataSource's items (a DataTable
 // through its own DataView, a DataView, a list of objects) through their property descriptors,
@@ -682,6 +682,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int[] GetSelectedRows() => Valid(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0];
         /// <summary>The index of the row's item in its source (a DataTable row's index in its table).</summary>
         public int GetDataSourceRowIndex(int rowHandle) => !Valid(rowHandle) ? -1 : list[rowHandle] is DataRowView v ? v.Row.Table.Rows.IndexOf(v.Row) : rowHandle;
+        /// <summary>The row showing the source's item of the index (-1 when none does).</summary>
+        public int GetRowHandle(int dataSourceIndex)
+        {
+            for (int i = 0; i < RowCount; i++) if (GetDataSourceRowIndex(i) == dataSourceIndex) return i;
+            return GridControl.InvalidRowHandle;
+        }
+        /// <summary>Marks the row selected (highlighted).</summary>
+        public void SelectRow(int rowHandle) { var dgv = Dgv; if (dgv != null && Valid(rowHandle) && rowHandle < dgv.RowCount) dgv.Rows[rowHandle].Selected = true; }
         /// <summary>Whether the row is the grid's new-item row; the stand-in has none.</summary>
         public bool IsNewItemRow(int rowHandle) => rowHandle == DevExpress.XtraGrid.GridControl.NewItemRowHandle;
         /// <summary>Raised before a row paints: the handler may set its colours.</summary>
@@ -842,4 +850,23 @@ namespace DevExpress.XtraGrid.Views.Card
 {
     /// <summary>The card view, shown by the stand-in as a grid of one row per card.</summary>
     public class CardView : DevExpress.XtraGrid.Views.Grid.GridView { }
+}
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A lookup whose drop-down is a grid view (Properties.View); the stand-in's drop-down lists the DisplayMember texts as a LookUpEdit does.</summary>
+    public class GridLookUpEdit : LookUpEdit
+    {
+        public new Repository.RepositoryItemGridLookUpEdit Properties => (Repository.RepositoryItemGridLookUpEdit)base.Properties;
+        protected override Repository.RepositoryItem CreateRepositoryItem() => new Repository.RepositoryItemGridLookUpEdit();
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEdit
+    {
+        /// <summary>The view of the drop-down, whose columns name the fields it shows.</summary>
+        public DevExpress.XtraGrid.Views.Grid.GridView View { get; set; } = new DevExpress.XtraGrid.Views.Grid.GridView();
+    }
 }
