@@ -107,13 +107,15 @@ CREATE VIEW pumaCariSonDurumView AS
     UNION ALL SELECT * FROM pumaAracCariSonDurum
     UNION ALL SELECT * FROM pumaPersonelCariSonDurum
 GO
--- DepoTip: 2 production depot (keeps stale stock apart), 3 central depot.
+-- DepoTip: 2 production depot (keeps stale stock apart), 3 central depot. BayatMasaStok: the
+-- depot that takes this depot's stale goods (its stale table), 0 for none.
 CREATE TABLE StokDepo (
     DepoID BIGINT IDENTITY(1,1) PRIMARY KEY,
     DepoKodu VARCHAR(10) NOT NULL,
     DepoAdi VARCHAR(50) NOT NULL DEFAULT '',
     DepoTip INT NOT NULL DEFAULT 1,
-    DepoTOCheck INT NOT NULL DEFAULT 1
+    DepoTOCheck INT NOT NULL DEFAULT 1,
+    BayatMasaStok BIGINT NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE StokKarti (
@@ -149,6 +151,9 @@ CREATE TABLE StokKarti (
     -- The margin the card's price is set at (%) and the discount given off it on shipments.
     FiyatKarYuzde FLOAT NOT NULL DEFAULT 0,
     FiyatIskontoTutar FLOAT NOT NULL DEFAULT 0,
+    -- The decimals its quantities are kept with, and the share lost as waste in production.
+    DVFonksiyon INT NOT NULL DEFAULT 2,
+    Fire FLOAT NOT NULL DEFAULT 0,
     -- The names the older stock screens read the card by.
     SIRANO AS (StokID),
     PLUKOD AS (StokKod),

@@ -1,8 +1,10 @@
 -- The company, its working years, its users with their menu rights and menu use, and the rows a
--- new company needs: the current year and the first user (ADMIN, password ADMIN).
+-- new company needs: the current year and the first user (ADMIN, password ADMIN). The company's
+-- trial period (DenemeSuresi) runs from DenemeBaslangic, the moment its database was made.
 CREATE TABLE Firma (
     FirmaNo INT NOT NULL PRIMARY KEY,
-    FirmaAdi NVARCHAR(100) NOT NULL
+    FirmaAdi NVARCHAR(100) NOT NULL,
+    DenemeBaslangic DATETIME NULL
 )
 GO
 CREATE TABLE CalismaYili (
@@ -36,7 +38,7 @@ CREATE TABLE MenuSayac (
     PRIMARY KEY (KullaniciKodu, MenuKod)
 )
 GO
-INSERT INTO Firma (FirmaNo, FirmaAdi) VALUES (1, DB_NAME())
+INSERT INTO Firma (FirmaNo, FirmaAdi, DenemeBaslangic) VALUES (1, DB_NAME(), GETDATE())
 GO
 INSERT INTO CalismaYili (Yil) VALUES (YEAR(GETDATE()))
 GO

@@ -39,7 +39,17 @@ INSERT INTO Parametre (SatirNo, ModulBaslik, Baslik, Tip, KiyasTip, Veri, Varsay
     (13, 'Stok', 'Şifre Hatırlansın', 0, 0, '0', '0'),
     (14, 'Stok', 'Sevkiyat Programı', 0, 0, '0', '0'),
     (15, 'Stok', 'Fiyat Bitiş Tarihi Kilitli', 0, 0, '0', '0'),
-    (16, 'Stok', 'Veri Mobil Adresi', 6, 0, 'http://127.0.0.1:14331', 'http://127.0.0.1:14331')
+    (16, 'Stok', 'Veri Mobil Adresi', 6, 0, 'http://127.0.0.1:14331', 'http://127.0.0.1:14331'),
+    (17, 'firin', 'Üretimde Malzeme Harcanır', 0, 0, '1', '1')
+GO
+-- Parameters of single stock cards, by job (TIP): 'firin_harcanan' marks a card whose consumption
+-- in the bakery takes its recipe's materials out of stock.
+CREATE TABLE StokParametre (
+    StokID BIGINT NOT NULL,
+    TIP NVARCHAR(30) NOT NULL,
+    Veri NVARCHAR(250) NULL,
+    PRIMARY KEY (StokID, TIP)
+)
 GO
 INSERT INTO ParametreSecenek (SatirNo, SiraNo, Metin, Deger) VALUES
     (7, 1, 'Yok', '0'),

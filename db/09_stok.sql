@@ -42,12 +42,15 @@ CREATE TABLE STOKGURUP (
     AKTIF BIT NOT NULL DEFAULT 1
 )
 GO
--- Recipes, as far as the group rules and the stock criteria read them: the name and the group a
--- recipe is filed under.
+-- Recipes: the code and name, the group a recipe is filed under, the stock card it makes (STOKID)
+-- and how many of that card one batch makes (URETIM); its lines are in RECETEDETAY.
 CREATE TABLE RECETE (
     SIRANO INT IDENTITY(1,1) PRIMARY KEY,
+    KOD NVARCHAR(20) NOT NULL DEFAULT '',
     ISIM NVARCHAR(50) NOT NULL DEFAULT '',
     GRUP NVARCHAR(20) NOT NULL DEFAULT '',
+    STOKID BIGINT NOT NULL DEFAULT 0,
+    URETIM FLOAT NOT NULL DEFAULT 1,
     AKTIF BIT NOT NULL DEFAULT 1
 )
 GO

@@ -423,11 +423,12 @@ namespace pumaSistem
             { "prmSifreTut", "Şifre Hatırlansın" },
             { "prmSevkiyatProgrami", "Sevkiyat Programı" },
             { "prmBitisKilit", "Fiyat Bitiş Tarihi Kilitli" },
-            { "prmVeriMobilIP", "Veri Mobil Adresi" }
+            { "prmVeriMobilIP", "Veri Mobil Adresi" },
+            { "prmIslemHarca", "Üretimde Malzeme Harcanır" }
         };
         readonly string modul;
 
-        public ParametreList() : this(null)
+        public ParametreList() : this((string)null)
         {
         }
 
@@ -436,11 +437,21 @@ namespace pumaSistem
             this.modul = modul;
         }
 
+        /// <summary>The parameters of single stock cards (table StokParametre: StokID, TIP, Veri), read on the connection; DefaultView filters them.</summary>
+        public ParametreList(SqlConnection scn) : this((string)null)
+        {
+            DefaultView = VTS.Tablo(scn, "SELECT * FROM StokParametre").DefaultView;
+        }
+
+        public DataView DefaultView { get; private set; }
+
         public string prmStokKartiAltGrupAktifPasif { get { return "prmStokKartiAltGrupAktifPasif"; } }
         public string prmSevkiyatProgrami { get { return "prmSevkiyatProgrami"; } }
         public string prmBitisKilit { get { return "prmBitisKilit"; } }
         /// <summary>The address of the mobile data server (its pages are under it).</summary>
         public string prmVeriMobilIP { get { return "prmVeriMobilIP"; } }
+        /// <summary>Whether production takes its materials out of the production depot.</summary>
+        public string prmIslemHarca { get { return "prmIslemHarca"; } }
 
         /// <summary>The stored value of the parameter ("" when there is none).</summary>
         public string Deger(string prm)

@@ -30,6 +30,16 @@ namespace pumaSistem
         public object Return3 { get; set; }
         public object Return4 { get; set; }
 
+        public ResultInfo()
+        {
+        }
+
+        /// <summary>A result that has succeeded (or failed) so far.</summary>
+        public ResultInfo(bool sonuc)
+        {
+            Sonuc = sonuc;
+        }
+
         /// <summary>Marks the result as failed with the exception's number and message.</summary>
         public ResultInfo Hata(Exception err)
         {

@@ -40,6 +40,23 @@ namespace pumaSistem
             return dt;
         }
 
+        /// <summary>The same on the caller's transaction (its connection open).</summary>
+        public static DataTable Tablo(SqlTransaction trn, string sql, params object[] degerler)
+        {
+            SqlCommand cmd = Komut(trn.Connection, sql, degerler);
+            cmd.Transaction = trn;
+            DataTable dt = new DataTable();
+            new SqlDataAdapter(cmd).Fill(dt);
+            return dt;
+        }
+
+        public static int Calistir(SqlTransaction trn, string sql, params object[] degerler)
+        {
+            SqlCommand cmd = Komut(trn.Connection, sql, degerler);
+            cmd.Transaction = trn;
+            return cmd.ExecuteNonQuery();
+        }
+
         /// <summary>
         /// Recodes the records of the table (its code column) by the rows marked "*" in Yazilacak:
         /// Kod becomes YeniKod, unless YeniKod is empty or already in use; kosul narrows the

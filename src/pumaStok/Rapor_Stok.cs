@@ -90,7 +90,7 @@ namespace pumaStok
 
         public static DataTable StokIslemTipTablosu()
         {
-            return DataTable_Yardimcisi.KodTablosu("1", "Giriş", "2", "Çıkış", "3", "Satış", "4", "Transfer");
+            return DataTable_Yardimcisi.KodTablosu("1", "Giriş", "2", "Çıkış", "3", "Satış", "4", "Transfer", "5", "Üretim Harcanan", "6", "Üretim");
         }
     }
 

@@ -37,9 +37,36 @@ namespace pumaStok
         /// <summary>The margin the card's price is set at (%), and the discount given off it on shipments.</summary>
         public double FiyatKarYuzde { get; set; }
         public double FiyatIskontoTutar { get; set; }
+        /// <summary>How many decimals the card's quantities are kept with, and the share of it lost as waste when production takes it (below 1).</summary>
+        public int DVFonksiyon { get; set; } = 2;
+        public double Fire { get; set; }
+
+        /// <summary>Whether the card is in use (column AKTIF: not deleted).</summary>
+        public bool Aktif
+        {
+            get { return aktif; }
+        }
+        bool aktif = true;
+
+        /// <summary>What a screen hangs on the card while it works with it.</summary>
+        public object BindTag, BindTag2;
+        /// <summary>How much of the card the depots hold, where a list reads it (StokStokList).</summary>
+        public double StokMiktar;
 
         public StokKarti()
         {
+        }
+
+        /// <summary>The card with the ID (an empty card when there is none).</summary>
+        public StokKarti(long id) : this(VTS.Baglanti(Tanimlar.Mekan), id)
+        {
+        }
+
+        /// <summary>The same, read on the connection.</summary>
+        public StokKarti(SqlConnection scn, long id)
+        {
+            DataTable dt = VTS.Tablo(scn, "SELECT * FROM StokKarti WHERE StokID = @p0", id);
+            if (dt.Rows.Count > 0) Oku(dt.Rows[0]);
         }
 
         /// <summary>The card with the code (an empty card when there is none); the flags are not read.</summary>
@@ -55,6 +82,7 @@ namespace pumaStok
             foreach (PropertyInfo saha in typeof(StokKarti).GetProperties())
                 if (satir.Table.Columns.Contains(saha.Name) && satir[saha.Name] != DBNull.Value && saha.CanWrite)
                     saha.SetValue(this, Convert.ChangeType(satir[saha.Name], saha.PropertyType));
+            if (satir.Table.Columns.Contains("AKTIF")) aktif = Convert.ToBoolean(satir["AKTIF"]);
         }
 
         /// <summary>The card's daily prices (FiyatKart), oldest day first.</summary>
@@ -244,6 +272,27 @@ namespace pumaStok
         {
             Oku("SELECT * FROM StokKarti ORDER BY " + siralama);
         }
+
+        /// <summary>
+        /// Fills the list, on the connection, with the cards that moved in the depot up to the end of
+        /// the day (today when none is given); Tablo holds each one's average entry price there (DepoFiyat).
+        /// </summary>
+        public void DepoFiyatliListele(SqlConnection scn, DateTime? tarih, long depoID)
+        {
+            CheckBaglanti(scn);
+            Oku("SELECT k.*, (SELECT SUM(h.Tutar) / SUM(h.Giris) FROM StokHareket h WHERE h.StokID = k.StokID AND h.DepoID = @p0 AND h.Giris > 0 AND h.Tarih < @p1) AS DepoFiyat FROM StokKarti k " +
+                "WHERE k.StokID IN (SELECT StokID FROM StokHareket WHERE DepoID = @p0 AND Tarih < @p1) ORDER BY k.StokKod", depoID, (tarih ?? DateTime.Today).Date.AddDays(1));
+        }
+
+        /// <summary>
+        /// The list's card whose field (e.g. "StokID") holds the ID; a card the list lacks is read on a
+        /// connection of its own, as scn may be in the middle of a transaction.
+        /// </summary>
+        public StokKarti FindID(SqlConnection scn, string saha, long id)
+        {
+            PropertyInfo ozellik = typeof(StokKarti).GetProperty(saha);
+            return Find(k => Convert.ToInt64(ozellik.GetValue(k)) == id) ?? new StokKarti(id);
+        }
     }
 
     /// <summary>A depot (table StokDepo). DepoTip: 2 production depot, 3 central depot.</summary>
@@ -255,6 +304,10 @@ namespace pumaStok
         public int DepoTip { get; set; }
         /// <summary>1 for a depot the report screen's depot type 1 lists.</summary>
         public int DepoTOCheck { get; set; }
+        /// <summary>The depot that takes this depot's stale goods (its stale table); 0 for none.</summary>
+        public long BayatMasaStok { get; set; }
+        /// <summary>How much of a stock the depot holds, where a list reads it (StokStokList).</summary>
+        public double StokMiktar;
 
         public StokDepo()
         {
@@ -269,6 +322,14 @@ namespace pumaStok
             DepoKodu = dt.Rows[0]["DepoKodu"].ToString();
             DepoAdi = dt.Rows[0]["DepoAdi"].ToString();
             DepoTip = Convert.ToInt32(dt.Rows[0]["DepoTip"]);
+            BayatMasaStok = Convert.ToInt64(dt.Rows[0]["BayatMasaStok"]);
+        }
+
+        /// <summary>How much of the stock the depot holds (entries less exits), read on the transaction when one is given.</summary>
+        public double Mevcut(SqlConnection scn, SqlTransaction trn, long stokID)
+        {
+            const string sql = "SELECT COALESCE(SUM(Giris - Cikis), 0) FROM StokHareket WHERE StokID = @p0 AND DepoID = @p1";
+            return Convert.ToDouble((trn == null ? VTS.Tablo(scn, sql, stokID, DepoID) : VTS.Tablo(trn, sql, stokID, DepoID)).Rows[0][0]);
         }
 
         /// <summary>Enters the packed quantity of the stock into the depot as an entry of the operation (nothing for no stock or no quantity).</summary>
@@ -288,6 +349,13 @@ namespace pumaStok
 
         public StokDepoList() : base(VTS.Baglanti(Tanimlar.Mekan))
         {
+        }
+
+        /// <summary>The depot followed by the depot that takes its stale goods (bayatMasaStok, when not 0).</summary>
+        public StokDepoList(long bayatMasaStok, StokDepo depo) : this()
+        {
+            Add(depo);
+            if (bayatMasaStok != 0) Add(new StokDepo(bayatMasaStok));
         }
 
         /// <summary>The depots, every one read at once when yukle.</summary>
@@ -316,6 +384,30 @@ namespace pumaStok
             Doldur("DepoKodu");
         }
 
+        /// <summary>The same, giving the list.</summary>
+        public StokDepoList Listele()
+        {
+            Doldur("DepoKodu");
+            return this;
+        }
+
+        /// <summary>The depots that have a stale table.</summary>
+        public StokDepoList GetBayatMasaStok()
+        {
+            StokDepoList liste = new StokDepoList(Baglanti);
+            liste.AddRange(FindAll(d => d.BayatMasaStok != 0));
+            return liste;
+        }
+
+        /// <summary>The depots in reverse order (a stale table before its depot); firma, the session's company row, names the company whose depots every list of its database holds.</summary>
+        public StokDepoList GetReverse(DataRow firma)
+        {
+            StokDepoList liste = new StokDepoList(Baglanti);
+            liste.AddRange(this);
+            liste.Reverse();
+            return liste;
+        }
+
         /// <summary>The depot with the ID as "code name".</summary>
         public string GetKodAdi(string depoID)
         {
@@ -332,7 +424,7 @@ namespace pumaStok
 
         protected override StokDepo Yeni(DataRow satir)
         {
-            return new StokDepo { DepoID = Convert.ToInt64(satir["DepoID"]), DepoKodu = Convert.ToString(satir["DepoKodu"]), DepoAdi = Convert.ToString(satir["DepoAdi"]), DepoTip = Convert.ToInt32(satir["DepoTip"]), DepoTOCheck = Convert.ToInt32(satir["DepoTOCheck"]) };
+            return new StokDepo { DepoID = Convert.ToInt64(satir["DepoID"]), DepoKodu = Convert.ToString(satir["DepoKodu"]), DepoAdi = Convert.ToString(satir["DepoAdi"]), DepoTip = Convert.ToInt32(satir["DepoTip"]), DepoTOCheck = Convert.ToInt32(satir["DepoTOCheck"]), BayatMasaStok = Convert.ToInt64(satir["BayatMasaStok"]) };
         }
 
         /// <summary>Every depot in the order of the named column.</summary>

@@ -44,6 +44,8 @@ namespace zalbeVo
             { "bbiStokGurupTanim", typeof(frmStokGurupTanim) },
             { "bbiStokKartToplu", typeof(frmStokKartToplu) },
             { "bbiStokFiyatGunlukCari", typeof(frmStokFiyatGunlukCari) },
+            { "bbiUretimHarcanan", typeof(frmUretimHarcanan) },
+            { "bbiRASUretim", typeof(frmRaporUretim) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>

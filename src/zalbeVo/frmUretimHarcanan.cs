@@ -59,7 +59,7 @@ namespace zalbeVo
       IslemTablo.Columns.Add("StokID", typeof(long));
       IslemTablo.Columns.Add("StokKod", typeof(string));
       IslemTablo.Columns.Add("StokIsim", typeof(string));
-      IslemTablo.Columns.Add("StokRecete", typeof(long));
+      IslemTablo.Columns.Add("StokRecete", typeof(StokStokList));
       IslemTablo.Columns.Add("StokBirim", typeof(string));
       IslemTablo.Columns.Add("Miktar", typeof(double));
       IslemTablo.Columns.Add("Fire", typeof(bool));
@@ -93,16 +93,15 @@ namespace zalbeVo
 
             DataRow dr = IslemTablo.NewRow();
       dr["StokID"] = objStok.StokID;
-      dr["StokKod"] = objStok.StokKodu;
+      dr["StokKod"] = objStok.StokKod;
       dr["StokIsim"] = objStok.StokIsim;
-      // Stores the recipe count, a long, not the recipe list. IslemSatir_Calc and
-      // grvIslem_CustomRowCellEdit read this column with "as StokStokList" and so get null for
-      // rows built here.
-      dr["StokRecete"] = objReceteListe.DefaultView.Count;
-      dr["StokBirim"] = objStok.OlcuBirim;
+      // Holds the card's material list (BindTag2 of its StokListe card; DBNull when it has none),
+      // which IslemSatir_Calc and grvIslem_CustomRowCellEdit read with "as StokStokList".
+      dr["StokRecete"] = StokListe.FindID(scn, "StokID", stokid).BindTag2 ?? DBNull.Value;
+      dr["StokBirim"] = objStok.StokBirim;
       dr["Miktar"] = miktar;
       dr["Fire"] = fire;
-            // Durum stays 0 until a save writes rslt.Tag into it; grvIslem_RowStyle highlights a
+            // Durum stays 0 until a save writes rslt.Return1 into it; grvIslem_RowStyle highlights a
             // row once it is non-zero.
             dr["Durum"] = 0;
             dr["Degisti"] = false;
@@ -119,7 +118,7 @@ namespace zalbeVo
             foreach (StokKarti objStok in StokListe)
             {
                 // Stock code "999" and inactive cards are never listed.
-                if (objStok.StokKodu == "999") continue;
+                if (objStok.StokKod == "999") continue;
                 if (objStok.Aktif == false) continue;
 
                 // A new connection is opened for each stock card, so a list of N items makes N
@@ -128,6 +127,10 @@ namespace zalbeVo
                 {
                     IslemTablo_Add(scn, objStok.StokID, 0, false);
                 }
+
+                // Each row is followed by its materials; with the recipe-less option only by those
+                // the depots cannot cover.
+                IslemSatir_Calc(IslemTablo.Rows[IslemTablo.Rows.Count - 1], chkRecetesiz.Checked);
             }
 
       // Accepting changes here makes the freshly added rows Unchanged, so later edits are the only
@@ -163,11 +166,14 @@ namespace zalbeVo
                     DepoListe.Add((StokDepo)lueUretimDepo.GetSelectedDataRow());
             }
 
+            // With no depot to list from, the list stays empty.
+            if (DepoListe.Count == 0 || DepoListe[0] == null)
+                return;
+
             using (SqlConnection scn = App.YeniSQLBaglanti())
             {
                 ParametreListe = new ParametreList(scn);
-                // Prices are loaded for the first depot only. An empty DepoListe throws at
-                // DepoListe[0].
+                // Prices are loaded for the first depot only.
                 StokListe.DepoFiyatliListele(scn, SecimTarih, DepoListe[0].DepoID);
 
                 foreach (StokKarti objStok in StokListe)
@@ -216,9 +222,9 @@ namespace zalbeVo
                         gerekli = gerekli - objStok.GirisAmbari.StokMiktar;
                     }
 
-                    // The reference stock is checked against what is left after the entry store,
+                    // The reference stock is checked only for what the entry store left uncovered,
                     // so both sources cover the need in turn.
-                    if (objStok.ReferansStok != null)
+                    if (objStok.ReferansStok != null && (gahflag || objStok.GirisAmbari == null))
                     {
                         if (objStok.ReferansStok.StokMiktar < gerekli)
                         {
@@ -237,10 +243,10 @@ namespace zalbeVo
                         DataRow nr = IslemTablo.NewRow();
 
                         nr["StokID"] = objStok.Stok.StokID;
-                        nr["StokKod"] = objStok.Stok.StokKodu;
+                        nr["StokKod"] = objStok.Stok.StokKod;
                         nr["StokIsim"] = objStok.Stok.StokIsim;
                         nr["StokRecete"] = DBNull.Value;
-                        nr["StokBirim"] = objStok.Stok.OlcuBirim;
+                        nr["StokBirim"] = objStok.Stok.StokBirim;
                         nr["Miktar"] = gerekli;
                         nr["Fire"] = (bool)dr["Fire"];
                         nr["Durum"] = 0;
@@ -282,8 +288,10 @@ namespace zalbeVo
             else
                 miktar = objSis.Round(miktar, ondalik);
 
-            ResultInfo rslt = new ResultInfo(true);
+            // The status (Return1) starts at 0, nothing short and nothing left over.
+            ResultInfo rslt = new ResultInfo(true) { Return1 = 0d, Str = "Kaydedildi." };
             StokStokList objRcptStoklar = new StokStokList();
+            DateTime tarih = (SecimTarih ?? Sistem.Tarih).Date;
 
             // An item with no recipe list returns success without touching the database.
             if (stok.BindTag2 == null)
@@ -302,10 +310,10 @@ namespace zalbeVo
                     double recitem = objRecete.ReferansStoID;
                     double recmiktar = miktar * objRecete.Miktar;
                     // Each recipe line calls the procedure inside the caller's transaction, dated
-                    // today, not with the form's chosen date.
+                    // with the form's chosen date.
                     cmd.CommandText = "exec p_referans_stok_alis @tarih, @stok, @miktar";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.AddWithValue("@tarih", DateTime.Now.Date);
+                    cmd.Parameters.AddWithValue("@tarih", tarih);
                     cmd.Parameters.AddWithValue("@stok", recitem);
                     cmd.Parameters.AddWithValue("@miktar", recmiktar);
 
@@ -322,16 +330,32 @@ namespace zalbeVo
                             Convert.ToDateTime(tbl.Rows[0]["tarih"])));
                     }
                 }
+
+                // Each line is taken out of the entry depot (the first of the list) on the chosen day,
+                // grossed up for its waste. The status sums what the lines need beyond what the depot
+                // held: positive is short, negative left over.
+                StokDepo ambar = DepoListe[0];
+                double durum = 0;
+                foreach (StokStok objAlis in objRcptStoklar)
+                {
+                    double cikis = objSis.Round(objAlis.Miktar / (1 - objAlis.Fire), ondalik);
+                    durum += cikis - ambar.Mevcut(scn, trn, objAlis.ReferansStoID);
+                    VTS.Calistir(trn, "INSERT INTO StokHareket (StokID, DepoID, Tarih, IslemTip, Cikis, HareketOzelKod, Aciklama) VALUES (@p0, @p1, @p2, @p3, @p4, 'HARCANAN', @p5)",
+                        objAlis.ReferansStoID, ambar.DepoID, tarih, StokIslemTip.Harcanan, cikis, stok.StokKod);
+                }
+
+                rslt.Return1 = objSis.Round(durum, ondalik);
+                if (durum != 0)
+                    rslt.Str = stok.StokIsim + ": " + DurumYazi(durum, ondalik);
             }
 
-            // rslt is never changed after it is created, so this always reports success with no
-            // Tag.
             return rslt;
         }
 
         public frmUretimHarcanan()
         {
             InitializeComponent();
+            StokDepoList.HepsiniGetir(Tanimlar.Mekan, "DepoTip = 2", "DepoKodu").DataSourceLueDoldur(lueUretimDepo);
         }
 
         protected override void Dispose(bool disposing)
@@ -505,18 +529,17 @@ namespace zalbeVo
                             StokKarti stok = (StokKarti)StokListe.FindID(scn, "StokID", (long)dr["StokID"]);
 
                             rslt = IslemKayit(scn, trn, stok, (double)dr["Miktar"], (bool)dr["Fire"], stok.DVFonksiyon);
-                            if (rslt.Result == false)
+                            if (rslt.Sonuc == false)
                             {
                                 trn.Rollback();
                                 break;
                             }
 
-                            // rslt.Tag is written as Durum; a null Tag would fail here against the
-                            // double column.
-                            dr["Durum"] = rslt.Tag;
+                            // The row's status is written as Durum.
+                            dr["Durum"] = rslt.Return1;
                         }
 
-                        if (rslt.Result)
+                        if (rslt.Sonuc)
                             trn.Commit();
                     }
                 }
@@ -528,21 +551,21 @@ namespace zalbeVo
                     dr["Degisti"] = false;
                 }
 
-                if (rslt.Result)
+                if (rslt.Sonuc)
                 {
                     gctIslem.Enabled = false;
-                    MessageBox.Show(rslt.Text, cmdKaydet.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(rslt.Str, cmdKaydet.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     gctIslem.Enabled = true;
                     gctIslem.Focus();
                 }
                 else
                 {
-                    MessageBox.Show(rslt.Text, cmdKaydet.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(rslt.Str, cmdKaydet.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 gctIslem.DataSource = IslemTablo;
 
-                if (rslt.Result)
+                if (rslt.Sonuc)
                     grvIslem.FocusedRowHandle = -1;
                 else
                     grvIslem.FocusedRowHandle = 0;

@@ -539,6 +539,13 @@ namespace DevExpress.XtraEditors
         }
 
         public override string Text { get => Properties?.GetDisplayText(EditValue) ?? ""; set { if (Properties != null) EditValue = Properties.ValueOfText(value); } }
+
+        /// <summary>The DataSource's item (a DataRowView for a table) whose value is the EditValue; null when none is.</summary>
+        public object GetSelectedDataRow()
+        {
+            int i = ItemIndex;
+            return i >= 0 && ListBindingHelper.GetList(Properties.DataSource) is IList list && i < list.Count ? list[i] : null;
+        }
     }
 
     public class CheckEdit : BaseEdit

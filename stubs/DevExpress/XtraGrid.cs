@@ -6,7 +6,9 @@
 // ones. A row handle is the row's index in the displayed order; the new-item row, when shown, is
 // the last row (Mono's own new-row support for bound grids is not usable). Grouped columns
 // (GroupIndex >= 0) come first, the rows sorted by them, the group value shown on the first row of
-// each group only.
+// each group only. Master-detail: a row whose level (LevelTree) names a relation of its DataTable is
+// expanded by a click on its row header (+); the detail view then shows the related rows in a grid
+// under this one (one expanded row per view, the first relation of the level).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -62,6 +64,7 @@ namespace DevExpress.XtraGrid
             Grid.CellBeginEdit += (s, e) => { if ((Grid[e.ColumnIndex, e.RowIndex] as ItemCell)?.ItemAt(e.RowIndex)?.ReadOnly == true) e.Cancel = true; };
             Grid.ColumnHeaderMouseClick += (s, e) => View?.GridHeaderClick(e);
             Grid.RowPostPaint += (s, e) => View?.GridRowPostPaint(e);
+            Grid.RowHeaderMouseClick += (s, e) => View?.ToggleMasterRow(e.RowIndex);
             Grid.KeyDown += (s, e) => { if (editorKey == e.KeyData) editorKey = Keys.None; else View?.RaiseKeyDown(e); };
             Grid.KeyUp += (s, e) => editorKey = Keys.None;
             Grid.EditingControlShowing += (s, e) => { e.Control.KeyDown -= EditorKeyDown; e.Control.KeyDown += EditorKeyDown; };
@@ -86,7 +89,42 @@ namespace DevExpress.XtraGrid
         GridView View => mainView as GridView;
         protected override Size DefaultSize => new Size(400, 200);
 
-        public object DataSource { get => dataSource; set { dataSource = value; View?.Bind(); } }
+        public object DataSource { get => dataSource; set { dataSource = value; View?.CollapseAllDetails(); View?.Bind(); } }
+
+        /// <summary>The detail levels: each node names a relation of the rows and the view (LevelTemplate) that shows its rows.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public GridLevelNode LevelTree { get; } = new GridLevelNode();
+
+        /// <summary>The grid under this one that shows the expanded row's detail, and its splitter (made when first needed).</summary>
+        internal GridControl Detail;
+        Splitter detailSplitter;
+
+        internal void ShowDetail(GridView view, GridLevelNode level, object rows)
+        {
+            if (Detail == null)
+            {
+                Detail = new GridControl { Dock = DockStyle.Bottom, Height = Math.Max(120, Height / 2) };
+                detailSplitter = new Splitter { Dock = DockStyle.Bottom };
+                Controls.Add(detailSplitter);
+                Controls.Add(Detail);
+                // docked from the last control on: the footer lowest, the detail over it, then the splitter
+                Controls.SetChildIndex(Footer, Controls.Count - 1);
+                Controls.SetChildIndex(Detail, Controls.Count - 2);
+                Controls.SetChildIndex(detailSplitter, Controls.Count - 3);
+            }
+            (Detail.MainView as GridView)?.CollapseAllDetails();
+            view.Level = level;
+            Detail.MainView = view;
+            Detail.DataSource = rows;
+            Detail.Visible = detailSplitter.Visible = true;
+        }
+
+        internal void HideDetail()
+        {
+            if (Detail == null) return;
+            (Detail.MainView as GridView)?.CollapseAllDetails();
+            Detail.Visible = detailSplitter.Visible = false;
+        }
         /// <summary>Shows the source again (rows or columns changed outside its change events).</summary>
         public void RefreshDataSource() => View?.Bind();
 
@@ -100,6 +138,15 @@ namespace DevExpress.XtraGrid
         public ChangeCollection<BaseView> ViewCollection { get; } = new ChangeCollection<BaseView>();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ChangeCollection<RepositoryItem> RepositoryItems { get; } = new ChangeCollection<RepositoryItem>();
+    }
+
+    /// <summary>A detail level: the relation its rows come by, the view that shows them, and the levels below it.</summary>
+    public class GridLevelNode
+    {
+        public string RelationName { get; set; }
+        public DevExpress.XtraGrid.Views.Base.BaseView LevelTemplate { get; set; }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ChangeCollection<GridLevelNode> Nodes { get; } = new ChangeCollection<GridLevelNode>();
     }
 
     /// <summary>
@@ -132,7 +179,7 @@ namespace DevExpress.XtraGrid
             set => base.ValueType = value;
         }
 
-        static string FormatOf(RepositoryItem item)
+        internal static string FormatOf(RepositoryItem item)
         {
             if (item == null) return null;
             if (!string.IsNullOrEmpty(item.DisplayFormat.FormatString)) return item.DisplayFormat.FormatString;
@@ -157,6 +204,8 @@ namespace DevExpress.XtraGrid
             string format = FormatOf(item) ?? cellStyle.Format;
             if (!string.IsNullOrEmpty(format) && value is IFormattable fv) return fv.ToString(format, CultureInfo.CurrentCulture);
             if (value == null || value == DBNull.Value) return "";
+            // a list in a cell shows its own text, as DevExpress shows any object's ToString
+            if (value is IEnumerable && !(value is string) && !(value is byte[])) return value.ToString();
             return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
         }
 
@@ -382,6 +431,24 @@ namespace DevExpress.XtraGrid.Views.Grid
         bool showFooter;
         public bool ShowFooter { get => showFooter; set { showFooter = value; Changed?.Invoke(); } }
         public NewItemRowPosition NewItemRowPosition { get => newItemRowPosition; set { newItemRowPosition = value; Changed?.Invoke(); } }
+    }
+
+    public delegate void MasterRowGetLevelDefaultViewEventHandler(object sender, MasterRowGetLevelDefaultViewEventArgs e);
+
+    public class MasterRowGetLevelDefaultViewEventArgs : EventArgs
+    {
+        public MasterRowGetLevelDefaultViewEventArgs(int rowHandle, int relationIndex, BaseView defaultView) { RowHandle = rowHandle; RelationIndex = relationIndex; DefaultView = defaultView; }
+        public int RowHandle { get; }
+        public int RelationIndex { get; }
+        /// <summary>The view that shows the detail; null for none.</summary>
+        public BaseView DefaultView { get; set; }
+    }
+
+    /// <summary>Whether printing takes the rows' details too, and those of every row or of the expanded one only.</summary>
+    public class GridOptionsPrint
+    {
+        public bool PrintDetails { get; set; }
+        public bool ExpandAllDetails { get; set; }
     }
 
     public class GridOptionsBehavior
@@ -672,6 +739,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Opens the focused cell's editor.</summary>
         public void ShowEditor() { var c = Dgv?.CurrentCell; if (c != null && !c.ReadOnly && !Dgv.IsCurrentCellInEditMode) Dgv.BeginEdit(true); }
 
+        /// <summary>The row's item (a DataRowView for a table).</summary>
+        public object GetRow(int rowHandle) => Valid(rowHandle) ? list[rowHandle] : null;
         public DataRow GetDataRow(int rowHandle) => Valid(rowHandle) ? (list[rowHandle] as DataRowView)?.Row : null;
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
         /// <summary>Moves the focus to the next row (not past the last).</summary>
@@ -824,12 +893,74 @@ namespace DevExpress.XtraGrid.Views.Grid
                 d.HeaderCell.SortGlyphDirection = d.Tag == c ? (sortDescending ? SortOrder.Descending : SortOrder.Ascending) : SortOrder.None;
         }
 
-        /// <summary>Marks the new-item row with a star in its row header.</summary>
+        /// <summary>Marks the new-item row with a star in its row header, a master row with + (− while expanded).</summary>
         internal void GridRowPostPaint(DataGridViewRowPostPaintEventArgs e)
         {
-            if (e.RowIndex < RowCount || !ShowsNewRow) return;
+            string mark = e.RowIndex >= RowCount ? (ShowsNewRow ? "*" : null) : Levels?.Nodes.Count > 0 ? (e.RowIndex == expanded ? "−" : "+") : null;
+            if (mark == null) return;
             var r = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, Dgv.RowHeadersWidth, e.RowBounds.Height);
-            TextRenderer.DrawText(e.Graphics, "*", Dgv.Font, r, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            TextRenderer.DrawText(e.Graphics, mark, Dgv.Font, r, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+        #endregion
+
+        #region Master-detail
+        int expanded = -1;
+        /// <summary>The level whose nodes are this view's relations: the node it is shown for as a detail, else its grid's LevelTree.</summary>
+        internal GridLevelNode Level;
+        internal GridLevelNode Levels => Level ?? GridControl?.LevelTree;
+
+        /// <summary>Raised when a row's detail is about to be shown or printed: the handler may give another view, or none (no detail).</summary>
+        public event MasterRowGetLevelDefaultViewEventHandler MasterRowGetLevelDefaultView;
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+
+        public bool GetMasterRowExpanded(int rowHandle) => rowHandle == expanded;
+        public void ExpandMasterRow(int rowHandle)
+        {
+            if (!Valid(rowHandle)) return;
+            var view = DetailOf(list[rowHandle], rowHandle, Levels, out var level, out var rows);
+            if (view == null) return;
+            expanded = rowHandle;
+            GridControl.ShowDetail(view, level, rows);
+            Dgv?.Invalidate();
+        }
+        public void CollapseMasterRow(int rowHandle) { if (rowHandle == expanded) CollapseAllDetails(); }
+        public void CollapseAllDetails() { if (expanded >= 0) Dgv?.Invalidate(); expanded = -1; GridControl?.HideDetail(); }
+        internal void ToggleMasterRow(int rowHandle) { if (rowHandle == expanded) CollapseMasterRow(rowHandle); else ExpandMasterRow(rowHandle); }
+        /// <summary>The view showing the row's detail while it is expanded.</summary>
+        public BaseView GetDetailView(int rowHandle, int relationIndex) => rowHandle == expanded ? GridControl?.Detail?.MainView : null;
+
+        /// <summary>
+        /// The detail of an item of this view at the level: the view that shows it (the level's first
+        /// node's template, or what a MasterRowGetLevelDefaultView handler gives) and its rows, a
+        /// DataView of the related rows; null when it has none. level gives the node it goes by.
+        /// </summary>
+        internal GridView DetailOf(object item, int rowHandle, GridLevelNode levels, out GridLevelNode level, out DataView rows)
+        {
+            level = levels?.Nodes.FirstOrDefault(); rows = null;
+            if (level == null || !(item is DataRowView drv) || !drv.Row.Table.ChildRelations.Contains(level.RelationName)) return null;
+            var a = new MasterRowGetLevelDefaultViewEventArgs(rowHandle, 0, level.LevelTemplate);
+            MasterRowGetLevelDefaultView?.Invoke(this, a);
+            var rel = drv.Row.Table.ChildRelations[level.RelationName];
+            rows = new DataView(rel.ChildTable, string.Join(" AND ", rel.ChildColumns.Select((c, i) => "[" + c.ColumnName + "] = " + Literal(drv.Row[rel.ParentColumns[i]]))), "", DataViewRowState.CurrentRows);
+            return a.DefaultView as GridView;
+        }
+
+        static string Literal(object v) => v is string s ? "'" + s.Replace("'", "''") + "'" : v is DateTime d ? "#" + d.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#"
+            : v == DBNull.Value ? "NULL" : Convert.ToString(v, CultureInfo.InvariantCulture);
+
+        /// <summary>The shown columns for printing rows of the properties (every property when the view has no columns).</summary>
+        internal List<GridColumn> PrintColumns(PropertyDescriptorCollection rowProps) => Columns.Count > 0
+            ? Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList()
+            : rowProps.Cast<PropertyDescriptor>().Select(p => new GridColumn { FieldName = p.Name, Visible = true }).ToList();
+
+        /// <summary>The text a cell of an item shows: its editor's or column's format, a lookup's display text.</summary>
+        internal static string CellText(PropertyDescriptorCollection rowProps, object item, GridColumn c)
+        {
+            object v = rowProps.Find(c.FieldName, true)?.GetValue(item);
+            if (c.ColumnEdit is RepositoryItemLookUpEdit l) return l.GetDisplayText(v);
+            string format = ItemCell.FormatOf(c.ColumnEdit) ?? c.DisplayFormat.FormatString;
+            return v is IFormattable f && !string.IsNullOrEmpty(format) ? f.ToString(format, CultureInfo.CurrentCulture) : v is bool b ? (b ? "X" : "") : Convert.ToString(v, CultureInfo.CurrentCulture) ?? "";
         }
 
         internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);

@@ -2,7 +2,8 @@
 // because DevExpress can't be had here. A PrintableComponentLink takes a snapshot of its
 // Component (a GridControl, or a DataGridView) when CreateDocument is called: the shown columns'
 // captions and widths, every data row's cell texts as the grid shows them, and the footer
-// summaries. Its PrintingSystem then holds a PrintDocument that draws that table page by page
+// summaries; with the view's OptionsPrint.PrintDetails, each row's detail rows under it (their own
+// captions, indented by level). Its PrintingSystem then holds a PrintDocument that draws that table page by page
 // (the column captions on top of each page, numbers right-aligned, the footer after the last
 // row), and PreviewFormEx is a window showing its pages as images (drawn without a printer when
 // none is installed) with a button that prints it.
@@ -205,13 +206,27 @@ namespace DevExpress.XtraPrinting
         bool created;
     }
 
-    /// <summary>The grid's shown columns and cell texts at one moment, and how to draw them on pages.</summary>
+    /// <summary>The grid's shown columns and cell texts at one moment (with the rows' details), and how to draw them on pages.</summary>
     internal sealed class GridTable
     {
-        readonly List<string> captions = new List<string>();
-        readonly List<int> widths = new List<int>();
-        readonly List<bool> rightAligned = new List<bool>();
-        readonly List<string[]> rows = new List<string[]>();
+        /// <summary>Rows that share columns: the grid's, or the details of one row.</summary>
+        sealed class Block
+        {
+            public readonly List<string> Captions = new List<string>();
+            public readonly List<int> Widths = new List<int>();
+            public bool[] Right = new bool[0];
+        }
+
+        /// <summary>A printed line: a row of a block, or its captions (Texts null), indented by its level.</summary>
+        sealed class Line
+        {
+            public Block Block;
+            public string[] Texts;
+            public int Level;
+        }
+
+        readonly Block main = new Block();
+        readonly List<Line> lines = new List<Line>();
         string footer = "";
         Font font;
 
@@ -219,14 +234,16 @@ namespace DevExpress.XtraPrinting
         {
             var t = new GridTable();
             DataGridView dgv = component as DataGridView;
+            GridView view = null;
             int rowCount = -1;
             if (component is GridControl gc)
             {
                 dgv = gc.Grid;
-                if (gc.MainView is GridView v)
+                view = gc.MainView as GridView;
+                if (view != null)
                 {
-                    rowCount = v.RowCount;
-                    if (v.OptionsView.ShowFooter) t.footer = gc.Footer.Text ?? "";
+                    rowCount = view.RowCount;
+                    if (view.OptionsView.ShowFooter) t.footer = gc.Footer.Text ?? "";
                 }
             }
             if (dgv == null) return t;
@@ -236,32 +253,59 @@ namespace DevExpress.XtraPrinting
             var cols = dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
             foreach (var c in cols)
             {
-                t.captions.Add(c.HeaderText ?? "");
-                t.widths.Add(Math.Max(20, c.Width));
-                t.rightAligned.Add(false);
+                t.main.Captions.Add(c.HeaderText ?? "");
+                t.main.Widths.Add(Math.Max(20, c.Width));
             }
-            var numeric = new bool[cols.Count];
-            for (int i = 0; i < cols.Count; i++) numeric[i] = true;
+            var values = new List<object[]>();
             for (int r = 0; r < rowCount; r++)
             {
                 var texts = new string[cols.Count];
+                var row = new object[cols.Count];
                 for (int i = 0; i < cols.Count; i++)
                 {
                     var cell = dgv[cols[i].Index, r];
-                    object value = cell.Value;
-                    texts[i] = cell is DataGridViewCheckBoxCell ? (value is bool b && b ? "X" : "")
+                    row[i] = cell.Value;
+                    texts[i] = cell is DataGridViewCheckBoxCell ? (row[i] is bool b && b ? "X" : "")
                         : Convert.ToString(cell.FormattedValue) ?? "";
-                    if (value != null && value != DBNull.Value && !IsNumber(value)) numeric[i] = false;
                 }
-                t.rows.Add(texts);
+                values.Add(row);
+                t.lines.Add(new Line { Block = t.main, Texts = texts });
+                if (view != null && view.OptionsPrint.PrintDetails && (view.OptionsPrint.ExpandAllDetails || view.GetMasterRowExpanded(r)))
+                    t.Details(view, view.GetRow(r), r, view.Levels, 1);
             }
-            for (int i = 0; i < cols.Count; i++) t.rightAligned[i] = rowCount > 0 && numeric[i];
+            t.main.Right = Numeric(values, cols.Count);
             return t;
+        }
+
+        /// <summary>Adds the detail rows of a row (and theirs, with ExpandAllDetails) a level deeper.</summary>
+        void Details(GridView view, object item, int rowHandle, GridLevelNode levels, int level)
+        {
+            var detail = view.DetailOf(item, rowHandle, levels, out var node, out var rows);
+            if (detail == null || rows.Count == 0) return;
+            var props = ((ITypedList)rows).GetItemProperties(null);
+            var cols = detail.PrintColumns(props);
+            var block = new Block();
+            foreach (var c in cols) { block.Captions.Add(c.Caption); block.Widths.Add(Math.Max(20, c.Width)); }
+            block.Right = Numeric(rows.Cast<object>().Select(i => cols.Select(c => props.Find(c.FieldName, true)?.GetValue(i)).ToArray()).ToList(), cols.Count);
+            lines.Add(new Line { Block = block, Level = level });
+            for (int i = 0; i < rows.Count; i++)
+            {
+                lines.Add(new Line { Block = block, Texts = cols.Select(c => GridView.CellText(props, rows[i], c)).ToArray(), Level = level });
+                if (detail.OptionsPrint.PrintDetails && detail.OptionsPrint.ExpandAllDetails) Details(detail, rows[i], i, node, level + 1);
+            }
+        }
+
+        /// <summary>Which columns hold numbers only (drawn right-aligned).</summary>
+        static bool[] Numeric(List<object[]> rows, int count)
+        {
+            var right = new bool[count];
+            for (int i = 0; i < count; i++) right[i] = rows.Count > 0 && rows.All(r => r[i] == null || r[i] == DBNull.Value || IsNumber(r[i]));
+            return right;
         }
 
         static bool IsNumber(object v) => v is decimal || v is double || v is float || v is int || v is long || v is short || v is byte;
 
-        /// <summary>Draws the rows from <paramref name="first"/> that fit on the page; returns the next row to print.</summary>
+        /// <summary>Draws the lines from <paramref name="first"/> that fit on the page; returns the next line to print.</summary>
         internal int PrintPage(PrintPageEventArgs e, int first)
         {
             var g = e.Graphics;
@@ -271,44 +315,42 @@ namespace DevExpress.XtraPrinting
             using (var fmt = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center })
             {
                 int rowH = (int)Math.Ceiling(f.GetHeight(g)) + 6;
-                float total = Math.Max(1, widths.Sum());
-                float scale = area.Width / total;
-                var xs = new List<float>();
-                float x = area.Left;
-                foreach (var w in widths) { xs.Add(x); x += w * scale; }
                 float y = area.Top;
-
-                // column captions
-                for (int i = 0; i < captions.Count; i++)
-                {
-                    var cellRect = new RectangleF(xs[i], y, widths[i] * scale, rowH);
-                    g.FillRectangle(Brushes.Gainsboro, cellRect);
-                    g.DrawRectangle(Pens.Black, cellRect.X, cellRect.Y, cellRect.Width, cellRect.Height);
-                    fmt.Alignment = StringAlignment.Near;
-                    g.DrawString(captions[i], bold, Brushes.Black, Inset(cellRect), fmt);
-                }
+                // the grid's captions head every page
+                Draw(g, area, new Line { Block = main }, y, rowH, f, bold, fmt);
                 y += rowH;
 
                 int r = first;
-                for (; r < rows.Count && y + rowH <= area.Bottom; r++, y += rowH)
-                    for (int i = 0; i < captions.Count; i++)
-                    {
-                        var cellRect = new RectangleF(xs[i], y, widths[i] * scale, rowH);
-                        g.DrawRectangle(Pens.Gray, cellRect.X, cellRect.Y, cellRect.Width, cellRect.Height);
-                        fmt.Alignment = rightAligned[i] ? StringAlignment.Far : StringAlignment.Near;
-                        g.DrawString(rows[r][i], f, Brushes.Black, Inset(cellRect), fmt);
-                    }
+                for (; r < lines.Count && y + rowH <= area.Bottom; r++, y += rowH)
+                    Draw(g, area, lines[r], y, rowH, f, bold, fmt);
 
                 bool footerFits = footer.Length == 0 || y + rowH <= area.Bottom;
-                if (r >= rows.Count && footerFits && footer.Length > 0)
+                if (r >= lines.Count && footerFits && footer.Length > 0)
                 {
                     fmt.Alignment = StringAlignment.Near;
                     g.DrawString(footer, bold, Brushes.Black, Inset(new RectangleF(area.Left, y, area.Width, rowH)), fmt);
                 }
-                e.HasMorePages = r < rows.Count || !footerFits;
+                e.HasMorePages = r < lines.Count || !footerFits;
                 // a page with room for no row at all would loop forever
-                if (e.HasMorePages && r == first && rows.Count > first) { r++; }
+                if (e.HasMorePages && r == first && lines.Count > first) { r++; }
                 return r;
+            }
+        }
+
+        /// <summary>Draws a line across the area, less its indent: captions grey and bold, a row framed.</summary>
+        static void Draw(Graphics g, Rectangle area, Line line, float y, int rowH, Font f, Font bold, StringFormat fmt)
+        {
+            var b = line.Block;
+            float left = area.Left + line.Level * 20, scale = (area.Right - left) / Math.Max(1f, b.Widths.Sum());
+            float x = left;
+            for (int i = 0; i < b.Widths.Count; i++)
+            {
+                var cellRect = new RectangleF(x, y, b.Widths[i] * scale, rowH);
+                x += cellRect.Width;
+                if (line.Texts == null) g.FillRectangle(Brushes.Gainsboro, cellRect);
+                g.DrawRectangle(line.Texts == null ? Pens.Black : Pens.Gray, cellRect.X, cellRect.Y, cellRect.Width, cellRect.Height);
+                fmt.Alignment = line.Texts != null && b.Right[i] ? StringAlignment.Far : StringAlignment.Near;
+                g.DrawString(line.Texts == null ? b.Captions[i] : line.Texts[i], line.Texts == null ? bold : f, Brushes.Black, Inset(cellRect), fmt);
             }
         }
 
