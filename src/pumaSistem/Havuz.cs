@@ -86,10 +86,10 @@ namespace pumaSistem
 
     public static class DataTable_Yardimcisi
     {
-        /// <summary>The rows of the query on the company database.</summary>
-        public static DataTable DataTableSorgula(string sql)
+        /// <summary>The rows of the query on the company database (its values bound as @p0, @p1, ...).</summary>
+        public static DataTable DataTableSorgula(string sql, params object[] degerler)
         {
-            return VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), sql);
+            return VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), sql, degerler);
         }
 
         /// <summary>A code table (columns kod, bilgi) of the pairs given.</summary>

@@ -46,6 +46,8 @@ namespace zalbeVo
             { "bbiStokFiyatGunlukCari", typeof(frmStokFiyatGunlukCari) },
             { "bbiUretimHarcanan", typeof(frmUretimHarcanan) },
             { "bbiRASUretim", typeof(frmRaporUretim) },
+            { "bbiRASCSDurum", typeof(frmRaporCSDurum) },
+            { "bbiRASCSEkstre", typeof(frmRaporCSEkstre) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>

@@ -6,16 +6,16 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Printing;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
+using pumaSistem;
 using pumaStok;
 
 namespace zalbeVo
 {
     /// <summary>
-    /// Summary report form: sums the four quantity columns of firin_cs per type and status, showing
-    /// every group regardless of the Tip, Durum and Tarih editors.
+    /// Summary report form: sums the four quantity columns of firin_cs per type and status, with
+    /// their total (topla), over the records entered up to the Tarih day, of the Tip and Durum chosen.
     /// </summary>
     public class frmRaporCSDurum : DevExpress.XtraEditors.XtraForm
     {
@@ -82,12 +82,20 @@ namespace zalbeVo
 from firin_cs
 left outer join firin_cs_tip as tips ON tips.cs_tip_id=firin_cs.tip_id
 left outer join firin_cs_durum as firins ON firins.cs_durum_id=firin_cs.cs_durum
+where (@p0 is null or firin_cs.cs_in_tarih < @p0)
+  and (@p1 is null or firin_cs.tip_id = @p1)
+  and (@p2 is null or firin_cs.cs_durum = @p2
+       or @p2 = -1 and firins.cs_durum_odendi = 1
+       or @p2 = -2 and isnull(firins.cs_durum_odendi, 0) = 0)
 group by firin_cs.tip_id, tips.cs_tip_ad, firin_cs.cs_durum, firins.cs_durum_ad
 ";
-            RaporSonuc = VM.TabloSorgu(sorgu);
-            // Adds an untyped "topla" column after the query, so the grid gets one extra column
-            // that the database never fills.
-            RaporSonuc.Columns.Add("topla");
+            // The Tarih day counts whole; ÖDENEN (-1) and ÖDENMEYEN (-2) stand for the statuses
+            // marked paid and for the others.
+            RaporSonuc = DataTable_Yardimcisi.DataTableSorgula(sorgu,
+                dteTarih.EditValue is DateTime ? (object)((DateTime)dteTarih.EditValue).Date.AddDays(1) : null,
+                lueTip.EditValue, lueDurum.EditValue);
+            // The total of the group's four quantities.
+            RaporSonuc.Columns.Add("topla", typeof(double), "cs_aksesuar_mik + cs_nakis_mik + cs_musamba_mik + cs_jari_mik");
             //------------------------------------------
             //Sonuç gösterimi
             gctRapor.DataSource = RaporSonuc;
@@ -118,7 +126,7 @@ group by firin_cs.tip_id, tips.cs_tip_ad, firin_cs.cs_durum, firins.cs_durum_ad
         private void frmRaporCSDurum_Load(object sender, EventArgs e)
         {
             #region Tip Kriteri
-            CSTipTablo = VM.TabloSorgu("select cs_tip_id, cs_tip_ad from firin_cs_tip order by cs_tip_ad");
+            CSTipTablo = DataTable_Yardimcisi.DataTableSorgula("select cs_tip_id, cs_tip_ad from firin_cs_tip order by cs_tip_ad");
 
             lueTip.Properties.DataSource = CSTipTablo;
             lueTip.Properties.DisplayMember = "cs_tip_ad";
@@ -127,9 +135,9 @@ group by firin_cs.tip_id, tips.cs_tip_ad, firin_cs.cs_durum, firins.cs_durum_ad
             lueTip.Text = "";
             #endregion
             #region Durum Kriteri
-            CSDurumTablo = VM.TabloSorgu("select cs_durum_id, cs_durum_ad from firin_cs_durum order by cs_durum_id");
+            CSDurumTablo = DataTable_Yardimcisi.DataTableSorgula("select cs_durum_id, cs_durum_ad from firin_cs_durum order by cs_durum_id");
             // The two negative ids sit after the table rows so they cannot clash with real status
-            // ids; nothing in this form reads them back.
+            // ids; the query reads them as the paid and the unpaid statuses.
             CSDurumTablo.Rows.Add(new object[2] { "-1", "ÖDENEN" });
             CSDurumTablo.Rows.Add(new object[2] { "-2", "ÖDENMEYEN" });
             lueDurum.Properties.DataSource = CSDurumTablo;
@@ -139,7 +147,7 @@ group by firin_cs.tip_id, tips.cs_tip_ad, firin_cs.cs_durum, firins.cs_durum_ad
             lueDurum.Text = "";
             #endregion
             #region Diger
-            dteTarih.EditValue = NMOdunc.KasaTarihiAl();
+            dteTarih.EditValue = Sistem.Tarih;
             #endregion
 
             UC.FormTemasiAyarla(this);

@@ -7,9 +7,9 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Printing;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
+using pumaSistem;
 using pumaStok;
 
 namespace zalbeVo
@@ -87,6 +87,9 @@ namespace zalbeVo
 
                 tarokson = VM.dtarih(Convert.ToDateTime(NM.FormatTarih(dteTarih1.EditValue.ToString(), "yyyy-MM-dd")).ToString(VM.BilgiGoster(7)));
 
+            // The end day counts whole: up to its last minute, the last a smalldatetime holds.
+            tarokson = tarokson.AddDays(1).AddMinutes(-1);
+
             this.Cursor = Cursors.WaitCursor;
             // Dates are written with the invariant culture as "yyyy-MM-dd HH:mm:ss" to match SQL
             // Server style 120, so the server locale does not change how they parse.
@@ -122,7 +125,7 @@ where firin_cs.cs_in_tarih between CONVERT(smalldatetime, '" + tarokbas.ToString
             // enters the query text.
             if ((lueTip.EditValue != null) && (!(lueTip.Text.Trim() == "")))
                 sorgu = sorgu + " and firin_cs.tip_id = " + Convert.ToInt32(lueTip.EditValue).ToString();
-            RaporSonuc = VM.TabloSorgu(sorgu);
+            RaporSonuc = DataTable_Yardimcisi.DataTableSorgula(sorgu);
             //------------------------------------------
             //Sonuç gösterimi
             gctRapor.DataSource = RaporSonuc;
@@ -152,7 +155,7 @@ where firin_cs.cs_in_tarih between CONVERT(smalldatetime, '" + tarokbas.ToString
         private void frmRaporCSEkstre_Load(object sender, EventArgs e)
         {
             #region Tip Kriteri
-            CSTipTablo = VM.TabloSorgu("select cs_tip_id, cs_tip_ad from firin_cs_tip order by cs_tip_ad");
+            CSTipTablo = DataTable_Yardimcisi.DataTableSorgula("select cs_tip_id, cs_tip_ad from firin_cs_tip order by cs_tip_ad");
 
             lueTip.Properties.DataSource = CSTipTablo;
             lueTip.Properties.DisplayMember = "cs_tip_ad";
@@ -176,9 +179,9 @@ where firin_cs.cs_in_tarih between CONVERT(smalldatetime, '" + tarokbas.ToString
             // Both directions start checked, so a first listing is unfiltered by direction.
             clbIslem.CheckAll();
             // Diger
-            dteTarih0.EditValue = NMOdunc.KasaTarihiAl();
+            dteTarih0.EditValue = Sistem.Tarih;
             // Both ends start on the same day, so the default range is that single day.
-            dteTarih1.EditValue = NMOdunc.KasaTarihiAl();
+            dteTarih1.EditValue = Sistem.Tarih;
             #endregion
 
             UC.FormTemasiAyarla(this);

@@ -45,5 +45,6 @@ namespace DevExpress.Utils
     {
         public System.Drawing.Color BackColor { get; set; }
         public System.Drawing.Color ForeColor { get; set; }
+        public System.Drawing.Font Font { get; set; }
     }
 }

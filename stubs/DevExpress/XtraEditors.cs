@@ -38,10 +38,21 @@ namespace DevExpress.XtraEditors
     {
         public CheckedListBoxControl() { CheckOnClick = true; }
 
-        protected override void OnItemCheck(ItemCheckEventArgs ice)
+        /// <summary>Raised when an item's check changes, with its new state (DevExpress's arguments, not WinForms').</summary>
+        public new event Controls.ItemCheckEventHandler ItemCheck;
+
+        public int ItemCount => Items.Count;
+
+        public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
+
+        /// <summary>The value of the item: a CheckedListBoxItem's Value, or the ValueMember of a bound row.</summary>
+        public object GetItemValue(int index) => Items[index] is Controls.CheckedListBoxItem item ? item.Value : FilterItemOnProperty(Items[index], ValueMember);
+
+        protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice)
         {
             if (Items[ice.Index] is Controls.CheckedListBoxItem item) item.CheckState = ice.NewValue;
             base.OnItemCheck(ice);
+            ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(ice.Index, ice.NewValue));
         }
 
         protected override void OnHandleCreated(EventArgs e)
@@ -925,6 +936,15 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors.Controls
 {
+    public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
+
+    public class ItemCheckEventArgs : EventArgs
+    {
+        public ItemCheckEventArgs(int index, System.Windows.Forms.CheckState state) { Index = index; State = state; }
+        public int Index { get; }
+        public System.Windows.Forms.CheckState State { get; }
+    }
+
     public class CheckedListBoxItem
     {
         public CheckedListBoxItem(object value, string description, System.Windows.Forms.CheckState checkState = System.Windows.Forms.CheckState.Unchecked)

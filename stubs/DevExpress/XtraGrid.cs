@@ -128,6 +128,17 @@ namespace DevExpress.XtraGrid
         /// <summary>Shows the source again (rows or columns changed outside its change events).</summary>
         public void RefreshDataSource() => View?.Bind();
 
+        DevExpress.XtraPrinting.PrintingSystem printingSystem;
+
+        /// <summary>Shows the preview of the grid as it is now (a PrintableComponentLink of it), titled as its form.</summary>
+        public void ShowPrintPreview()
+        {
+            var link = new DevExpress.XtraPrinting.PrintableComponentLink(printingSystem ?? (printingSystem = new DevExpress.XtraPrinting.PrintingSystem())) { Component = this };
+            link.CreateDocument();
+            printingSystem.PreviewFormEx.Text = FindForm()?.Text;
+            printingSystem.ShowPreview();
+        }
+
         public BaseView MainView
         {
             get => mainView;
@@ -428,7 +439,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         NewItemRowPosition newItemRowPosition;
         internal Action Changed;
         public bool ShowGroupPanel { get; set; } = true;
-        bool showFooter;
+        bool showFooter, columnAutoWidth = true;
+        /// <summary>The columns share the grid's width; otherwise each keeps its Width.</summary>
+        public bool ColumnAutoWidth { get => columnAutoWidth; set { columnAutoWidth = value; Changed?.Invoke(); } }
         public bool ShowFooter { get => showFooter; set { showFooter = value; Changed?.Invoke(); } }
         public NewItemRowPosition NewItemRowPosition { get => newItemRowPosition; set { newItemRowPosition = value; Changed?.Invoke(); } }
     }
@@ -449,6 +462,12 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool PrintDetails { get; set; }
         public bool ExpandAllDetails { get; set; }
+        public bool AutoWidth { get; set; } = true;
+    }
+
+    public class GridViewPrintAppearances
+    {
+        public DevExpress.Utils.AppearanceObject GroupRow { get; } = new DevExpress.Utils.AppearanceObject();
     }
 
     public class GridOptionsBehavior
@@ -489,6 +508,39 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        /// <summary>The looks of printed parts (GroupRow).</summary>
+        public GridViewPrintAppearances AppearancePrint { get; } = new GridViewPrintAppearances();
+
+        /// <summary>Writes the columns' layout, one line a column: field name, visible index (-1 hidden) and width, tab-separated.</summary>
+        public void SaveLayoutToStream(System.IO.Stream stream)
+        {
+            var cols = Columns.Count > 0 ? Columns.ToList() : autoColumns;
+            var shown = cols.Where(c => c.Visible).Select((c, i) => new { c, i }).OrderBy(x => x.c.VisibleIndex).ThenBy(x => x.i).Select(x => x.c).ToList();
+            var w = new System.IO.StreamWriter(stream);
+            foreach (var c in cols)
+                w.WriteLine(c.FieldName + "\t" + shown.IndexOf(c) + "\t" + (DgvColumn(c)?.Width ?? c.Width));
+            w.Flush();
+        }
+
+        /// <summary>Lays the columns out as a saved layout says; a view without columns gets the layout's.</summary>
+        public void RestoreLayoutFromStream(System.IO.Stream stream)
+        {
+            var lines = new System.IO.StreamReader(stream).ReadToEnd().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split('\t')).Where(p => p.Length == 3).ToList();
+            binding = true;
+            try
+            {
+                if (Columns.Count == 0) foreach (var p in lines) Columns.Add(new GridColumn { FieldName = p[0] });
+                foreach (var p in lines)
+                {
+                    var c = Columns.FirstOrDefault(x => x.FieldName == p[0]);
+                    if (c == null) continue;
+                    c.VisibleIndex = int.Parse(p[1], CultureInfo.InvariantCulture);
+                    c.Width = int.Parse(p[2], CultureInfo.InvariantCulture);
+                }
+            }
+            finally { binding = false; }
+            Layout();
+        }
 
         DataGridView Dgv => GridControl?.MainView == this ? GridControl.Grid : null;
         protected override void OnGridControlChanged() => Bind();
@@ -600,6 +652,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 .Select(x => x.c);
             dgv.Rows.Clear();
             dgv.Columns.Clear();
+            dgv.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             foreach (var c in shown)
             {
                 var pd = props.Find(c.FieldName, true);
@@ -620,6 +673,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             d.HeaderText = c.Caption;
             d.FillWeight = Math.Max(1, c.Width);
+            if (!OptionsView.ColumnAutoWidth) d.Width = Math.Max(20, c.Width);
             var pd = props.Find(c.FieldName, true);
             d.ReadOnly = !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || c.GroupIndex >= 0 || pd == null || pd.IsReadOnly;
             d.DefaultCellStyle.Format = c.DisplayFormat.FormatString;
