@@ -91,6 +91,13 @@ namespace pumaCari
             if (dt.Rows.Count > 0) Doldur(dt.Rows[0]);
         }
 
+        /// <summary>The account a counter (depot) sells on: the one with the depot's code, read on the connection (an empty card, whose prices are those for every account, when there is none).</summary>
+        public static CariKart TezgahCari(SqlConnection scn, pumaStok.StokDepo depo)
+        {
+            DataTable dt = VTS.Tablo(scn, "SELECT * FROM CariKart WHERE CariKod = @p0", depo.DepoKodu);
+            return dt.Rows.Count > 0 ? Oku(dt.Rows[0]) : new CariKart();
+        }
+
         /// <summary>The card of a table row; a column that is NULL keeps the property's default.</summary>
         internal static CariKart Oku(DataRow satir)
         {

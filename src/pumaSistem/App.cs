@@ -28,6 +28,20 @@ namespace pumaSistem.App
     /// <summary>Small number helpers of the older screens.</summary>
     public static class objSis
     {
+        /// <summary>The sources of a counter sale (RaporHavuzTezgahSatis.Kaynak): the stale table, a table, an account's bill.</summary>
+        public static class TMasaTip
+        {
+            public const string Bayat = "Bayat";
+            public const string Masa = "Masa";
+            public const string Hesap = "Hesap";
+        }
+
+        /// <summary>Messages of the stock prices.</summary>
+        public static class TStokFiyat
+        {
+            public const string Yok = "Stoğun bu tarihte geçerli fiyatı yok.";
+        }
+
         /// <summary>Whether the number lies from alt to ust, both ends included (numbers may be given as text, e.g. "56001").</summary>
         public static bool IsBetween(object deger, object alt, object ust)
         {

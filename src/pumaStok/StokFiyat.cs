@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Reflection;
+using pumaCari;
 using pumaSistem;
 
 namespace pumaStok
@@ -8,6 +10,7 @@ namespace pumaStok
     /// <summary>A daily price of a stock as the stock sees it: CariSiraNo is the account's code ("" for every account).</summary>
     public class StokFiyat
     {
+        public string StokKod { get; set; } = string.Empty;
         public DateTime Tarih { get; set; }
         public string CariSiraNo { get; set; } = string.Empty;
         public double Fiyat1 { get; set; }
@@ -18,6 +21,35 @@ namespace pumaStok
     /// <summary>The daily prices of a stock (FiyatKart), oldest day first.</summary>
     public class StokFiyatList : VTListe<StokFiyat>
     {
+        public StokFiyatList() : base(VTS.Baglanti(Tanimlar.Mekan))
+        {
+        }
+
+        /// <summary>The account's daily prices of every stock (those for every account when the account has no code), read on the connection.</summary>
+        public StokFiyatList CariFiyatlari(SqlConnection scn, CariKart cari)
+        {
+            CheckBaglanti(scn);
+            Oku("SELECT * FROM FiyatKart WHERE CariKod = @p0 ORDER BY StokKod, Tarih, Id", cari.CariKod.Length > 0 ? cari.CariKod + "A" : "");
+            return this;
+        }
+
+        /// <summary>The list's prices of the stock, oldest day first.</summary>
+        public StokFiyatList this[StokKarti stok]
+        {
+            get
+            {
+                StokFiyatList liste = new StokFiyatList();
+                liste.AddRange(FindAll(f => f.StokKod == stok.StokKod));
+                return liste;
+            }
+        }
+
+        /// <summary>The price in force on the day: the last one from that day or before (null when none).</summary>
+        public StokFiyat StokFiyatBul(DateTime tarih)
+        {
+            return FindLast(f => f.Tarih.Date <= tarih.Date);
+        }
+
         public StokFiyatList(string stokKod) : base(VTS.Baglanti(Tanimlar.Mekan))
         {
             Oku("SELECT * FROM FiyatKart WHERE StokKod = @p0 ORDER BY Tarih, Id", stokKod);
@@ -34,7 +66,7 @@ namespace pumaStok
             string cari = Convert.ToString(satir["CariKod"]);
             return new StokFiyat
             {
-                Tarih = Convert.ToDateTime(satir["Tarih"]), CariSiraNo = cari.EndsWith("A") ? cari.Substring(0, cari.Length - 1) : cari,
+                StokKod = Convert.ToString(satir["StokKod"]), Tarih = Convert.ToDateTime(satir["Tarih"]), CariSiraNo = cari.EndsWith("A") ? cari.Substring(0, cari.Length - 1) : cari,
                 Fiyat1 = Convert.ToDouble(satir["Fiyat1"]), Eski1Fiyat = Convert.ToDouble(satir["Eski1Fiyat"]), Eski2Fiyat = Convert.ToDouble(satir["Eski2Fiyat"])
             };
         }

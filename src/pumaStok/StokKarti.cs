@@ -273,6 +273,53 @@ namespace pumaStok
             Oku("SELECT * FROM StokKarti ORDER BY " + siralama);
         }
 
+        /// <summary>Adds the cards of the other list (the same card objects).</summary>
+        public void Ekle(StokKartiList liste)
+        {
+            AddRange(liste);
+        }
+
+        /// <summary>Sahas of the special-code query (frmOzelKodSorgu) and the stock card columns they narrow.</summary>
+        static readonly Dictionary<string, string> OzelKodSahalari = new Dictionary<string, string>
+        {
+            { "Kod", "StokKod" }, { "StokKod", "StokKod" }, { "Isim", "StokIsim" }, { "StokIsim", "StokIsim" }, { "UreticiKod", "StokMarka" }, { "Grup", "StokGurup" },
+            { "AltKod1", "StokOzelKod1" }, { "AltKod2", "StokOzelKod2" }, { "AltKod3", "StokOzelKod3" }, { "AltKod4", "StokOzelKod4" }, { "AltKod5", "StokOzelKod5" },
+            { "AltKod6", "StokOzelKod6" }, { "AltKod7", "StokOzelKod7" }, { "AltKod8", "StokOzelKod8" }, { "AltKod9", "StokOzelKod9" }, { "AltKod10", "StokOzelKod10" }
+        };
+
+        /// <summary>The table the special-code query (frmOzelKodSorgu) copies its narrowed rows into.</summary>
+        public static DataTable OzelKodTablosu()
+        {
+            DataTable dt = new DataTable();
+            foreach (string kolon in new[] { "Saha", "KosulBaslangic", "KosulBitis", "KayitTipKod" })
+                dt.Columns.Add(kolon, typeof(string));
+            return dt;
+        }
+
+        /// <summary>
+        /// The conditions (" AND ..." each) that the special-code rows (Saha, KosulBaslangic,
+        /// KosulBitis; "*" an open end) put on the columns of the stock card table k; their values
+        /// are added to degerler and named by their place there (@p0, @p1, ...).
+        /// </summary>
+        public static string OzelKodKosulu(DataTable ozelKodlar, string k, List<object> degerler)
+        {
+            string kosul = "";
+            if (!ozelKodlar.Columns.Contains("Saha")) return kosul;
+            foreach (DataRow satir in ozelKodlar.Rows)
+            {
+                string saha;
+                if (!OzelKodSahalari.TryGetValue(Convert.ToString(satir["Saha"]), out saha)) continue;
+                string[] uclar = { ">=", Convert.ToString(satir["KosulBaslangic"]), "<=", Convert.ToString(satir["KosulBitis"]) };
+                for (int i = 0; i < 4; i += 2)
+                {
+                    if (uclar[i + 1] == "*" || uclar[i + 1].Length == 0) continue;
+                    kosul += " AND " + k + "." + saha + " " + uclar[i] + " @p" + degerler.Count;
+                    degerler.Add(uclar[i + 1]);
+                }
+            }
+            return kosul;
+        }
+
         /// <summary>
         /// Fills the list, on the connection, with the cards that moved in the depot up to the end of
         /// the day (today when none is given); Tablo holds each one's average entry price there (DepoFiyat).
@@ -298,6 +345,14 @@ namespace pumaStok
     /// <summary>A depot (table StokDepo). DepoTip: 2 production depot, 3 central depot.</summary>
     public class StokDepo
     {
+        /// <summary>The counter depot of the code, read on the connection (an empty depot, every counter, when none has it).</summary>
+        public static StokDepo SKTezgah(SqlConnection scn, string tezgahKod)
+        {
+            StokDepoList liste = new StokDepoList(scn);
+            liste.Oku("SELECT * FROM StokDepo WHERE DepoKodu = @p0", tezgahKod ?? "");
+            return liste.Count > 0 ? liste[0] : new StokDepo();
+        }
+
         public long DepoID { get; set; }
         public string DepoKodu { get; set; } = string.Empty;
         public string DepoAdi { get; set; } = string.Empty;

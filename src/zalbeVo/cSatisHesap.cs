@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
+using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using pumaSistem;
-using pumaSistem.Type;
 using pumaSistem.App;
 using pumaStok;
 using pumaCari;
@@ -100,6 +100,12 @@ namespace zalbeVo
     }
 
     /// <summary>
+    /// The tables built from the totals for showing them; the counter-sales window puts its
+    /// table "T" (one row per stock) here.
+    /// </summary>
+    public DataSet Tablo { get; } = new DataSet();
+
+    /// <summary>
     /// The counter depot is resolved first, because the counter customer and its prices are looked
     /// up from it.
     /// </summary>
@@ -123,7 +129,7 @@ namespace zalbeVo
     {
       return
         (from o in m_lstData
-         where o.Stok.StokKodu == stok_kod &&
+         where o.Stok.StokKod == stok_kod &&
                o.Kaynak == kaynak
          select o).FirstOrDefault();
     }
@@ -136,7 +142,7 @@ namespace zalbeVo
     {
       return
         (from o in m_lstData
-         where o.Stok.StokKodu == stok_kod && 
+         where o.Stok.StokKod == stok_kod && 
                ((bayat ? o.Bayat : false) || (masa ? o.Masa : false) || (hesap ? o.Hesap : false)) == true
          select o).FirstOrDefault();
     }
@@ -177,7 +183,7 @@ namespace zalbeVo
     /// </summary>
     public void Satilmis(StokKarti stok, string kaynak, double miktar, double tutar)
     {
-      GHKTezgahSatisData d = Data(stok.StokKodu, kaynak);
+      GHKTezgahSatisData d = Data(stok.StokKod, kaynak);
       if (d == null)
       {
         d = new GHKTezgahSatisData(stok, kaynak);
@@ -188,6 +194,24 @@ namespace zalbeVo
       d.Tutar += tutar;
     }
 
+    /// <summary>
+    /// Prices the day's counter sales (RaporHavuzTezgahSatis) of the counter (of every counter when
+    /// the depot has no code) at the counter's prices, each by its source; a return is taken off.
+    /// Sales of a stock the list lacks are left out.
+    /// </summary>
+    public void Hesapla(SqlConnection scn, DateTime tarih, StokKartiList stoklar)
+    {
+      Temizle();
+      DataTable dt = VTS.Tablo(scn, "SELECT StokKod, Kaynak, Iade, Miktar1 FROM RaporHavuzTezgahSatis WHERE Tarih >= @p0 AND Tarih < @p1 AND (DepoKod = @p2 OR @p2 = '') ORDER BY HavuzID, KalemNo",
+        tarih.Date, tarih.Date.AddDays(1), m_objTezgahDepo.DepoKodu);
+      foreach (DataRow dr in dt.Rows)
+      {
+        StokKarti stok = stoklar.Find(k => k.StokKod == Convert.ToString(dr["StokKod"]));
+        if (stok != null)
+          Hesaplanmis(stok, Convert.ToString(dr["Kaynak"]), tarih, Convert.ToBoolean(dr["Iade"]) ? -Convert.ToDouble(dr["Miktar1"]) : Convert.ToDouble(dr["Miktar1"]));
+      }
+    }
+
     public void Hesaplanmis(StokKarti stok, string kaynak, DateTime tarih, double miktar)
     {
       // Uses the unit price in force on tarih; with no price it throws instead of recording a zero
@@ -196,7 +220,7 @@ namespace zalbeVo
       if (objFiyat == null)
         throw new Exception(pumaSistem.App.objSis.TStokFiyat.Yok);
 
-      double tutar = objFiyat.BirimFiyat * miktar;
+      double tutar = objFiyat.Fiyat1 * miktar;
       Satilmis(stok, kaynak, miktar, tutar);
     }
   }

@@ -48,6 +48,10 @@ namespace zalbeVo
             { "bbiRASUretim", typeof(frmRaporUretim) },
             { "bbiRASCSDurum", typeof(frmRaporCSDurum) },
             { "bbiRASCSEkstre", typeof(frmRaporCSEkstre) },
+            { "bbiRASTezgahSatis", typeof(frmRaporTezgahSatis) },
+            { "bbiRASDepoStokMaliyet", typeof(frmRaporDepoStokMaliyet) },
+            { "bbiRASStokListe", typeof(frmRaporStokListe) },
+            { "bbiGHK", typeof(frmGHKTezgahSatisHesap) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>

@@ -4,7 +4,8 @@
 // EditValue in step with it. A LookUpEdit shows the DisplayMember of the DataSource row whose
 // ValueMember equals EditValue. A TextEdit with a Numeric mask takes only number keys, keeps a
 // decimal as EditValue and shows it in the mask's format (a .NET format string such as "n2")
-// once it is left; a SpinEdit is a NumericUpDown; a ButtonEdit is a TextEdit with a Button beside it.
+// once it is left; a SpinEdit is a NumericUpDown; a ButtonEdit is a TextEdit with a Button beside it;
+// a LookUpEdit's buttons other than its drop-down (e.g. Plus) are Buttons beside its list.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,6 +13,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -498,6 +500,31 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEdit();
 
+        /// <summary>The buttons of Properties.Buttons other than the drop-down one, at the right end; pressing one raises ButtonClick.</summary>
+        readonly List<Button> buttons = new List<Button>();
+
+        void MakeButtons()
+        {
+            foreach (var b in buttons) { Controls.Remove(b); b.Dispose(); }
+            buttons.Clear();
+            foreach (var eb in Properties.Buttons.Where(b => b.Kind != ButtonPredefines.Combo))
+            {
+                var b = new Button { Text = eb.Kind == ButtonPredefines.Plus ? "+" : "..." };
+                b.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(eb));
+                buttons.Add(b);
+                Controls.Add(b);
+            }
+            PerformLayout();
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int w = Math.Min(24, ClientSize.Width / (buttons.Count + 1)), x = ClientSize.Width - w * buttons.Count;
+            Inner.Bounds = new Rectangle(0, 0, x, ClientSize.Height);
+            foreach (var b in buttons) { b.Bounds = new Rectangle(x, 0, w, ClientSize.Height); x += w; }
+        }
+
         protected override Control CreateInner()
         {
             var c = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
@@ -525,6 +552,7 @@ namespace DevExpress.XtraEditors
         protected internal override void ApplyProperties()
         {
             if (!(Inner is ComboBox c)) return;
+            if (buttons.Count != Properties.Buttons.Count(b => b.Kind != ButtonPredefines.Combo)) MakeButtons();
             bool was = Syncing; Syncing = true;
             try
             {
@@ -717,7 +745,7 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
-    public enum ButtonPredefines { Glyph, Ellipsis, Combo }
+    public enum ButtonPredefines { Glyph, Ellipsis, Combo, Plus }
 
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
 
@@ -815,6 +843,8 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get => style; set { style = value; OnPropertiesChanged(); } }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+
+        public RepositoryItemButtonEdit() { Buttons.Changed = OnPropertiesChanged; }
     }
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit

@@ -8,7 +8,8 @@
 // (GroupIndex >= 0) come first, the rows sorted by them, the group value shown on the first row of
 // each group only. Master-detail: a row whose level (LevelTree) names a relation of its DataTable is
 // expanded by a click on its row header (+); the detail view then shows the related rows in a grid
-// under this one (one expanded row per view, the first relation of the level).
+// under this one (one expanded row per view, the first relation of the level). A DataSet source
+// shows its DataMember table. A banded view heads each column with its band's caption over its own.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -90,6 +91,9 @@ namespace DevExpress.XtraGrid
         protected override Size DefaultSize => new Size(400, 200);
 
         public object DataSource { get => dataSource; set { dataSource = value; View?.CollapseAllDetails(); View?.Bind(); } }
+        /// <summary>The table of a DataSet source that is shown.</summary>
+        public string DataMember { get => dataMember; set { dataMember = value; View?.Bind(); } }
+        string dataMember;
 
         /// <summary>The detail levels: each node names a relation of the rows and the view (LevelTemplate) that shows its rows.</summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -542,7 +546,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Layout();
         }
 
-        DataGridView Dgv => GridControl?.MainView == this ? GridControl.Grid : null;
+        internal DataGridView Dgv => GridControl?.MainView == this ? GridControl.Grid : null;
         protected override void OnGridControlChanged() => Bind();
 
         IList list;                          // the shown items, in displayed order
@@ -561,6 +565,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (dgv.IsCurrentCellInEditMode) dgv.CancelEdit();
                 if (watched != null) watched.ListChanged -= ListChanged;
                 object ds = GridControl.DataSource;
+                if (ds is DataSet set && set.Tables.Contains(GridControl.DataMember ?? "")) ds = set.Tables[GridControl.DataMember];
                 if (ds is DataTable t)
                 {
                     foreach (GridColumn c in Columns)
@@ -671,13 +676,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void Update(GridColumn c, DataGridViewColumn d)
         {
-            d.HeaderText = c.Caption;
+            d.HeaderText = HeaderText(c);
             d.FillWeight = Math.Max(1, c.Width);
             if (!OptionsView.ColumnAutoWidth) d.Width = Math.Max(20, c.Width);
             var pd = props.Find(c.FieldName, true);
             d.ReadOnly = !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || c.GroupIndex >= 0 || pd == null || pd.IsReadOnly;
             d.DefaultCellStyle.Format = c.DisplayFormat.FormatString;
         }
+
+        /// <summary>The text of a column's header.</summary>
+        internal virtual string HeaderText(GridColumn c) => c.Caption;
 
         DataGridViewColumn DgvColumn(GridColumn c) => Dgv?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(d => d.Tag == c);
         GridColumn Column(string fieldName) => Columns.Concat(autoColumns).FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
@@ -1021,6 +1029,61 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
         internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
         #endregion
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    /// <summary>A grid view whose columns stand under bands: each column's header shows its band's caption over its own (two lines).</summary>
+    public class BandedGridView : GridView
+    {
+        public BandedGridView() { Bands = new GridBandCollection { Changed = Bind }; }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public GridBandCollection Bands { get; }
+
+        internal override string HeaderText(GridColumn c)
+        {
+            var band = (c as BandedGridColumn)?.OwnerBand;
+            if (band == null || string.IsNullOrEmpty(band.Caption)) return c.Caption;
+            var dgv = Dgv;
+            if (dgv != null)
+            {
+                dgv.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
+                // two lines high (Mono does not size the header rows by their text)
+                dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+                dgv.ColumnHeadersHeight = Math.Max(dgv.ColumnHeadersHeight, 2 * dgv.Font.Height + 8);
+            }
+            return band.Caption + "\n" + c.Caption;
+        }
+    }
+
+    public class GridBandCollection : ChangeCollection<GridBand> { }
+
+    /// <summary>A band: a caption over the columns added to it.</summary>
+    public class GridBand
+    {
+        public GridBand() { Columns = new GridBandColumnCollection(this); }
+        public string Name { get; set; }
+        public string Caption { get; set; }
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public GridBandColumnCollection Columns { get; }
+    }
+
+    public class GridBandColumnCollection : ChangeCollection<BandedGridColumn>
+    {
+        internal GridBandColumnCollection(GridBand band)
+        {
+            Inserted = c => c.OwnerBand = band;
+            Removed = c => { if (c.OwnerBand == band) c.OwnerBand = null; };
+        }
+    }
+
+    /// <summary>A column of a banded view; the band it stands under is the one whose Columns hold it.</summary>
+    public class BandedGridColumn : GridColumn
+    {
+        GridBand ownerBand;
+        public GridBand OwnerBand { get => ownerBand; set { ownerBand = value; View?.ColumnChanged(this, false); } }
     }
 }
 

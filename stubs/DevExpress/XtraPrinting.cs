@@ -253,7 +253,7 @@ namespace DevExpress.XtraPrinting
             var cols = dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
             foreach (var c in cols)
             {
-                t.main.Captions.Add(c.HeaderText ?? "");
+                t.main.Captions.Add((c.HeaderText ?? "").Replace('\n', ' '));
                 t.main.Widths.Add(Math.Max(20, c.Width));
             }
             var values = new List<object[]>();
