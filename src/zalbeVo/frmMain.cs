@@ -52,6 +52,8 @@ namespace zalbeVo
             { "bbiRASDepoStokMaliyet", typeof(frmRaporDepoStokMaliyet) },
             { "bbiRASStokListe", typeof(frmRaporStokListe) },
             { "bbiGHK", typeof(frmGHKTezgahSatisHesap) },
+            { "bbiKasaDefteri", typeof(frmKasaDefteri) },
+            { "bbiRASKasaBankaDokum", typeof(frmRaporKasaBankaDokum) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>

@@ -82,6 +82,21 @@ namespace zalbeVo
       lblBanknot.Text = m_objPS.Deger_Banknot().ToString("###,##0.00");
     }
 
+    /// <summary>Keeps the count and closes with OK.</summary>
+    private void cmdUygula_Click(object sender, EventArgs e)
+    {
+      grvListe.CloseEditor();
+      m_objPS.Kaydet();
+      m_lngID = m_objPS.ID;
+      this.DialogResult = DialogResult.OK;
+      this.Close();
+    }
+
+    private void cmdKapat_Click(object sender, EventArgs e)
+    {
+      this.Close();
+    }
+
     protected override void Dispose(bool disposing)
     {
       if (disposing && (components != null))
@@ -109,9 +124,8 @@ namespace zalbeVo
 
     public bool Madeni()
     {
-      // Every code of at least 1 counts as a coin, so codes of 200 and above are both coin and
-      // banknote.
-      return Kod >= 1;
+      // Codes from 1 up to the first banknote are coins.
+      return Kod >= 1 && Kod < 200;
     }
 
     public bool Banknot()

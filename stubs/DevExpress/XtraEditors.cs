@@ -347,6 +347,30 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnSelectedIndexChanged(EventArgs e) => SelectedIndexChanged?.Invoke(this, e);
 
+        /// <summary>Properties.Buttons other than the drop-down, as Buttons at the right end (remade when their count changes); pressing one raises ButtonClick.</summary>
+        readonly List<Button> sideButtons = new List<Button>();
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            var extra = Properties.Buttons.Where(b => b.Kind != ButtonPredefines.Combo).ToList();
+            if (extra.Count != sideButtons.Count)
+            {
+                sideButtons.ForEach(b => { Controls.Remove(b); b.Dispose(); });
+                sideButtons.Clear();
+                foreach (var eb in extra)
+                {
+                    var b = new Button { Text = eb.Kind == ButtonPredefines.Plus ? "+" : "..." };
+                    b.Click += (s, a) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(eb));
+                    sideButtons.Add(b);
+                    Controls.Add(b);
+                }
+            }
+            int w = Math.Min(24, ClientSize.Width / (sideButtons.Count + 1));
+            Inner.Bounds = new Rectangle(0, 0, ClientSize.Width - w * sideButtons.Count, ClientSize.Height);
+            for (int i = 0; i < sideButtons.Count; i++) sideButtons[i].Bounds = new Rectangle(Inner.Width + w * i, 0, w, ClientSize.Height);
+        }
+
         protected override void ShowValue(object value)
         {
             int i = value == null ? -1 : Properties.Items.IndexOf(value);
@@ -374,6 +398,7 @@ namespace DevExpress.XtraEditors
                 ShowValue(EditValue);
             }
             finally { itemSync = false; Syncing = false; }
+            if (sideButtons.Count != p.Buttons.Count(b => b.Kind != ButtonPredefines.Combo)) PerformLayout();
         }
 
         [Browsable(false)]
@@ -986,4 +1011,10 @@ namespace DevExpress.XtraEditors.Controls
         public System.Windows.Forms.CheckState CheckState { get; set; }
         public override string ToString() => Description;
     }
+}
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A splitter between docked panels (the WinForms Splitter).</summary>
+    public class SplitterControl : Splitter { }
 }

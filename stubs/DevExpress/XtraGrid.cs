@@ -839,6 +839,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void EndUpdate() => Dgv?.Invalidate();
 
         public void RefreshRow(int rowHandle) { var dgv = Dgv; if (dgv != null && rowHandle >= 0 && rowHandle < dgv.RowCount) dgv.InvalidateRow(rowHandle); }
+        /// <summary>Sizes the columns to their contents (where the columns do not share the grid's width).</summary>
+        public void BestFitColumns() => Dgv?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
 
         /// <summary>Posts the open editor's value and closes it.</summary>
         public void CloseEditor() => Dgv?.EndEdit();
