@@ -230,6 +230,14 @@ namespace zalbeVo
             TopluGiris();
         }
 
+        /// <summary>The till's cash count (frmParaSayim), kept under the till's id.</summary>
+        private void cmdParaSayim_Click(object sender, EventArgs e)
+        {
+            if (lueKasa.EditValue == null) return;
+            using (frmParaSayim sayim = new frmParaSayim("Para Sayımı - " + lueKasa.Text, Convert.ToInt64(lueKasa.EditValue), true, true))
+                sayim.ShowDialog(this);
+        }
+
         private void cmdTopluGelir_Click(object sender, EventArgs e)
         {
             TopluGiris();
@@ -312,6 +320,7 @@ namespace zalbeVo
             this.cmdTopluVirmanAlacak = new DevExpress.XtraEditors.SimpleButton();
             this.cmdTopluMasraf = new DevExpress.XtraEditors.SimpleButton();
             this.cmdTopluGelir = new DevExpress.XtraEditors.SimpleButton();
+            this.cmdParaSayim = new DevExpress.XtraEditors.SimpleButton();
             this.pnlUst = new DevExpress.XtraEditors.PanelControl();
             this.pnlOrta = new DevExpress.XtraEditors.PanelControl();
             this.pnlSol = new DevExpress.XtraEditors.PanelControl();
@@ -449,8 +458,13 @@ namespace zalbeVo
             this.cmdTopluGelir.Size = new System.Drawing.Size(120, 23);
             this.cmdTopluGelir.Text = "Toplu Gelir";
             this.cmdTopluGelir.Click += new System.EventHandler(this.cmdTopluGelir_Click);
+            this.cmdParaSayim.Location = new System.Drawing.Point(524, 40);
+            this.cmdParaSayim.Name = "cmdParaSayim";
+            this.cmdParaSayim.Size = new System.Drawing.Size(120, 23);
+            this.cmdParaSayim.Text = "Para Sayımı";
+            this.cmdParaSayim.Click += new System.EventHandler(this.cmdParaSayim_Click);
             this.pnlUst.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.lblKasa, this.lueKasa, this.lblTarih, this.cmdOncekiGun, this.dteTarih, this.cmdSonrakiGun, this.cmdYazdir, this.labelControl8, this.cbeTaslak, this.cmdTopluVirmanBorc, this.cmdTopluVirmanAlacak, this.cmdTopluMasraf, this.cmdTopluGelir});
+            this.lblKasa, this.lueKasa, this.lblTarih, this.cmdOncekiGun, this.dteTarih, this.cmdSonrakiGun, this.cmdYazdir, this.labelControl8, this.cbeTaslak, this.cmdTopluVirmanBorc, this.cmdTopluVirmanAlacak, this.cmdTopluMasraf, this.cmdTopluGelir, this.cmdParaSayim});
             this.pnlUst.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlUst.Name = "pnlUst";
             this.pnlUst.Size = new System.Drawing.Size(1000, 72);
@@ -893,5 +907,6 @@ namespace zalbeVo
         private DevExpress.XtraEditors.ComboBoxEdit cbeTaslak;
         private DevExpress.XtraEditors.SimpleButton cmdTopluMasraf;
         private DevExpress.XtraEditors.SimpleButton cmdTopluGelir;
+        private DevExpress.XtraEditors.SimpleButton cmdParaSayim;
     }
 }

@@ -183,22 +183,34 @@ namespace zalbeVo.Tests
         [Fact]
         public void ParaSayim_TotalsFollowTheCountAndApplyKeepsIt()
         {
-            long id;
-            using (frmParaSayim sayim = new frmParaSayim("Sayım", 0, true, true))
+            long id = Kasa("KS-PS");
+            DialogResult sonuc = DialogResult.None;
+            string toplamlar = null;
+            using (frmMain ana = new frmMain())
             {
-                sayim.Show();
-                GridView grv = Alan<GridView>(sayim, "grvListe");
-                int Satir(string para) => Enumerable.Range(0, grv.RowCount).Single(i => (string)grv.GetRowCellValue(i, "Para") == para);
-                grv.SetRowCellValue(Satir("200 TL"), "Sayim", 2);
-                grv.SetRowCellValue(Satir("50 Kr"), "Sayim", 3);
-                grv.SetRowCellValue(Satir("1 TL"), "Sayim", 1);
-                Assert.Equal("400,00", Alan<LabelControl>(sayim, "lblBanknot").Text);
-                Assert.Equal("2,50", Alan<LabelControl>(sayim, "lblMadeni").Text);
-                Alan<SimpleButton>(sayim, "cmdUygula").PerformClick();
-                Assert.Equal(DialogResult.OK, sayim.DialogResult);
-                id = sayim.m_lngID;
+                ana.Show();
+                frmKasaDefteri defter = KasaDefteri(ana, id, new DateTime(2027, 2, 4));
+                Timer zamanlayici = new Timer { Interval = 100 };
+                zamanlayici.Tick += delegate
+                {
+                    frmParaSayim sayim = Application.OpenForms.OfType<frmParaSayim>().FirstOrDefault();
+                    if (sayim == null) return;
+                    zamanlayici.Stop();
+                    GridView grv = Alan<GridView>(sayim, "grvListe");
+                    int Satir(string para) => Enumerable.Range(0, grv.RowCount).Single(i => (string)grv.GetRowCellValue(i, "Para") == para);
+                    grv.SetRowCellValue(Satir("200 TL"), "Sayim", 2);
+                    grv.SetRowCellValue(Satir("50 Kr"), "Sayim", 3);
+                    grv.SetRowCellValue(Satir("1 TL"), "Sayim", 1);
+                    toplamlar = Alan<LabelControl>(sayim, "lblBanknot").Text + " " + Alan<LabelControl>(sayim, "lblMadeni").Text;
+                    Alan<SimpleButton>(sayim, "cmdUygula").PerformClick();
+                    sonuc = sayim.DialogResult;
+                };
+                zamanlayici.Start();
+                Alan<SimpleButton>(defter, "cmdParaSayim").PerformClick();
+                zamanlayici.Dispose();
             }
-            Assert.NotEqual(0, id);
+            Assert.Equal(DialogResult.OK, sonuc);
+            Assert.Equal("400,00 2,50", toplamlar);
             ParaSayim banknot = new ParaSayim(id, "BN");
             Assert.Equal(400, banknot.Deger_Banknot());
             Assert.Equal(0, banknot.Deger_Madeni());
