@@ -77,6 +77,15 @@ namespace pumaCari
             VTS.KodlariDegistir(baglanti, kayitlar, "CariKart", "CariKod", "");
         }
 
+        /// <summary>Whether a card (a deleted one too) has the code.</summary>
+        public static bool KodVar(string kod)
+        {
+            return VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT CariID FROM CariKart WHERE CariKod = @p0", kod).Rows.Count > 0;
+        }
+
+        /// <summary>An opening balance entry (CariHareket, HareketOzelKod DEVIR): account @p0, day, side (B/A), amount, debit, credit, description.</summary>
+        public const string DevirSql = "INSERT INTO CariHareket (CariID, Tarih, BA, Tutar, Borc, Alacak, Aciklama, HareketOzelKod) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, 'DEVIR')";
+
         /// <summary>The properties, each a column of CariKart.</summary>
         internal static readonly PropertyInfo[] Sahalar = typeof(CariKart).GetProperties();
 
@@ -112,6 +121,17 @@ namespace pumaCari
         /// <summary>Inserts the card (and takes its new CariID) or writes it over the stored one.</summary>
         internal void Yaz(SqlConnection baglanti)
         {
+            Yaz((sql, degerler) => VTS.Tablo(baglanti, sql, degerler));
+        }
+
+        /// <summary>The same on the caller's transaction.</summary>
+        internal void Yaz(SqlTransaction trn)
+        {
+            Yaz((sql, degerler) => VTS.Tablo(trn, sql, degerler));
+        }
+
+        private void Yaz(Func<string, object[], DataTable> calistir)
+        {
             System.Collections.Generic.List<string> sutunlar = new System.Collections.Generic.List<string>(), yerler = new System.Collections.Generic.List<string>(), atamalar = new System.Collections.Generic.List<string>();
             System.Collections.Generic.List<object> degerler = new System.Collections.Generic.List<object>();
             foreach (PropertyInfo saha in Sahalar)
@@ -125,10 +145,10 @@ namespace pumaCari
             if (CariID > 0)
             {
                 degerler.Add(CariID);
-                VTS.Calistir(baglanti, "UPDATE CariKart SET " + string.Join(", ", atamalar) + " WHERE CariID = @p" + (degerler.Count - 1), degerler.ToArray());
+                calistir("UPDATE CariKart SET " + string.Join(", ", atamalar) + " WHERE CariID = @p" + (degerler.Count - 1), degerler.ToArray());
                 return;
             }
-            DataTable dt = VTS.Tablo(baglanti, "INSERT INTO CariKart (" + string.Join(", ", sutunlar) + ") VALUES (" + string.Join(", ", yerler) + "); SELECT SCOPE_IDENTITY()", degerler.ToArray());
+            DataTable dt = calistir("INSERT INTO CariKart (" + string.Join(", ", sutunlar) + ") VALUES (" + string.Join(", ", yerler) + "); SELECT SCOPE_IDENTITY()", degerler.ToArray());
             CariID = Convert.ToInt64(dt.Rows[0][0]);
         }
     }

@@ -48,6 +48,8 @@ namespace zalbeVo
             { "bbiRASUretim", typeof(frmRaporUretim) },
             { "bbiRASCSDurum", typeof(frmRaporCSDurum) },
             { "bbiRASCSEkstre", typeof(frmRaporCSEkstre) },
+            { "bbiCariKartToplu", typeof(frmCariKartToplu) },
+            { "bbiKartKonsolidasyon", typeof(frmKartKonsolidasyon) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>
