@@ -159,6 +159,8 @@ namespace zalbeVo
         private RepositoryItemTextEdit ritPostaKodu;
         private RepositoryItemLookUpEdit rilUlke;
         private SimpleButton cmdYazdir;
+        private SimpleButton cmdTuret;
+        private SimpleButton cmdKonum;
         private DevExpress.XtraPrinting.PrintingSystem prsRapor;
 
         /// <summary>
@@ -588,6 +590,23 @@ namespace zalbeVo
         }
 
         /// <summary>prsRapor shows the print preview of the account list as the grid shows it.</summary>
+        /// <summary>
+        /// Opens the derive screen (frmCariTuret.CariSec) and the position screen (frmCariKonum.Yukle)
+        /// for the focused account.
+        /// </summary>
+        private void cmdTuret_Click(object sender, EventArgs e)
+        {
+            if (SeciliCari == null) return;
+            frmCariTuret frm = new frmCariTuret { MdiParent = MdiParent };
+            frm.Show();
+            frm.CariSec(SeciliCari.CariKod);
+        }
+
+        private void cmdKonum_Click(object sender, EventArgs e)
+        {
+            if (SeciliCari != null) new frmCariKonum(SeciliCari) { MdiParent = MdiParent }.Show();
+        }
+
         private void cmdYazdir_Click(object sender, EventArgs e)
         {
             PrintableComponentLink lnkCari = new PrintableComponentLink(prsRapor);
@@ -698,6 +717,8 @@ namespace zalbeVo
             this.ritPostaKodu = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.rilUlke = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.cmdYazdir = new DevExpress.XtraEditors.SimpleButton();
+            this.cmdTuret = new DevExpress.XtraEditors.SimpleButton();
+            this.cmdKonum = new DevExpress.XtraEditors.SimpleButton();
             this.prsRapor = new DevExpress.XtraPrinting.PrintingSystem(this.components);
             this.SuspendLayout();
 
@@ -1082,6 +1103,18 @@ namespace zalbeVo
             this.cmdDevir.Text = "Devir";
             this.cmdDevir.Click += new System.EventHandler(this.cmdDevir_Click);
             this.pnlSol.Controls.Add(this.cmdDevir);
+            this.cmdTuret.Location = new System.Drawing.Point(10, 130);
+            this.cmdTuret.Name = "cmdTuret";
+            this.cmdTuret.Size = new System.Drawing.Size(130, 23);
+            this.cmdTuret.Text = "Türet";
+            this.cmdTuret.Click += new System.EventHandler(this.cmdTuret_Click);
+            this.pnlSol.Controls.Add(this.cmdTuret);
+            this.cmdKonum.Location = new System.Drawing.Point(10, 160);
+            this.cmdKonum.Name = "cmdKonum";
+            this.cmdKonum.Size = new System.Drawing.Size(130, 23);
+            this.cmdKonum.Text = "Konum";
+            this.cmdKonum.Click += new System.EventHandler(this.cmdKonum_Click);
+            this.pnlSol.Controls.Add(this.cmdKonum);
             this.pnlSol.Dock = System.Windows.Forms.DockStyle.Left;
             this.pnlSol.Name = "pnlSol";
             this.pnlSol.Size = new System.Drawing.Size(150, 620);

@@ -156,10 +156,13 @@ namespace zalbeVo.Tests
             m_objDb.Calistir("INSERT INTO SevkiyatFiyat (CariID, StokID, Fiyat) VALUES (@p0, @p1, 9)", kaynak, stok);
             m_objDb.Calistir("INSERT INTO IskontoTanim (CariID, StokID, Iskonto) VALUES (@p0, @p1, 5)", kaynak, stok);
             m_objDb.Calistir("INSERT INTO CariStokKod (StokID, CariID, StokKod) VALUES (@p0, @p1, 'T-100')", stok, kaynak);
-            using (frmCariTuret ekran = new frmCariTuret())
+            using (frmMain ana = new frmMain())
             {
-                ekran.Show();
-                ekran.CariSec("CK-T1");
+                ana.Show();
+                frmCariKartToplu toplu = Ekran<frmCariKartToplu>(ana, "bbiCariKartToplu");
+                Sec(toplu, "CK-T1");
+                Alan<SimpleButton>(toplu, "cmdTuret").PerformClick();
+                frmCariTuret ekran = ana.MdiChildren.OfType<frmCariTuret>().Single();
                 Alan<TextEdit>(ekran, "teCariKod").EditValue = "CK-T2";
                 Alan<TextEdit>(ekran, "teCariKisaUnvan").EditValue = "Tüt Şube";
                 foreach (string kutu in new[] { "chkUstCari", "chkGuzergah", "chkStokFiyat", "chkIskontoTanim" })
@@ -187,9 +190,13 @@ namespace zalbeVo.Tests
         {
             long id = Cari("CK-K1");
             CariKart cari = new CariKart("CK-K1", false, false);
-            using (frmCariKonum ekran = new frmCariKonum(cari))
+            using (frmMain ana = new frmMain())
             {
-                ekran.Show();
+                ana.Show();
+                frmCariKartToplu toplu = Ekran<frmCariKartToplu>(ana, "bbiCariKartToplu");
+                Sec(toplu, "CK-K1");
+                Alan<SimpleButton>(toplu, "cmdKonum").PerformClick();
+                frmCariKonum ekran = ana.MdiChildren.OfType<frmCariKonum>().Single();
                 ButtonEdit adres = Alan<ButtonEdit>(ekran, "beAdres");
                 adres.EditValue = "kadıköy istanbul";
                 adres.PerformClick(null);
