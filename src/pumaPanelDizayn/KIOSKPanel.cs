@@ -53,8 +53,20 @@ namespace pumaPanelDizayn
             m_lstKontrolOzellik = new List<Ozellik>();
             // Only codes registered here can be set through OzellikAta; unknown codes are ignored
             // silently.
-            m_lstKontrolOzellik.Add(new Ozellik("Dizayn", "Kontrol Dýzayný", typeof(byte[]), null));
+            m_lstKontrolOzellik.Add(new Ozellik("Dizayn", "Kontrol Dýzayný", typeof(byte[]), new byte[0]));
             m_lstKontrolOzellik.Add(new Ozellik("IslemYapma", "Iþlem Yapma", typeof(bool), true));
+            // The tile layout that KIOSKPanelForm reads from the control "Genel": a 120x120 tile with
+            // the picture over the name and price and the info strip at the bottom, no forbidden area.
+            m_lstKontrolOzellik.Add(new Ozellik("PanelYasakBolge", "Panel Yasak Bölge", typeof(Rectangle), new Rectangle(0, 0, 0, 0)));
+            m_lstKontrolOzellik.Add(new Ozellik("YaziBolge", "Yazı Bölge", typeof(Rectangle), new Rectangle(2, 86, 116, 16)));
+            m_lstKontrolOzellik.Add(new Ozellik("ResimBolge", "Resim Bölge", typeof(Rectangle), new Rectangle(20, 2, 80, 80)));
+            m_lstKontrolOzellik.Add(new Ozellik("BilgiBolge", "Bilgi Bölge", typeof(Rectangle), new Rectangle(0, 104, 120, 16)));
+            m_lstKontrolOzellik.Add(new Ozellik("StokAltPanelBoyut", "Stok Alt Panel Boyut", typeof(Size), new Size(120, 120)));
+            m_lstKontrolOzellik.Add(new Ozellik("StokAltPanelOfsetBasla", "Stok Alt Panel Ofset Başla", typeof(Point), new Point(4, 4)));
+            m_lstKontrolOzellik.Add(new Ozellik("StokAltPanelOfset", "Stok Alt Panel Ofset", typeof(Point), new Point(4, 4)));
+            m_lstKontrolOzellik.Add(new Ozellik("PanelYatayHiza", "Panel Yatay Hiza", typeof(int), (int)HizaYatay.Sol));
+            m_lstKontrolOzellik.Add(new Ozellik("PanelDikeyHiza", "Panel Dikey Hiza", typeof(int), (int)HizaDikey.Ust));
+            m_lstKontrolOzellik.Add(new Ozellik("FiyatOr", "Fiyat Oranı", typeof(double), 1d));
 
             m_dicDizayn = new Dictionary<string, List<Ozellik>>();
         }

@@ -52,10 +52,10 @@ namespace pumaPanelDizayn
             int lineWidth = 0;
 
             // Centre alignment spreads leftover width between tiles. Example: panel 500, tile 120,
-            // gap 10 gives 3 tiles per row, 390 used, 500/390 = 1 extra pixel. Throws when one
-            // tile plus the gap is wider than the panel.
+            // gap 10 gives 3 tiles per row of 500/3 = 166, 36 extra pixels after each tile. A tile
+            // plus the gap wider than the panel counts as one tile per row.
             if (((KIOSKPanel.HizaYatay)Convert.ToInt32(m_objDizayn.Ozellik("Genel", "PanelYatayHiza"))) == KIOSKPanel.HizaYatay.Orta)
-                lineWidth = m_objPanel.Width / (((int)(m_objPanel.Width / (size.Width + ofs.X))) * (size.Width + ofs.X));
+                lineWidth = m_objPanel.Width / Math.Max(1, (int)(m_objPanel.Width / (size.Width + ofs.X))) - (size.Width + ofs.X);
 
             m_szPanel = size;
             m_rctYasakBolge = rect;
@@ -96,7 +96,7 @@ namespace pumaPanelDizayn
             int lineWidth = 0;
 
             if (((KIOSKPanel.HizaYatay)Convert.ToInt32(m_objDizayn.Ozellik("Genel", "PanelYatayHiza"))) == KIOSKPanel.HizaYatay.Orta)
-                lineWidth = m_objPanel.Width / (((int)(m_objPanel.Width / (size.Width + ofs.X))) * (size.Width + ofs.X));
+                lineWidth = m_objPanel.Width / Math.Max(1, (int)(m_objPanel.Width / (size.Width + ofs.X))) - (size.Width + ofs.X);
 
             m_szPanel = size;
             m_rctYasakBolge = rect;
@@ -105,11 +105,11 @@ namespace pumaPanelDizayn
             {
                 // Here a tile that fails the check is skipped and the position is not moved on, so
                 // the next product is tried at the same spot.
-                if (!AlanKontrol(stokliste, stokliste[i].Kod, pext, size))
+                if (!AlanKontrol(stokliste, stokliste[i].StokKod, pext, size))
                     continue;
 
                 // Product pictures are requested at 96x96 and stretched into the picture area.
-                PanelControl pnl = KontrolEkle(stokliste[i], pext, size, rect1, rect2, resimliste.ResimliByStokKodu(stokliste[i].Kod, 96, 96), rect3);
+                PanelControl pnl = KontrolEkle(stokliste[i], pext, size, rect1, rect2, resimliste.ResimliByStokKodu(stokliste[i].StokKod, 96, 96), rect3);
                 pnl.Click += onclickevent;
 
                 pext = Sonraki(((KIOSKPanel.HizaYatay)Convert.ToInt32(m_objDizayn.Ozellik("Genel", "PanelYatayHiza"))) == KIOSKPanel.HizaYatay.Orta, pext, size, lineWidth, ofs.X, ofs.Y);
@@ -192,8 +192,10 @@ namespace pumaPanelDizayn
         {
             PanelControl pnl = new PanelControl();
             pnl.Parent = m_objPanel;
-            // The product code is the tag that BilgiYaz and Sec compare with the id's text.
-            pnl.Tag = stok.Kod;
+            // The product's ID is the tag that BilgiYaz and Sec compare with the id's text; the
+            // product code names the tile for the overlap check.
+            pnl.Tag = stok.StokID;
+            pnl.Name = stok.StokKod;
             pnl.Location = pnt;
             pnl.Size = sz;
             pnl.BorderStyle = BorderStyles.NoBorder;
@@ -218,7 +220,7 @@ namespace pumaPanelDizayn
 
             LabelControl pnllabel = new LabelControl();
             pnllabel.Parent = pnl;
-            pnllabel.Text = stok.Isim;
+            pnllabel.Text = stok.StokIsim;
             pnllabel.SetBounds(yazibolge.X, yazibolge.Y, yazibolge.Width, yazibolge.Height);
             pnllabel.Appearance.BackColor = Color.Transparent;
 
@@ -309,10 +311,10 @@ namespace pumaPanelDizayn
 
             foreach (pumaStok.StokKarti stok in stokliste)
             {
-                if (stok.Kod == kontrol)
+                if (stok.StokKod == kontrol)
                     continue;
 
-                Control[] bulunan = m_objPanel.Controls.Find(stok.Kod, true);
+                Control[] bulunan = m_objPanel.Controls.Find(stok.StokKod, true);
                 if (bulunan.Length == 0)
                     continue;
 
@@ -356,9 +358,9 @@ namespace pumaPanelDizayn
                 if ((pnt1.X + sz.Width) > m_objPanel.Width)
                 {
                     if (((KIOSKPanel.HizaDikey)Convert.ToInt32(m_objDizayn.Ozellik("Genel", "PanelDikeyHiza"))) == KIOSKPanel.HizaDikey.Orta)
-                        bosluk2 = m_objPanel.Height / ((int)(m_objPanel.Height / (sz.Height + dy))) - (sz.Height + dy);
+                        bosluk2 = m_objPanel.Height / Math.Max(1, (int)(m_objPanel.Height / (sz.Height + dy))) - (sz.Height + dy);
                     else if (((KIOSKPanel.HizaDikey)Convert.ToInt32(m_objDizayn.Ozellik("Genel", "PanelDikeyHiza"))) == KIOSKPanel.HizaDikey.Alt)
-                        bosluk2 = m_objPanel.Height / ((int)(m_objPanel.Height / (sz.Height + dy))) - (sz.Height + dy);
+                        bosluk2 = m_objPanel.Height / Math.Max(1, (int)(m_objPanel.Height / (sz.Height + dy))) - (sz.Height + dy);
 
                     pnt1.X = m_objDizayn.OzellikPoint("Genel", "StokAltPanelOfsetBasla").X;
                     pnt1.Y = pnt.Y + sz.Height + dy + bosluk2;
@@ -383,9 +385,8 @@ namespace pumaPanelDizayn
             {
                 PanelControl pc = item as PanelControl;
 
-                // Tiles are matched by the text of their tag; a tile with a null tag throws here,
-                // unlike in Sec.
-                if (pc != null && pc.Tag.ToString() == ind.ToString())
+                // Tiles are matched by the text of their tag; a panel with no tag is passed over.
+                if (pc != null && pc.Tag != null && pc.Tag.ToString() == ind.ToString())
                 {
                     foreach (Control item1 in pc.Controls)
                     {
@@ -420,7 +421,7 @@ namespace pumaPanelDizayn
             {
                 PanelControl pc = item as PanelControl;
 
-                if (pc != null && pc.Tag.ToString() == stokid.ToString())
+                if (pc != null && pc.Tag != null && pc.Tag.ToString() == stokid.ToString())
                 {
                     foreach (Control item1 in pc.Controls)
                     {
@@ -482,7 +483,7 @@ namespace pumaPanelDizayn
 
                 if (pc != null)
                 {
-                    if (pc.Tag.ToString() == ind.ToString())
+                    if (pc.Tag != null && pc.Tag.ToString() == ind.ToString())
                     {
                         pc.BorderStyle = BorderStyles.Style3D;
                         if (m_evtTikla != null)

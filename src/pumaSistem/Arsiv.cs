@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 
 namespace pumaSistem
@@ -64,6 +65,17 @@ namespace pumaSistem
             VTS.Calistir(Baglanti, "DELETE FROM Arsiv WHERE ArsivID = @p0", arsiv.ArsivID);
             File.Delete(arsiv.Dosya);
             Remove(arsiv);
+        }
+
+        /// <summary>The newest picture (kind "Resim") of the stock card with the code, scaled to the size; null when it has none.</summary>
+        public Image ResimliByStokKodu(string stokKodu, int en, int boy)
+        {
+            DataTable dt = VTS.Tablo(Baglanti, "SELECT a.* FROM Arsiv a JOIN StokKarti k ON k.StokID = a.KartID WHERE a.Tablo = @p0 AND a.VeriTipi = @p1 AND k.StokKod = @p2 ORDER BY a.KayitZamani DESC, a.ArsivID DESC",
+                "STOK", "Resim", stokKodu);
+            if (dt.Rows.Count == 0)
+                return null;
+            using (Image resim = Image.FromFile(Yeni(dt.Rows[0]).Dosya))
+                return new Bitmap(resim, en, boy);
         }
     }
 }

@@ -40,6 +40,9 @@ namespace pumaStok
         /// <summary>How many decimals the card's quantities are kept with, and the share of it lost as waste when production takes it (below 1).</summary>
         public int DVFonksiyon { get; set; } = 2;
         public double Fire { get; set; }
+        /// <summary>The retail sale price and its type ("" or "TLSNT": shown as a whole number of the KIOSK screen's factor, else a currency in lira and kuruş).</summary>
+        public double PsfSatisFiyat { get; set; }
+        public string FiyatTur { get; set; } = string.Empty;
 
         /// <summary>Whether the card is in use (column AKTIF: not deleted).</summary>
         public bool Aktif

@@ -41,7 +41,7 @@ namespace DevExpress.Utils
 namespace DevExpress.Utils
 {
     /// <summary>Colours a handler may give a row or cell.</summary>
-    public class AppearanceObject
+    public partial class AppearanceObject
     {
         public System.Drawing.Color BackColor { get; set; }
         public System.Drawing.Color ForeColor { get; set; }

@@ -26,7 +26,7 @@ namespace DevExpress.XtraEditors
 
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
 
-    public class LabelControl : Label
+    public partial class LabelControl : Label
     {
         public LabelControl() { AutoSize = true; }
         /// <summary>None keeps the size the layout gives; any other mode sizes to the text.</summary>
@@ -68,9 +68,9 @@ namespace DevExpress.XtraEditors
     /// <summary>A list box (DataSource, DisplayMember, ValueMember, SelectedIndexChanged as WinForms has them).</summary>
     public class ListBoxControl : ListBox { }
 
-    public class PanelControl : Panel
+    public partial class PanelControl : Panel
     {
-        public PanelControl() { BorderStyle = BorderStyle.FixedSingle; }
+        public PanelControl() { BorderStyle = BorderStyles.Simple; }
     }
 
     /// <summary>A panel with its Text in a caption bar across the top; docked children sit below the bar.</summary>
