@@ -54,6 +54,8 @@ namespace zalbeVo
             { "bbiGHK", typeof(frmGHKTezgahSatisHesap) },
             { "bbiKasaDefteri", typeof(frmKasaDefteri) },
             { "bbiRASKasaBankaDokum", typeof(frmRaporKasaBankaDokum) },
+            { "bbiCariKartToplu", typeof(frmCariKartToplu) },
+            { "bbiKartKonsolidasyon", typeof(frmKartKonsolidasyon) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>
