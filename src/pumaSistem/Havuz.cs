@@ -34,6 +34,17 @@ namespace pumaSistem
             DataTable dt = VTS.Tablo(VTS.Baglanti(mekan), "SELECT FirmaNo FROM Firma WHERE FirmaAdi = @p0", mekan);
             return dt.Rows.Count > 0 ? Ortam.SayiDonustur(dt.Rows[0][0]) : 0;
         }
+
+        /// <summary>The members of an enum as a table: KOD its number, ISIM its name (led by the number when kod is set).</summary>
+        public static DataTable StrEnumListe(Type tip, bool kod)
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("KOD", typeof(int));
+            dt.Columns.Add("ISIM", typeof(string));
+            foreach (object uye in Enum.GetValues(tip))
+                dt.Rows.Add(Convert.ToInt32(uye), kod ? Convert.ToInt32(uye) + " " + uye : uye.ToString());
+            return dt;
+        }
     }
 
     /// <summary>The rights of the active user on a page, kept in Tus by SayfaYetkileri.</summary>

@@ -37,15 +37,15 @@ namespace pumaYazdir {
             // regional settings are.
             string sTarih = "'" + tarih.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
             //
-            ssBorc = @"(SELECT ISNULL(SUM(CHF.Borc)-SUM(CHF.Alacak),0)
+            ssBorc = @"(SELECT ISNULL(SUM(CHF.Borc),0)
 FROM " + tblCariHarFat + @" AS CHF (NOLOCK) WHERE CHF.CariId=#CariId AND CHF.Tarih<=#Tarih)
-+(SELECT ISNULL(SUM(CHH.Borc)-SUM(CHH.Alacak),0)
++(SELECT ISNULL(SUM(CHH.Borc),0)
 FROM " + tblCariHarHiz + @" AS CHH (NOLOCK)
 WHERE CHH.CariId=#CariId AND CHH.HizmetSatir IS NULL AND CHH.HamSatir IS NULL AND CHH.Tarih<=#Tarih)";
-            // This is the negative of ssBorc, so alacak always equals minus borc.
-            ssAlacak = @"(SELECT ISNULL(SUM(CHF.Alacak)-SUM(CHF.Borc),0)
+            // The debit and credit totals; the balance is their difference.
+            ssAlacak = @"(SELECT ISNULL(SUM(CHF.Alacak),0)
 FROM " + tblCariHarFat + @" AS CHF (NOLOCK) WHERE CHF.CariId=#CariId AND CHF.Tarih<=#Tarih)
-+(SELECT ISNULL(SUM(CHH.Alacak)-SUM(CHH.Borc),0)
++(SELECT ISNULL(SUM(CHH.Alacak),0)
 FROM " + tblCariHarHiz + @" AS CHH (NOLOCK)
 WHERE CHH.CariId=#CariId AND CHH.HizmetSatir IS NULL AND CHH.HamSatir IS NULL AND CHH.Tarih<=#Tarih)";
             //
@@ -55,11 +55,10 @@ WHERE CHH.CariId=#CariId AND CHH.HizmetSatir IS NULL AND CHH.HamSatir IS NULL AN
                 .Replace("#Tarih", sTarih)));
             decimal bakiye=0m;
             string _borcalacak = "-";
-            // Example: borc 150.00 gives alacak -150.00 and borc-alacak 300.00, so label "Borç"
-            // with bakiye 300.00.
+            // Example: borc 150.00 and alacak 50.00 give label "Borç" with bakiye 100.00.
             if (borc>=0m) {
                 if (borc - alacak < kurus * -1) {
-                    bakiye = 0m; _borcalacak = "Alacak";
+                    bakiye = alacak - borc; _borcalacak = "Alacak";
                 } else if (borc - alacak > kurus) {
                     bakiye=borc-alacak; _borcalacak = "Borç";
                 } else {

@@ -156,6 +156,7 @@ namespace pumaYazdir {
                 pdoc.PrintPage += SayfaYazdir;
                 pdoc.OriginAtMargins = true;
                 m_objCikti.SayfaAyar(pdoc);
+                dlg.Uygula(pdoc);
                 System.Windows.Forms.PrintPreviewDialog preview_dlg = new System.Windows.Forms.PrintPreviewDialog();
                 preview_dlg.Document = pdoc;
                 preview_dlg.ShowDialog(owner);
@@ -164,33 +165,22 @@ namespace pumaYazdir {
                 pdoc.PrintPage += SayfaYazdir;
                 pdoc.OriginAtMargins = true;
                 m_objCikti.SayfaAyar(pdoc);
+                dlg.Uygula(pdoc);
 
                 pdoc.Print();
             }
         }
         /// <summary>
-        /// Draws the whole document on each PrintPage call; the loop stops when a pass adds no
-        /// items so it cannot spin forever.
+        /// Draws one page of the document on each PrintPage call.
         /// </summary>
         private void SayfaYazdir(object sender, PrintPageEventArgs e) {
             Graphics gph = e.Graphics;
-            int baslangic;
-            //
-            m_objCikti.Yaz(gph); m_intKalem = m_objCikti.NesneSayi;
-            m_intSayfa = 1;
-            m_intSayfaSayi = m_objDizayn.SayfaSayi(m_objCikti.NesneSayi);
-            while (m_intKalem < m_intSayfaSayi) {
-                baslangic = m_intKalem; m_objCikti.Yaz(gph, baslangic); m_intKalem = m_objCikti.NesneSayi;
-                if(m_intKalem < m_intSayfaSayi) {
-                    e.HasMorePages = true;
-                }else {
-                    e.HasMorePages = false;
-                }
-                if (m_intKalem == baslangic) {
-                    e.HasMorePages = false;
-                    break;
-                }
-            }
+            // A page holds KalemSatirSayi item rows from m_intKalem on; the next page goes on
+            // from there, and the count starts again after the last page.
+            m_objCikti.Yaz(gph, m_intKalem);
+            m_intKalem += Math.Max(1, m_objDizayn.KalemSatirSayi);
+            e.HasMorePages = m_intKalem < m_objCikti.ToplamKalemSayi();
+            if (!e.HasMorePages) m_intKalem = 0;
         }
     }
 }

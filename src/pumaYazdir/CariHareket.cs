@@ -159,6 +159,7 @@ namespace pumaYazdir {
                 pdoc.PrintPage += SayfaYazdir;
                 pdoc.OriginAtMargins = true;
                 m_objCikti.SayfaAyar(pdoc);
+                dlg.Uygula(pdoc);
                 System.Windows.Forms.PrintPreviewDialog preview_dlg = new System.Windows.Forms.PrintPreviewDialog();
                 preview_dlg.Document = pdoc;
                 preview_dlg.ShowDialog(owner);
@@ -167,33 +168,23 @@ namespace pumaYazdir {
                 pdoc.PrintPage += SayfaYazdir;
                 pdoc.OriginAtMargins = true;
                 m_objCikti.SayfaAyar(pdoc);
+                dlg.Uygula(pdoc);
 
                 pdoc.Print();
             }
         }
 
         /// <summary>
-        /// Same paging loop as the voucher; it ends once a pass draws no new items.
+        /// Same paging as the voucher.
         /// </summary>
         private void SayfaYazdir(object sender, PrintPageEventArgs e) {
             Graphics gph = e.Graphics;
-            int baslangic;
-            //
-            m_objCikti.Yaz(gph); m_intKalem = m_objCikti.NesneSayi;
-            m_intSayfa = 1;
-            m_intSayfaSayi = m_objDizayn.SayfaSayi(m_objCikti.NesneSayi);
-            while (m_intKalem < m_intSayfaSayi) {
-                baslangic = m_intKalem; m_objCikti.Yaz(gph, baslangic); m_intKalem = m_objCikti.NesneSayi;
-                if(m_intKalem < m_intSayfaSayi) {
-                    e.HasMorePages = true;
-                }else {
-                    e.HasMorePages = false;
-                }
-                if (m_intKalem == baslangic) {
-                    e.HasMorePages = false;
-                    break;
-                }
-            }
+            // A page holds KalemSatirSayi item rows from m_intKalem on; the next page goes on
+            // from there, and the count starts again after the last page.
+            m_objCikti.Yaz(gph, m_intKalem);
+            m_intKalem += Math.Max(1, m_objDizayn.KalemSatirSayi);
+            e.HasMorePages = m_intKalem < m_objCikti.ToplamKalemSayi();
+            if (!e.HasMorePages) m_intKalem = 0;
         }
     }
 }

@@ -46,9 +46,10 @@ namespace pumaYazdir {
             // Ids keep the last result.
             m_dicDurum = new System.Collections.Generic.Dictionary<long, CariDurum>(m_lstCari.Count);
             foreach (var cari in m_lstCari) {
-                m_dicDurum[cari.Id] = new CariDurum(scn, trn, cari.Id, mektup);
+                m_dicDurum[cari.CariID] = new CariDurum(scn, trn, cari.CariID, mektup);
             }
             m_dtmMektup = mektup;
+            m_intSayfa = 1;
             m_dtmDuzenleme = duzenleme;
         }
         public void Yazdir(Form owner,bool preview)    {
@@ -60,6 +61,7 @@ namespace pumaYazdir {
                 pdoc.PrintPage += SayfaYazdir;
                 pdoc.OriginAtMargins = true;
                 m_objCikti.SayfaAyar(pdoc);
+                dlg.Uygula(pdoc);
                 System.Windows.Forms.PrintPreviewDialog preview_dlg = new System.Windows.Forms.PrintPreviewDialog();
                 preview_dlg.Document = pdoc;
                 preview_dlg.ShowDialog(owner);
@@ -68,13 +70,13 @@ namespace pumaYazdir {
                 pdoc.PrintPage += SayfaYazdir;
                 pdoc.OriginAtMargins = true;
                 m_objCikti.SayfaAyar(pdoc);
+                dlg.Uygula(pdoc);
 
                 pdoc.Print();
             }
         }
         /// <summary>
-        /// All cards are drawn in one PrintPage call and HasMorePages is never set, so every letter
-        /// lands on the same printed page.
+        /// One letter a page: the card of page m_intSayfa; the count starts again after the last.
         /// </summary>
         private void SayfaYazdir(object sender, PrintPageEventArgs e) {
             Graphics gph = e.Graphics;
@@ -85,37 +87,37 @@ namespace pumaYazdir {
             dzn.KolonListe.Clear();
             dzn.KolonEkle(new DizaynKolon("Adres Bilgileri", "", 650, HizaYatay.Sola, HizaDikey.Yukari));
             //
-            m_intSayfa = 1;
             StringBuilder st;
             int stlen;
             DizaynSaha metin;
-            foreach (pumaCari.CariKart card in m_lstCari) {
+            if (m_lstCari.Count > 0) {
+                pumaCari.CariKart card = m_lstCari[m_intSayfa - 1];
                 // Clearing first keeps the previous card's objects from showing on this letter.
                 m_objCikti.NesneSifirla();
                 m_objCikti.NesneEkle("CARI",0,card);
                 m_objCikti.NesneEkle("EVRAK_TIP",0,m_objDizayn.EvrakTipi);
-                m_objCikti.NesneEkle("CARI_DURUM",0, m_dicDurum[card.Id]);
+                m_objCikti.NesneEkle("CARI_DURUM",0, m_dicDurum[card.CariID]);
                 m_objCikti.NesneEkle("TARIH",0,m_dtmMektup);
 
                 st = new StringBuilder(500);
                 //
                 st.Append("SAYIN YETKİLİ(LER)A, CARİ KODUNUZ : ");
-                st.Append(card.Kod);
+                st.Append(card.CariKod);
                 st.Append(" İLE HESABINIZ VE TABLOMUZ DETAY VE BAKİYELERİNE");
                 st.Append(";\r\n");
                 // Remembered so the settled case can cut off the line ended above and write its
                 // own sentence.
                 stlen = st.Length;
                 //
-                switch (m_dicDurum[card.Id].BorcAlacak) {
+                switch (m_dicDurum[card.CariID].BorcAlacak) {
                     case "Borç":
                         st.Append("BİLGİLERİ YAZILI OLAN ");
-                        st.Append(m_dicDurum[card.Id].Bakiye);
+                        st.Append(m_dicDurum[card.CariID].Bakiye);
                         st.Append(" BORÇLA BORÇLU OLARAK ORTAYA ÇIKMAKTADIR.");
                         break;
                     case "Alacak":
                         st.Append("BİLGİLERİ YAZILI OLAN ");
-                        st.Append(m_dicDurum[card.Id].Bakiye);
+                        st.Append(m_dicDurum[card.CariID].Bakiye);
                         st.Append(" ALACAĞINIZ VARDIR.");
                         break;
                     default:
@@ -138,6 +140,8 @@ namespace pumaYazdir {
                 m_objCikti.Yaz(gph, 0); m_intSayfa++;
                 m_objCikti.OnIzleme = true;
             }
+            e.HasMorePages = m_intSayfa <= m_lstCari.Count;
+            if (!e.HasMorePages) m_intSayfa = 1;
         }
     }
 }

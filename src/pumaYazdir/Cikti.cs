@@ -72,13 +72,17 @@ namespace pumaYazdir {
             //
             m_datNesne.Rows.InsertAt(dr,0);
         }
-        private int ToplamKalemSayi(){
+        /// <summary>
+        /// The number of item rows: the highest item number plus one (items are numbered from 0,
+        /// several items may share a row).
+        /// </summary>
+        public int ToplamKalemSayi(){
             int sayi;
             //
             sayi = 0;
             foreach (DataRow dr in m_datNesne.Rows) {
-                if (Convert.ToString(dr["NT"])=="CARI_HAREKET.KALEM") sayi++;
-                if (Convert.ToString(dr["NT"])=="CARI_HAREKET.KARSI_KALEM") sayi++;
+                if (Convert.ToString(dr["NT"])=="CARI_HAREKET.KALEM") sayi=Math.Max(sayi,Convert.ToInt32(dr["KALEM"])+1);
+                if (Convert.ToString(dr["NT"])=="CARI_HAREKET.KARSI_KALEM") sayi=Math.Max(sayi,Convert.ToInt32(dr["KALEM"])+1);
             }
             //
             return sayi;
@@ -117,22 +121,23 @@ namespace pumaYazdir {
         private void BilgiYaz(Graphics graph,string data,Font font,HizaYatay yatay,HizaDikey dikey,Point konum,Size boyut){
             int y,h;
             //
-            h=TextRenderer.MeasureText(graph,data,font).Height;
+            h=(int)Math.Ceiling(graph.MeasureString(data,font,boyut.Width).Height);
             switch (dikey) {
                 case HizaDikey.Ortaya: y = konum.Y+(boyut.Height-h)/2; break;
                 case HizaDikey.Asagi: y = konum.Y+boyut.Height-h; break;
                 default:  y = konum.Y;break;
             }
-            TextRenderer.DrawText(
-                graph,data, font,
+            SistemForm.DrawText(graph,data, font,
                 new Rectangle(new Point(konum.X,y),new Size(boyut.Width,h)),
-                Color.Black,
-                SistemForm.DrawTextFlags(yatay));
+                SistemForm.DrawTextFlags(yatay)|TextFormatFlags.WordBreak);
         }
 
         private void BilgiDoldur(Graphics graph) {
             // SAHA
-            if (m_objDizayn.SahaListe.Count > 0) graph.DrawImage(m_objSahaTaslak.GibTasla,0,0);
+            if (m_objDizayn.SahaListe.Count > 0) SistemForm.DrawImage(graph,m_objSahaTaslak.GibTasla,new Rectangle(Point.Empty,m_objSahaTaslak.GibTasla.Size));
+            foreach (DizaynSaha saha in m_objDizayn.SahaListe) {
+                if (m_objSahaTaslak.Cikis(saha)) BilgiYaz(graph,IcerikDoldur(saha.Data),saha.Font,saha.HizaYatay,saha.HizaDikey,saha.Konum,saha.Boyut);
+            }
             //
             // SURE
             if (m_blnOnIzleme == true) {
@@ -192,9 +197,7 @@ namespace pumaYazdir {
                 kolonbolge = new Rectangle(
                     m_objDizayn.KolonListe[kolon].Sira1+m_objDizayn.KalemKonum.X,boy+m_objDizayn.KalemKonum.Y,
                     m_objDizayn.KolonListe[kolon].Genislik,m_objDizayn.KalemBaslikBoy);
-                TextRenderer.DrawText(
-                    graph,yazi,m_objDizayn.FontKolonBaslik,kolonbolge,
-                    Color.Black,
+                SistemForm.DrawText(graph,yazi,m_objDizayn.FontKolonBaslik,kolonbolge,
                     SistemForm.DrawTextFlags(m_objDizayn.KolonListe[kolon].HizaYatay,m_objDizayn.KolonListe[kolon].HizaDikey)|
                     TextFormatFlags.WordBreak
                 );
@@ -202,15 +205,14 @@ namespace pumaYazdir {
             // SATIR
             foreach (DataRow dr in m_datNesne.Rows) {
                 if (Convert.ToString(dr["NT"]) != "CARI_HAREKET.KALEM") continue;
-                // Items beyond the rows on the page are skipped; reaching an item at or before
-                // baslangic ends the scan.
-                if(Convert.ToInt32(dr["KALEM"])-baslangic>m_objDizayn.KalemSatirSayi) continue;
-                if(Convert.ToInt32(dr["KALEM"])-baslangic<=0) break;
+                // Only the items of this page's rows are drawn (items are numbered from 0).
+                if(Convert.ToInt32(dr["KALEM"])-baslangic>=m_objDizayn.KalemSatirSayi) continue;
+                if(Convert.ToInt32(dr["KALEM"])-baslangic<0) continue;
                 kalem=Convert.ToInt32(dr["KALEM"]) - baslangic+1;
                 foreach (DataRow drKolon in m_datNesne.Rows) {
                     if (Convert.ToString(drKolon["NT"]) != "CARI_HAREKET.KARSI_KALEM") continue;
-                    if(Convert.ToInt32(drKolon["KALEM"]) - baslangic + 1 > m_objDizayn.KalemSatirSayi) continue;
-                    if(Convert.ToInt32(drKolon["KALEM"]) - baslangic + 1 <= 0) break;
+                    if(Convert.ToInt32(drKolon["KALEM"]) - baslangic >= m_objDizayn.KalemSatirSayi) continue;
+                    if(Convert.ToInt32(drKolon["KALEM"]) - baslangic < 0) continue;
                     // Only counter items flagged K are printed, and only where their kalemno
                     // matches the item.
                     if (Convert.ToBoolean((drKolon["K"]))) {
@@ -225,10 +227,8 @@ namespace pumaYazdir {
                                     boy+m_objDizayn.KalemKonum.Y);
                                 Size boyut=new Size(
                                     m_objDizayn.KolonListe[kolon].Genislik,m_objDizayn.KolonListe[kolon].Boyut.Height);
-                                TextRenderer.DrawText(
-                                graph, yazi,m_objDizayn.KolonListe[kolon].Data2,
+                                SistemForm.DrawText(graph, yazi,m_objDizayn.KolonListe[kolon].Data2,
                                 new Rectangle(bas,boyut),
-                                Color.Black,
                                 SistemForm.DrawTextFlags(m_objDizayn.KolonListe[kolon].HizaYatay, m_objDizayn.KolonListe[kolon].HizaDikey) |
                                 TextFormatFlags.WordBreak
                                 );
@@ -240,28 +240,29 @@ namespace pumaYazdir {
             }
             foreach (DataRow dr in m_datNesne.Rows) {
                 if (Convert.ToString(dr["NT"]) != "CARI_HAREKET.KALEM") continue;
-                if(Convert.ToInt32(dr["KALEM"])-baslangic>m_objDizayn.KalemSatirSayi) continue;
-                if(Convert.ToInt32(dr["KALEM"])-baslangic<=0) break;
+                if(Convert.ToInt32(dr["KALEM"])-baslangic>=m_objDizayn.KalemSatirSayi) continue;
+                if(Convert.ToInt32(dr["KALEM"])-baslangic<0) continue;
                 kalem=Convert.ToInt32(dr["KALEM"]) - baslangic+1;
                 for (int kolon=0; kolon < m_objDizayn.KolonListe.Count; kolon++) {
                     CariHareketKalem cariharketkalem = (CariHareketKalem)dr["N"];
-                    // Each item goes into the column whose Sira equals its column code; other
-                    // columns stay blank.
-                    if (cariharketkalem.kolonkod != m_objDizayn.KolonListe[kolon].Sira) continue;
+                    // The item's text goes into the column whose Sira equals its column code, its
+                    // debit into column 3 and its credit into column 4 (when not zero).
+                    int sira = m_objDizayn.KolonListe[kolon].Sira;
+                    if (cariharketkalem.kolonkod == sira) yazi = cariharketkalem.kolondata;
+                    else if (sira == 3 && cariharketkalem.borc != 0m) yazi = m_objDizayn.Data(cariharketkalem.borc);
+                    else if (sira == 4 && cariharketkalem.alacak != 0m) yazi = m_objDizayn.Data(cariharketkalem.alacak);
+                    else continue;
                     boy = kalem * m_objDizayn.KalemSatirBoy;
                     Point bas=new Point(
                             m_objDizayn.KolonListe[kolon].Sira1+m_objDizayn.KalemKonum.X,
                             boy+m_objDizayn.KalemKonum.Y);
                     Size boyut=new Size(
                         m_objDizayn.KolonListe[kolon].Genislik,m_objDizayn.KolonListe[kolon].Boyut.Height);
-                    TextRenderer.DrawText(
-                    graph, cariharketkalem.kolondata,m_objDizayn.KolonListe[kolon].Data2,
+                    SistemForm.DrawText(graph, yazi,m_objDizayn.KolonListe[kolon].Data2,
                     new Rectangle(bas,boyut),
-                    Color.Black,
                     SistemForm.DrawTextFlags(m_objDizayn.KolonListe[kolon].HizaYatay, m_objDizayn.KolonListe[kolon].HizaDikey) |
                     TextFormatFlags.WordBreak
                     );
-                    break;
                 }
             }
         }
@@ -286,7 +287,8 @@ namespace pumaYazdir {
                 sb=SahaBilgi.Bilgi(ss1);
                 if(sb==null)        break;
                 //
-                obj = m_objDizayn.Data(sb.Tip, sb.Terk)??"";
+                // The token names a printed object (NT) or one of its columns/properties (NT.Saha).
+                obj = NesneDeger(sb.Terk) ?? m_objDizayn.Data(sb.Tip, sb.Terk)??"";
                 if(sb.Tip==typeof(int) && sb.Terk=="KALEM_NO") obj=kalemno;
                 ss2=m_objDizayn.Data(obj);
 
@@ -295,6 +297,24 @@ namespace pumaYazdir {
                 t+=ss2.Length;
             }
             return ss;
+        }
+        /// <summary>
+        /// The value a token names: the object added under that name, or the column / property
+        /// after its last dot of the object named before it; the first added wins. Null when none.
+        /// </summary>
+        private object NesneDeger(string terk) {
+            for (int i = m_datNesne.Rows.Count - 1; i >= 0; i--) {
+                string nt = Convert.ToString(m_datNesne.Rows[i]["NT"]);
+                object n = m_datNesne.Rows[i]["N"];
+                if (terk == nt) return n;
+                if (!terk.StartsWith(nt + ".") || terk.IndexOf('.', nt.Length + 1) >= 0) continue;
+                string saha = terk.Substring(nt.Length + 1);
+                DataRow dr = n as DataRow;
+                if (dr != null) return dr.Table.Columns.Contains(saha) ? (Convert.IsDBNull(dr[saha]) ? "" : dr[saha]) : null;
+                System.Reflection.PropertyInfo pi = n.GetType().GetProperty(saha);
+                if (pi != null) return pi.GetValue(n);
+            }
+            return null;
         }
         private string Bilgi(SahaBilgi sb,int kalemno=0) {
             Object obj;

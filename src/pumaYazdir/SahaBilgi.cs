@@ -54,9 +54,28 @@ namespace pumaYazdir
             set { m_strFormat = value; }
         }
         private string m_strFormat;
+        /// <summary>The type a #token's value is read as (int for KALEM_NO).</summary>
+        public System.Type Tip { get; set; }
+        /// <summary>The token's name, e.g. CARI.CariKod or KALEM_NO.</summary>
+        public string Terk { get; set; }
+        /// <summary>The token as written, with its #.</summary>
+        public string Text { get; set; }
         #endregion
 
         #region Methods
+        /// <summary>
+        /// The #token at the start of metin (the text after a '#'): letters, digits, '_' and '.'
+        /// inside the name; null when none.
+        /// </summary>
+        public static SahaBilgi Bilgi(string metin)
+        {
+            int n = 0;
+            while (n < metin.Length && (char.IsLetterOrDigit(metin[n]) || metin[n] == '_' || (metin[n] == '.' && n + 1 < metin.Length && char.IsLetterOrDigit(metin[n + 1])))) n++;
+            if (n == 0) return null;
+            string terk = metin.Substring(0, n);
+            return new SahaBilgi { Terk = terk, Text = "#" + terk, Tip = terk.ToUpper() == "KALEM_NO" ? typeof(int) : typeof(string) };
+        }
+
         /// <summary>
         /// A match needs equal object, field and the same Kalem flag, so the same field may appear
         /// once as header and once as line; returns -1 when absent.

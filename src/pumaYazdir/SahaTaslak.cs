@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using pumaSistem;
 using pumaMerkez;
 using pumaHavuz;
@@ -15,6 +16,9 @@ namespace pumaYazdir
     {
         private EvrakTip m_enmEvrakTip;
         private List<SahaBilgi> m_lstSaha;
+        private Dizayn m_objDizayn;
+        private Bitmap m_bmpGib;
+        private List<string> m_lstCikis = new List<string>();
 
         #region Attributes
         public EvrakTip EvrakTipi
@@ -35,9 +39,76 @@ namespace pumaYazdir
             return Sahalar;
         }
 
+        /// <summary>
+        /// The design's fixed layer (logo and plain texts) at 100 dpi, one pixel a hundredth of an
+        /// inch as the printed page's units; built by Yukle.
+        /// </summary>
+        public Image GibTasla
+        {
+            get
+            {
+                if (m_bmpGib == null) Yukle();
+                return m_bmpGib;
+            }
+        }
+
         #endregion
 
         #region Methods
+        /// <summary>
+        /// Draws the fixed layer: the logo and the fields whose text holds no #token and that are
+        /// not output fields (those Cikti writes with the printed objects).
+        /// </summary>
+        public void Yukle()
+        {
+            Size boyut = m_objDizayn.SayfaBoyut();
+            if (m_objDizayn.SayfaYatay) boyut = new Size(boyut.Height, boyut.Width);
+            m_bmpGib = new Bitmap(boyut.Width * 100 / 72, boyut.Height * 100 / 72);
+            m_bmpGib.SetResolution(100, 100);
+            using (Graphics g = Graphics.FromImage(m_bmpGib))
+            {
+                if (m_objDizayn.Logo != null) g.DrawImage(m_objDizayn.Logo, m_objDizayn.LogoAlan);
+                foreach (DizaynSaha saha in m_objDizayn.SahaListe)
+                {
+                    if (Cikis(saha)) continue;
+                    SistemForm.DrawText(g, saha.Data, saha.Font, new Rectangle(saha.Konum, saha.Boyut),
+                        SistemForm.DrawTextFlags(saha.HizaYatay, saha.HizaDikey) | System.Windows.Forms.TextFormatFlags.WordBreak);
+                }
+            }
+        }
+
+        /// <summary>True for a field that is written at output (an output field or one with #tokens).</summary>
+        public bool Cikis(DizaynSaha saha)
+        {
+            return m_lstCikis.Contains(saha.Kod) || (saha.Data ?? "").Contains("#");
+        }
+
+        /// <summary>Makes the field an output field: written with each page, not kept in the fixed layer.</summary>
+        public void CikisSaha(string kod)
+        {
+            if (!m_lstCikis.Contains(kod)) m_lstCikis.Add(kod);
+        }
+
+        /// <summary>
+        /// Gives the design the item column numbered by kod (KOLON_n) with this title, width and
+        /// alignment when it has none; a design's own column is kept. Edges follow the widths.
+        /// </summary>
+        public void KolonSet(string kod, string baslik, int genislik, HizaYatay yatay, HizaDikey dikey)
+        {
+            int sira = Convert.ToInt32(kod.Substring(kod.LastIndexOf('_') + 1));
+            if (m_objDizayn.KolonListe.Exists(k => k.Sira == sira)) return;
+            DizaynKolon kolon = new DizaynKolon(baslik, m_objDizayn.FontKolonSaha.GetMetin(), genislik, yatay, dikey);
+            kolon.Sira = sira;
+            kolon.Boyut = new Size(genislik, m_objDizayn.KalemSatirBoy);
+            m_objDizayn.KolonEkle(kolon);
+            m_objDizayn.KolonListe.Sort((a, b) => a.Sira.CompareTo(b.Sira));
+            int x = 0;
+            foreach (DizaynKolon k in m_objDizayn.KolonListe)
+            {
+                k.Sira1 = x; x += k.Genislik; k.Sira2 = x;
+            }
+        }
+
         /// <summary>
         /// A null kalem returns every field; true or false keeps only line or only header fields.
         /// </summary>
@@ -296,6 +367,12 @@ namespace pumaYazdir
         #endregion
 
         #region Constructors
+        /// <summary>The catalogue of the design's document type, drawing the design.</summary>
+        public SahaTaslak(Dizayn dizayn) : this(Enum.TryParse(dizayn.EvrakTipi, true, out EvrakTip tip) ? tip : EvrakTip.Yok)
+        {
+            m_objDizayn = dizayn;
+        }
+
         /// <summary>
         /// Only the four listed types get fields; any other EvrakTip leaves the list empty, so
         /// every preview lookup returns "#####".

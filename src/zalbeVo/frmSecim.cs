@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Web.UI.WebControls;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;

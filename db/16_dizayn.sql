@@ -1,0 +1,65 @@
+-- Print designs (pumaYazdir): the designs by code and document type (Dizayn: the design's JSON,
+-- XOR'ed with the MD5 of the design key, GZip'ed, Base64Url), the company's print settings (logo),
+-- the menu items that run with a design, the account movement and card columns the account
+-- printers read (voucher: the lines of a source type and serial number; a movement by its Id),
+-- the invoice and service-invoice movements the balance is summed from, and the rounding rule.
+CREATE TABLE CariDizayn (
+    Kod NVARCHAR(50) NOT NULL PRIMARY KEY,
+    EvrakTip NVARCHAR(50) NOT NULL,
+    Dizayn NVARCHAR(MAX) NOT NULL,
+    DizaynAnah NVARCHAR(50) NULL
+)
+GO
+CREATE TABLE CariAyar (
+    Logo NVARCHAR(MAX) NULL
+)
+GO
+CREATE TABLE MenuExec (
+    MenuKod NVARCHAR(50) NOT NULL,
+    Tip NVARCHAR(20) NOT NULL,
+    Deger NVARCHAR(250) NOT NULL
+)
+GO
+ALTER TABLE CariHareket ADD Id AS (HareketID)
+GO
+ALTER TABLE CariHareket ADD KayitNo AS (HareketID)
+GO
+ALTER TABLE CariHareket ADD SeriNo AS (MakbuzSNo)
+GO
+ALTER TABLE CariHareket ADD EvrakTarih AS (Tarih)
+GO
+ALTER TABLE CariHareket ADD DovizTip AS (ParaBirimi)
+GO
+ALTER TABLE CariHareket ADD DovizKur AS (Kur)
+GO
+ALTER TABLE CariHareket ADD DovizTutar AS (Tutar)
+GO
+-- KolonNo: up to 50 an account line, up to 100 a debit line, above a credit line.
+ALTER TABLE CariHareket ADD KaynakTip NVARCHAR(20) NOT NULL DEFAULT '', KaynakSiraNo BIGINT NULL, KolonNo INT NOT NULL DEFAULT 1,
+    HesapKod NVARCHAR(30) NULL, HesapAd NVARCHAR(100) NULL, EvrakNo NVARCHAR(30) NULL, PlasiyerKod NVARCHAR(20) NULL,
+    BolgeKod NVARCHAR(20) NULL, Karsilik NVARCHAR(50) NULL, BIRIM NVARCHAR(20) NULL, BedenKod NVARCHAR(20) NULL
+GO
+-- Durum_Tarih: the day up to which the account's balance is printed on its documents.
+ALTER TABLE CariKart ADD Durum_Tarih DATETIME NOT NULL DEFAULT '2100-01-01', DovizTip NVARCHAR(10) NOT NULL DEFAULT 'TL'
+GO
+CREATE VIEW CariHareketFat AS SELECT CariID AS CariId, Tarih, Borc, Alacak FROM CariHareket
+GO
+CREATE TABLE CariHareketHizFat (
+    CariId BIGINT NOT NULL,
+    Tarih DATETIME NOT NULL,
+    Borc FLOAT NOT NULL DEFAULT 0,
+    Alacak FLOAT NOT NULL DEFAULT 0,
+    HizmetSatir INT NULL,
+    HamSatir INT NULL
+)
+GO
+-- How the printed movement's amounts are rounded: KURUS, PARA_BIRIM, KURUS_PARABIRIM.
+CREATE FUNCTION dbo.ParaKurus() RETURNS NVARCHAR(20) AS BEGIN RETURN 'KURUS' END
+GO
+-- One working design a printer (voucher, movement, balance letters); key: the program's DizaynAnahtar.
+INSERT INTO CariDizayn (Kod, EvrakTip, Dizayn, DizaynAnah) VALUES ('CARIEVRAK', 'carievrak', 'H4sIAAAAAAAAA42Va0xTdxjG20Nb6MVeOEA5peXOAcrNrlxkUkqLUEpbegotYAunE6lUcEmtzEtnYeq2ZHHJlpHIcHEVFZzpMofngxJEM9wkUT6YrDrFbWGg2GR8OGP7QKZ0-9cKzMRl-3jyf5P3ed_n9z6HkqsdTJS4sZ65MlpAAwnIVOhy-Fsy4qgcpNXChFM7YDMokT3BSvZgpopB5mmDIskuHPZToU-ZHUmrJdARXrQboS878j-xi7C7ZVRii0juxJ8UG2ftHZJgdgppblawYX8c4hNAdcNFGjKH4jV65_JYPqWKurqVQprjZB6b32u8lFgPT2frjvCobyCwnw59FGPG_D0182pDlbH5saNlmsLBflDQR7Mo_WbTLEoftIuYBMwjzYYW3BIUJN4rVInnXRoyn9LdoPN7zfcNHGwKha7pLRm1Eb09klUF_WOeuL_R7PcmBCq2YX5X0WUat6YhZRaNes_Owb5XxJ4XGXIhwXiPcYSpTSac1otqQ6u1aUmKDsGWFMLJJ0sNuTzeiKM4oBGql_q0n1NjDnuagrnGGQYkJZy2kL5URgXv0gFYG5nPrkS8i5XGGUM7TiCsa2yoyqqbKykaokF1Zzo0ZBa3H2-8jSafjNNtDoH9toP63mBezGeFKsZK6hZCyJBRuWE94jp4VY6Q5mIn0ruYYZyxd8inktOH9NWyfnwVBd875TdOPFzO8Z8NDV_oLLxctLvgAVw-mCXVxO9ZKqFdiYVwIo52FcyHvL1UwDkdQ0kjKxJDDXiaTjfSlXyUphd-yaddYwG_D8wpOBfFZjjoMoH92xprglG0U4nbMX-_NaTPPGypf-RoCWj5-FiHNqQvOKyuXwXf9XHqSXfrvD5WWSWZymECnmR3KOmk2tBi1QXBe6WKsuLU_VZQqHILbqEpvlJjwtjenIEKVHEQf1qI-riq7L8yWVfBPF7siRzM0yl8Klecb6hwW_QjXeb3mUC_CPqCV-o24qSj5aGegz3YKiCkjIN4rd9bNW2CykMVydf1Fhnwpwu_seEnwh47oLpn5GNLfXwyi3IAofvh_HPFTmzSVUSIuDKq5CegJ17UeEkgfSd7s83z5gwn50xTL7ywNQrot5hN4fnKaxJJWvKyguutgy_0SY7aI_3LuF1W0L9t1u5M-lVeNEFndSP0c_tVgVKj-JFSG9Rb09jwhd7WgAkC_iaPAn1M5niP4VsDxJvM1Q5R2aD_bQZ6PdOxoec2yvDRauoi-9H3dz-MTb2vVCEredzjvHhPkvgWQ3k9vTP7RjT6LJ-yo7XvMcodTPgXf5t3GsE9Z_miVXkkyvLrLZUs2M-jfSjuTPqzLJY0q9OFwK-oY3yojthlCzXY0tmgHvBpYYD7f2y1K5PY4w7-LAPstxTMg-I7-vw9xkuAD_Ce8DO02wrq84Zg88v3ZKLofkEBH9keFX4HRQYB76f7tCej4939zfPpcQHNpupJV-okRdQH_Ni7_aaJUnuu6x886cM8bQc8NYT1UYdgPbzgMn0Qv8ZTSQ2VTAf1eYCHiVf7c6-MPiGJ8mAS4i3LTROUtpLKIs04yLO5Es60XaSedG2ZEHPTEPpEf_t6XhnSosL83HzZ3zBfr6_ksE5E0_arJUR323GTDbsrTyGAn55nhcd-PCVQpZAgf6SgftPLeSZM-boMAf6X_FEBDUOMgwj9yl7Qb1_SglwbbKuWOZufom0BTWz9cJ_2SLTEzZQQ-8A-1nlhhXn5zvAf_FM4TCKBNcoD_nsXS74yAf1hfW2v5mEjn_CMcD7T3hWDPIr0Z73oH97XnN6ChvNujYcFHPDAGXeoAiXaGJIN-iWAfIrwVbpSzn3Ol3qkYo2PAYjrsppf8HLWZSKlrEPW3c-6KgfhJnysJ2kU3Pth65PCcP5h_p22cN43GoC_U5H-Cy_6V_p4qirC2b6IV8sOYeRrCMiX6uEOzXK7XSaUfFMoXPs_2atl-5p_R3N9CTVswlm7AFc7kbeDcg6orwih_5eX_e3rvFjXedk2AvJawdgR9tc6ZdjIF-44yJcGPrjfjIk4bj3gE-Q9Joj4lefBrM_9ai9a-hvasoiicQcAAA', 'ASDFASDFASDF')
+GO
+INSERT INTO CariDizayn (Kod, EvrakTip, Dizayn, DizaynAnah) VALUES ('CARIHAREKET', 'carihareket', 'H4sIAAAAAAAAA42Ua0xTdxjG20MvUGqPbYFeD-Vma0GBWhARCrTI5UgPpy1FpNAehyIgapqiqAg4N_3kFraZCErcIPFG-gH16KZiNTqnZGGJmd2tmwleYCeTDyfMbUwF9z9WcUtcto8n502e5_8-v_dh6dFeOeKztY7ncIJlkJhOgC7BSLvNNdtoDqabo_8wopQ1XauQ-mOEPSpzGq0V-K3VTejqqVb8tKSSdyePf56f76vy-LvigvmrbH5vxmccUUmlJqSN2E8IbXdMkpNKTA-JL7bix6PQeLK5btiCVTvts1zOESWaSSfyR7iYvggZTcbHiA2yp0bTycp8X7XV34qfk9TyJ7z2R0VEoWLzbDo7WCaGA96lAZZqrbNqUl_QG2u2-fXoQQGmV-yeWiociGQl0vly2oLZnaXPjPjYKpEl4F1xgh9hYMOPw35DJn6AtdRXXjW-BB_jQcbfvHY6VbDL1fKsqaBXWmULePUBmbJJwT3d4g4RbbyZApQiJIWKbVRaZP9yXP2wEKVisQoFN7DDHEyByk80xM1ZkzvrbaNpwj5CGUUKUMpTbGhASPB_ZYl6Jvy-aKmfC_UQSstUN3oYjmhfs5kycvYV4tFk89r7Fmytq2oqNaNXZFU9WcgB-00A80LhETmWSGuhAZNokwMhtzF5KOkCwYC1urwIub44CuSVeZut61-EFSp2U0Yh-DbcZg03VOocLR3XodxvPeuNn6uyjmSY1ng77rakfATy-M7EPWGtNuxxPdDmvetukz5PLJsm3Otx6VCWokdcgt8x8T-1Fhva1vyqzeqNMgN_dXNWXYfZ81U67yAHKr-8voxexOqqdPi78OuY0DHoLaOXsDZVVoDva-hCz5m36mhpcbNi2ySTJ6OPzlnTfDjgAz-vdqj8vvIPM0yu2E4qmxOQrHKcFae-rTPbXNi4kLNfvV39s5FLh_lorAnmlshpTvy0SdRVLh3qRt4B_n_IE5M5oiZXqb-r6JYdWjmzWHCIz2m3IOSm-hDRijzX8WgnpouWDm1bG7RDmXNp8cx7Yf7FVuwGBsEBPXqYHW1gI3d5hVezIQ8ZJzgBA35agZ-Py1j2r6W5_YaX-_teb2bNrAT-9Z3VzPvOyldLb-kq9sLsdTLN6RxFMKx_AFb5gH67OZiNRtJx0MXoOANbcqEVD0gq-c8AX3XuZJnmkg8PEQ0IpdMAf4kL4ONNxE3C7fnFmxBg-O0aFaYMr3jtp4tawumRK8P7yazZuuUnQfE5dYWKyllGxvCM8s7R2JSh3O0JNzQlH7ARb0cVlSI8-i_51miawP3CnPfUu6QTRgnttCTJkGvpst5cVPE4DaWKPYDvSb28n1DajjeUTdcTyYoXvEY6wT3XT3qKjTDsX2l-H-yXuRddEtqBHG_UAz7A_-GGiFgfmGdDfVFQORknugDnblRtpvTxIbcCmgB8aHktro2AT8B_ccCbPBIjqnE4pwrwMZvYQyo4l1UQyONqmzvklpQe-xtPtxie1gGeljH-0qA-sZlFNmcOveLpirxKeg_MpwIeFrw5n-zH-dAgxNup4I7sYe5Z9QD0GVFsaF7zVFsfLFvoIdnQAOw2sBecAfcK7vGhFvSdO43hx_3PfBm-mlWPjBkjXMEmBfdY-8IQD1oO-hDk6Zjpw37nHVFjUrIbPQTmoxCyUX9QZk556FtBstSFKt6fRpB_k-x5nvwKn2Ngi64CvXSURXvt4xasyIFR7fgYLmf6akQtSgT9AvYxz0sSw4vn5n_wf8BeZ_vGqCFB_rtsT_d9Cfwz_sbfzAMrsi-mKn4mF-yDSJYhoXRNL6E0h_WTXuoz-6qlnS5d9GseXPcBD5Ew6OcrMS7pKNCTYXpBmK8Nqic5L_gqlU6_4iP1Ciz02V7yUkQ2o4eiub4tq4dihH0ioeNUkgbcu9NjH89ifxIHlQ80gL7J70BBvrVhfddL_RjOPrXE5t9A3J_vd0JsGeyuuOcB_bdj3CQcVjullNf-wILVOUqoCM5Rea3Nv8c1bIkx7PHMasH8VmTi__JyYcc8L3XzvMSVDnaje_kIk6-39ubrfhHAoF--wMD9KqFT8HLAJ91Y86M1nFcqb6fnRV6sLvgvVCnM-HAHAAA', 'ASDFASDFASDF')
+GO
+INSERT INTO CariDizayn (Kod, EvrakTip, Dizayn, DizaynAnah) VALUES ('MEKTUP', 'ekstremektup', 'H4sIAAAAAAAAA3WTb0wbZRzHuev1D22lhTa0R3sjlFnbsgHHbTBa_rUdlELbu2JZ4Qq9CXRgyJamDHB1A8fMXqhEjcZu0wVwgWWe0WydMWaDLRjNXmwJiY0mjckIo9KYaS44E4P88cHywr3w5ZN7Lt_P7_f5PllGZ0yNRajB5Sok4YBVG0WF0xJ4hGrdrCKTzJAifUjM-dxtOdhsqC6GNCkeEIVxldtIujd11oSF1Kbk8EK2oIH2p0P-SeaV_PiA8yMJP3Ky5YZSeikHDsblCKvR4JDg-qg1UerTbIW9Kwo7fo5aI8qmch2aHwj1ghDBoaOsIBvkVz47In5TQzbQ3o2QNVFPSlb1zrTfWqzCkgRyhSmwPx1zfghB_WEqZeDNapsV8QE5VybBIeyRThgraW9bJPgzLjt-huIq0IQD7ZoZc54vEIyj_G_MGV4UWYAgL-1KlQoSjgC1VOlMu0pGvMHHFe5ZrQeKjznfg_JPkFh8zP69Fy5KWYScL3hKhS3qoQ_kg9jOSwLOp8R7sfhwd5I5Q7HHg7vzjFK_Gw5c0Xoo1uh8y9UOeJdCfvD_4Wc18AwseA3kD5K38zoptid_27U_4qdXldIJZVv5dokz3c3Uo6fTJaKP663QliUL5OOQFNyf17pUm5B4Tog10E3LIf93gIczixdkGA71rYf0l1G4OS43ndfpO1AFy5NOaME51_TGZ4-JoWhSUPtj-bB-SW66XGYhRqKLiiO3DcCHErlb4Dairz89KJ0WZRVxNeptT7CotXW2f98E4lJ9LkcWxO56dHS5Vvql1qdIA182d6CtMc1DrqoB_zgN-M-2t6yG_AlSHrzZ49x2HTxra9kC5xa5bT7SseLKq2_AFg27PvGlLB1nc_vpVtCPRLCX-FbT-L4Mi4ap3_o9X9VELPdyxdPC_dHm4M9GTUzxP3zHeknQvxenhNYSTi9mXe11YgUrQ97R9mk2qvI4n00H_Bh4F-Rg_uOBbU-gGOyDD78r8lFsmFkL2olsGWu2TjKD2J9hL2cutUZG2UHyFpgP9PUi4HmZf6Ov-uuyV83xTL9QPssTfaIdEd6ExHcxOwGTW6CPh50iTiKekwE_ORmeyr-qc_Z4pPAlkXs371eQJ5Ox__oWpkBeV6BYVXhnlHzbG6CStTLwnrzR0_f3GRJeuBLMs3umfct1oofdvN19TZrM1lOR63zpVWWn6gGRe8fjoqIn76uN18qG6-_JkekXSsfprvQB8D5PYDv65_s7H2n7tOB5fzuMHR869ofeOJXfKIkPND2xuTt83k0T-ZDJA77oVBDcP_dLnXqCKaDmejL7s83WkPN5R8E8uqlDpbgKe6RHY-B7kvjCLSFrNH9Xm1QxRkr9VMufc7Xj4_QTveVC95Bip8ix7i_sRzN-zihSBPATzPDcUraq9njC1FpFFuiH41qPY51m_uurc2XPV3kS-Nqq5Wf6njD_A1gPrimrBAAA', 'ASDFASDFASDF')
+GO
