@@ -197,10 +197,28 @@ namespace pumaCari
             return dv.ToTable();
         }
 
-        /// <summary>The cards of the type (CariTipi; 0 all) that meet the condition, by code; cariTuru "" or SabitCari takes every kind.</summary>
-        public void Listele(int tip, bool bos, bool aktif, string cariTuru, string kosul)
+        /// <summary>
+        /// The cards of the type (CariTipi; 0 all) that meet the condition, by code; cariTuru "" or
+        /// SabitCari takes every kind. The condition's values (degerler) are bound from @p1 on.
+        /// </summary>
+        public void Listele(int tip, bool bos, bool aktif, string cariTuru, string kosul, params object[] degerler)
         {
-            Oku("SELECT * FROM CariKart WHERE CariKartDurum <> " + CariKart.ENTITY_KAYIT_DURUM_DELETE + " AND (CariTipi = @p0 OR @p0 = 0)" + (kosul.Length > 0 ? " AND (" + kosul + ")" : "") + " ORDER BY CariKod", tip);
+            object[] hepsi = new object[degerler.Length + 1];
+            hepsi[0] = tip;
+            degerler.CopyTo(hepsi, 1);
+            Oku("SELECT * FROM CariKart WHERE CariKartDurum <> " + CariKart.ENTITY_KAYIT_DURUM_DELETE + " AND (CariTipi = @p0 OR @p0 = 0)" + (kosul.Length > 0 ? " AND (" + kosul + ")" : "") + " ORDER BY CariKod", hepsi);
+        }
+
+        /// <summary>Sahas of the special-code query (frmOzelKodSorgu) and the account card columns they narrow.</summary>
+        static readonly System.Collections.Generic.Dictionary<string, string> OzelKodSahalari = new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "Kod", "CariKod" }, { "KisaUnvan", "CariKisaUnvan" }, { "CariTip", "CariTipi" }, { "CariYetkili", "CariYetkili" }, { "Grup", "CariGurupKodu" }
+        };
+
+        /// <summary>The conditions the special-code rows put on the columns of the account card table k (OzelKodlar.Kosul).</summary>
+        public static string OzelKodKosulu(DataTable ozelKodlar, string k, System.Collections.Generic.List<object> degerler)
+        {
+            return OzelKodlar.Kosul(ozelKodlar, OzelKodSahalari, k, degerler);
         }
 
         protected override CariKart Yeni(DataRow satir)

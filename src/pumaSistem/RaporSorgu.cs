@@ -191,6 +191,39 @@ namespace pumaSistem
             DataTable dt = VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT OzelKodID FROM OzelKod WHERE Tablo = @p0 AND Kod = @p1", tablo, kod);
             return dt.Rows.Count > 0 ? Convert.ToInt64(dt.Rows[0][0]) : 0;
         }
+
+        /// <summary>The table the special-code query (frmOzelKodSorgu) copies its narrowed rows into.</summary>
+        public static DataTable Tablo()
+        {
+            DataTable dt = new DataTable();
+            foreach (string kolon in new[] { "Saha", "KosulBaslangic", "KosulBitis", "KayitTipKod" })
+                dt.Columns.Add(kolon, typeof(string));
+            return dt;
+        }
+
+        /// <summary>
+        /// The conditions (" AND ..." each) that the special-code rows (Saha, KosulBaslangic,
+        /// KosulBitis; "*" an open end) put on the columns (sahalar: Saha to column) of the table k;
+        /// their values are added to degerler and named by their place there (@p0, @p1, ...).
+        /// </summary>
+        public static string Kosul(DataTable ozelKodlar, Dictionary<string, string> sahalar, string k, List<object> degerler)
+        {
+            string kosul = "";
+            if (!ozelKodlar.Columns.Contains("Saha")) return kosul;
+            foreach (DataRow satir in ozelKodlar.Rows)
+            {
+                string saha;
+                if (!sahalar.TryGetValue(Convert.ToString(satir["Saha"]), out saha)) continue;
+                string[] uclar = { ">=", Convert.ToString(satir["KosulBaslangic"]), "<=", Convert.ToString(satir["KosulBitis"]) };
+                for (int i = 0; i < 4; i += 2)
+                {
+                    if (uclar[i + 1] == "*" || uclar[i + 1].Length == 0) continue;
+                    kosul += " AND " + k + "." + saha + " " + uclar[i] + " @p" + degerler.Count;
+                    degerler.Add(uclar[i + 1]);
+                }
+            }
+            return kosul;
+        }
     }
 
     /// <summary>

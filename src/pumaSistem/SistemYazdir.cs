@@ -126,6 +126,16 @@ namespace pumaSistem
             g.Restore(durum);
         }
 
+        /// <summary>The height the text takes in a box of the width (see Noktaya).</summary>
+        public static int MeasureHeight(Graphics g, string metin, Font font, int genislik)
+        {
+            GraphicsState durum = g.Save();
+            float k = Noktaya(g);
+            float boy = g.MeasureString(metin, font, (int)(genislik * k)).Height / k;
+            g.Restore(durum);
+            return (int)Math.Ceiling(boy);
+        }
+
         /// <summary>
         /// Writes the text in its box as the flags place it, unclipped (on Mono the clip of one
         /// text on a printer's page stays on and hides the texts after it; see Noktaya too).

@@ -293,34 +293,13 @@ namespace pumaStok
         /// <summary>The table the special-code query (frmOzelKodSorgu) copies its narrowed rows into.</summary>
         public static DataTable OzelKodTablosu()
         {
-            DataTable dt = new DataTable();
-            foreach (string kolon in new[] { "Saha", "KosulBaslangic", "KosulBitis", "KayitTipKod" })
-                dt.Columns.Add(kolon, typeof(string));
-            return dt;
+            return OzelKodlar.Tablo();
         }
 
-        /// <summary>
-        /// The conditions (" AND ..." each) that the special-code rows (Saha, KosulBaslangic,
-        /// KosulBitis; "*" an open end) put on the columns of the stock card table k; their values
-        /// are added to degerler and named by their place there (@p0, @p1, ...).
-        /// </summary>
+        /// <summary>The conditions the special-code rows put on the columns of the stock card table k (OzelKodlar.Kosul).</summary>
         public static string OzelKodKosulu(DataTable ozelKodlar, string k, List<object> degerler)
         {
-            string kosul = "";
-            if (!ozelKodlar.Columns.Contains("Saha")) return kosul;
-            foreach (DataRow satir in ozelKodlar.Rows)
-            {
-                string saha;
-                if (!OzelKodSahalari.TryGetValue(Convert.ToString(satir["Saha"]), out saha)) continue;
-                string[] uclar = { ">=", Convert.ToString(satir["KosulBaslangic"]), "<=", Convert.ToString(satir["KosulBitis"]) };
-                for (int i = 0; i < 4; i += 2)
-                {
-                    if (uclar[i + 1] == "*" || uclar[i + 1].Length == 0) continue;
-                    kosul += " AND " + k + "." + saha + " " + uclar[i] + " @p" + degerler.Count;
-                    degerler.Add(uclar[i + 1]);
-                }
-            }
-            return kosul;
+            return OzelKodlar.Kosul(ozelKodlar, OzelKodSahalari, k, degerler);
         }
 
         /// <summary>

@@ -93,19 +93,17 @@ namespace pumaYazdir {
                 if (pdoc.PrinterSettings.PaperSizes[i].Kind != System.Drawing.Printing.PaperKind.Custom) continue;
                 // Design size is in points; times 100/72 gives hundredths of an inch, so 595 pt
                 // becomes 826.
-                pdoc.PrinterSettings.PaperSizes[i].Height = boyut.Height * 100 / 72;
-                pdoc.PrinterSettings.PaperSizes[i].Width = boyut.Width * 100 / 72;
+                // A landscape design gets the paper turned (its width the long side) rather than
+                // the Landscape flag, which Mono applies once more to every page after the first.
+                pdoc.PrinterSettings.PaperSizes[i].Height = (m_objDizayn.SayfaYatay ? boyut.Width : boyut.Height) * 100 / 72;
+                pdoc.PrinterSettings.PaperSizes[i].Width = (m_objDizayn.SayfaYatay ? boyut.Height : boyut.Width) * 100 / 72;
                 //
                 pdoc.DefaultPageSettings.PaperSize = pdoc.PrinterSettings.PaperSizes[i];
                 // RawKind is set to the Custom enum's numeric value so the driver takes the custom
                 // size.
                 pdoc.DefaultPageSettings.PaperSize.RawKind = System.Drawing.Printing.PaperKind.Custom.GetHashCode();
                 //
-                if (m_objDizayn.SayfaYatay == true) {
-                    pdoc.DefaultPageSettings.Landscape = true;
-                } else {
-                    pdoc.DefaultPageSettings.Landscape = false;
-                }
+                pdoc.DefaultPageSettings.Landscape = false;
                 break;
             }
         }
@@ -121,7 +119,7 @@ namespace pumaYazdir {
         private void BilgiYaz(Graphics graph,string data,Font font,HizaYatay yatay,HizaDikey dikey,Point konum,Size boyut){
             int y,h;
             //
-            h=(int)Math.Ceiling(graph.MeasureString(data,font,boyut.Width).Height);
+            h=SistemForm.MeasureHeight(graph,data,font,boyut.Width);
             switch (dikey) {
                 case HizaDikey.Ortaya: y = konum.Y+(boyut.Height-h)/2; break;
                 case HizaDikey.Asagi: y = konum.Y+boyut.Height-h; break;

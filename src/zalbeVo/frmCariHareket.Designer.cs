@@ -63,6 +63,8 @@ partial class frmCariHareket
 		this.pnlListeAlt = new DevExpress.XtraEditors.PanelControl();
 		this.cbeTaslak = new DevExpress.XtraEditors.ComboBoxEdit();
 		this.cmdYazdir = new DevExpress.XtraEditors.SimpleButton();
+		this.cmdHareketYazdir = new DevExpress.XtraEditors.SimpleButton();
+		this.cmdFisYazdir = new DevExpress.XtraEditors.SimpleButton();
 		this.SuspendLayout();
 
 		// grid columns
@@ -142,7 +144,19 @@ partial class frmCariHareket
 		this.cmdYazdir.Text = "Yazdır";
 		this.cmdYazdir.Click += new System.EventHandler(this.cmdYazdir_Click);
 		this.pnlListeAlt.Controls.Add(this.cbeTaslak);
+		this.cmdHareketYazdir.Location = new System.Drawing.Point(330, 8);
+		this.cmdHareketYazdir.Name = "cmdHareketYazdir";
+		this.cmdHareketYazdir.Size = new System.Drawing.Size(100, 23);
+		this.cmdHareketYazdir.Text = "Hareket Yazdır";
+		this.cmdHareketYazdir.Click += new System.EventHandler(this.cmdHareketYazdir_Click);
+		this.cmdFisYazdir.Location = new System.Drawing.Point(440, 8);
+		this.cmdFisYazdir.Name = "cmdFisYazdir";
+		this.cmdFisYazdir.Size = new System.Drawing.Size(100, 23);
+		this.cmdFisYazdir.Text = "Fiş Yazdır";
+		this.cmdFisYazdir.Click += new System.EventHandler(this.cmdFisYazdir_Click);
 		this.pnlListeAlt.Controls.Add(this.cmdYazdir);
+		this.pnlListeAlt.Controls.Add(this.cmdHareketYazdir);
+		this.pnlListeAlt.Controls.Add(this.cmdFisYazdir);
 		this.pnlListeAlt.Dock = System.Windows.Forms.DockStyle.Bottom;
 		this.pnlListeAlt.Name = "pnlListeAlt";
 		this.pnlListeAlt.Size = new System.Drawing.Size(900, 40);
@@ -359,5 +373,7 @@ partial class frmCariHareket
 	private DevExpress.XtraEditors.PanelControl pnlListeAlt;
 	private DevExpress.XtraEditors.ComboBoxEdit cbeTaslak;
 	private DevExpress.XtraEditors.SimpleButton cmdYazdir;
+	private DevExpress.XtraEditors.SimpleButton cmdHareketYazdir;
+	private DevExpress.XtraEditors.SimpleButton cmdFisYazdir;
 }
 }

@@ -344,6 +344,36 @@ public partial class frmCariHareket : DevExpress.XtraEditors.XtraForm
 		}
 	}
 	
+	/// <summary>Prints the shown movement on the first movement design (pumaYazdir.CariHareket).</summary>
+	private void cmdHareketYazdir_Click(object sender, EventArgs e)
+	{
+		if (HareketID == 0) return;
+		using (System.Data.SqlClient.SqlConnection scn = pumaSistem.VTS.Baglanti(pumaSistem.Tanimlar.Mekan))
+		{
+			scn.Open();
+			new pumaYazdir.CariHareket(scn, null, DizaynKod(scn, pumaYazdir.EvrakTip.CariHareket), HareketID).Yazdir(this, false);
+		}
+	}
+
+	/// <summary>Prints the voucher of the shown movement: the movements of its source type and receipt serial number (pumaYazdir.CariEvrak).</summary>
+	private void cmdFisYazdir_Click(object sender, EventArgs e)
+	{
+		if (HareketID == 0) return;
+		using (System.Data.SqlClient.SqlConnection scn = pumaSistem.VTS.Baglanti(pumaSistem.Tanimlar.Mekan))
+		{
+			scn.Open();
+			DataRow satir = pumaSistem.VTS.Tablo(scn, "SELECT KaynakTip, SeriNo FROM CariHareket WHERE HareketID = @p0", HareketID).Rows[0];
+			new pumaYazdir.CariEvrak(scn, null, DizaynKod(scn, pumaYazdir.EvrakTip.CariEvrak), satir["KaynakTip"].ToString(), satir["SeriNo"].ToString()).Yazdir(this, false);
+		}
+	}
+
+	/// <summary>The first design of the document type.</summary>
+	static string DizaynKod(System.Data.SqlClient.SqlConnection scn, pumaYazdir.EvrakTip tip)
+	{
+		List<string> kodlar = pumaYazdir.Dizayn.KodListe(scn, null, tip);
+		return kodlar.Count > 0 ? kodlar[0] : "";
+	}
+
 	private void cbeTaslak_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
 	{
 		pumaSistem.GenelIslemler.GridViewColumnPopup(cbeTaslak, gctHareket, TaslakAdi, "Cari_Hareket", pumaSistem.Talimatlar.KayitTuru, (e != null) ? e.Button : null);

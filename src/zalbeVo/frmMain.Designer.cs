@@ -328,6 +328,7 @@ namespace zalbeVo
             this.bbiGHK = new DevExpress.XtraBars.BarButtonItem();
             this.bbiStokHareket = new DevExpress.XtraBars.BarButtonItem();
             this.bbiCariHareket = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiCariMektup = new DevExpress.XtraBars.BarButtonItem();
             this.bbiCekKart = new DevExpress.XtraBars.BarButtonItem();
             this.bbiTSEG = new DevExpress.XtraBars.BarButtonItem();
             this.bbiIrsFatDizayn = new DevExpress.XtraBars.BarButtonItem();
@@ -564,6 +565,7 @@ namespace zalbeVo
                 this.bbiGHK,
                 this.bbiStokHareket,
                 this.bbiCariHareket,
+                this.bbiCariMektup,
                 this.bbiCekKart,
                 this.bbiTSEG,
                 this.bbiIrsFatDizayn,
@@ -737,7 +739,7 @@ namespace zalbeVo
                 this.bbiUretimHarcanan,
                 this.bbiRASMaliyetGurup});
             this.rctMenu.Location = new System.Drawing.Point(0, 0);
-            this.rctMenu.MaxItemId = 188;
+            this.rctMenu.MaxItemId = 189;
             this.rctMenu.Name = "rctMenu";
             this.rctMenu.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
                 this.rbpGuncel,
@@ -826,6 +828,11 @@ namespace zalbeVo
             this.bbiCariHareket.Id = 15;
             this.bbiCariHareket.Name = "bbiCariHareket";
             this.bbiCariHareket.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MenuButton_ItemClick);
+            // bbiCariMektup
+            this.bbiCariMektup.Caption = "Cari Mektup";
+            this.bbiCariMektup.Id = 188;
+            this.bbiCariMektup.Name = "bbiCariMektup";
+            this.bbiCariMektup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MenuButton_ItemClick);
             // bbiCekKart
             this.bbiCekKart.Caption = "Çek Kart";
             this.bbiCekKart.Id = 16;
@@ -1777,6 +1784,7 @@ namespace zalbeVo
             // 
             this.rpgStokCariIslem.ItemLinks.Add(this.bbiStokHareket);
             this.rpgStokCariIslem.ItemLinks.Add(this.bbiCariHareket);
+            this.rpgStokCariIslem.ItemLinks.Add(this.bbiCariMektup);
             this.rpgStokCariIslem.ItemLinks.Add(this.bbiStokDurumToplu);
             this.rpgStokCariIslem.ItemLinks.Add(this.bbiCariDurumToplu);
             this.rpgStokCariIslem.ItemLinks.Add(this.bbiTopluKod);
@@ -2137,6 +2145,7 @@ namespace zalbeVo
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgStokCariIslem;
         private DevExpress.XtraBars.BarButtonItem bbiStokHareket;
         private DevExpress.XtraBars.BarButtonItem bbiCariHareket;
+        private DevExpress.XtraBars.BarButtonItem bbiCariMektup;
         private DevExpress.XtraBars.BarButtonItem bbiCekKart;
         private DevExpress.XtraBars.BarButtonItem bbiTSEG;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgIrsaliyeFatura;

@@ -33,6 +33,7 @@ namespace zalbeVo
             { "bbiPersonel", typeof(frmPersonelTanim) },
             { "bbiAracSevk", typeof(frmAracSevk) },
             { "bbiCariHareket", typeof(frmCariHareket) },
+            { "bbiCariMektup", typeof(frmCariMektup) },
             { "bbiMagazaMerkez", typeof(frmMagazaMerkez) },
             { "bbiMagazaSube", typeof(frmMagazaSube) },
             { "bbiMagazaStok", typeof(frmMagazaStok) },

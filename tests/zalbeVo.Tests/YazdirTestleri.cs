@@ -5,8 +5,11 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
 using pumaYazdir;
 using Xunit;
+using static zalbeVo.Tests.GirisTestleri;
 
 namespace zalbeVo.Tests
 {
@@ -25,18 +28,18 @@ namespace zalbeVo.Tests
         private long Cari(string kod, string unvan) =>
             Convert.ToInt64(m_objDb.Calistir("INSERT INTO CariKart (CariKod, CariKisaUnvan) VALUES (@p0, @p1); SELECT SCOPE_IDENTITY()", kod, unvan));
 
-        private long Hareket(long cari, string seri, double borc, double alacak, string hesap = null) =>
+        private long Hareket(long cari, string seri, double borc, double alacak, string hesap = "") =>
             Convert.ToInt64(m_objDb.Calistir("INSERT INTO CariHareket (CariID, Tarih, BA, Tutar, Borc, Alacak, MakbuzSNo, KaynakTip, HesapKod, HesapAd) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, 'YZ', @p7, @p8); SELECT SCOPE_IDENTITY()",
                 cari, new DateTime(2027, 3, 4), borc > 0 ? "B" : "A", borc + alacak, borc, alacak, seri, hesap, hesap + " HESABI"));
 
         /// <summary>
-        /// Runs the print, answering the page setup with OK, and gives the text of the PDF the
-        /// printer wrote (cups-pdf: ~/PDF) and its page count.
+        /// Runs the print, answering the page setup with OK, and gives the text of the new PDF the
+        /// printer wrote (cups-pdf: ~/PDF) that holds the mark, and its page count.
         /// </summary>
-        internal static string Pdf(Action yazdir, out int sayfa)
+        internal static string Pdf(string isaret, Action yazdir, out int sayfa)
         {
-            string klasor = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-            DateTime bas = DateTime.Now.AddSeconds(-1);
+            DirectoryInfo klasor = new DirectoryInfo(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"));
+            string[] onceki = klasor.Exists ? klasor.GetFiles("*.pdf").Select(f => f.Name).ToArray() : new string[0];
             System.Windows.Forms.Timer zamanlayici = new System.Windows.Forms.Timer { Interval = 100 };
             zamanlayici.Tick += delegate
             {
@@ -48,12 +51,16 @@ namespace zalbeVo.Tests
             finally { zamanlayici.Stop(); }
             for (int i = 0; i < 150; i++, Thread.Sleep(200))
             {
-                FileInfo pdf = Directory.Exists(klasor) ? new DirectoryInfo(klasor).GetFiles("*.pdf").Where(f => f.LastWriteTime >= bas).OrderBy(f => f.LastWriteTime).LastOrDefault() : null;
-                if (pdf == null || DateTime.Now - pdf.LastWriteTime < TimeSpan.FromSeconds(1)) continue;
-                sayfa = Convert.ToInt32(Calistir("pdfinfo", pdf.FullName).Split('\n').First(s => s.StartsWith("Pages:")).Substring(6).Trim());
-                return Calistir("pdftotext", "-layout " + pdf.FullName + " -");
+                klasor.Refresh();
+                foreach (FileInfo pdf in klasor.Exists ? klasor.GetFiles("*.pdf").Where(f => !onceki.Contains(f.Name) && DateTime.Now - f.LastWriteTime > TimeSpan.FromSeconds(1)) : new FileInfo[0])
+                {
+                    string metin = Calistir("pdftotext", "-layout " + pdf.FullName + " -");
+                    if (!metin.Contains(isaret)) continue;
+                    sayfa = Convert.ToInt32(Calistir("pdfinfo", pdf.FullName).Split('\n').First(s => s.StartsWith("Pages:")).Substring(6).Trim());
+                    return metin;
+                }
             }
-            throw new TimeoutException("no PDF from the printer");
+            throw new TimeoutException("no PDF with " + isaret + " from the printer");
         }
 
         private static string Calistir(string program, string args)
@@ -64,23 +71,67 @@ namespace zalbeVo.Tests
             return s;
         }
 
+        /// <summary>The account movement screen showing the movement, whose print buttons are pressed.</summary>
+        private static string Ekrandan(long hareket, string dugme, string isaret, out int sayfa)
+        {
+            using (frmCariHareket ekran = new frmCariHareket())
+            {
+                ekran.Show();
+                Cagir(ekran, "HareketGoster", hareket);
+                return Pdf(isaret, () => Alan<SimpleButton>(ekran, dugme).PerformClick(), out sayfa);
+            }
+        }
+
         [Fact]
         public void CariEvrak_VoucherPrintsItsLinesAndTheBalanceInWords()
         {
             long cari = Cari("YZ-C1", "YAZDIR ALICI");
-            Hareket(cari, "YZ-F1", 640.4, 0, "120.01");
+            long hareket = Hareket(cari, "YZ-F1", 640.4, 0, "120.01");
             Hareket(cari, "YZ-F1", 0, 250, "100.01");
-            using (SqlConnection scn = new SqlConnection(m_objDb.ConnStr))
-            using (Form sahip = new Form())
+            string metin = Ekrandan(hareket, "cmdFisYazdir", "YZ-C1", out int sayfa);
+            Assert.Contains("YAZDIR ALICI", metin);
+            Assert.Contains("120.01 HESABI", metin);
+            Assert.Contains("640,40", metin);
+            Assert.Contains("250,00", metin);
+            Assert.Contains("ÜÇYÜZDOKSAN TL KIRK KURU", metin);
+            Assert.Contains("Borç", metin);
+        }
+
+        [Fact]
+        public void CariHareket_MovementPrintsItsAmountAndTheBalance()
+        {
+            long cari = Cari("YZ-H1", "HAREKET ALICI");
+            long hareket = Hareket(cari, "YZ-H", 0, 96, "320.05");
+            string metin = Ekrandan(hareket, "cmdHareketYazdir", "YZ-H1", out int sayfa);
+            Assert.Contains("YZ-H1 HAREKET ALICI", metin);
+            Assert.Contains("96,00", metin);
+            Assert.Contains("DOKSANALTI TL Alacak", metin);
+        }
+
+        [Fact]
+        public void CariMektup_LettersForTheChosenAccountsOnePageEach()
+        {
+            Hareket(Cari("YZ-M1", "MEKTUP BIR"), "YZ-M", 390.4, 0);
+            Hareket(Cari("YZ-M2", "MEKTUP IKI"), "YZ-M", 0, 96);
+            Cari("YZ-M3", "MEKTUP UC");
+            using (frmMain ana = new frmMain())
             {
-                scn.Open();
-                CariEvrak fis = new CariEvrak(scn, null, "CARIEVRAK", "YZ", "YZ-F1");
-                string metin = Pdf(() => fis.Yazdir(sahip, false), out int sayfa);
-                Assert.Contains("YAZDIR ALICI", metin);
-                Assert.Contains("640,40", metin);
-                Assert.Contains("250,00", metin);
-                Assert.Contains("ÜÇYÜZDOKSAN TL KIRK KURU", metin);
-                Assert.Contains("Borç", metin);
+                ana.Show();
+                Alan<BarButtonItem>(ana, "bbiCariMektup").PerformClick();
+                frmCariMektup mektup = ana.MdiChildren.OfType<frmCariMektup>().Single();
+                Assert.Equal("MEKTUP", Alan<ComboBoxEdit>(mektup, "cbeMektup").Text);
+                Alan<LookUpEdit>(mektup, "lueCariKod0").EditValue = "YZ-M1";
+                Alan<LookUpEdit>(mektup, "lueCariKod1").EditValue = "YZ-M2";
+                Alan<DateEdit>(mektup, "dteMektup").DateTime = new DateTime(2027, 12, 31);
+                string metin = Pdf("YZ-M1", () => Alan<SimpleButton>(mektup, "cmdOlustur").PerformClick(), out int sayfa);
+                Assert.Equal(2, sayfa);
+                Assert.Contains("YZ-M1 MEKTUP BIR", metin);
+                Assert.Contains("ÜÇYÜZDOKSAN KIRK KURU", metin);
+                Assert.Contains("BORÇLA BORÇLU", metin);
+                Assert.Contains("YZ-M2 MEKTUP IKI", metin);
+                Assert.Contains("DOKSANALTI TL Alacak", metin);
+                Assert.Contains("31-12-2027", metin);
+                Assert.DoesNotContain("YZ-M3", metin);
             }
         }
 
@@ -100,6 +151,50 @@ namespace zalbeVo.Tests
                 Assert.Equal(dizayn.ToJSON(), okunan.ToJSON());
                 Assert.Contains("YZ-DZ", Dizayn.KodListe(scn, null, EvrakTip.CariEvrak));
             }
+        }
+
+        [Fact]
+        public void Kurallar_TheBalanceHasTheSideOfTheLargerTotalAndAmountsReadInWords()
+        {
+            long borclu = Cari("YZ-K1", "BORCLU"), alacakli = Cari("YZ-K2", "ALACAKLI"), kapali = Cari("YZ-K3", "KAPALI");
+            Hareket(borclu, "YZ-K", 500, 0);
+            Hareket(borclu, "YZ-K", 0, 200);
+            Hareket(alacakli, "YZ-K", 0, 300);
+            Hareket(kapali, "YZ-K", 100, 0);
+            Hareket(kapali, "YZ-K", 0, 100);
+            using (SqlConnection scn = new SqlConnection(m_objDb.ConnStr))
+            {
+                scn.Open();
+                DateTime gun = new DateTime(2027, 3, 4);
+                CariDurum durum = new CariDurum(scn, null, borclu, gun);
+                Assert.Equal("Borç ÜÇYÜZ ÜÇYÜZ TL", durum.BorcAlacak + " " + durum.Bakiye + " " + durum.BakiyeYazi);
+                durum = new CariDurum(scn, null, alacakli, gun);
+                Assert.Equal("Alacak A ÜÇYÜZ", durum.BorcAlacak + " " + durum.BorcAlacakKisa + " " + durum.Bakiye);
+                durum = new CariDurum(scn, null, kapali, gun);
+                Assert.Equal(" SIFIR", durum.BorcAlacak + " " + durum.Bakiye);
+                Assert.Equal("SIFIR", new CariDurum(scn, null, borclu, gun.AddDays(-1)).Bakiye);
+            }
+            Assert.Equal("BİNİKİYÜZELLİ TL OTUZ KURUŞ", pumaSistem.SistemMetot.ParaToWords(1250.30m));
+            Assert.Equal("BİRMİLYONBİNBİR TL", pumaSistem.SistemMetot.ParaToWords(1001001m));
+            Assert.Equal("EKSİ YÜZON TL BEŞ KURUŞ", pumaSistem.SistemMetot.ParaToWords(-110.05m));
+        }
+
+        [Fact]
+        public void Kurallar_AVoucherLongerThanItsTableGoesOnToTheNextPage()
+        {
+            long cari = Cari("YZ-S1", "SAYFA ALICI");
+            long ilk = 0;
+            for (int i = 1; i <= 12; i++)
+            {
+                long id = Hareket(cari, "YZ-S", 10 * i, 0, "YZ-L" + i.ToString("00"));
+                if (i == 1) ilk = id;
+            }
+            string[] sayfalar = Ekrandan(ilk, "cmdFisYazdir", "YZ-S1", out int sayfa).Split('\f');
+            Assert.Equal(2, sayfa);
+            Assert.Contains("YZ-L10 HESABI", sayfalar[0]);
+            Assert.DoesNotContain("YZ-L11", sayfalar[0]);
+            Assert.Contains("YZ-L12 HESABI", sayfalar[1]);
+            Assert.Contains("SAYFA ALICI", sayfalar[1]);
         }
     }
 }
