@@ -344,25 +344,31 @@ public partial class frmCariHareket : DevExpress.XtraEditors.XtraForm
 		}
 	}
 	
-	/// <summary>Prints the shown movement on the first movement design (pumaYazdir.CariHareket).</summary>
+	/// <summary>The movement of the list's focused row; 0 when none.</summary>
+	long SeciliHareket
+	{
+		get { return Convert.ToInt64(grvHareket.GetFocusedRowCellValue("ID") ?? 0L); }
+	}
+
+	/// <summary>Prints the focused movement on the first movement design (pumaYazdir.CariHareket).</summary>
 	private void cmdHareketYazdir_Click(object sender, EventArgs e)
 	{
-		if (HareketID == 0) return;
+		if (SeciliHareket == 0) return;
 		using (System.Data.SqlClient.SqlConnection scn = pumaSistem.VTS.Baglanti(pumaSistem.Tanimlar.Mekan))
 		{
 			scn.Open();
-			new pumaYazdir.CariHareket(scn, null, DizaynKod(scn, pumaYazdir.EvrakTip.CariHareket), HareketID).Yazdir(this, false);
+			new pumaYazdir.CariHareket(scn, null, DizaynKod(scn, pumaYazdir.EvrakTip.CariHareket), SeciliHareket).Yazdir(this, false);
 		}
 	}
 
-	/// <summary>Prints the voucher of the shown movement: the movements of its source type and receipt serial number (pumaYazdir.CariEvrak).</summary>
+	/// <summary>Prints the voucher of the focused movement: the movements of its source type and receipt serial number (pumaYazdir.CariEvrak).</summary>
 	private void cmdFisYazdir_Click(object sender, EventArgs e)
 	{
-		if (HareketID == 0) return;
+		if (SeciliHareket == 0) return;
 		using (System.Data.SqlClient.SqlConnection scn = pumaSistem.VTS.Baglanti(pumaSistem.Tanimlar.Mekan))
 		{
 			scn.Open();
-			DataRow satir = pumaSistem.VTS.Tablo(scn, "SELECT KaynakTip, SeriNo FROM CariHareket WHERE HareketID = @p0", HareketID).Rows[0];
+			DataRow satir = pumaSistem.VTS.Tablo(scn, "SELECT KaynakTip, SeriNo FROM CariHareket WHERE HareketID = @p0", SeciliHareket).Rows[0];
 			new pumaYazdir.CariEvrak(scn, null, DizaynKod(scn, pumaYazdir.EvrakTip.CariEvrak), satir["KaynakTip"].ToString(), satir["SeriNo"].ToString()).Yazdir(this, false);
 		}
 	}

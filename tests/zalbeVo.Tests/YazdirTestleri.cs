@@ -71,13 +71,15 @@ namespace zalbeVo.Tests
             return s;
         }
 
-        /// <summary>The account movement screen showing the movement, whose print buttons are pressed.</summary>
+        /// <summary>The account movement screen listing every movement, the movement focused, and a print button pressed.</summary>
         private static string Ekrandan(long hareket, string dugme, string isaret, out int sayfa)
         {
             using (frmCariHareket ekran = new frmCariHareket())
             {
                 ekran.Show();
-                Cagir(ekran, "HareketGoster", hareket);
+                Alan<RadioGroup>(ekran, "rgFiltre").EditValue = 5;
+                DevExpress.XtraGrid.Views.Grid.GridView grv = Alan<DevExpress.XtraGrid.Views.Grid.GridView>(ekran, "grvHareket");
+                grv.FocusedRowHandle = Enumerable.Range(0, grv.RowCount).First(i => Convert.ToInt64(grv.GetRowCellValue(i, "ID")) == hareket);
                 return Pdf(isaret, () => Alan<SimpleButton>(ekran, dugme).PerformClick(), out sayfa);
             }
         }
