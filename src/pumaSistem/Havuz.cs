@@ -45,6 +45,15 @@ namespace pumaSistem
                 dt.Rows.Add(Convert.ToInt32(uye), kod ? Convert.ToInt32(uye) + " " + uye : uye.ToString());
             return dt;
         }
+
+        /// <summary>The rows of a code table (its first column the code, the second the name) as "code=name" texts.</summary>
+        public static string[] StrEnumListe(DataTable tablo)
+        {
+            string[] liste = new string[tablo.Rows.Count];
+            for (int i = 0; i < liste.Length; i++)
+                liste[i] = Convert.ToString(tablo.Rows[i][0]) + "=" + Convert.ToString(tablo.Rows[i][1]);
+            return liste;
+        }
     }
 
     /// <summary>The rights of the active user on a page, kept in Tus by SayfaYetkileri.</summary>

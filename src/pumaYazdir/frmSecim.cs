@@ -46,7 +46,7 @@ namespace pumaYazdir
 
         public void EnumYazi(string saha, DataTable tablo)
         {
-            string[] enumlar = pumaHavuz.Havuz.StrEnumListe(tablo);
+            string[] enumlar = pumaSistem.Havuz.StrEnumListe(tablo);
             grvListe.Columns[saha].ColumnEdit = new pumaAksiyon.Aksiyon().EnumYaziEdit(enumlar);
         }
 
@@ -117,8 +117,6 @@ namespace pumaYazdir
         /// </summary>
         public frmSecim(string baslik, object[] liste, bool coklusecim, string[] sahalar, string[] basliklar)
         {
-            //DX 10.2 GEGIS
-            Application.SetCompatibleTextRenderingDefault(false);
             //BILESENLER
             InitializeComponent();
             //TESKILAT
@@ -158,8 +156,6 @@ namespace pumaYazdir
         /// </summary>
         public frmSecim(string baslik, DataTable tablo, bool coklusecim, string[] sahalar, string[] basliklar)
         {
-            //DX 10.2 GEGIS
-            Application.SetCompatibleTextRenderingDefault(false);
             //BILESENLER
             InitializeComponent();
             //TESKILAT

@@ -448,6 +448,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get => columnAutoWidth; set { columnAutoWidth = value; Changed?.Invoke(); } }
         public bool ShowFooter { get => showFooter; set { showFooter = value; Changed?.Invoke(); } }
         public NewItemRowPosition NewItemRowPosition { get => newItemRowPosition; set { newItemRowPosition = value; Changed?.Invoke(); } }
+        bool showIndicator = true;
+        /// <summary>The row headers (the DataGridView's) are shown.</summary>
+        public bool ShowIndicator { get => showIndicator; set { showIndicator = value; Changed?.Invoke(); } }
+        /// <summary>How group rows are drawn (kept; the stand-in draws them one way).</summary>
+        public DevExpress.XtraGrid.Views.Grid.GroupDrawMode GroupDrawMode { get; set; }
     }
 
     public delegate void MasterRowGetLevelDefaultViewEventHandler(object sender, MasterRowGetLevelDefaultViewEventArgs e);
@@ -479,6 +484,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         bool editable = true;
         internal Action Changed;
         public bool Editable { get => editable; set { editable = value; Changed?.Invoke(); } }
+        bool autoPopulate = true, rowSizing;
+        /// <summary>Without explicit Columns the source's fields are shown; off, nothing until PopulateColumns.</summary>
+        public bool AllowAutoPopulateColumns { get => autoPopulate; set { autoPopulate = value; Changed?.Invoke(); } }
+        public bool AllowRowSizing { get => rowSizing; set { rowSizing = value; Changed?.Invoke(); } }
     }
 
     public class GridView : BaseView
@@ -504,6 +513,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Columns = new GridColumnCollection(this);
             OptionsView.Changed = Layout;
             OptionsBehavior.Changed = Layout;
+            OptionsCustomization.Changed = Layout;
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -512,6 +522,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
+
+        /// <summary>Makes Columns the source's fields, in their order, with their captions (a table's column captions).</summary>
+        public void PopulateColumns()
+        {
+            DataTable tablo = GridControl?.DataSource as DataTable ?? (GridControl?.DataSource as DataView)?.Table;
+            Columns.Clear();
+            int i = 0;
+            foreach (PropertyDescriptor p in props)
+                Columns.Add(new GridColumn { FieldName = p.Name, Caption = tablo?.Columns[p.Name]?.Caption ?? p.DisplayName, Visible = true, VisibleIndex = i++ });
+        }
         /// <summary>The looks of printed parts (GroupRow).</summary>
         public GridViewPrintAppearances AppearancePrint { get; } = new GridViewPrintAppearances();
 
@@ -648,7 +672,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var dgv = Dgv; if (dgv == null) return;
             if (dgv.IsCurrentCellInEditMode) dgv.EndEdit();
-            autoColumns = Columns.Count > 0 ? new List<GridColumn>()
+            dgv.RowHeadersVisible = OptionsView.ShowIndicator;
+            dgv.AllowUserToResizeRows = OptionsBehavior.AllowRowSizing;
+            dgv.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
+            dgv.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
+            autoColumns = Columns.Count > 0 || !OptionsBehavior.AllowAutoPopulateColumns ? new List<GridColumn>()
                 : props.Cast<PropertyDescriptor>().Select(p => new GridColumn { FieldName = p.Name, Visible = true, View = this }).ToList();
             var shown = (Columns.Count > 0 ? Columns.ToList() : autoColumns)
                 .Where(c => c.GroupIndex >= 0 || c.Visible)
@@ -1118,5 +1146,31 @@ namespace DevExpress.XtraEditors.Repository
     {
         /// <summary>The view of the drop-down, whose columns name the fields it shows.</summary>
         public DevExpress.XtraGrid.Views.Grid.GridView View { get; set; } = new DevExpress.XtraGrid.Views.Grid.GridView();
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum GroupDrawMode { Default, Standard, Office, Office2003, Flat, Layout }
+
+    /// <summary>What the user may change on the view: column moving and resizing act on the DataGridView, the rest is kept.</summary>
+    public class GridOptionsCustomization
+    {
+        bool columnMoving = true, columnResizing = true;
+        internal System.Action Changed;
+        public bool AllowColumnMoving { get => columnMoving; set { columnMoving = value; Changed?.Invoke(); } }
+        public bool AllowColumnResizing { get => columnResizing; set { columnResizing = value; Changed?.Invoke(); } }
+        public bool AllowBandMoving { get; set; } = true;
+        public bool AllowBandResizing { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+    }
+
+    public class GridOptionsFilter
+    {
+        /// <summary>The filter drop-downs offer the recently used values (kept; the stand-in has no filter drop-down).</summary>
+        public bool AllowColumnMRUFilterList { get; set; } = true;
     }
 }
