@@ -10,6 +10,8 @@ namespace pumaYazdir
         private ComboBox cbYazici;
         private NumericUpDown nudKopya;
         private NumericUpDown nudKenar;
+        private Label lblKopya;
+        private Label lblKenar;
         private Button cmdTamam;
         private Button cmdIptal;
 
@@ -37,11 +39,21 @@ namespace pumaYazdir
             this.nudKenar = new NumericUpDown();
             this.cmdTamam = new Button();
             this.cmdIptal = new Button();
+            this.lblKopya = new Label();
+            this.lblKenar = new Label();
             this.cbYazici.Location = new System.Drawing.Point(12, 12);
             this.cbYazici.Size = new System.Drawing.Size(260, 21);
-            this.nudKopya.Location = new System.Drawing.Point(12, 42);
+            this.lblKopya.Location = new System.Drawing.Point(12, 44);
+            this.lblKopya.Size = new System.Drawing.Size(45, 20);
+            this.lblKopya.Text = "Kopya";
+            this.nudKopya.Location = new System.Drawing.Point(60, 42);
             this.nudKopya.Minimum = 1;
-            this.nudKenar.Location = new System.Drawing.Point(150, 42);
+            this.nudKopya.Size = new System.Drawing.Size(70, 20);
+            this.lblKenar.Location = new System.Drawing.Point(145, 44);
+            this.lblKenar.Size = new System.Drawing.Size(45, 20);
+            this.lblKenar.Text = "Kenar";
+            this.nudKenar.Location = new System.Drawing.Point(192, 42);
+            this.nudKenar.Size = new System.Drawing.Size(80, 20);
             this.nudKenar.Maximum = 200;
             this.nudKenar.Value = 40;
             this.cmdTamam.Location = new System.Drawing.Point(116, 76);
@@ -53,7 +65,7 @@ namespace pumaYazdir
             this.AcceptButton = this.cmdTamam;
             this.CancelButton = this.cmdIptal;
             this.ClientSize = new System.Drawing.Size(284, 111);
-            this.Controls.AddRange(new Control[] { this.cbYazici, this.nudKopya, this.nudKenar, this.cmdTamam, this.cmdIptal });
+            this.Controls.AddRange(new Control[] { this.cbYazici, this.lblKopya, this.nudKopya, this.lblKenar, this.nudKenar, this.cmdTamam, this.cmdIptal });
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Sayfa Ayarları";
