@@ -14,6 +14,15 @@ namespace pumaArac
         }
     }
 
+    /// <summary>A vehicle: an account card of type 2, its code the plate.</summary>
+    public class AracKarti : pumaCari.CariKart
+    {
+        public string Plaka
+        {
+            get { return CariKod; }
+        }
+    }
+
     /// <summary>The distance of a route on a day: its name (Baslik) and its km.</summary>
     public class AracKm
     {

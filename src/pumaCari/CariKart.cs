@@ -100,6 +100,26 @@ namespace pumaCari
             if (dt.Rows.Count > 0) Doldur(dt.Rows[0]);
         }
 
+        /// <summary>The card with the ID (an empty card when there is none).</summary>
+        public CariKart(long id)
+        {
+            Load(VTS.Baglanti(Tanimlar.Mekan), id, "CariKart");
+        }
+
+        /// <summary>The first and last name parts of the short title (a person's name and surname), set by Load.</summary>
+        public string Isim = string.Empty, Soyisim = string.Empty;
+
+        /// <summary>Reads the card with the ID from the table of cards (one with the columns of CariKart).</summary>
+        public void Load(SqlConnection scn, long id, string tablo)
+        {
+            DataTable dt = VTS.Tablo(scn, "SELECT * FROM " + tablo + " WHERE CariID = @p0", id);
+            if (dt.Rows.Count > 0) Doldur(dt.Rows[0]);
+            string ad = CariKisaUnvan.Trim();
+            int bosluk = ad.LastIndexOf(' ');
+            Isim = bosluk < 0 ? ad : ad.Substring(0, bosluk).Trim();
+            Soyisim = bosluk < 0 ? string.Empty : ad.Substring(bosluk + 1);
+        }
+
         /// <summary>The account a counter (depot) sells on: the one with the depot's code, read on the connection (an empty card, whose prices are those for every account, when there is none).</summary>
         public static CariKart TezgahCari(SqlConnection scn, pumaStok.StokDepo depo)
         {

@@ -49,6 +49,32 @@ namespace pumaSistem.App
             return sayi >= Convert.ToDecimal(alt, CultureInfo.InvariantCulture) && sayi <= Convert.ToDecimal(ust, CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// The program's preferences kept per object (table AppPref): a record's last value under the
+        /// key, the object and the record's other values (its kind first).
+        /// </summary>
+        public static class AppPref
+        {
+            /// <summary>Keeps the record's last value, replacing the one kept under the same key, object and other values.</summary>
+            public static void Set(SqlTransaction trn, string anahtar, long id, object[] kayit)
+            {
+                string kisim = string.Join("|", Array.ConvertAll(kayit, k => Convert.ToString(k, CultureInfo.InvariantCulture)), 0, kayit.Length - 1);
+                VTS.Calistir(trn, "DELETE FROM AppPref WHERE Anahtar = @p0 AND NesneID = @p1 AND Kisim = @p2", anahtar, id, kisim);
+                VTS.Calistir(trn, "INSERT INTO AppPref (Anahtar, NesneID, Kisim, Deger) VALUES (@p0, @p1, @p2, @p3)", anahtar, id, kisim, Convert.ToString(kayit[kayit.Length - 1], CultureInfo.InvariantCulture));
+            }
+
+            /// <summary>Which of the kinds is kept under the key for the object (Value "" for none).</summary>
+            public static System.Collections.Generic.KeyValuePair<string, object> Get(SqlConnection scn, string anahtar, long id, object[] turler)
+            {
+                foreach (DataRow satir in VTS.Tablo(scn, "SELECT Kisim FROM AppPref WHERE Anahtar = @p0 AND NesneID = @p1", anahtar, id).Rows)
+                {
+                    string tur = Convert.ToString(satir[0]).Split('|')[0];
+                    if (Array.Exists(turler, t => t.ToString() == tur)) return new System.Collections.Generic.KeyValuePair<string, object>(anahtar, tur);
+                }
+                return new System.Collections.Generic.KeyValuePair<string, object>(anahtar, string.Empty);
+            }
+        }
+
         /// <summary>The number rounded to ondalik decimals (whole units by default), halves away from zero.</summary>
         public static double Round(double deger, int ondalik = 0)
         {

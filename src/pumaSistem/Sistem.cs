@@ -32,6 +32,21 @@ namespace pumaSistem
             set { m_strHedefDBConnStr = value; }
         }
 
+        /// <summary>
+        /// Fills the table with the pool's lines (EvrakKalem) of the document keyed "Tip|ID", in the
+        /// order of the key field, names it after the serial and shows it in the view's grid.
+        /// </summary>
+        public static void HavuzDoldur(DevExpress.XtraGrid.Views.Base.BaseView view, DataTable tablo, string anahtarSaha, string anahtar, string seriNo)
+        {
+            string[] parca = anahtar.Split('|');
+            tablo.Clear();
+            tablo.Merge(VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT k.* FROM EvrakKalem k INNER JOIN IrsaliyeFatura f ON f.FAS_ID = k.EvrakID WHERE f.Tip = @p0 AND f.FAS_ID = @p1 ORDER BY k." + anahtarSaha,
+                (int)Enum.Parse(typeof(pumaCari.IrsaliyeTip), parca[0]), Convert.ToInt64(parca[1])));
+            tablo.AcceptChanges();
+            tablo.TableName = seriNo;
+            view.GridControl.DataSource = tablo;
+        }
+
         /// <summary>The working date; today until the login sets it.</summary>
         public static DateTime Tarih { get; set; } = DateTime.Today;
 

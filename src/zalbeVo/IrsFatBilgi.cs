@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using pumaSistem;
-using pumaSistem.Type;
 using pumaSistem.App;
 using pumaCari;
 using pumaArac;
@@ -186,10 +185,10 @@ namespace zalbeVo
         m_strPlaka = objArac.Plaka;
         m_strIsim = objCari.Isim;
         m_strSoyad = objCari.Soyisim;
-        m_strUnvan = objCari.Unvan;
+        m_strUnvan = objCari.CariResmiUnvan;
 
-        m_strTCKN = objCari.TcKimlikNo;
-        m_strVKN = objCari.VergiNumarasi;
+        m_strTCKN = objCari.CariOzelKod6;
+        m_strVKN = objCari.CariVergiNo;
       }
 
       /// <summary>
@@ -286,8 +285,7 @@ namespace zalbeVo
             }
             else
             {
-              // dr is still null if the else branch ran, so the SetField after ReferansUpdate
-              // depends on the bound row existing.
+              // A reference not stored yet is inserted; dr is then its new row.
               dr = irsaliyeler[0].MysqlBindTable;
               if (dr != null)
               {
@@ -303,6 +301,7 @@ namespace zalbeVo
               {
                 irsaliyeler[0].FisSeri = value;
                 irsaliyeler[0].MysqlInsertConn(scn, trn);
+                dr = irsaliyeler[0].MysqlBindTable;
               }
 
               FnReferansIrsaliye.ReferansUpdate(scn, trn, irsaliyeler[0], null);

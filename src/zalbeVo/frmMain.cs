@@ -27,6 +27,8 @@ namespace zalbeVo
         private static readonly Dictionary<string, Type> Ekranlar = new Dictionary<string, Type>
         {
             { "bbiTIrsFatBilgi", typeof(frmTIrsFatBilgi) },
+            { "bbiSevkiyatIrsaliye", typeof(frmTopluIrsaliye) },
+            { "bbiTopluFatura", typeof(frmFaturaKontrol) },
             { "bbiParametreler", typeof(frmParametreler) },
             { "bbiMobilSubePlan", typeof(frmMobilSubePlan) },
             { "bbiNesneVergiIstisna", typeof(frmNesneVergiIstisna) },

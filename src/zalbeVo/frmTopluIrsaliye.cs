@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -28,7 +29,6 @@ namespace zalbeVo
         DataTable KalemTablo;
         string strKaynakTip;
         bool blnFaturalanmis;
-        EIrsaliye objEIrsaliye;
 
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.LabelControl lblIslem;
@@ -70,6 +70,8 @@ namespace zalbeVo
         private DevExpress.XtraEditors.LabelControl lblIrsaliyeDizayn;
         private DevExpress.XtraEditors.SimpleButton cmdYazdir;
         private DevExpress.XtraGrid.Columns.GridColumn grcGurup;
+        private DevExpress.XtraEditors.SimpleButton cmdNotlar;
+        private DevExpress.XtraEditors.SimpleButton cmdTevkifat;
 
         #region Form İşlemleri
 
@@ -93,7 +95,7 @@ namespace zalbeVo
                 Sistem.HavuzDoldur(gctKalem.MainView,
                     KalemTablo,
                     "Recid",
-                    Irsaliye.Tip.ToString() + "|" + Irsaliye.ID.ToString(),
+                    Irsaliye.Tip.ToString() + "|" + Irsaliye.FisID.ToString(),
                     SeriNo);
                 KalemTutar_Hesapla();
                 
@@ -127,12 +129,12 @@ namespace zalbeVo
 
                 // Moves the customer lookup to the last index of the customer table before setting
                 // the document's customer.
-                lueCari.ItemIndex = CariListe.Liste.NewRow().Table.Rows.Count - 1;
+                lueCari.ItemIndex = CariListe.Tablo.NewRow().Table.Rows.Count - 1;
                 cari = new CariKart(Irsaliye.CariID);
-                lueCari.EditValue = cari.Tanim.ID;
+                lueCari.EditValue = cari.CariID;
 
                 depo = new StokDepo(Irsaliye.DepoID);
-                lueDepo.EditValue = depo.Tanim.ID;
+                lueDepo.EditValue = depo.DepoID;
 
                 // Once a document is loaded, cancel is enabled and its serial number is locked
                 // against editing.
@@ -141,8 +143,21 @@ namespace zalbeVo
             }
         }
 
+        /// <summary>Each line's amount: its first quantity at its price, to the kuruş.</summary>
         private void KalemTutar_Hesapla()
         {
+            foreach (DataRow satir in KalemTablo.Rows)
+                if (satir.RowState != DataRowState.Deleted)
+                    satir["Tutar"] = Math.Round(satir.Value<double>("Miktar1") * satir.Value<double>("Fiyat"), 2, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>A new, empty document: no lines, the serial open for typing.</summary>
+        private void TopluIrsaliye_Yeni()
+        {
+            Irsaliye = new IrsaliyeFatura();
+            Sistem.HavuzDoldur(grvKalem, KalemTablo, "Recid", "0|0", string.Empty);
+            teSeriNo.Text = string.Empty;
+            teSeriNo.Enabled = true;
         }
 
         #endregion
@@ -150,14 +165,62 @@ namespace zalbeVo
         public frmTopluIrsaliye()
         {
             InitializeComponent();
+
+            IslemTipTablo = new DataTable();
+            IslemTipTablo.Columns.Add("Tip", typeof(int));
+            IslemTipTablo.Columns.Add("Isim", typeof(string));
+            foreach (IrsaliyeTip tip in Enum.GetValues(typeof(IrsaliyeTip)))
+                IslemTipTablo.Rows.Add((int)tip, tip.ToString());
+            lueIslem.Properties.ValueMember = "Tip";
+            lueIslem.Properties.DisplayMember = "Isim";
+            lueIslem.Properties.DataSource = IslemTipTablo;
+
+            CariListe = new CariKartList();
+            CariListe.Doldur("CariKod");
+            lueCari.Properties.ValueMember = "CariID";
+            lueCari.Properties.DisplayMember = "CariKisaUnvan";
+            lueCari.Properties.DataSource = CariListe.Tablo;
+
+            DepoListe = new StokDepoList(true);
+            DepoListe.DataSourceLueDoldur(lueDepo);
+            StokListe = StokKartiList.HepsiniGetir(Tanimlar.Mekan, string.Empty, "StokKod");
+            DizaynListesi = new EvrakDizaynList();
+            KalemTablo = new DataTable();
+            TopluIrsaliye_Yeni();
+            dteTarih.DateTime = Sistem.Tarih;
         }
 
+        /// <summary>Stores the header and lines (a new document or over the loaded one) and shows it again as stored.</summary>
         void cmdKaydet_Click(object sender, EventArgs e)
         {
+            grvKalem.CloseEditor();
+            if (lueIslem.EditValue == null || teSeriNo.Text.Trim().Length == 0)
+            {
+                MessageBox.Show("İşlem ve seri no girilmeli.", Text);
+                return;
+            }
+            Irsaliye.Tip = (IrsaliyeTip)Convert.ToInt32(lueIslem.EditValue);
+            Irsaliye.FisSeri = teSeriNo.Text.Trim();
+            Irsaliye.KarsiSeriNo = teKarsiSeriNo.Text.Trim();
+            Irsaliye.FaturaSeriNo = teFaturaSeriNo.Text.Trim();
+            Irsaliye.CariID = Convert.ToInt64(lueCari.EditValue ?? 0L);
+            Irsaliye.DepoID = Convert.ToInt64(lueDepo.EditValue ?? 0L);
+            Irsaliye.Tarih = dteTarih.DateTime;
+            Irsaliye.SevkNo = Convert.ToInt32(speSevkNo.Value);
+            Irsaliye.SevkSaat = tmeSevkSaat.EditValue as DateTime?;
+            Irsaliye.Aciklama = teAciklama.Text;
+            Irsaliye.Dizayn = cbeIrsaliyeDizayn.Text;
+            KalemTutar_Hesapla();
+            Irsaliye.Kaydet(new EvrakKalemList(KalemTablo));
+            TopluIrsaliye_Goster((int)Irsaliye.Tip, Irsaliye.FisSeri);
         }
 
+        /// <summary>Deletes the loaded document once confirmed and starts a new one.</summary>
         void cmdSil_Click(object sender, EventArgs e)
         {
+            if (Irsaliye.FisID == 0 || MessageBox.Show(Irsaliye.FisSeri + " silinsin mi?", Text, MessageBoxButtons.YesNo) != DialogResult.Yes) return;
+            Irsaliye.Sil();
+            TopluIrsaliye_Yeni();
         }
 
         /// <summary>
@@ -175,30 +238,79 @@ namespace zalbeVo
 
         void grvKalem_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
+            KalemTutar_Hesapla();
         }
 
+        /// <summary>A stock code typed fills the line's name, unit, group and price; every change works the amounts out again.</summary>
         void grvKalem_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
+            if (e.Column == grcStokKod)
+            {
+                StokKarti stok = StokListe.Find(k => k.StokKod == Convert.ToString(e.Value));
+                if (stok != null)
+                {
+                    grvKalem.SetRowCellValue(e.RowHandle, "Aciklama", stok.StokIsim);
+                    grvKalem.SetRowCellValue(e.RowHandle, "Birim1", stok.StokBirim);
+                    grvKalem.SetRowCellValue(e.RowHandle, "Gurup", stok.StokGurup);
+                    grvKalem.SetRowCellValue(e.RowHandle, "Fiyat", stok.PsfSatisFiyat);
+                }
+            }
+            KalemTutar_Hesapla();
         }
 
         void lueIslem_Leave(object sender, EventArgs e)
         {
+            if (lueIslem.EditValue != null) Irsaliye.Tip = (IrsaliyeTip)Convert.ToInt32(lueIslem.EditValue);
+            teSeriNo_Leave(sender, e);
         }
 
+        /// <summary>The serial of the chosen operation loads its document with the header; an unknown serial starts a new one.</summary>
         void teSeriNo_Leave(object sender, EventArgs e)
         {
+            if (lueIslem.EditValue == null || teSeriNo.Text.Trim().Length == 0 || !teSeriNo.Enabled) return;
+            TopluIrsaliye_Goster(Convert.ToInt32(lueIslem.EditValue), teSeriNo.Text.Trim());
+            if (Irsaliye.FisID == 0) return;
+            dteTarih.DateTime = Irsaliye.Tarih;
+            teKarsiSeriNo.Text = Irsaliye.KarsiSeriNo;
+            teFaturaSeriNo.Text = Irsaliye.FaturaSeriNo;
+            speSevkNo.Value = Irsaliye.SevkNo;
+            tmeSevkSaat.EditValue = Irsaliye.SevkSaat;
+            teAciklama.Text = Irsaliye.Aciklama;
+            cbeIrsaliyeDizayn.Text = Irsaliye.Dizayn;
         }
 
         void lueCari_Leave(object sender, EventArgs e)
         {
+            Irsaliye.CariID = Convert.ToInt64(lueCari.EditValue ?? 0L);
         }
 
+        /// <summary>Moving to another column posts the value typed.</summary>
         void grvKalem_FocusedColumnChanged(object sender, FocusedColumnChangedEventArgs e)
         {
+            grvKalem.PostEditor();
         }
 
         void dteTarih_EditValueChanged(object sender, EventArgs e)
         {
+            Irsaliye.Tarih = dteTarih.DateTime;
+        }
+
+        /// <summary>The notes of the stored document.</summary>
+        void cmdNotlar_Click(object sender, EventArgs e)
+        {
+            if (Irsaliye.FisID == 0) return;
+            using (frmEvrakNotlar notlar = new frmEvrakNotlar(Irsaliye.Fatura, Irsaliye.FisID, Irsaliye.FisSeri))
+                notlar.ShowDialog(this);
+        }
+
+        /// <summary>The withholding-tax code the document is saved with.</summary>
+        void cmdTevkifat_Click(object sender, EventArgs e)
+        {
+            using (frmSecimTevkifat secim = new frmSecimTevkifat(new TevkifatList()))
+            {
+                secim.ShowDialog(this);
+                if (secim.Secim != null) Irsaliye.TevkifatKod = secim.Secim.Kod;
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -252,6 +364,8 @@ namespace zalbeVo
             this.lblIrsaliyeDizayn = new DevExpress.XtraEditors.LabelControl();
             this.cmdYazdir = new DevExpress.XtraEditors.SimpleButton();
             this.grcGurup = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.cmdNotlar = new DevExpress.XtraEditors.SimpleButton();
+            this.cmdTevkifat = new DevExpress.XtraEditors.SimpleButton();
 
             this.lueIslem.Leave += new System.EventHandler(this.lueIslem_Leave);
             this.dteTarih.EditValueChanged += new System.EventHandler(this.dteTarih_EditValueChanged);
@@ -265,18 +379,36 @@ namespace zalbeVo
                 this.ritAciklama});
             this.gctKalem.ViewCollection.Add(this.grvKalem);
 
+            this.grcStokKod.FieldName = "StokKod";
+            this.grcStokKod.Caption = "Stok Kodu";
             this.grcStokKod.Visible = true;
             this.grcAciklama.ColumnEdit = this.ritAciklama;
+            this.grcAciklama.FieldName = "Aciklama";
+            this.grcAciklama.Caption = "Açıklama";
             this.grcAciklama.Visible = true;
             this.grcMiktar1.ColumnEdit = this.ritMiktar;
+            this.grcMiktar1.FieldName = "Miktar1";
+            this.grcMiktar1.Caption = "Miktar 1";
             this.grcMiktar1.Visible = true;
+            this.grcBirim1.FieldName = "Birim1";
+            this.grcBirim1.Caption = "Birim 1";
             this.grcBirim1.Visible = true;
             this.grcMiktar2.ColumnEdit = this.ritMiktar;
+            this.grcMiktar2.FieldName = "Miktar2";
+            this.grcMiktar2.Caption = "Miktar 2";
             this.grcMiktar2.Visible = true;
+            this.grcBirim2.FieldName = "Birim2";
+            this.grcBirim2.Caption = "Birim 2";
             this.grcBirim2.Visible = true;
             this.grcFiyat.ColumnEdit = this.ritFiyat;
+            this.grcFiyat.FieldName = "Fiyat";
+            this.grcFiyat.Caption = "Fiyat";
             this.grcFiyat.Visible = true;
+            this.grcTutar.FieldName = "Tutar";
+            this.grcTutar.Caption = "Tutar";
             this.grcTutar.Visible = true;
+            this.grcGurup.FieldName = "Gurup";
+            this.grcGurup.Caption = "Grup";
             this.grcGurup.Visible = true;
 
             this.grvKalem.GridControl = this.gctKalem;
@@ -298,6 +430,72 @@ namespace zalbeVo
             this.cmdSil.Click += new System.EventHandler(this.cmdSil_Click);
             this.cmdIptal.Click += new System.EventHandler(this.cmdIptal_Click);
             this.cmdYazdir.Click += new System.EventHandler(this.cmdYazdir_Click);
+            this.cmdNotlar.Click += new System.EventHandler(this.cmdNotlar_Click);
+            this.cmdTevkifat.Click += new System.EventHandler(this.cmdTevkifat_Click);
+            this.grvKalem.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+            this.grcTutar.OptionsColumn.AllowEdit = false;
+
+            this.lblIslem.Location = new System.Drawing.Point(12, 15);
+            this.lblIslem.Text = "İşlem";
+            this.lueIslem.Location = new System.Drawing.Point(90, 12);
+            this.lueIslem.Size = new System.Drawing.Size(160, 20);
+            this.lblSeriNo.Location = new System.Drawing.Point(270, 15);
+            this.lblSeriNo.Text = "Seri No";
+            this.teSeriNo.Location = new System.Drawing.Point(340, 12);
+            this.teSeriNo.Size = new System.Drawing.Size(110, 20);
+            this.lblKarsiSeriNo.Location = new System.Drawing.Point(470, 15);
+            this.lblKarsiSeriNo.Text = "Karşı Seri No";
+            this.teKarsiSeriNo.Location = new System.Drawing.Point(560, 12);
+            this.teKarsiSeriNo.Size = new System.Drawing.Size(110, 20);
+            this.lblFaturaNo.Location = new System.Drawing.Point(690, 15);
+            this.lblFaturaNo.Text = "Fatura No";
+            this.teFaturaSeriNo.Location = new System.Drawing.Point(770, 12);
+            this.teFaturaSeriNo.Size = new System.Drawing.Size(110, 20);
+            this.lblDepo.Location = new System.Drawing.Point(12, 43);
+            this.lblDepo.Text = "Depo";
+            this.lueDepo.Location = new System.Drawing.Point(90, 40);
+            this.lueDepo.Size = new System.Drawing.Size(160, 20);
+            this.lblTarih.Location = new System.Drawing.Point(270, 43);
+            this.lblTarih.Text = "Tarih";
+            this.dteTarih.Location = new System.Drawing.Point(340, 40);
+            this.dteTarih.Size = new System.Drawing.Size(110, 20);
+            this.lblSevkNo.Location = new System.Drawing.Point(470, 43);
+            this.lblSevkNo.Text = "Sevk No / Saat";
+            this.speSevkNo.Location = new System.Drawing.Point(560, 40);
+            this.speSevkNo.Size = new System.Drawing.Size(60, 20);
+            this.tmeSevkSaat.Location = new System.Drawing.Point(625, 40);
+            this.tmeSevkSaat.Size = new System.Drawing.Size(70, 20);
+            this.lblCari.Location = new System.Drawing.Point(12, 71);
+            this.lblCari.Text = "Cari";
+            this.lueCari.Location = new System.Drawing.Point(90, 68);
+            this.lueCari.Size = new System.Drawing.Size(360, 20);
+            this.lblIrsaliyeDizayn.Location = new System.Drawing.Point(470, 71);
+            this.lblIrsaliyeDizayn.Text = "Dizayn";
+            this.cbeIrsaliyeDizayn.Location = new System.Drawing.Point(560, 68);
+            this.cbeIrsaliyeDizayn.Size = new System.Drawing.Size(135, 20);
+            this.lblAciklama.Location = new System.Drawing.Point(12, 99);
+            this.lblAciklama.Text = "Açıklama";
+            this.teAciklama.Location = new System.Drawing.Point(90, 96);
+            this.teAciklama.Size = new System.Drawing.Size(605, 20);
+            this.gctKalem.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.gctKalem.Location = new System.Drawing.Point(12, 128);
+            this.gctKalem.Size = new System.Drawing.Size(868, 380);
+            this.cmdKaydet.Location = new System.Drawing.Point(12, 520);
+            this.cmdKaydet.Text = "Kaydet";
+            this.cmdSil.Location = new System.Drawing.Point(97, 520);
+            this.cmdSil.Text = "Sil";
+            this.cmdIptal.Location = new System.Drawing.Point(182, 520);
+            this.cmdIptal.Text = "İptal";
+            this.cmdYazdir.Location = new System.Drawing.Point(267, 520);
+            this.cmdYazdir.Text = "Yazdır";
+            this.cmdNotlar.Location = new System.Drawing.Point(352, 520);
+            this.cmdNotlar.Text = "Notlar";
+            this.cmdTevkifat.Location = new System.Drawing.Point(437, 520);
+            this.cmdTevkifat.Text = "Tevkifat";
+            foreach (System.Windows.Forms.Control tus in new System.Windows.Forms.Control[] { this.cmdKaydet, this.cmdSil, this.cmdIptal, this.cmdYazdir, this.cmdNotlar, this.cmdTevkifat })
+                tus.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.ClientSize = new System.Drawing.Size(892, 555);
+            this.Text = "Toplu İrsaliye";
 
             this.Controls.Add(this.lblIslem);
             this.Controls.Add(this.lueIslem);
@@ -325,6 +523,8 @@ namespace zalbeVo
             this.Controls.Add(this.cmdSil);
             this.Controls.Add(this.cmdIptal);
             this.Controls.Add(this.cmdYazdir);
+            this.Controls.Add(this.cmdNotlar);
+            this.Controls.Add(this.cmdTevkifat);
         }
     }
 }

@@ -1018,3 +1018,27 @@ namespace DevExpress.XtraEditors
     /// <summary>A splitter between docked panels (the WinForms Splitter).</summary>
     public class SplitterControl : Splitter { }
 }
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A time of day (a DateTimePicker showing HH:mm with up/down buttons); EditValue is a DateTime.</summary>
+    public class TimeEdit : DateEdit
+    {
+        protected override Control CreateInner()
+        {
+            var p = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "HH:mm", ShowUpDown = true };
+            p.ValueChanged += (s, e) => ValueFromInner(p.Value);
+            return p;
+        }
+
+        protected override void ShowValue(object value) { if (value is DateTime d) ((DateTimePicker)Inner).Value = d; }
+
+        public override string Text { get => EditValue is DateTime d ? d.ToString("HH:mm") : ""; set => EditValue = value; }
+    }
+
+    /// <summary>A panel that scrolls its content (AutoScroll).</summary>
+    public class XtraScrollableControl : Panel
+    {
+        public XtraScrollableControl() { AutoScroll = true; }
+    }
+}

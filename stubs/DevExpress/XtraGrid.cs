@@ -54,7 +54,7 @@ namespace DevExpress.XtraGrid
             };
             Grid.CellValueNeeded += (s, e) => View?.GridCellValueNeeded(e);
             Grid.CellValuePushed += (s, e) => View?.GridCellValuePushed(e);
-            Grid.CurrentCellChanged += (s, e) => View?.CheckFocus();
+            Grid.CurrentCellChanged += (s, e) => { View?.CheckFocus(); (View as DevExpress.XtraGrid.Views.Grid.GridView)?.CheckColumn(); };
             Grid.CellMouseClick += (s, e) => View?.GridCellMouseClick(e);
             Grid.CellClick += (s, e) => View?.GridCellClick(e);
             Grid.RowValidating += (s, e) => View?.GridRowValidating(e);
@@ -481,7 +481,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Editable { get => editable; set { editable = value; Changed?.Invoke(); } }
     }
 
-    public class GridView : BaseView
+    public partial class GridView : BaseView
     {
         int focused = GridControl.InvalidRowHandle;
         bool binding;
@@ -844,7 +844,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>Posts the open editor's value and closes it.</summary>
         public void CloseEditor() => Dgv?.EndEdit();
-        public void PostEditor() => Dgv?.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        public void PostEditor() { if (Dgv?.IsCurrentCellInEditMode == true) Dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); }
         public void UpdateCurrentRow() => CloseEditor();
 
         public void DeleteRow(int rowHandle)
@@ -1118,5 +1118,36 @@ namespace DevExpress.XtraEditors.Repository
     {
         /// <summary>The view of the drop-down, whose columns name the fields it shows.</summary>
         public DevExpress.XtraGrid.Views.Grid.GridView View { get; set; } = new DevExpress.XtraGrid.Views.Grid.GridView();
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+
+    public class FocusedColumnChangedEventArgs : EventArgs
+    {
+        public FocusedColumnChangedEventArgs(DevExpress.XtraGrid.Columns.GridColumn prevFocusedColumn, DevExpress.XtraGrid.Columns.GridColumn focusedColumn) { PrevFocusedColumn = prevFocusedColumn; FocusedColumn = focusedColumn; }
+        public DevExpress.XtraGrid.Columns.GridColumn PrevFocusedColumn { get; }
+        public DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class GridView
+    {
+        DevExpress.XtraGrid.Columns.GridColumn focusedColumn;
+
+        /// <summary>Raised when the current cell moves to another column.</summary>
+        public event DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler FocusedColumnChanged;
+
+        internal void CheckColumn()
+        {
+            var now = FocusedColumn;
+            if (now == focusedColumn) return;
+            var prev = focusedColumn; focusedColumn = now;
+            FocusedColumnChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventArgs(prev, now));
+        }
     }
 }
