@@ -178,9 +178,54 @@ namespace pumaCari
             }
         }
 
-        /// <summary>Prints the document with its design (the first of its document type when none is set).</summary>
+        /// <summary>
+        /// Prints the stored document through its design (the first design of its document type when
+        /// none is set; an e-waybill's of sub-type 1) on the printer the page setup gives: the fields
+        /// of IRSALIYE (its row), CARI and DEPO, and one item row a line (stock code, name with
+        /// quantity and price, amount).
+        /// </summary>
         public void Yazdir()
         {
+            pumaYazdir.SayfaAyar ayar = new pumaYazdir.SayfaAyar(true);
+            if (FisID == 0 || ayar.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
+            pumaYazdir.Dizayn dizayn = new pumaYazdir.Dizayn(pumaYazdir.EvrakTip.Yok);
+            pumaYazdir.Cikti cikti;
+            using (SqlConnection scn = VTS.Baglanti(Tanimlar.Mekan))
+            {
+                scn.Open();
+                DataTable dizaynlar = VTS.Tablo(scn, "SELECT Isim FROM EvrakDizayn WHERE EvrakTip = @p0 AND (EvrakTip <> 22 OR EvrakAlt = 1) ORDER BY ID", EvrakTip);
+                dizayn.Yukle(scn, null, Dizayn.Length > 0 || dizaynlar.Rows.Count == 0 ? Dizayn : dizaynlar.Rows[0]["Isim"].ToString());
+                dizayn.LogoYenile(scn, null);
+                pumaYazdir.SahaTaslak taslak = new pumaYazdir.SahaTaslak(dizayn);
+                taslak.KolonSet("KOLON_1", "Stok Kodu", 110, pumaYazdir.HizaYatay.Sol, pumaYazdir.HizaDikey.Ust);
+                taslak.KolonSet("KOLON_2", "Açıklama", 330, pumaYazdir.HizaYatay.Sol, pumaYazdir.HizaDikey.Ust);
+                taslak.KolonSet("KOLON_3", "Tutar", 90, pumaYazdir.HizaYatay.Sag, pumaYazdir.HizaDikey.Ust);
+                cikti = new pumaYazdir.Cikti(dizayn, taslak);
+                cikti.NesneEkle("IRSALIYE", 0, m_drKayit);
+                foreach (DataRow satir in VTS.Tablo(scn, "SELECT * FROM CariKart WHERE CariID = @p0", CariID).Rows) cikti.NesneEkle("CARI", 0, satir);
+                foreach (DataRow satir in VTS.Tablo(scn, "SELECT * FROM StokDepo WHERE DepoID = @p0", DepoID).Rows) cikti.NesneEkle("DEPO", 0, satir);
+            }
+            EvrakKalemList kalemler = new EvrakKalemList(FisID);
+            for (int i = 0; i < kalemler.Count; i++)
+            {
+                EvrakKalem kalem = kalemler[i];
+                cikti.NesneEkle("CARI_HAREKET.KALEM", i, new pumaYazdir.CariHareketKalem(i, 1, kalem.StokKod, 0m, 0m, "", 0, 1));
+                cikti.NesneEkle("CARI_HAREKET.KALEM", i, new pumaYazdir.CariHareketKalem(i, 2, kalem.Aciklama + "  " + kalem.Miktar1.ToString("N2") + " " + kalem.Birim1 + " x " + kalem.Fiyat.ToString("N2"), 0m, 0m, "", 0, 1));
+                cikti.NesneEkle("CARI_HAREKET.KALEM", i, new pumaYazdir.CariHareketKalem(i, 0, "", Convert.ToDecimal(kalem.Tutar), 0m, "", 0, 1));
+            }
+            // One page of item rows after another.
+            int baslangic = 0;
+            System.Drawing.Printing.PrintDocument pdoc = new System.Drawing.Printing.PrintDocument();
+            pdoc.OriginAtMargins = true;
+            pdoc.PrintPage += (s, e) =>
+            {
+                cikti.Yaz(e.Graphics, baslangic);
+                baslangic += Math.Max(1, dizayn.KalemSatirSayi);
+                e.HasMorePages = baslangic < cikti.ToplamKalemSayi();
+            };
+            cikti.SayfaAyar(pdoc);
+            ayar.Uygula(pdoc);
+            pdoc.Print();
         }
     }
 

@@ -77,7 +77,11 @@ namespace zalbeVo.Tests
                 Alan<SimpleButton>(irs, "cmdKaydet").PerformClick();
                 Assert.Equal(15.0, Convert.ToDouble(m_objDb.Calistir("SELECT SUM(Tutar) FROM EvrakKalem k INNER JOIN IrsaliyeFatura f ON f.FAS_ID = k.EvrakID WHERE f.FisSeri = 'TI-0001'")));
 
-                Alan<SimpleButton>(irs, "cmdYazdir").PerformClick();
+                string metin = YazdirTestleri.Pdf(() => Alan<SimpleButton>(irs, "cmdYazdir").PerformClick(), out int sayfa);
+                Assert.Contains("TI-0001", metin);
+                Assert.Contains("Bakkal Ali", metin);
+                Assert.Contains("Somun 6,00 AD x 2,50", metin);
+                Assert.Contains("15,00", metin);
 
                 MesajlariYanitla(() => Alan<SimpleButton>(irs, "cmdSil").PerformClick());
                 Assert.Equal("0", m_objDb.Calistir("SELECT COUNT(*) FROM IrsaliyeFatura WHERE FisSeri = 'TI-0001'").ToString());
