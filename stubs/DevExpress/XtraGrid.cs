@@ -54,7 +54,7 @@ namespace DevExpress.XtraGrid
             };
             Grid.CellValueNeeded += (s, e) => View?.GridCellValueNeeded(e);
             Grid.CellValuePushed += (s, e) => View?.GridCellValuePushed(e);
-            Grid.CurrentCellChanged += (s, e) => View?.CheckFocus();
+            Grid.CurrentCellChanged += (s, e) => { View?.CheckFocus(); (View as DevExpress.XtraGrid.Views.Grid.GridView)?.CheckColumn(); };
             Grid.CellMouseClick += (s, e) => View?.GridCellMouseClick(e);
             Grid.CellClick += (s, e) => View?.GridCellClick(e);
             Grid.RowValidating += (s, e) => View?.GridRowValidating(e);
@@ -490,7 +490,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowRowSizing { get => rowSizing; set { rowSizing = value; Changed?.Invoke(); } }
     }
 
-    public class GridView : BaseView
+    public partial class GridView : BaseView
     {
         int focused = GridControl.InvalidRowHandle;
         bool binding;
@@ -872,7 +872,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>Posts the open editor's value and closes it.</summary>
         public void CloseEditor() => Dgv?.EndEdit();
-        public void PostEditor() => Dgv?.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        public void PostEditor() { if (Dgv?.IsCurrentCellInEditMode == true) Dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); }
         public void UpdateCurrentRow() => CloseEditor();
 
         public void DeleteRow(int rowHandle)
@@ -1172,5 +1172,36 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         /// <summary>The filter drop-downs offer the recently used values (kept; the stand-in has no filter drop-down).</summary>
         public bool AllowColumnMRUFilterList { get; set; } = true;
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+
+    public class FocusedColumnChangedEventArgs : EventArgs
+    {
+        public FocusedColumnChangedEventArgs(DevExpress.XtraGrid.Columns.GridColumn prevFocusedColumn, DevExpress.XtraGrid.Columns.GridColumn focusedColumn) { PrevFocusedColumn = prevFocusedColumn; FocusedColumn = focusedColumn; }
+        public DevExpress.XtraGrid.Columns.GridColumn PrevFocusedColumn { get; }
+        public DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class GridView
+    {
+        DevExpress.XtraGrid.Columns.GridColumn focusedColumn;
+
+        /// <summary>Raised when the current cell moves to another column.</summary>
+        public event DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler FocusedColumnChanged;
+
+        internal void CheckColumn()
+        {
+            var now = FocusedColumn;
+            if (now == focusedColumn) return;
+            var prev = focusedColumn; focusedColumn = now;
+            FocusedColumnChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventArgs(prev, now));
+        }
     }
 }
