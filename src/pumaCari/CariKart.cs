@@ -109,6 +109,9 @@ namespace pumaCari
         /// <summary>The first and last name parts of the short title (a person's name and surname), set by Load.</summary>
         public string Isim = string.Empty, Soyisim = string.Empty;
 
+        /// <summary>The account's contact for its bookkeeping (none kept: empty).</summary>
+        public string OnMuhasebeYetkili = string.Empty;
+
         /// <summary>Reads the card with the ID from the table of cards (one with the columns of CariKart).</summary>
         public void Load(SqlConnection scn, long id, string tablo)
         {

@@ -49,6 +49,23 @@ namespace pumaCari
             get { return Tip >= IrsaliyeTip.SatisFatura; }
         }
 
+        /// <summary>A receipt or a return: none of the operations is one.</summary>
+        public bool Fis
+        {
+            get { return false; }
+        }
+
+        public bool Iade
+        {
+            get { return false; }
+        }
+
+        /// <summary>When the document was recorded: its shipment time, else its day.</summary>
+        public DateTime KayitTarihi
+        {
+            get { return SevkSaat ?? Tarih; }
+        }
+
         /// <summary>The stored row last read or written; null for a document not stored.</summary>
         public DataRow MysqlBindTable
         {

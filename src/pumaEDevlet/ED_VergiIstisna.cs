@@ -19,10 +19,15 @@ namespace pumaEDevlet
         }
     }
 
-    public class ED_VergiIstisnaList : VTListe<ED_VergiIstisna>
+    public class ED_VergiIstisnaList : ED_Liste<ED_VergiIstisna>
     {
-        public ED_VergiIstisnaList(SqlConnection baglanti) : base(baglanti)
+        public ED_VergiIstisnaList(SqlConnection baglanti) : base(baglanti, "VergiIstisna", "Kod", "Isim")
         {
+        }
+
+        protected internal override object[] Sahalar(ED_VergiIstisna kayit)
+        {
+            return new object[] { kayit.Kod, kayit.Isim };
         }
 
         protected override ED_VergiIstisna Yeni(DataRow satir)

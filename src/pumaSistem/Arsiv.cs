@@ -13,6 +13,8 @@ namespace pumaSistem
         public DateTime KayitZamani { get; set; }
         public string DosyaIsmi { get; set; } = string.Empty;
         public string Aciklama { get; set; } = string.Empty;
+        /// <summary>The card a design of the entry goes with.</summary>
+        public int EslesenKart { get; set; }
 
         /// <summary>The copy of the file the program keeps (in the program's folder, as the definitions' pictures).</summary>
         public string Dosya

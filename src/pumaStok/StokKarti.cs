@@ -55,6 +55,10 @@ namespace pumaStok
         public object BindTag, BindTag2;
         /// <summary>How much of the card the depots hold, where a list reads it (StokStokList).</summary>
         public double StokMiktar;
+        /// <summary>What the e-documents write of the card: its picture file (colour_...), whether its price is special, its retail barcode (none kept: empty).</summary>
+        public string Dosya;
+        public int FiyatOzel;
+        public string PerakandeKodu = string.Empty;
 
         public StokKarti()
         {

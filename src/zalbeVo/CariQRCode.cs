@@ -48,7 +48,7 @@ namespace zalbeVo
 
             // Registers the scanned customer under the scanned code with a "QR_" prefix; the
             // payload must hold at least one card.
-            string kod = CariSqlFonk.CariTanimla(scn, trn, "QR_" + li.Disks[0].Kod, 0, li, false, "Otomatik CariQrCode");
+            string kod = CariSqlFonk.CariTanimla(scn, trn, "QR_" + li.Disks[0].CariKod, 0, li, false, "Otomatik CariQrCode");
             return kod;
         }
 

@@ -8,9 +8,7 @@ using System.IO;
 using pumaSistem;
 using pumaGIB;
 using pumaCari;
-using pumaCariParametreKarti;
 using pumaEDevlet;
-using pumaKurSabit;
 
 namespace zalbeVo
 {
@@ -24,7 +22,8 @@ namespace zalbeVo
             Yok = 0,
             Ozel = 1,
             Kamu = 2,
-            SGK = 3
+            SGK = 3,
+            Mukellef = 4
         }
         #endregion
         #region Constructors

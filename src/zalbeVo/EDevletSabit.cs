@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using pumaEDevlet;
 using pumaSistem;
-using pumaKurSabit;
 
 namespace zalbeVo
 {
@@ -87,6 +86,33 @@ namespace zalbeVo
         {
             return kod.ToString();
         }
+        /// <summary>How the goods are carried: TAD by road.</summary>
+        public enum TasimaTipi
+        {
+            Yok = 0,
+            TAD = 3
+        }
+
+        /// <summary>The dispatch reasons of a sale and of its return.</summary>
+        public static class Dispatch
+        {
+            public const string SATIS = "SATIS";
+            public const string SATIS_IADE = "SATIS_IADE";
+        }
+
+        /// <summary>The channel values of the discount groups, each group a range starting at its YOK.</summary>
+        public static class Kanal
+        {
+            public const int DIREKTORLUKYOK = 0, SIRKET = 100, MALGRUPYOK = 200, HESAPTIPIYOK = 300, HESAPTIPIPARAKENT = 301, HESAPTIPIPARAALES = 302;
+            public const int KATEGORIYOK = 400, MALT = 500, ARAYOK = 600, ARA = 600, OZEL = 700, OZELYOK = 700;
+        }
+
+        /// <summary>Whether the quantity code of the kind (Par) is written as an ISBN (kind 1: books).</summary>
+        public static bool EnumISBN(SqlConnection scn, SqlTransaction trn, int par)
+        {
+            return par == 1;
+        }
+
         #region E-Fatura Ulkeler
         public static DataTable Ulkeler()
         {

@@ -18,6 +18,7 @@ namespace zalbeVo
 		#region Değişkenler
 
 		private EDevlet m_objEDevlet;
+		private EBelge m_objAyar;
 		private int m_intYil;
 		private bool m_blnEArsiv;
 		private string m_strEFaturaSeri;
@@ -100,36 +101,67 @@ namespace zalbeVo
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public EFatura(SqlConnection scn, SqlTransaction trn, int yil)
 		{
+			m_intYil = yil;
+			m_objAyar = new EBelge(scn, trn, "EFATURA", yil);
+			m_blnEArsiv = m_objAyar.EArsiv;
+			m_strEFaturaSeri = Seri("EFATURA", out m_lngEFaturaNo);
+			m_strEArsivSeri = Seri("EARSIV", out m_lngEArsivNo);
+			m_strEFaturaIadeSeri = Seri("EFATURAIADE", out m_lngEFaturaIadeNo);
+			m_strEArsivIadeSeri = Seri("EARSIVIADE", out m_lngEArsivIadeNo);
+			m_dicDizin = new Dictionary<string, string>();
+			m_dicDizinArsiv = new Dictionary<string, string>();
+			m_objEDevlet = new EDevlet(scn, trn, yil);
+		}
+
+		private string Seri(string anahtar, out long no)
+		{
+			m_objAyar.No.TryGetValue(anahtar, out no);
+			return m_objAyar.Seri.ContainsKey(anahtar) ? m_objAyar.Seri[anahtar] : "";
+		}
+
+		/// <summary>Takes the next e-invoice (or e-archive) number: it has been given to a document.</summary>
+		internal void Ilerlet(SqlConnection scn, SqlTransaction trn, bool arsiv)
+		{
+			m_objAyar.Ilerlet(scn, trn, "EFATURA", m_intYil, arsiv ? "EARSIV" : "EFATURA");
+			if (arsiv) m_lngEArsivNo++; else m_lngEFaturaNo++;
 		}
 
 		#region E-Fatura
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public bool Aktif() { return true; }
+		public bool Aktif() { return m_objAyar.Aktif; }
 
 		/// <summary>
 		/// The kisa flag selects between a short and a full form of the series-and-number text.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string EFaturaSNo(bool kisa) { return null; }
+		public string EFaturaSNo(bool kisa) { return m_objAyar.SeriNo("EFATURA", m_intYil, kisa); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string EArsivSNo(bool kisa) { return null; }
+		public string EArsivSNo(bool kisa) { return m_objAyar.SeriNo("EARSIV", m_intYil, kisa); }
 
 		/// <summary>
 		/// The folder is looked up by the tip key. E-archive folders come from DizinArsiv instead.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string Dizin(string tip) { return null; }
+		public string Dizin(string tip)
+		{
+			if (!m_dicDizin.ContainsKey(tip)) m_dicDizin[tip] = EBelge.Klasor(m_objAyar.Dizin, tip);
+			return m_dicDizin[tip];
+		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string DizinArsiv(string tip) { return null; }
+		public string DizinArsiv(string tip)
+		{
+			if (!m_dicDizinArsiv.ContainsKey(tip)) m_dicDizinArsiv[tip] = EBelge.Klasor(m_objAyar.DizinArsiv, tip);
+			return m_dicDizinArsiv[tip];
+		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string StokBirimKod(string birim) { return null; }
+		public string StokBirimKod(string birim) { return m_objEDevlet.StokBirimKod(birim); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public string Duzenleyen(string saha) { return null; }
+		public string Duzenleyen(string saha) { return m_objEDevlet.Duzenleyen(saha); }
 
 		#endregion
 
@@ -137,14 +169,18 @@ namespace zalbeVo
 		/// This is static, so it can check an address without loading any year's settings.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool EPostaKontrol(string email) { return true; }
+		public static bool EPostaKontrol(string email) { return EDevlet.EPostaKontrol(email); }
 
 		/// <summary>
 		/// This takes the customer as well as the document, unlike EIrsaliye.DosyaSil, which takes
 		/// only the document.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public bool DosyaSil(IrsaliyeFatura fatura, CariKart cari) { return true; }
+		public bool DosyaSil(IrsaliyeFatura fatura, CariKart cari)
+		{
+			EBelge.DosyaSil("EFATURA", fatura.FisID);
+			return true;
+		}
 
 		#endregion
 	}

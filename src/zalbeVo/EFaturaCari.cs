@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 using pumaCari;
@@ -153,12 +155,17 @@ namespace zalbeVo
 		/// card. Both use the caller's connection and transaction.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public EFaturaCari(SqlConnection scn, SqlTransaction trn, string carikod)
+		public EFaturaCari(SqlConnection scn, SqlTransaction trn, string carikod) : this(scn, trn, new CariKart(carikod, false, true))
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public EFaturaCari(SqlConnection scn, SqlTransaction trn, CariKart cari) { }
+		public EFaturaCari(SqlConnection scn, SqlTransaction trn, CariKart cari)
+		{
+			m_objCari = cari;
+			Init();
+			Yukle(scn, trn);
+		}
 		#endregion
 
 		#region Nesne İşlemleri
@@ -168,34 +175,75 @@ namespace zalbeVo
 		/// VKN.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private string KimlikNo(string kno) { return null; }
+		private string KimlikNo(string kno) { return EBelge.KimlikNo(kno); }
 
 		/// <summary>
 		/// This is a private helper that shapes an IBAN before it is stored.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private string IBAN_TR(string iban) { return null; }
+		private string IBAN_TR(string iban)
+		{
+			string s = (iban ?? "").Replace(" ", "").ToUpperInvariant();
+			if (s.Length == 24 && s.All(char.IsDigit)) s = "TR" + s;
+			return s.Length == 26 && s.StartsWith("TR") && s.Substring(2).All(char.IsDigit) ? s : "";
+		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Init()
 		{
+			string kno = KimlikNo(m_objCari.CariVergiNo);
+			m_blnKayitVar = false;
+			m_strTCKN = kno.Length == 11 ? kno : "";
+			m_strVKN = kno.Length == 11 ? "" : kno;
+			m_strUnvan = m_objCari.CariResmiUnvan.Length > 0 ? m_objCari.CariResmiUnvan : m_objCari.CariKisaUnvan;
+			m_strEtiket = "";
+			m_strIBAN = "";
+			m_strOdeyenVKN = "";
+			m_strFirmaIBAN = "";
+			m_objEFatura = EFaturaTip.Yok;
+			m_objEFaturaCariTipi = EDevlet.CariTip.Mukellef;
 		}
 		#endregion
 
 		#region Guncelle
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public bool Yukle(SqlConnection scn, SqlTransaction trn) { return true; }
+		public bool Yukle(SqlConnection scn, SqlTransaction trn)
+		{
+			DataRow r = EBelge.CariOku(scn, trn, "EFATURA", m_objCari.CariKod);
+			m_blnKayitVar = r != null;
+			if (r == null) return false;
+			m_objEFatura = (EFaturaTip)Convert.ToInt32(r["Tip"]);
+			m_objEFaturaCariTipi = (EDevlet.CariTip)Convert.ToInt32(r["CariTip"]);
+			m_strTCKN = Convert.ToString(r["TCKN"]);
+			m_strVKN = Convert.ToString(r["VKN"]);
+			m_strUnvan = Convert.ToString(r["Unvan"]);
+			m_strEtiket = Convert.ToString(r["Etiket"]);
+			m_strIBAN = Convert.ToString(r["IBAN"]);
+			m_strOdeyenVKN = Convert.ToString(r["OdeyenVKN"]);
+			m_dtmSonGuncelleme = Convert.ToDateTime(r["SonGuncelleme"]);
+			return true;
+		}
 
 		/// <summary>
 		/// Kaydet and Sil return a ResultInfo rather than a bool, so callers get result details,
 		/// not just pass or fail.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ResultInfo Kaydet(SqlConnection scn, SqlTransaction trn) { return null; }
+		public ResultInfo Kaydet(SqlConnection scn, SqlTransaction trn)
+		{
+			ResultInfo sonuc = EBelge.CariYaz(scn, trn, "EFATURA", m_objCari.CariKod, (int)m_objEFatura, (int)m_objEFaturaCariTipi, KimlikNo(m_strTCKN), KimlikNo(m_strVKN), m_strUnvan, m_strEtiket, IBAN_TR(m_strIBAN), KimlikNo(m_strOdeyenVKN), DateTime.Now);
+			if (!sonuc.ErrorFound) Yukle(scn, trn);
+			return sonuc;
+		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ResultInfo Sil(SqlConnection scn, SqlTransaction trn) { return null; }
+		public ResultInfo Sil(SqlConnection scn, SqlTransaction trn)
+		{
+			ResultInfo sonuc = EBelge.CariSil(scn, trn, "EFATURA", m_objCari.CariKod);
+			if (!sonuc.ErrorFound) m_blnKayitVar = false;
+			return sonuc;
+		}
 
 		/// <summary>
 		/// Fills this record from registration data of type GibUserData rather than from the

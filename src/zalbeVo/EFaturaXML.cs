@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
-using DevExpress.XtraRichEdit.Export.Rtf;
 using Newtonsoft.Json;
 using pumaCari;
 using pumaEDevlet;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 using System.Xml;
 using pumaCari;
-using pumaGeneral;
 using pumaSistem;
 
 namespace zalbeVo

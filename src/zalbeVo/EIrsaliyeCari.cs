@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 using pumaCari;
@@ -130,36 +131,72 @@ namespace zalbeVo
 		/// caller's transaction.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public EIrsaliyeCari(SqlConnection scn, SqlTransaction trn, string carikod) { }
+		public EIrsaliyeCari(SqlConnection scn, SqlTransaction trn, string carikod) : this(scn, trn, new CariKart(carikod, false, true)) { }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public EIrsaliyeCari(SqlConnection scn, SqlTransaction trn, CariKart cari) { }
+		public EIrsaliyeCari(SqlConnection scn, SqlTransaction trn, CariKart cari)
+		{
+			m_objCari = cari;
+			Init();
+			Yukle(scn, trn);
+		}
 		#endregion
 
 		#region Nesne İşlemleri
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private string KimlikNo(string kno) { return null; }
+		private string KimlikNo(string kno) { return EBelge.KimlikNo(kno); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Init()
 		{
+			string kno = KimlikNo(m_objCari.CariVergiNo);
+			m_blnKayitVar = false;
+			m_strTCKN = kno.Length == 11 ? kno : "";
+			m_strVKN = kno.Length == 11 ? "" : kno;
+			m_strUnvan = m_objCari.CariResmiUnvan.Length > 0 ? m_objCari.CariResmiUnvan : m_objCari.CariKisaUnvan;
+			m_strEtiket = "";
+			m_objEIrsaliye = EIrsaliyeTip.Yok;
+			m_objEIrsaliyeCariTipi = EDevlet.CariTip.Mukellef;
 		}
 		#endregion
 
 		#region Guncelle
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public bool Yukle(SqlConnection scn, SqlTransaction trn) { return true; }
+		public bool Yukle(SqlConnection scn, SqlTransaction trn)
+		{
+			DataRow r = EBelge.CariOku(scn, trn, "EIRSALIYE", m_objCari.CariKod);
+			m_blnKayitVar = r != null;
+			if (r == null) return false;
+			m_objEIrsaliye = (EIrsaliyeTip)Convert.ToInt32(r["Tip"]);
+			m_objEIrsaliyeCariTipi = (EDevlet.CariTip)Convert.ToInt32(r["CariTip"]);
+			m_strTCKN = Convert.ToString(r["TCKN"]);
+			m_strVKN = Convert.ToString(r["VKN"]);
+			m_strUnvan = Convert.ToString(r["Unvan"]);
+			m_strEtiket = Convert.ToString(r["Etiket"]);
+			m_dtmSonGuncelleme = Convert.ToDateTime(r["SonGuncelleme"]);
+			return true;
+		}
 
 		/// <summary>
 		/// Kaydet and Sil return a ResultInfo carrying result details.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ResultInfo Kaydet(SqlConnection scn, SqlTransaction trn) { return null; }
+		public ResultInfo Kaydet(SqlConnection scn, SqlTransaction trn)
+		{
+			ResultInfo sonuc = EBelge.CariYaz(scn, trn, "EIRSALIYE", m_objCari.CariKod, (int)m_objEIrsaliye, (int)m_objEIrsaliyeCariTipi, KimlikNo(m_strTCKN), KimlikNo(m_strVKN), m_strUnvan, m_strEtiket, "", "", DateTime.Now);
+			if (!sonuc.ErrorFound) Yukle(scn, trn);
+			return sonuc;
+		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ResultInfo Sil(SqlConnection scn, SqlTransaction trn) { return null; }
+		public ResultInfo Sil(SqlConnection scn, SqlTransaction trn)
+		{
+			ResultInfo sonuc = EBelge.CariSil(scn, trn, "EIRSALIYE", m_objCari.CariKod);
+			if (!sonuc.ErrorFound) m_blnKayitVar = false;
+			return sonuc;
+		}
 
 		/// <summary>
 		/// Fills this record from registration data of type GibUserData rather than from the
@@ -167,6 +204,37 @@ namespace zalbeVo
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Guncelle(GibUserData data) { return true; }
+
+		/// <summary>
+		/// The e-waybill data of the document: the year's settings (the sender), this registration
+		/// and card (the receiver: a registered one is an e-invoice user under its label), the
+		/// carrier kept for the document and its stock lines.
+		/// </summary>
+		public EIrsaliye EIrsaliyeGetir(SqlConnection scn, SqlTransaction trn, IrsaliyeFatura irsfat)
+		{
+			EIrsaliye e = new EIrsaliye(scn, trn, irsfat.Tarih.Year);
+			e.VergiNo = m_strVKN.Length > 0 ? m_strVKN : m_strTCKN;
+			e.Unvan = m_strUnvan;
+			e.Adres = m_objCari.CariAdres;
+			e.Telefon = m_objCari.CariTelefon;
+			e.Ulke = m_objCari.CariAdrUlke;
+			e.Sehir = m_objCari.CariAdrIl;
+			e.Ilce = m_objCari.CariAdrIlce;
+			e.Yetkili = m_objCari.CariYetkili;
+			e.PostaKutusu = m_strEtiket;
+			if (m_objEIrsaliye != EIrsaliyeTip.Yok) e.EFaturaKullanici = new EIrsaliye.Kullanici { VKN = e.VergiNo, Alias = m_strEtiket, Yetkili = m_objCari.CariYetkili };
+			e.Tasiyici = new IrsFatBilgi.Tasiyici(scn, trn, irsfat.FisID);
+			e.TasimaTipi = e.Tasiyici.TasimaTipi;
+			e.SipNo = irsfat.FisSeri;
+			e.FaturaNo = irsfat.FaturaSeriNo;
+			e.Tarih = irsfat.Tarih;
+			foreach (EvrakKalem k in new EvrakKalemList(irsfat.FisID))
+			{
+				if (e.Kalemler.Count == 0) e.Birim = e.StokBirimKod(k.Birim1);
+				e.Kalemler.Add(new dormeRia.EntegreAltKalem { StokKart = new pumaStok.StokKarti(k.StokKod, false, true), BirimMiktar = k.Miktar1, Miktar = k.Miktar1 });
+			}
+			return e;
+		}
 		#endregion
 		#endregion
 	}

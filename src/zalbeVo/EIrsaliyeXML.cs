@@ -12,6 +12,9 @@ using fenvaNix;
 using dormeRia;
 using priraTia;
 using renneZa;
+using pumaCari;
+using pumaSistem;
+using pumaStok;
 
 namespace zalbeVo
 {
@@ -172,7 +175,7 @@ namespace zalbeVo
         {
             string p = "\t".Times(tab);
             xml.WriteLine(p + "<CustomerBase>");
-            xml.WriteLine(p + "\t<REFERENCE>" + XmlMetin(agent + cari.CariNo) + "</REFERENCE>");
+            xml.WriteLine(p + "\t<REFERENCE>" + XmlMetin(agent + cari.CariKod) + "</REFERENCE>");
             // For this kind of account, the tax number and title come from the dispatch note. The
             // contact person supplies the first name, and the word after the last space of it
             // supplies the family name.
@@ -181,9 +184,9 @@ namespace zalbeVo
                 xml.WriteLine(p + "\t<IDTValue>" + XmlMetin(eirsaliye.VergiNo) + "</IDTValue>");
                 xml.WriteLine(p + "\t<NAME>" + XmlMetin(EIrsaliyeXML.Duzelt(eirsaliye.Unvan)) + "</NAME>");
 
-                if (cari.Yetkili.Length > 2)
+                if (cari.CariYetkili.Length > 2)
                 {
-                    string ad = cari.Yetkili.ReplaceFirst(" LTD. ŞTİ.", "").ReplaceFirst(" ŞTİ.", "").ReplaceFirst(" LİMİTED ŞİRKETİ", "").ReplaceFirst(" LİMİTED", "").ReplaceFirst(" ANONİM ŞİRKETİ", "");
+                    string ad = cari.CariYetkili.ReplaceFirst(" LTD. ŞTİ.", "").ReplaceFirst(" ŞTİ.", "").ReplaceFirst(" LİMİTED ŞİRKETİ", "").ReplaceFirst(" LİMİTED", "").ReplaceFirst(" ANONİM ŞİRKETİ", "");
                     xml.WriteLine(p + "\t<FirstName>" + XmlMetin(ad) + "</FirstName>");
                     int n = ad.LastIndexOf(' ');
                     if (n != -1)
@@ -193,7 +196,7 @@ namespace zalbeVo
                 }
                 else
                 {
-                    xml.WriteLine(p + "\t<FirstName>" + XmlMetin(EIrsaliyeXML.Duzelt(cari.Unvan)) + "</FirstName>");
+                    xml.WriteLine(p + "\t<FirstName>" + XmlMetin(EIrsaliyeXML.Duzelt(cari.CariResmiUnvan)) + "</FirstName>");
                 }
             }
             else
@@ -252,7 +255,7 @@ namespace zalbeVo
                         }
                         else
                         {
-                            xml.WriteLine(p + "\t<FirstName>" + XmlMetin(EIrsaliyeXML.Duzelt(cari.Unvan)) + "</FirstName>");
+                            xml.WriteLine(p + "\t<FirstName>" + XmlMetin(EIrsaliyeXML.Duzelt(cari.CariResmiUnvan)) + "</FirstName>");
                         }
                 }
             }
@@ -291,15 +294,15 @@ namespace zalbeVo
         {
             string p = "\t".Times(tab);
             xml.WriteLine(p + "<CustomerBase>");
-            xml.WriteLine(p + "\t<REFERENCE>" + XmlMetin(agent + cari.CariNo) + "</REFERENCE>");
+            xml.WriteLine(p + "\t<REFERENCE>" + XmlMetin(agent + cari.CariKod) + "</REFERENCE>");
             if (cari.Ozelcari())
             {
                 xml.WriteLine(p + "\t<IDTValue>" + XmlMetin(eirsaliye.VergiNo) + "</IDTValue>");
                 xml.WriteLine(p + "\t<NAME>" + XmlMetin(EIrsaliyeXML.Duzelt(eirsaliye.Unvan)) + "</NAME>");
 
-                if (cari.Yetkili.Length > 2)
+                if (cari.CariYetkili.Length > 2)
                 {
-                    string ad = cari.Yetkili.ReplaceFirst(" LTD. ŞTİ.", "").ReplaceFirst(" ŞTİ.", "").ReplaceFirst(" LİMİTED ŞİRKETİ", "").ReplaceFirst(" LİMİTED", "").ReplaceFirst(" ANONİM ŞİRKETİ", "");
+                    string ad = cari.CariYetkili.ReplaceFirst(" LTD. ŞTİ.", "").ReplaceFirst(" ŞTİ.", "").ReplaceFirst(" LİMİTED ŞİRKETİ", "").ReplaceFirst(" LİMİTED", "").ReplaceFirst(" ANONİM ŞİRKETİ", "");
                     xml.WriteLine(p + "\t<FirstName>" + XmlMetin(EIrsaliyeXML.Duzelt(ad)) + "</FirstName>");
                     int n = ad.LastIndexOf(' ');
                     if (n != -1)
@@ -309,7 +312,7 @@ namespace zalbeVo
                 }
                 else
                 {
-                    xml.WriteLine(p + "\t<FirstName>" + XmlMetin(EIrsaliyeXML.Duzelt(cari.Unvan)) + "</FirstName>");
+                    xml.WriteLine(p + "\t<FirstName>" + XmlMetin(EIrsaliyeXML.Duzelt(cari.CariResmiUnvan)) + "</FirstName>");
                 }
             }
             else
@@ -359,7 +362,7 @@ namespace zalbeVo
                         }
                         else
                         {
-                            xml.WriteLine(p + "\t<FirstName>" + XmlMetin(EIrsaliyeXML.Duzelt(cari.Unvan)) + "</FirstName>");
+                            xml.WriteLine(p + "\t<FirstName>" + XmlMetin(EIrsaliyeXML.Duzelt(cari.CariResmiUnvan)) + "</FirstName>");
                         }
                 }
             }
@@ -402,13 +405,32 @@ namespace zalbeVo
             return sube.EnumDeger((int)MagazaSube.Deger.Marka, (int)MagazaSube.Deger.Grup);
         }
 
+        /// <summary>
+        /// The miscellaneous account valid at the date (today when none): the one of the latest
+        /// start on or before it (table MuhtelifCari); null when there is none.
+        /// </summary>
         public static CariKart MuhtelifCari(SqlConnection scn, SqlTransaction trn, DateTime? tarih = null)
         {
-            return null;
+            DataTable dt = VTS.Sorgu(scn, trn, "SELECT TOP 1 c.* FROM MuhtelifCari m JOIN CariKart c ON c.CariKod = m.CariKod WHERE m.Baslangic <= @p0 ORDER BY m.Baslangic DESC", tarih ?? DateTime.Today);
+            return dt.Rows.Count == 0 ? null : new CariKart(Convert.ToInt64(dt.Rows[0]["CariID"]));
         }
 
+        /// <summary>
+        /// Writes the document's e-waybill (its content under an EIrsaliye root carrying its number)
+        /// into the settings' folder as number.xml and takes the depot's next number; with koru a
+        /// document that has a number keeps it. False when the depot has no series.
+        /// </summary>
         public static bool Olustur(SqlConnection scn, SqlTransaction trn, IrsaliyeFatura irsfat, CariKart cari, EIrsaliyeCari eic, bool koru = true)
         {
+            EIrsaliye eirs = eic.EIrsaliyeGetir(scn, trn, irsfat);
+            DataRow kayit = EBelge.Kayit(scn, trn, "EIRSALIYE", irsfat.FisID);
+            bool yeni = !koru || kayit == null;
+            string no = yeni ? eirs.SeriNo(irsfat.DepoID, false) : Convert.ToString(kayit["BelgeNo"]);
+            if (no == null) return false;
+            string dosya = Path.Combine(eirs.Dizin(), no + ".xml");
+            File.WriteAllText(dosya, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<EIrsaliye ID=\"" + no + "\">\n" + IcerikOlustur(scn, trn, irsfat, cari, eic, eirs) + "</EIrsaliye>\n");
+            EBelge.Kaydet(scn, trn, "EIRSALIYE", irsfat.FisID, no, dosya);
+            if (yeni) eirs.Ilerlet(scn, trn, irsfat.DepoID);
             return true;
         }
 
@@ -425,13 +447,13 @@ namespace zalbeVo
             // The sales definition is used when the record is an invoice or a receipt; every other
             // record uses the purchase definition. Definitions are looked up for the document
             // date.
-            StokCariTanim sct = StokCariTanimGetir(scn, trn, cari.ID, irsfat.Fatura || irsfat.Fis ? StokCariTanim.SatisMi.Satis : StokCariTanim.SatisMi.Alis, irsfat.Tarih);
+            StokCariTanim sct = StokCariTanimGetir(scn, trn, cari.CariID, irsfat.Fatura || irsfat.Fis ? StokCariTanim.SatisMi.Satis : StokCariTanim.SatisMi.Alis, irsfat.Tarih);
             // A dispatch note passed in by the caller is used as it is; only when none is given is
             // it loaded through eic.
             EIrsaliye eirsaliye = eirs == null ? eic.EIrsaliyeGetir(scn, trn, irsfat) : eirs;
             // The issuer is always taken from the warehouse title, overwriting any value loaded
             // with the dispatch note.
-            eirsaliye.Duzenleyen = eirsaliye.Depo.Unvan;
+            eirsaliye.DuzenleyenUnvan = eirsaliye.Depo.Unvan;
 
             Dizayn dizayn;
             Arsiv arsiv;
@@ -566,7 +588,7 @@ namespace zalbeVo
                 StokKarti stok = ae.StokKart;
                 xml.WriteLine("\t<Dispatch ID=\"" + (++m) + "\" EffectiveDate=\"" + irsfat.Tarih.ToString("yyyy-MM-dd") + "\">");
                 xml.WriteLine("\t\t<DeliveredItem>");
-                xml.WriteLine("\t\t\t<SUB_NUMBER>" + XmlMetin(stok.Kodu) + "</SUB_NUMBER>");
+                xml.WriteLine("\t\t\t<SUB_NUMBER>" + XmlMetin(stok.StokKod) + "</SUB_NUMBER>");
                 xml.WriteLine("\t\t\t<MALKOD>" + XmlMetin(sct.MalKodu) + "</MALKOD>");
                 xml.WriteLine("\t\t\t<MARKA>" + XmlMetin(eirsaliye.Marka) + "</MARKA>");
                 xml.WriteLine("\t\t\t<SEZON>" + XmlMetin(eirsaliye.SezonKodu) + "</SEZON>");

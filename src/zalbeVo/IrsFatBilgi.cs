@@ -102,6 +102,40 @@ namespace zalbeVo
         get { return this.m_strNesneTip; }
       }
 
+      /// <summary>
+      /// As the e-waybill writes the carrier: by road (TAD) with the vehicle's plate when it is a
+      /// vehicle, the person as its driver; the shipment address is not kept (empty).
+      /// </summary>
+      public EDevletSabit.TasimaTipi TasimaTipi
+      {
+        get { return m_blnArac ? EDevletSabit.TasimaTipi.TAD : EDevletSabit.TasimaTipi.Yok; }
+      }
+
+      public System.Collections.Generic.List<dormeRia.EntegreModel.AracBilgisi> AracBilgileri
+      {
+        get
+        {
+          System.Collections.Generic.List<dormeRia.EntegreModel.AracBilgisi> l = new System.Collections.Generic.List<dormeRia.EntegreModel.AracBilgisi>();
+          if (m_blnArac) l.Add(new dormeRia.EntegreModel.AracBilgisi { AracPlakasi = m_strPlaka ?? "" });
+          return l;
+        }
+      }
+
+      public System.Collections.Generic.List<dormeRia.EntegreModel.SurucuBilgisi> SurucuBilgileri
+      {
+        get
+        {
+          System.Collections.Generic.List<dormeRia.EntegreModel.SurucuBilgisi> l = new System.Collections.Generic.List<dormeRia.EntegreModel.SurucuBilgisi>();
+          if (m_blnSahis) l.Add(new dormeRia.EntegreModel.SurucuBilgisi { TCNo = m_strTCKN ?? "", Ad = m_strIsim ?? "", SoyAdi = m_strSoyad ?? "" });
+          return l;
+        }
+      }
+
+      public string SevkAdresi
+      {
+        get { return string.Empty; }
+      }
+
       public long NesneID
       {
         get { return this.m_lngNesneID; }
