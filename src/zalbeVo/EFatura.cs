@@ -113,6 +113,12 @@ namespace zalbeVo
 			m_objEDevlet = new EDevlet(scn, trn, yil);
 		}
 
+		/// <summary>The settings (the sender of the invoices).</summary>
+		internal EBelge Ayar
+		{
+			get { return m_objAyar; }
+		}
+
 		private string Seri(string anahtar, out long no)
 		{
 			m_objAyar.No.TryGetValue(anahtar, out no);

@@ -30,7 +30,7 @@ namespace zalbeVo
         /// Maps a country code to the value written in COUNTRY. If no row matches, the result is
         /// "TR", so an unknown code never leaves the element empty.
         /// </summary>
-        private static string Ulke(string kod)
+        internal static string Ulke(string kod)
         {
             // Single quotes are doubled so the code stays one string literal inside the
             // DataTable.Select filter. A null code is matched as an empty string.
@@ -46,7 +46,7 @@ namespace zalbeVo
         /// comma culture, 12,5 becomes "12.5". The default format adds no group separators, so the
         /// comma can only be the decimal mark.
         /// </summary>
-        private static string XMLDouble(double deger)
+        internal static string XMLDouble(double deger)
         {
             string s = deger.ToString();
 
@@ -72,7 +72,7 @@ namespace zalbeVo
         /// overlap, so the order of the replacements does not change the result. A null argument is
         /// not accepted.
         /// </summary>
-        private static string Duzelt(string deger)
+        internal static string Duzelt(string deger)
         {
             deger = deger.Replace("Ä±", "ı");//  0131
             deger = deger.Replace("Ã¼", "ü"); // 00FC
