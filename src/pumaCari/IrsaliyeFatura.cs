@@ -166,22 +166,25 @@ namespace pumaCari
                         "Aciklama = @p9, Dizayn = @p10, TevkifatKod = @p11 WHERE FAS_ID = @p12", Degerler(FisID));
                 VTS.Calistir(trn, "DELETE FROM EvrakKalem WHERE EvrakID = @p0", FisID);
                 foreach (EvrakKalem kalem in kalemler)
-                    VTS.Calistir(trn, "INSERT INTO EvrakKalem (EvrakID, StokKod, Aciklama, Miktar1, Birim1, Miktar2, Birim2, Fiyat, Tutar, Gurup) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
-                        FisID, kalem.StokKod, kalem.Aciklama, kalem.Miktar1, kalem.Birim1, kalem.Miktar2, kalem.Birim2, kalem.Fiyat, kalem.Tutar, kalem.Gurup);
+                    VTS.Calistir(trn, "INSERT INTO EvrakKalem (EvrakID, StokKod, Aciklama, Miktar1, Birim1, Miktar2, Birim2, Fiyat, Tutar, Gurup, SeriNo) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)",
+                        FisID, kalem.StokKod, kalem.Aciklama, kalem.Miktar1, kalem.Birim1, kalem.Miktar2, kalem.Birim2, kalem.Fiyat, kalem.Tutar, kalem.Gurup, kalem.SeriNo);
             });
         }
 
         /// <summary>Deletes the document with its lines and notes.</summary>
         public void Sil()
         {
-            Islem(trn =>
-            {
-                VTS.Calistir(trn, "DELETE FROM EvrakKalem WHERE EvrakID = @p0", FisID);
-                VTS.Calistir(trn, "DELETE FROM EvrakNot WHERE EvrakID = @p0", FisID);
-                VTS.Calistir(trn, "DELETE FROM IrsaliyeFatura WHERE FAS_ID = @p0", FisID);
-            });
+            Islem(Sil);
             FisID = 0;
             m_drKayit = null;
+        }
+
+        /// <summary>Deletes the document with its lines and notes in the caller's transaction.</summary>
+        public void Sil(SqlTransaction trn)
+        {
+            VTS.Calistir(trn, "DELETE FROM EvrakKalem WHERE EvrakID = @p0", FisID);
+            VTS.Calistir(trn, "DELETE FROM EvrakNot WHERE EvrakID = @p0", FisID);
+            VTS.Calistir(trn, "DELETE FROM IrsaliyeFatura WHERE FAS_ID = @p0", FisID);
         }
 
         static void Islem(Action<SqlTransaction> is_)
@@ -339,6 +342,7 @@ namespace pumaCari
         public double Fiyat { get; set; }
         public double Tutar { get; set; }
         public string Gurup { get; set; } = string.Empty;
+        public string SeriNo { get; set; } = string.Empty;
     }
 
     public class EvrakKalemList : List<EvrakKalem>

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Xsl;
 
@@ -8,16 +7,16 @@ namespace pumaGIB
     /// <summary>The checks and the viewer of the e-document service.</summary>
     public static class KurumDISKrp
     {
-        /// <summary>The registered users of an identity number: the integrator's list (its issue); none here.</summary>
+        /// <summary>The registered users of an identity number: the list of the integrator's e-invoice service.</summary>
         public static GibUserDataList EtiketListele(string kimlikno)
         {
-            return new GibUserDataList();
+            return zalbeVo.Izibiz.Servis(true).Kullanicilar(kimlikno);
         }
 
-        /// <summary>Whether the value is well formed for its kind ("mail": an e-mail address).</summary>
+        /// <summary>Whether the value is right for its kind ("mail": an e-mail address, as the integrator checks it).</summary>
         public static bool Kontrol(string tip, string deger)
         {
-            return tip == "mail" && Regex.IsMatch(deger ?? "", @"^[^@\s]+@[^@\s]+\.[^@\s]+$");
+            return tip == "mail" && zalbeVo.Izibiz.Servis(true).EPosta(deger);
         }
 
         /// <summary>The invoice XML (its text) as HTML, through the stylesheet editorfatura_v1.0.xslt of the folder.</summary>

@@ -246,11 +246,21 @@ namespace zalbeVo
 		}
 
 		/// <summary>
-		/// Fills this record from registration data of type GibUserData rather than from the
-		/// database.
+		/// Fills this record from the GIB registered user (its label, title and public or private
+		/// type); a registered account that was not one becomes Temel. No user of this document type
+		/// (null, deleted): not registered, no label; false.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public bool Guncelle(GibUserData data) { return true; }
+		public bool Guncelle(GibUserData data)
+		{
+			bool kayitli = data != null && data.Fatura && !data.Silindi;
+			if (m_objEFatura == EFaturaTip.Yok || !kayitli) m_objEFatura = kayitli ? EFaturaTip.Temel : EFaturaTip.Yok;
+			m_strEtiket = kayitli ? data.Etiket : "";
+			if (!kayitli) return false;
+			if (data.Unvan.Length > 0) m_strUnvan = data.Unvan;
+			m_objEFaturaCariTipi = data.Kamu ? EDevlet.CariTip.Kamu : EDevlet.CariTip.Mukellef;
+			return true;
+		}
 		#endregion
 
 		#endregion

@@ -199,11 +199,21 @@ namespace zalbeVo
 		}
 
 		/// <summary>
-		/// Fills this record from registration data of type GibUserData rather than from the
-		/// database.
+		/// Fills this record from the GIB registered user (its label, title and public or private
+		/// type); a registered account that was not one becomes Temel. No user of this document type
+		/// (null, deleted): not registered, no label; false.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public bool Guncelle(GibUserData data) { return true; }
+		public bool Guncelle(GibUserData data)
+		{
+			bool kayitli = data != null && data.Irsaliye && !data.Silindi;
+			if (m_objEIrsaliye == EIrsaliyeTip.Yok || !kayitli) m_objEIrsaliye = kayitli ? EIrsaliyeTip.Temel : EIrsaliyeTip.Yok;
+			m_strEtiket = kayitli ? data.Etiket : "";
+			if (!kayitli) return false;
+			if (data.Unvan.Length > 0) m_strUnvan = data.Unvan;
+			m_objEIrsaliyeCariTipi = data.Kamu ? EDevlet.CariTip.Kamu : EDevlet.CariTip.Mukellef;
+			return true;
+		}
 
 		/// <summary>
 		/// The e-waybill data of the document: the year's settings (the sender), this registration

@@ -255,6 +255,15 @@ namespace zalbeVo
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void bbiCariBilgi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            // The accounts' e-invoice or e-waybill registrations.
+            System.Windows.Forms.Form ekran = new frmGIBCariBilgi(e.Item == bbiEFCariBilgi) { Text = e.Item.Caption };
+            FormDuzenle(ekran);
+            ekran.Show();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void bbiStokSonFiyatGuncelle_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Each stock card takes the price of its latest counter sale that is not a return.
@@ -1552,7 +1561,7 @@ namespace zalbeVo
             this.bbiEFCariBilgi.Caption = "e-Fatura Cari Bilgi";
             this.bbiEFCariBilgi.Id = 159;
             this.bbiEFCariBilgi.Name = "bbiEFCariBilgi";
-            this.bbiEFCariBilgi.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MenuButton_ItemClick);
+            this.bbiEFCariBilgi.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiCariBilgi_ItemClick);
             // bbiEIParametre
             this.bbiEIParametre.Caption = "e-İrsaliye Parametre";
             this.bbiEIParametre.Id = 160;
@@ -1562,7 +1571,7 @@ namespace zalbeVo
             this.bbiEICariBilgi.Caption = "e-İrsaliye Cari Bilgi";
             this.bbiEICariBilgi.Id = 161;
             this.bbiEICariBilgi.Name = "bbiEICariBilgi";
-            this.bbiEICariBilgi.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MenuButton_ItemClick);
+            this.bbiEICariBilgi.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiCariBilgi_ItemClick);
             // bbiEHSatisUretimPrm
             this.bbiEHSatisUretimPrm.Caption = "EH Satış Üretim Parametre";
             this.bbiEHSatisUretimPrm.Id = 162;

@@ -59,10 +59,11 @@ namespace zalbeVo
             { "bbiRASKasaBankaDokum", typeof(frmRaporKasaBankaDokum) },
             { "bbiCariKartToplu", typeof(frmCariKartToplu) },
             { "bbiKartKonsolidasyon", typeof(frmKartKonsolidasyon) },
+            { "bbiIrsFatGoster", typeof(frmIrsFatGoster) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>
-        private static readonly string[] Islemler = { "bbiPUMASKT", "bbiNesneIslemSifirla", "bbiStokSonFiyatGuncelle" };
+        private static readonly string[] Islemler = { "bbiPUMASKT", "bbiNesneIslemSifirla", "bbiStokSonFiyatGuncelle", "bbiEFCariBilgi", "bbiEICariBilgi" };
         #endregion
 
         /// <summary>
