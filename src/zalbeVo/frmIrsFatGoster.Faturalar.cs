@@ -632,6 +632,14 @@ namespace zalbeVo
             //
             // gctIrsFat: the documents, a check column to choose them
             //
+            string[][] kolonlar = { new[] { "Sec", "Seç" }, new[] { "FisSeri", "Seri No" }, new[] { "Tarih", "Tarih" }, new[] { "CariKod", "Cari Kod" }, new[] { "CariKisaUnvan", "Ünvan" }, new[] { "Tutar", "Tutar" },
+                new[] { "BelgeNo", "e-Belge No" }, new[] { "ETTN", "ETTN" }, new[] { "EDurum", "Durum" }, new[] { "GIBDurum", "GİB Durumu" } };
+            foreach (string[] k in kolonlar)
+            {
+                DevExpress.XtraGrid.Columns.GridColumn kolon = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = k[0], Caption = k[1], VisibleIndex = this.grvIrsFat.Columns.Count };
+                kolon.OptionsColumn.AllowEdit = k[0] == "Sec";
+                this.grvIrsFat.Columns.Add(kolon);
+            }
             this.grvIrsFat.GridControl = this.gctIrsFat;
             this.grvIrsFat.OptionsView.ShowGroupPanel = false;
             this.grvIrsFat.KeyDown += new KeyEventHandler(this.grvIrsFat_KeyDown);

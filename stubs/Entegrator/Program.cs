@@ -1,7 +1,7 @@
 // Stand-in for the e-document integrator (its e-invoice and e-waybill web services), used because it
 // can't be had here: an HTTP server on 127.0.0.1 whose pages, under any service folder (/efatura,
 // /eirsaliye), are: ping (answers OK); gonder?no=<number> (a posted document XML: kept in its folder
-// as <ETTN>.xml, answers the new ETTN); durum?ettn=<ETTN> (the status: KABUL EDİLDİ for a kept
+// as <ETTN>.xml, its UUID or a new one; answers the ETTN); durum?ettn=<ETTN> (the status: KABUL EDİLDİ for a kept
 // document that reads as XML, else HATA: ...); kullanici?vkn=<number> (the GIB registered users of the
 // identity number, lines of its data file); eposta?adres=<address> (1 when well formed, else 0).
 // The data file holds one user a line: VKN, document type (Fatura/İrsaliye), label type (PK/GB),
@@ -44,7 +44,9 @@ static class Program
 		{
 			case "ping": return "OK";
 			case "gonder":
-				string ettn = Guid.NewGuid().ToString().ToUpperInvariant();
+				// The document's own UUID when it has one, else a new one.
+				string ettn = Regex.Match(govde, "<cbc:UUID>([-0-9A-Fa-f]{36})</cbc:UUID>").Groups[1].Value;
+				if (ettn.Length == 0) ettn = Guid.NewGuid().ToString().ToUpperInvariant();
 				File.WriteAllText(Path.Combine(Klasor, ettn + ".xml"), govde, Encoding.UTF8);
 				return ettn;
 			case "durum":

@@ -147,7 +147,7 @@ namespace zalbeVo.Tests
 
                     Bas(ekran, "cmdXMLGonder");
                     string ettn = Convert.ToString(Hucre(grv, "ETTN"));
-                    Assert.Equal(36, ettn.Length);
+                    Assert.Contains("<cbc:UUID>" + ettn + "</cbc:UUID>", File.ReadAllText(dosya));
                     Assert.Equal(File.ReadAllText(dosya), File.ReadAllText(Path.Combine(m_objDb.VeriKlasoru, "entegrator", ettn + ".xml")));
                     Assert.Equal(1L, Hucre(grv, "EDurum"));
                     Bas(ekran, "cmdEIGIBDurum");
