@@ -211,7 +211,7 @@ namespace zalbeVo
 			m_strEtiket = kayitli ? data.Etiket : "";
 			if (!kayitli) return false;
 			if (data.Unvan.Length > 0) m_strUnvan = data.Unvan;
-			m_objEIrsaliyeCariTipi = data.Kamu ? EDevlet.CariTip.Kamu : EDevlet.CariTip.Mukellef;
+			m_objEIrsaliyeCariTipi = data.Kamu ? EDevlet.CariTip.Kamu : EDevlet.CariTip.Ozel;
 			return true;
 		}
 

@@ -22,7 +22,8 @@ namespace zalbeVo.Tests
     public class GosterTestleri
     {
         private readonly SqlFixture m_objDb;
-        private readonly int m_intYil = pumaSistem.Sistem.Tarih.Year;
+        /// <summary>The day of the documents, in a year of its own (its e-document series are apart from the other tests').</summary>
+        private static readonly DateTime Gun = new DateTime(2031, 5, 6);
 
         public GosterTestleri(SqlFixture db)
         {
@@ -56,15 +57,16 @@ namespace zalbeVo.Tests
 
         private long Belge(IrsaliyeTip tip, string seri, long cari, string faturaSeri = "")
         {
-            long id = Convert.ToInt64(m_objDb.Calistir("INSERT INTO IrsaliyeFatura (Tip, FisSeri, Tarih, CariID, DepoID, FaturaSeriNo) VALUES (@p0, @p1, @p2, @p3, 918, @p4); SELECT SCOPE_IDENTITY()", (int)tip, seri, pumaSistem.Sistem.Tarih, cari, faturaSeri));
+            long id = Convert.ToInt64(m_objDb.Calistir("INSERT INTO IrsaliyeFatura (Tip, FisSeri, Tarih, CariID, DepoID, FaturaSeriNo) VALUES (@p0, @p1, @p2, @p3, 918, @p4); SELECT SCOPE_IDENTITY()", (int)tip, seri, Gun, cari, faturaSeri));
             m_objDb.Calistir("INSERT INTO EvrakKalem (EvrakID, StokKod, Aciklama, Miktar1, Birim1, Fiyat, Tutar) VALUES (@p0, 'GT-S1', 'Peynir', 2, 'ADET', 40, 80)", id);
             return id;
         }
 
-        /// <summary>The list of the operation, today's documents; the document's row checked and focused.</summary>
+        /// <summary>The list of the operation and day; the document's row checked and focused.</summary>
         private static GridView Listele(frmIrsFatGoster ekran, IrsaliyeTip tip, string seri)
         {
             Alan<LookUpEdit>(ekran, "lueIrsFatTip").EditValue = (int)tip;
+            Alan<DateEdit>(ekran, "dteTarih0").DateTime = Alan<DateEdit>(ekran, "dteTarih1").DateTime = Gun;
             Alan<SimpleButton>(ekran, "cmdListele").PerformClick();
             GridView grv = Alan<GridView>(ekran, "grvIrsFat");
             grv.FocusedRowHandle = Enumerable.Range(0, grv.RowCount).First(i => Convert.ToString(grv.GetRowCellValue(i, "FisSeri")) == seri);
@@ -123,9 +125,9 @@ namespace zalbeVo.Tests
             string dizin = Path.Combine(m_objDb.VeriKlasoru, "ebelge");
             foreach (string belge in new[] { "EFATURA", "EIRSALIYE" })
                 m_objDb.Calistir("INSERT INTO EBelgeAyar (Belge, Yil, EArsiv, Dizin, DizinArsiv, Unvan, VergiNo) SELECT @p0, @p1, 1, @p2, @p3, 'ÖRNEK GIDA A.Ş.', '9990001112' WHERE NOT EXISTS (SELECT 1 FROM EBelgeAyar WHERE Belge = @p0 AND Yil = @p1)",
-                    belge, m_intYil, Path.Combine(dizin, belge), Path.Combine(dizin, belge + "_ARSIV"));
+                    belge, Gun.Year, Path.Combine(dizin, belge), Path.Combine(dizin, belge + "_ARSIV"));
             foreach (string[] s in new[] { new[] { "EFATURA", "EFATURA", "EBT" }, new[] { "EIRSALIYE", "918", "EBI" } })
-                m_objDb.Calistir("INSERT INTO EBelgeSeri (Belge, Yil, Anahtar, Seri) SELECT @p0, @p1, @p2, @p3 WHERE NOT EXISTS (SELECT 1 FROM EBelgeSeri WHERE Belge = @p0 AND Yil = @p1 AND Anahtar = @p2)", s[0], m_intYil, s[1], s[2]);
+                m_objDb.Calistir("INSERT INTO EBelgeSeri (Belge, Yil, Anahtar, Seri) SELECT @p0, @p1, @p2, @p3 WHERE NOT EXISTS (SELECT 1 FROM EBelgeSeri WHERE Belge = @p0 AND Yil = @p1 AND Anahtar = @p2)", s[0], Gun.Year, s[1], s[2]);
             m_objDb.Calistir("INSERT INTO StokKarti (StokKod, StokIsim, StokBirim, KDVYuzde) VALUES ('GT-S1', 'Peynir', 'ADET', 10)");
             long cari = Cari("GT-C2", "5550001112");
             m_objDb.Calistir("INSERT INTO EBelgeCari (Belge, CariKod, Tip, CariTip, VKN, Unvan, Etiket, SonGuncelleme) VALUES ('EFATURA', 'GT-C2', 1, 4, '5550001112', 'GT ÜÇ A.Ş.', 'urn:mail:defaultpk@gt3.com', @p0)", DateTime.Now);
@@ -141,7 +143,7 @@ namespace zalbeVo.Tests
                     GridView grv = Listele(ekran, IrsaliyeTip.SatisFatura, "GT-F2");
                     Bas(ekran, "cmdEFaturaXML");
                     string no = Convert.ToString(Hucre(grv, "BelgeNo"));
-                    Assert.StartsWith("EBT" + m_intYil, no);
+                    Assert.StartsWith("EBT" + Gun.Year, no);
                     string dosya = Convert.ToString(m_objDb.Calistir("SELECT Dosya FROM EBelge WHERE FAS_ID = @p0", fatura));
                     Assert.True(File.Exists(dosya));
 
@@ -175,7 +177,7 @@ namespace zalbeVo.Tests
                     grv = Listele(ekran, IrsaliyeTip.SatisEIrsaliye, "GT-I2");
                     Assert.Equal("e-İrsaliye XML", Alan<SimpleButton>(ekran, "cmdEFaturaXML").Text);
                     Bas(ekran, "cmdEFaturaXML");
-                    Assert.StartsWith("EBI" + m_intYil, Convert.ToString(Hucre(grv, "BelgeNo")));
+                    Assert.StartsWith("EBI" + Gun.Year, Convert.ToString(Hucre(grv, "BelgeNo")));
                     Bas(ekran, "cmdXMLGonder");
                     Assert.Equal(36, Convert.ToString(Hucre(grv, "ETTN")).Length);
                 }
