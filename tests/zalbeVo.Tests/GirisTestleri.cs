@@ -59,11 +59,12 @@ namespace zalbeVo.Tests
             zamanlayici.Tick += delegate
             {
                 List<Form> acik = Application.OpenForms.Cast<Form>().ToList();
-                Form mesaj = acik.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && !yanitlanan.Contains(f));
+                // A message box is answered on every tick while it stays open (a click sent before it
+                // is fully shown is lost); its caption is kept once.
+                Form mesaj = acik.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
                 if (mesaj != null)
                 {
-                    yanitlanan.Add(mesaj);
-                    basliklar.Add(mesaj.Text);
+                    if (yanitlanan.Add(mesaj)) basliklar.Add(mesaj.Text);
                     mesaj.BeginInvoke((Action)mesaj.Controls.OfType<Button>().First().PerformClick);
                     return;
                 }
