@@ -100,7 +100,7 @@ namespace pumaCari
     }
 
     /// <summary>The account movements of a period (Listele), changed or deleted one by one.</summary>
-    public class CariHareketList
+    public class CariHareketList : DiskListe<CariHareket>
     {
         public List<CariIslemClm> Liste = new List<CariIslemClm>();
 
@@ -200,6 +200,52 @@ namespace pumaCari
             DataTable dt = VTS.Tablo(baglanti, "INSERT INTO CariHareket (FirmaNo, CariID, Tarih, IslemTip, Aciklama, Borc, Alacak, BA, Tutar, ParaBirimi, Kur, KarsiID, Kod1, Kod2, Kod3, Kod4, MakbuzSNo, MakbuzTarih, KaynakTur) " +
                 "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18); SELECT SCOPE_IDENTITY()", degerler);
             return Convert.ToInt64(dt.Rows[0][0]);
+        }
+    }
+
+    /// <summary>An account movement as the box designs print it: its account and every column by name (CustomFields).</summary>
+    public class CariHareket : CariIslemClm, IOzelSaha
+    {
+        /// <summary>The account operations (CariIslemTip codes) that print receipts.</summary>
+        public enum CariIslemTipi
+        {
+            SevkiyatMakbuz = 12
+        }
+
+        public long CariID { get; set; }
+        public CustomFieldList CustomFields { get; set; }
+
+        /// <summary>The movements of the operation with the receipt serial, their columns at sequence 1_0_0 and their account as ProjeID.</summary>
+        public static CariHareketList Makbuz(System.Data.SqlClient.SqlConnection scn, System.Data.SqlClient.SqlTransaction trn, CariIslemTipi islemtip, string serino)
+        {
+            CariHareketList liste = new CariHareketList();
+            foreach (DataRow dr in VTS.Oku(scn, trn, Sorgu.Replace("SELECT h.*", "SELECT h.*, c.CariKod") + " WHERE h.IslemTip = @p0 AND h.MakbuzSNo = @p1 ORDER BY h.HareketID", (int)islemtip, serino).Rows)
+            {
+                CariHareket hrk = new CariHareket();
+                hrk.Oku(dr);
+                hrk.CariID = Convert.ToInt64(dr["CariID"]);
+                hrk.CustomFields = new CustomFieldList(dr, "1_0_0");
+                hrk.CustomFields.Add("ProjeID", hrk.CariID);
+                liste.Disks.Add(hrk);
+            }
+            return liste;
+        }
+    }
+
+    /// <summary>An account's project: the account under its newest parent account (CariUstCari), the parent being its customer (MUSTERI).</summary>
+    public class ProjeKart
+    {
+        public CustomFieldList CustomFields = new CustomFieldList();
+    }
+
+    public static class ProjeCrud
+    {
+        public static DiskListe<ProjeKart> Read(System.Data.SqlClient.SqlConnection scn, System.Data.SqlClient.SqlTransaction trn, long id)
+        {
+            ProjeKart proje = new ProjeKart();
+            DataTable dt = VTS.Oku(scn, trn, "SELECT TOP 1 u.CariID FROM CariUstCari p JOIN CariKart u ON u.CariKod = p.UstCariKod WHERE p.CariID = @p0 ORDER BY p.Baslangic DESC", id);
+            if (dt.Rows.Count > 0) proje.CustomFields.Add("MUSTERI", Convert.ToInt64(dt.Rows[0][0]));
+            return new DiskListe<ProjeKart>(proje);
         }
     }
 }

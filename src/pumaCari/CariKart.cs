@@ -57,6 +57,8 @@ namespace pumaCari
         public int CariOzelKod34 { get; set; }
         public string CariOzelKod35 { get; set; } = string.Empty;
         public string CariOzelKod63 { get; set; } = string.Empty;
+        /// <summary>The account's ledger type, printed on its receipts.</summary>
+        public string CariDefterTip { get; set; } = string.Empty;
         /// <summary>The account's region (CariBolge.BolgeID).</summary>
         public int CariBolge { get; set; }
         public int CariKaraListeBit { get; set; }

@@ -69,3 +69,30 @@ namespace pumaSistem
         }
     }
 }
+
+namespace pumaSistem
+{
+    /// <summary>Working days: Monday to Friday.</summary>
+    public static class AksiyonDate
+    {
+        /// <summary>The day n working days after the day.</summary>
+        public static DateTime DateAddWorkingDays(DateTime gun, int n)
+        {
+            while (n > 0)
+            {
+                gun = gun.AddDays(1);
+                if (gun.DayOfWeek != DayOfWeek.Saturday && gun.DayOfWeek != DayOfWeek.Sunday) n--;
+            }
+            return gun;
+        }
+
+        /// <summary>How many working days come after bas up to bit.</summary>
+        public static int DateDiffWorkingDays(DateTime bas, DateTime bit)
+        {
+            int n = 0;
+            for (DateTime gun = bas.Date.AddDays(1); gun <= bit.Date; gun = gun.AddDays(1))
+                if (gun.DayOfWeek != DayOfWeek.Saturday && gun.DayOfWeek != DayOfWeek.Sunday) n++;
+            return n;
+        }
+    }
+}

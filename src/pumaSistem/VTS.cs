@@ -50,6 +50,12 @@ namespace pumaSistem
             return dt;
         }
 
+        /// <summary>On the transaction when one is given, else on the connection.</summary>
+        public static DataTable Oku(SqlConnection scn, SqlTransaction trn, string sql, params object[] degerler)
+        {
+            return trn != null ? Tablo(trn, sql, degerler) : Tablo(scn, sql, degerler);
+        }
+
         public static int Calistir(SqlTransaction trn, string sql, params object[] degerler)
         {
             SqlCommand cmd = Komut(trn.Connection, sql, degerler);

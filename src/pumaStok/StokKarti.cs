@@ -343,6 +343,8 @@ namespace pumaStok
         public int DepoTOCheck { get; set; }
         /// <summary>The depot that takes this depot's stale goods (its stale table); 0 for none.</summary>
         public long BayatMasaStok { get; set; }
+        /// <summary>The depot's address, printed on its transfer forms (read by StokDepo(id)).</summary>
+        public string DepoAdres = string.Empty;
         /// <summary>How much of a stock the depot holds, where a list reads it (StokStokList).</summary>
         public double StokMiktar;
 
@@ -360,6 +362,7 @@ namespace pumaStok
             DepoAdi = dt.Rows[0]["DepoAdi"].ToString();
             DepoTip = Convert.ToInt32(dt.Rows[0]["DepoTip"]);
             BayatMasaStok = Convert.ToInt64(dt.Rows[0]["BayatMasaStok"]);
+            DepoAdres = dt.Rows[0]["DepoAdres"].ToString();
         }
 
         /// <summary>How much of the stock the depot holds (entries less exits), read on the transaction when one is given.</summary>

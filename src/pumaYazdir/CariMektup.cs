@@ -138,7 +138,6 @@ namespace pumaYazdir {
                 stsl.CikisSaha("METIN");
                 //
                 m_objCikti.Yaz(gph, 0); m_intSayfa++;
-                m_objCikti.OnIzleme = true;
             }
             e.HasMorePages = m_intSayfa <= m_lstCari.Count;
             if (!e.HasMorePages) m_intSayfa = 1;

@@ -4,6 +4,8 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+using System.Collections.Generic;
 //
 using pumaSistem;
 using pumaStok;
@@ -32,7 +34,6 @@ namespace pumaYazdir {
         private Pen m_penBlack;
         private Brush m_sbrBlack;
         //
-        public bool OnIzleme{get{return m_blnOnIzleme;}set{m_blnOnIzleme=value;}}
         public int NesneSayi { get { return m_datNesne.Rows.Count; } }
         //
         public Cikti(Dizayn dizayn,SahaTaslak sahataslak,bool onizleme=false) {
@@ -51,6 +52,15 @@ namespace pumaYazdir {
             //
             m_penBlack = new Pen(Color.Black);
             m_sbrBlack = new SolidBrush(Color.Black);
+        }
+        /// <summary>
+        /// A box design: its boxes are written with each page (not kept in the fixed layer); the lines
+        /// come with KalemEkle and go out a page of KalemSayisi lines at a time.
+        /// </summary>
+        public Cikti(Dizayn dizayn) : this(dizayn, new SahaTaslak(dizayn)) {
+            foreach (DizaynSaha saha in dizayn.SahaListe)
+                if (saha.Kod == "KALEMNO" || dizayn.Sabit.Select("Field2='" + saha.Kod.Replace("'", "''") + "'").Length > 0) m_objSahaTaslak.CikisSaha(saha.Kod);
+            if (dizayn.SahaListe.Count > 0) m_objSahaTaslak.Yukle();
         }
         public void NesneSifirla(){
             m_datNesne.Rows.Clear();
@@ -134,7 +144,15 @@ namespace pumaYazdir {
             // SAHA
             if (m_objDizayn.SahaListe.Count > 0) SistemForm.DrawImage(graph,m_objSahaTaslak.GibTasla,new Rectangle(Point.Empty,m_objSahaTaslak.GibTasla.Size));
             foreach (DizaynSaha saha in m_objDizayn.SahaListe) {
-                if (m_objSahaTaslak.Cikis(saha)) BilgiYaz(graph,IcerikDoldur(saha.Data),saha.Font,saha.HizaYatay,saha.HizaDikey,saha.Konum,saha.Boyut);
+                if (!m_objSahaTaslak.Cikis(saha)) continue;
+                if (m_lstSayfa == null || !m_lstSayfa[0].ContainsKey(saha.Kod)) {
+                    BilgiYaz(graph,IcerikDoldur(saha.Data),saha.Font,saha.HizaYatay,saha.HizaDikey,saha.Konum,saha.Boyut);
+                    continue;
+                }
+                // A box: in the item table on the row of each line of the page, above it once with the page's first line.
+                int satir = saha.Konum.Y >= m_objDizayn.KalemKonum.Y ? m_lstSayfa.Count : 1;
+                for (int i = 0; i < satir; i++)
+                    BilgiYaz(graph,m_lstSayfa[i][saha.Kod],saha.Font,saha.HizaYatay,saha.HizaDikey,new Point(saha.Konum.X,saha.Konum.Y+i*m_objDizayn.KalemSatirBoy),saha.Boyut);
             }
             //
             // SURE
@@ -314,6 +332,71 @@ namespace pumaYazdir {
             }
             return null;
         }
+        #region Kutu
+        /// <summary>The printer box designs print on (the default printer when empty).</summary>
+        public static string Yazici = "";
+        private List<Dictionary<string, string>> m_lstKalem = new List<Dictionary<string, string>>();
+        private List<Dictionary<string, string>> m_lstSayfa;
+        private int m_intSayfa;
+        /// <summary>
+        /// Adds a line with the boxes as they stand; a field box (SaveType2 0-2) takes the value of
+        /// its field in the line's record (a named field, else a property of the record), the record
+        /// of the page (Nesneler) at the line's row.
+        /// </summary>
+        public void KalemEkle(Dizayn dizayn, SahaTaslak sahataslak) {
+            Dictionary<string, string> kutular = new Dictionary<string, string>(dizayn.Kutular);
+            int sira = m_lstKalem.Count % Math.Max(1, dizayn.KalemSayisi);
+            foreach (object nesne in dizayn.Nesneler.Values) {
+                IDiskListe liste = nesne as IDiskListe;
+                IOzelSaha kayit = liste != null && sira < liste.Liste.Count ? liste.Liste[sira] as IOzelSaha : null;
+                if (kayit == null) continue;
+                foreach (DataRow r in dizayn.Sabit.Select("SaveType2 IN (0,1,2)")) {
+                    string saha = Convert.ToString(r["Value"]);
+                    string deger = kayit.CustomFields != null ? kayit.CustomFields.Deger(saha) : null;
+                    System.Reflection.PropertyInfo pi = kayit.GetType().GetProperty(saha);
+                    if (deger == null && pi != null) deger = CustomFieldList.Yazi(pi.GetValue(kayit));
+                    if (deger != null) kutular[Convert.ToString(r["Field2"])] = deger;
+                }
+            }
+            m_lstKalem.Add(kutular);
+        }
+        /// <summary>Draws the next page of lines; the count starts again after the last page.</summary>
+        public void SayfaBitir(PrintPageEventArgs e, Dizayn dizayn, SahaTaslak sahataslak) {
+            int satir = Math.Max(1, dizayn.KalemSayisi);
+            m_lstSayfa = m_lstKalem.GetRange(m_intSayfa * satir, Math.Min(satir, m_lstKalem.Count - m_intSayfa * satir));
+            if (m_lstSayfa.Count == 0) m_lstSayfa.Add(new Dictionary<string, string>(dizayn.Kutular));
+            Yaz(e.Graphics);
+            m_intSayfa++;
+            e.HasMorePages = m_intSayfa * satir < m_lstKalem.Count;
+            if (!e.HasMorePages) m_intSayfa = 0;
+        }
+        private PrintDocument Belge(PrintPageEventHandler sayfa) {
+            PrintDocument pdoc = new PrintDocument();
+            pdoc.PrintPage += sayfa ?? ((s, e) => SayfaBitir(e, m_objDizayn, m_objSahaTaslak));
+            pdoc.OriginAtMargins = true;
+            if (Yazici != "") pdoc.PrinterSettings.PrinterName = Yazici;
+            SayfaAyar(pdoc);
+            return pdoc;
+        }
+        /// <summary>Saves the first page as a picture in the temporary folder; gives its path.</summary>
+        public string OnIzlemeKaydet() {
+            PrintDocument pdoc = Belge(null);
+            PreviewPrintController onizleme = new PreviewPrintController();
+            pdoc.PrintController = onizleme;
+            pdoc.Print();
+            string dosya = System.IO.Path.Combine(System.IO.Path.GetTempPath(), (m_objDizayn.Kod ?? "dizayn") + ".png");
+            onizleme.GetPreviewPageInfo()[0].Image.Save(dosya, System.Drawing.Imaging.ImageFormat.Png);
+            return dosya;
+        }
+        public void OnIzleme(Form owner) {
+            PrintPreviewDialog dlg = new PrintPreviewDialog();
+            dlg.Document = Belge(null);
+            dlg.ShowDialog(owner);
+        }
+        public void Yazdir(Form owner, PrintPageEventHandler sayfa) {
+            Belge(sayfa).Print();
+        }
+        #endregion
         private string Bilgi(SahaBilgi sb,int kalemno=0) {
             Object obj;
             string ss2;

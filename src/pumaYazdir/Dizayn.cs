@@ -49,6 +49,41 @@ namespace pumaYazdir {
         public List<DizaynSaha> SahaListe {get { return m_lstSaha; }}
         public List<DizaynKolon> KolonListe {get { return m_lstKolon; }}
         //
+        // KUTU: box designs (Makbuz, PersonelDekont, StokTransfer) are fields of the design whose Kod
+        // names a box; the box rules (Sabit) say what each box shows, the printers put the texts in Kutular.
+        private DataTable m_datSabit = SabitTablo();
+        private Dictionary<string, string> m_dicKutu = new Dictionary<string, string>();
+        private Dictionary<string, object> m_dicNesne = new Dictionary<string, object>();
+        private string m_strKod;
+        private SqlConnection m_scn;
+        private SqlTransaction m_trn;
+        /// <summary>The document type the design is for, as the field catalogue takes it.</summary>
+        public EvrakTip Kagit { get { EvrakTip tip; return Enum.TryParse(m_strEvrakTipi, true, out tip) ? tip : EvrakTip.Yok; } }
+        /// <summary>The lines a page holds: the item table's rows.</summary>
+        public int KalemSayisi { get { return m_intKalemSatirSayi; } }
+        /// <summary>
+        /// The box rules: box Field2 shows the record field Value (SaveType2 0 a header field, 1 one at
+        /// sequence Seq, 2 a line field), the caption of the catalogue field Value (3), or a formula:
+        /// Value #Vade/#Yazi/#YaziEn runs Sql (SaveType2 100-130, currency Seq, turned by the Value2 marker, Modul).
+        /// </summary>
+        public DataTable Sabit { get { return m_datSabit; } }
+        /// <summary>The text of each box by its name.</summary>
+        public Dictionary<string, string> Kutular { get { return m_dicKutu; } }
+        /// <summary>The objects being printed by name (a page's records).</summary>
+        public Dictionary<string, object> Nesneler { get { return m_dicNesne; } }
+        public string Kod { get { return m_strKod; } }
+        /// <summary>The number of the currency (Doviz), read where the design was loaded.</summary>
+        public int DovizID(string kod) {
+            return new Doviz(m_scn, m_trn, kod).ParaBirim;
+        }
+        private static DataTable SabitTablo() {
+            DataTable dtb = new DataTable("Sabit");
+            dtb.Columns.Add("SaveType2", typeof(int));
+            foreach (string kolon in new string[] { "Value", "Value2", "Field2", "Seq", "Sql", "Modul" })
+                dtb.Columns.Add(kolon, typeof(string)).DefaultValue = "";
+            return dtb;
+        }
+        //
         public Dizayn(EvrakTip evrak,SayfaTip sayfa=SayfaTip.A5,bool yatay=true) {
             m_strEvrakTipi=evrak.LabelEnumValue().ToLower();
             m_enmSayfaTip = sayfa;
@@ -188,6 +223,13 @@ namespace pumaYazdir {
             //
             this.m_lstKolon.Clear();
             foreach (var _kolon in tmp.Kolonlar) this.m_lstKolon.Add(_kolon);
+            //
+            this.m_datSabit.Rows.Clear();
+            if (tmp.Sabit != null) foreach (DataRow _kural in tmp.Sabit.Rows) {
+                DataRow dr = this.m_datSabit.NewRow();
+                foreach (DataColumn dc in tmp.Sabit.Columns) if (this.m_datSabit.Columns.Contains(dc.ColumnName) && !Convert.IsDBNull(_kural[dc])) dr[dc.ColumnName] = _kural[dc];
+                this.m_datSabit.Rows.Add(dr);
+            }
         }
 
         /// <summary>
@@ -238,6 +280,8 @@ namespace pumaYazdir {
             m_intKalemSatirBoy=0;  m_intKalemBaslikBoy=0; m_intKalemSatirSayi=0;
             m_imgLogo=null;
             m_lstSaha.Clear(); m_lstKolon.Clear(); 
+            m_datSabit.Rows.Clear(); m_dicKutu.Clear(); m_dicNesne.Clear();
+            m_strKod = kod; m_scn = scn; m_trn = trn;
             //
             if (scn == null || scn.State != System.Data.ConnectionState.Open) return;
             string strsql = "SELECT * FROM " + Program.Sirket + ".CariDizayn WHERE Kod=@Kod";
@@ -297,6 +341,7 @@ namespace pumaYazdir {
             //
             tmp.Kolonlar.Clear();
             foreach (var kolon in this.Kolonlar()) tmp.Kolonlar.Add(kolon.Value);
+            tmp.Sabit = this.m_datSabit;
             //
             return Newtonsoft.Json.JsonConvert.SerializeObject(tmp);
         }

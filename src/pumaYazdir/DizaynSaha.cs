@@ -74,6 +74,7 @@ namespace pumaYazdir
         public int KalemSatirBoy, KalemBaslikBoy, KalemSatirSayi;
         public List<DizaynSaha> Sahalar = new List<DizaynSaha>();
         public List<DizaynKolon> Kolonlar = new List<DizaynKolon>();
+        public System.Data.DataTable Sabit;
     }
 
     public class FontJSON

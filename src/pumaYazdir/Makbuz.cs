@@ -10,7 +10,6 @@ using pumaCari;
 using pumaMerkez;
 using pumaStok;
 using pumaPersonel;
-using pumaKanban;
 using pumaUretim;
 
 namespace pumaYazdir
@@ -44,7 +43,7 @@ namespace pumaYazdir
 
             if (!cariler.ContainsKey(id))
             {
-                CariKart cari = pumaAjanda.Ajanda.CariListe(scn, trn, 0, id, false, false).Disks[0].Cari;
+                CariKart cari = new CariKart(id);
                 cariler[id] = cari;
                 return cari;
             }
@@ -58,29 +57,29 @@ namespace pumaYazdir
         /// Replaces any custom fields on the movement with customer header values plus the running
         /// line number, so layout fields can read them; a missing customer gives empty strings.
         /// </summary>
-        void CariEkle(SqlConnection scn, SqlTransaction trn, Dictionary<long, CariKart> cariler, int kalemno, CariHareket hrk)
+        void CariEkle(SqlConnection scn, SqlTransaction trn, Dictionary<long, CariKart> cariler, int kalemno, pumaCari.CariHareket hrk)
         {
             CariKart cari = Cari(scn, trn, cariler, hrk.CariID);
             hrk.CustomFields = new CustomFieldList();
 
-            hrk.CustomFields.Add("CariKod", (cari != null) ? cari.Kod : "");
-            hrk.CustomFields.Add("CariIsim", (cari != null) ? cari.Isim : "");
-            hrk.CustomFields.Add("CariAdres", (cari != null) ? cari.Adres.Adres : "");
-            hrk.CustomFields.Add("CariVergiDaire", (cari != null) ? cari.VergiDaire : "");
-            hrk.CustomFields.Add("CariVergiNo", (cari != null) ? cari.VergiNo : "");
-            hrk.CustomFields.Add("CariDefterTip", (cari != null) ? cari.DefterTip : "");
+            hrk.CustomFields.Add("CariKod", (cari != null) ? cari.CariKod : "");
+            hrk.CustomFields.Add("CariIsim", (cari != null) ? cari.CariKisaUnvan : "");
+            hrk.CustomFields.Add("CariAdres", (cari != null) ? cari.CariAdres : "");
+            hrk.CustomFields.Add("CariVergiDaire", (cari != null) ? cari.CariVergiDairesi : "");
+            hrk.CustomFields.Add("CariVergiNo", (cari != null) ? cari.CariVergiNo : "");
+            hrk.CustomFields.Add("CariDefterTip", (cari != null) ? cari.CariDefterTip : "");
 
             hrk.CustomFields.Add("CariDekontNo", kalemno);
         }
 
-        public Makbuz(SqlConnection scn, SqlTransaction trn, string dizaynkod, CariHareket.CariIslemTipi islemtip, string serino, bool sevkiyat = false)
+        public Makbuz(SqlConnection scn, SqlTransaction trn, string dizaynkod, pumaCari.CariHareket.CariIslemTipi islemtip, string serino, bool sevkiyat = false)
         {
             //CSC
-            m_objDizayn = DizaynCrud.Read(scn, trn, dizaynkod).Disks[0].Dizayn;
+            m_objDizayn = new Dizayn(EvrakTip.Makbuz); m_objDizayn.Yukle(scn, trn, dizaynkod);
             m_objSahaTaslak = new SahaTaslak(m_objDizayn.Kagit);
             //
             m_objCikti = new Cikti(m_objDizayn);
-            CariHareketList hrk = pumaAjanda.Ajanda.CariHareketListe(scn, trn, islemtip, serino).Disks[0];
+            CariHareketList hrk = pumaCari.CariHareket.Makbuz(scn, trn, islemtip, serino);
             // Shipment mode adds the province of the customer linked to the first movement's
             // project, and only to that first movement.
             if (sevkiyat == true && hrk.Count > 0)
@@ -93,8 +92,8 @@ namespace pumaYazdir
                     if (keys.Count > 0)
                     {
                         long musteriid = (long)keys.First().Value;
-                        CariKart musteriCari = CariCrud.Read(scn, trn, musteriid).Disks[0];
-                        hrk.Disks[0].CustomFields.Add("CariIlSat", musteriCari.Adres.Il);
+                        CariKart musteriCari = new CariKart(musteriid);
+                        hrk.Disks[0].CustomFields.Add("CariIlSat", musteriCari.CariAdrIl);
                     }
                 }
             }
@@ -149,7 +148,7 @@ namespace pumaYazdir
                     DataRow[] kalem = m_objDizayn.Sabit.Select("SaveType2=2");
                     foreach (DataRow r in kalem)
                     {
-                        CariHareket ch377 = ch.Disks[0];
+                        pumaCari.CariHareket ch377 = ch.Disks[0];
                         // Line fields are checked only against the first movement of the page at
                         // sequence 1_0_0.
                         DataRow[] bul = ch377.CustomFields.Fields.Select("Field='" + (string) r["Value"] + "' AND Seq='1_0_0'");

@@ -8,7 +8,6 @@ using pumaCari;
 using pumaMerkez;
 using pumaStok;
 using pumaPersonel;
-using pumaKanban;
 using pumaUretim;
 using DevExpress.XtraEditors;
 using pumaHavuz;
@@ -34,7 +33,7 @@ namespace pumaYazdir
         public PersonelDekont(SqlConnection scn, SqlTransaction trn, string dizaynkod, long personelid, DateTime baslangic, DateTime bitis, string islemkosul, bool blokmaas)
         {
             //CSC
-            m_objDizayn = DizaynCrud.Read(scn, trn, dizaynkod).Disks[0].Dizayn;
+            m_objDizayn = new Dizayn(EvrakTip.PersonelDekont); m_objDizayn.Yukle(scn, trn, dizaynkod);
             m_objSahaTaslak = new SahaTaslak(m_objDizayn.Kagit);
 
             m_objCikti = new Cikti(m_objDizayn);
@@ -45,7 +44,7 @@ namespace pumaYazdir
 
             if (hrk.Written > 0)
             {
-                PersonelKart pkart = PersonelCrud.Read(scn, trn, personelid).Disks[0];
+                CariKart pkart = new CariKart(personelid);
 
                 // Paging happens only when movements exist, e.g. 7 movements with 5 per page gives
                 // 2 pages; with none, nothing is added to the output.
@@ -87,11 +86,11 @@ namespace pumaYazdir
                         }
                         else if (r["Value2"].ToString().Contains("#SabitDisplay"))
                         {
-                            m_objDizayn.Kutular[(string)r["Field2"]] = Shared.SabitDisplay(scn, trn, pkart.KimlikNo, baslangic.Date, bitis.Date, true);
+                            m_objDizayn.Kutular[(string)r["Field2"]] = Shared.SabitDisplay(scn, trn, pkart.CariOzelKod6, baslangic.Date, bitis.Date, true);
                         }
                         else if (r["Value2"].ToString().Contains("#SabitBilgiDisplay"))
                         {
-                            m_objDizayn.Kutular[(string)r["Field2"]] = Shared.SabitBilgiDisplay(scn, trn, pkart.KimlikNo, baslangic.Date, bitis.Date, true);
+                            m_objDizayn.Kutular[(string)r["Field2"]] = Shared.SabitBilgiDisplay(scn, trn, pkart.CariOzelKod6, baslangic.Date, bitis.Date, true);
                         }
                         else if (bas.Length > 0)
                         {

@@ -8,7 +8,6 @@ using pumaCari;
 using pumaMerkez;
 using pumaStok;
 using pumaPersonel;
-using pumaKanban;
 using pumaUretim;
 using DevExpress.XtraEditors;
 using pumaHavuz;
@@ -34,7 +33,7 @@ namespace pumaYazdir
         public StokTransfer(SqlConnection scn, SqlTransaction trn, string dizaynkod, DateTime tarih, long partino)
         {
             //CSC
-            m_objDizayn = DizaynCrud.Read(scn, trn, dizaynkod).Disks[0].Dizayn;
+            m_objDizayn = new Dizayn(EvrakTip.StokTransfer); m_objDizayn.Yukle(scn, trn, dizaynkod);
             m_objSahaTaslak = new SahaTaslak(m_objDizayn.Kagit);
 
             m_objCikti = new Cikti(m_objDizayn);
@@ -46,7 +45,7 @@ namespace pumaYazdir
                 // The depot comes from the first transfer's EvrakDepoID; an empty result array
                 // there would throw.
                 long depoid = hrk.Disks[0].CustomFields.SorgulaInt64("EvrakDepoID")[0];
-                DepoKart depo = DepoCrud.Read(scn, trn, depoid).Disks[0];
+                StokDepo depo = new StokDepo(depoid);
 
                 m_intSayfaSayi = (int)Math.Ceiling((Double)hrk.Count / m_objDizayn.KalemSayisi);
                 m_intSayfa = 0;
@@ -170,13 +169,12 @@ namespace pumaYazdir
                     DataRow[] k1 = m_objDizayn.Sabit.Select("SaveType2=3");
                     foreach (DataRow r1 in k1)
                     {
-						// A depot without an address leaves this box unchanged from the previous
-						// page or layout default.
+						// A depot without an address leaves this box empty.
 						if (r1["Value"].ToString() == "DepoAdres")
                         {
-                            if (depo.Adres != null)
+                            if (depo.DepoAdres != null)
                             {
-                                m_objDizayn.Kutular[(string)r1["Field2"]] = depo.Adres.Adres;
+                                m_objDizayn.Kutular[(string)r1["Field2"]] = depo.DepoAdres;
                             }
                         }
                         else

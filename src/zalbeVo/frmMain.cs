@@ -28,6 +28,7 @@ namespace zalbeVo
         {
             { "bbiTIrsFatBilgi", typeof(frmTIrsFatBilgi) },
             { "bbiSevkiyatIrsaliye", typeof(frmTopluIrsaliye) },
+            { "bbiSevkiyatMakbuz", typeof(frmSevkiyatMakbuz) },
             { "bbiTopluFatura", typeof(frmFaturaKontrol) },
             { "bbiParametreler", typeof(frmParametreler) },
             { "bbiMobilSubePlan", typeof(frmMobilSubePlan) },

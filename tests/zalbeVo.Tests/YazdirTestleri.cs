@@ -63,7 +63,7 @@ namespace zalbeVo.Tests
             throw new TimeoutException("no PDF with " + isaret + " from the printer");
         }
 
-        private static string Calistir(string program, string args)
+        internal static string Calistir(string program, string args)
         {
             Process p = Process.Start(new ProcessStartInfo(program, args) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
             string s = p.StandardOutput.ReadToEnd();
