@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using pumaSistem;
 
@@ -140,29 +141,35 @@ namespace pumaCari
         /// <summary>Stores the document (a new one, or over its stored self) with the lines, on one transaction.</summary>
         public void Kaydet(EvrakKalemList kalemler)
         {
-            Islem(trn =>
-            {
-                if (FisID == 0)
-                    MysqlInsertConn(trn.Connection, trn);
-                else
-                    VTS.Calistir(trn, "UPDATE IrsaliyeFatura SET Tip = @p0, FisSeri = @p1, KarsiSeriNo = @p2, FaturaSeriNo = @p3, CariID = @p4, DepoID = @p5, Tarih = @p6, SevkNo = @p7, SevkSaat = @p8, " +
-                        "Aciklama = @p9, Dizayn = @p10, TevkifatKod = @p11 WHERE FAS_ID = @p12", Degerler(FisID));
-                VTS.Calistir(trn, "DELETE FROM EvrakKalem WHERE EvrakID = @p0", FisID);
-                foreach (EvrakKalem kalem in kalemler)
-                    VTS.Calistir(trn, "INSERT INTO EvrakKalem (EvrakID, StokKod, Aciklama, Miktar1, Birim1, Miktar2, Birim2, Fiyat, Tutar, Gurup) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
-                        FisID, kalem.StokKod, kalem.Aciklama, kalem.Miktar1, kalem.Birim1, kalem.Miktar2, kalem.Birim2, kalem.Fiyat, kalem.Tutar, kalem.Gurup);
-            });
+            Islem(trn => Kaydet(trn, kalemler));
+        }
+
+        /// <summary>The same on the caller's transaction.</summary>
+        public void Kaydet(SqlTransaction trn, EvrakKalemList kalemler)
+        {
+            if (FisID == 0)
+                MysqlInsertConn(trn.Connection, trn);
+            else
+                VTS.Calistir(trn, "UPDATE IrsaliyeFatura SET Tip = @p0, FisSeri = @p1, KarsiSeriNo = @p2, FaturaSeriNo = @p3, CariID = @p4, DepoID = @p5, Tarih = @p6, SevkNo = @p7, SevkSaat = @p8, " +
+                    "Aciklama = @p9, Dizayn = @p10, TevkifatKod = @p11 WHERE FAS_ID = @p12", Degerler(FisID));
+            VTS.Calistir(trn, "DELETE FROM EvrakKalem WHERE EvrakID = @p0", FisID);
+            foreach (EvrakKalem kalem in kalemler)
+                VTS.Calistir(trn, "INSERT INTO EvrakKalem (EvrakID, StokKod, Aciklama, Miktar1, Birim1, Miktar2, Birim2, Fiyat, Tutar, Gurup) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
+                    FisID, kalem.StokKod, kalem.Aciklama, kalem.Miktar1, kalem.Birim1, kalem.Miktar2, kalem.Birim2, kalem.Fiyat, kalem.Tutar, kalem.Gurup);
         }
 
         /// <summary>Deletes the document with its lines and notes.</summary>
         public void Sil()
         {
-            Islem(trn =>
-            {
-                VTS.Calistir(trn, "DELETE FROM EvrakKalem WHERE EvrakID = @p0", FisID);
-                VTS.Calistir(trn, "DELETE FROM EvrakNot WHERE EvrakID = @p0", FisID);
-                VTS.Calistir(trn, "DELETE FROM IrsaliyeFatura WHERE FAS_ID = @p0", FisID);
-            });
+            Islem(Sil);
+        }
+
+        /// <summary>The same on the caller's transaction.</summary>
+        public void Sil(SqlTransaction trn)
+        {
+            VTS.Calistir(trn, "DELETE FROM EvrakKalem WHERE EvrakID = @p0", FisID);
+            VTS.Calistir(trn, "DELETE FROM EvrakNot WHERE EvrakID = @p0", FisID);
+            VTS.Calistir(trn, "DELETE FROM IrsaliyeFatura WHERE FAS_ID = @p0", FisID);
             FisID = 0;
             m_drKayit = null;
         }
@@ -326,6 +333,12 @@ namespace pumaCari
 
     public class EvrakKalemList : List<EvrakKalem>
     {
+        /// <summary>The lines' total amount.</summary>
+        public double Toplam
+        {
+            get { return this.Sum(k => k.Tutar); }
+        }
+
         public EvrakKalemList()
         {
         }

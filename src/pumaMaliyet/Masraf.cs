@@ -36,6 +36,10 @@ namespace pumaMaliyet
         {
         }
 
+        public MasrafList() : base(VTS.Baglanti(Tanimlar.Mekan))
+        {
+        }
+
         protected override Masraf Yeni(DataRow satir)
         {
             return new Masraf { Kod = Convert.ToString(satir["Kod"]), Isim = Convert.ToString(satir["Isim"]), Merkez = Convert.ToString(satir["Merkez"]), MasrafTipi = satir.Table.Columns.Contains("MasrafTipi") ? Convert.ToString(satir["MasrafTipi"]) : "Item" };

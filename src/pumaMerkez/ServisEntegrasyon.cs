@@ -17,6 +17,15 @@ namespace pumaMerkez
         public string StokKod { get; set; } = string.Empty;
         public bool Baglan { get; set; }
 
+        /// <summary>The mobile depot's values of the row (VA1..VA3), read by column name.</summary>
+        public const string C_VA1 = "VA1", C_VA2 = "VA2", C_VA3 = "VA3";
+        internal System.Data.DataRow m_drKayit;
+
+        public string this[string saha]
+        {
+            get { return m_drKayit == null ? string.Empty : Convert.ToString(m_drKayit[saha]); }
+        }
+
         /// <summary>A new record under the code; it stands for the transfer of the same code until VeriTransferKod is set.</summary>
         public ServisEntegrasyon(string kod)
         {
@@ -35,9 +44,26 @@ namespace pumaMerkez
     {
         private long m_lngGrupKod;
 
-        public ServisEntegrasyonList(string sql) : base(VTS.Baglanti(Tanimlar.Mekan))
+        public ServisEntegrasyonList() : base(VTS.Baglanti(Tanimlar.Mekan))
         {
-            Oku(sql);
+        }
+
+        public ServisEntegrasyonList(string sql, params object[] degerler) : base(VTS.Baglanti(Tanimlar.Mekan))
+        {
+            Oku(sql, degerler);
+        }
+
+        public System.Collections.Generic.IEnumerable<ServisEntegrasyon> RowEnumerate
+        {
+            get { return this; }
+        }
+
+        /// <summary>Deletes the listed records and empties the list.</summary>
+        public void Delete()
+        {
+            foreach (ServisEntegrasyon kayit in this)
+                VTS.Calistir(Baglanti, "DELETE FROM ServisEntegrasyon WHERE GrupKod = @p0", Convert.ToInt32(kayit.GrupKod));
+            Clear();
         }
 
         /// <summary>The last transfer recorded ("0" when none).</summary>
@@ -63,7 +89,7 @@ namespace pumaMerkez
             return new ServisEntegrasyon(Convert.ToString(satir["GrupKod"]))
             {
                 VeriTransferKod = Convert.ToString(satir["VeriTransferKod"]), TarihSaat = Convert.ToDateTime(satir["TarihSaat"]),
-                StokKod = Convert.ToString(satir["StokKod"]), Baglan = Convert.ToBoolean(satir["Baglan"])
+                StokKod = Convert.ToString(satir["StokKod"]), Baglan = Convert.ToBoolean(satir["Baglan"]), m_drKayit = satir
             };
         }
     }

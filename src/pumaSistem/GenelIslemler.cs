@@ -472,6 +472,11 @@ namespace pumaSistem
             return ItemValueBoolean(prm);
         }
 
+        public bool ParametreDegerGetir(string prm)
+        {
+            return ItemValueBoolean(prm);
+        }
+
         /// <summary>The passwords that open the stock cards and the recipes, and whether an opening lasts the session.</summary>
         public string GozCard { get { return Deger("prmGozCard"); } }
         public string GozRecete { get { return Deger("prmGozRecete"); } }

@@ -24,6 +24,8 @@ namespace pumaSistem
         public DataSet ResultDataSet { get; set; }
 
         public bool Sonuc { get; set; } = true;
+        /// <summary>What went wrong, in words; empty when the call succeeded.</summary>
+        public string Decision { get; set; } = string.Empty;
         public string Str { get; set; } = string.Empty;
         public object Return1 { get; set; }
         public object Return2 { get; set; }

@@ -73,6 +73,18 @@ namespace pumaSistem
             }
         }
 
+        /// <summary>A query on the connection, on the caller's transaction when there is one.</summary>
+        public static DataTable Sorgu(SqlConnection scn, SqlTransaction trn, string sql, params object[] degerler)
+        {
+            return trn == null ? Tablo(scn, sql, degerler) : Tablo(trn, sql, degerler);
+        }
+
+        /// <summary>A statement on the connection, on the caller's transaction when there is one.</summary>
+        public static int Yaz(SqlConnection scn, SqlTransaction trn, string sql, params object[] degerler)
+        {
+            return trn == null ? Calistir(scn, sql, degerler) : Calistir(trn, sql, degerler);
+        }
+
         /// <summary>Runs a statement and gives the rows it touched.</summary>
         public static int Calistir(SqlConnection baglanti, string sql, params object[] degerler)
         {
@@ -115,8 +127,14 @@ namespace pumaSistem
 
         protected internal void Oku(string sql, params object[] degerler)
         {
+            Oku(null, sql, degerler);
+        }
+
+        /// <summary>The same on the caller's transaction (none: on the list's connection).</summary>
+        protected internal void Oku(SqlTransaction trn, string sql, params object[] degerler)
+        {
             Clear();
-            Tablo = VTS.Tablo(Baglanti, sql, degerler);
+            Tablo = VTS.Sorgu(Baglanti, trn, sql, degerler);
             foreach (DataRow satir in Tablo.Rows)
                 Add(Yeni(satir));
         }

@@ -54,9 +54,17 @@ namespace zalbeVo
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ServisEntegrasyonList SayimListe(DateTime tarih, long depoid, bool bayat)
         {
-            ServisEntegrasyonList objResult = new ServisEntegrasyonList();
+            ServisEntegrasyonList objResult = Liste("SAYIM", tarih, depoid, false, bayat);
 
             return objResult;
+        }
+
+        /// <summary>The mobile depot's rows of the kind, day, depot or account and flags, in the order they came.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static ServisEntegrasyonList Liste(string tip, DateTime tarih, long kaynakid, bool masa, bool bayat)
+        {
+            return new ServisEntegrasyonList("SELECT * FROM ServisEntegrasyon WHERE Tip = @p0 AND TarihSaat >= @p1 AND TarihSaat < @p2 AND KaynakID = @p3 AND Masa = @p4 AND Bayat = @p5 ORDER BY GrupKod",
+                tip, tarih.Date, tarih.Date.AddDays(1), kaynakid, masa, bayat);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -118,7 +126,7 @@ namespace zalbeVo
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ServisEntegrasyonList FiyatListe(DateTime tarih, long depocariid, bool masa, bool bayat)
         {
-            ServisEntegrasyonList objResult = new ServisEntegrasyonList();
+            ServisEntegrasyonList objResult = Liste("FIYAT", tarih, depocariid, masa, bayat);
 
             return objResult;
         }

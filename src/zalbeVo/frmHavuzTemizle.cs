@@ -8,7 +8,6 @@ namespace zalbeVo
     using System.Data.SqlClient;
     using System.Runtime.CompilerServices;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
@@ -38,51 +37,155 @@ namespace zalbeVo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HavuzTablo_Temizle()
         {
+            HavuzTablo = new DataTable();
+            gctListe.DataSource = HavuzTablo;
+            cmdTemizle.Enabled = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void GridDuzenle()
         {
+            foreach (GridColumn kolon in grvListe.Columns)
+                kolon.OptionsColumn.AllowEdit = false;
+            grvListe.BestFitColumns();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>The pool records up to the end of the chosen day: id, kind, day, source, description and whether posted.</summary>
         private void HavuzListele()
         {
+            HavuzTablo = VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT islemid, tip, tarih, kaynak, aciklama, entegre FROM HavuzIslem WHERE tarih < @p0 ORDER BY tarih, islemid",
+                Convert.ToDateTime(dteTarih.EditValue).Date.AddDays(1));
+            gctListe.DataSource = HavuzTablo;
+            GridDuzenle();
+            cmdTemizle.Enabled = HavuzTablo.Rows.Count > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        /// <summary>Removes the listed records (what they posted stays) on one transaction.</summary>
         private void HavuzTemizle()
         {
+            if (System.Windows.Forms.MessageBox.Show(lblUyarı.Text + "\n" + HavuzTablo.Rows.Count + " kayıt silinsin mi?", Text, System.Windows.Forms.MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                return;
+            using (SqlConnection scn = VTS.Baglanti(Tanimlar.Mekan))
+            {
+                scn.Open();
+                SqlTransaction trn = scn.BeginTransaction();
+                foreach (DataRow dr in HavuzTablo.Rows)
+                    zalbeVo.Entegrasyon.Kaldir(scn, trn, Convert.ToInt64(dr["islemid"]));
+                trn.Commit();
+            }
+            HavuzTablo_Temizle();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public frmHavuzTemizle()
         {
+            InitializeComponent();
+            dteTarih.EditValue = Sistem.Tarih.AddMonths(-1);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dteTarih_EditValueChanged(object sender, EventArgs e)
         {
+            HavuzTablo_Temizle();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdListe_Click(object sender, EventArgs e)
         {
+            HavuzListele();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmdTemizle_Click(object sender, EventArgs e)
         {
+            HavuzTemizle();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
+            this.components = new Container();
+            this.pnlUst = new PanelControl();
+            this.lblTarih = new LabelControl();
+            this.dteTarih = new DateEdit();
+            this.cmdListe = new SimpleButton();
+            this.pnlListe = new PanelControl();
+            this.gctListe = new DevExpress.XtraGrid.GridControl();
+            this.grvListe = new GridView();
+            this.pnlAlt = new PanelControl();
+            this.lblUyarı = new LabelControl();
+            this.cmdTemizle = new SimpleButton();
+            this.SuspendLayout();
+            //
+            // pnlUst: the day up to which records are listed
+            //
+            this.lblTarih.Location = new System.Drawing.Point(12, 15);
+            this.lblTarih.Name = "lblTarih";
+            this.lblTarih.Text = "Tarih";
+            this.dteTarih.Location = new System.Drawing.Point(60, 12);
+            this.dteTarih.Name = "dteTarih";
+            this.dteTarih.Size = new System.Drawing.Size(120, 20);
+            this.dteTarih.EditValueChanged += new EventHandler(this.dteTarih_EditValueChanged);
+            this.cmdListe.Location = new System.Drawing.Point(190, 10);
+            this.cmdListe.Name = "cmdListe";
+            this.cmdListe.Size = new System.Drawing.Size(90, 25);
+            this.cmdListe.Text = "Listele";
+            this.cmdListe.Click += new EventHandler(this.cmdListe_Click);
+            this.pnlUst.Controls.Add(this.lblTarih);
+            this.pnlUst.Controls.Add(this.dteTarih);
+            this.pnlUst.Controls.Add(this.cmdListe);
+            this.pnlUst.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlUst.Name = "pnlUst";
+            this.pnlUst.Size = new System.Drawing.Size(600, 45);
+            //
+            // pnlListe: the records
+            //
+            this.gctListe.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gctListe.MainView = this.grvListe;
+            this.gctListe.Name = "gctListe";
+            this.grvListe.GridControl = this.gctListe;
+            this.grvListe.Name = "grvListe";
+            this.grvListe.OptionsView.ShowGroupPanel = false;
+            this.pnlListe.Controls.Add(this.gctListe);
+            this.pnlListe.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlListe.Name = "pnlListe";
+            //
+            // pnlAlt: the warning and the clean-up
+            //
+            this.lblUyarı.Location = new System.Drawing.Point(12, 15);
+            this.lblUyarı.Name = "lblUyarı";
+            this.lblUyarı.Text = "Listelenen havuz kayıtları silinir; entegre edilmiş hareketler kalır.";
+            this.cmdTemizle.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.cmdTemizle.Location = new System.Drawing.Point(500, 10);
+            this.cmdTemizle.Name = "cmdTemizle";
+            this.cmdTemizle.Size = new System.Drawing.Size(90, 25);
+            this.cmdTemizle.Text = "Temizle";
+            this.cmdTemizle.Click += new EventHandler(this.cmdTemizle_Click);
+            this.pnlAlt.Controls.Add(this.lblUyarı);
+            this.pnlAlt.Controls.Add(this.cmdTemizle);
+            this.pnlAlt.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlAlt.Name = "pnlAlt";
+            this.pnlAlt.Size = new System.Drawing.Size(600, 45);
+            //
+            // frmHavuzTemizle
+            //
+            this.ClientSize = new System.Drawing.Size(600, 400);
+            this.Controls.Add(this.pnlListe);
+            this.Controls.Add(this.pnlUst);
+            this.Controls.Add(this.pnlAlt);
+            this.Name = "frmHavuzTemizle";
+            this.Text = "Havuz Temizle";
+            this.ResumeLayout(false);
         }
     }
 }

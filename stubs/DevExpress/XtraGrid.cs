@@ -61,6 +61,7 @@ namespace DevExpress.XtraGrid
             Grid.Click += (s, e) => View?.RaiseClick(e);
             Grid.DoubleClick += (s, e) => View?.RaiseDoubleClick(e);
             Grid.RowPrePaint += (s, e) => (View as DevExpress.XtraGrid.Views.Grid.GridView)?.RaiseRowStyle(e);
+            Grid.CellFormatting += (s, e) => (View as DevExpress.XtraGrid.Views.Grid.GridView)?.RaiseRowCellStyle(e);
             // a cell whose editor is ReadOnly does not open it
             Grid.CellBeginEdit += (s, e) => { if ((Grid[e.ColumnIndex, e.RowIndex] as ItemCell)?.ItemAt(e.RowIndex)?.ReadOnly == true) e.Cancel = true; };
             Grid.ColumnHeaderMouseClick += (s, e) => View?.GridHeaderClick(e);
@@ -1202,6 +1203,34 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (now == focusedColumn) return;
             var prev = focusedColumn; focusedColumn = now;
             FocusedColumnChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventArgs(prev, now));
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class RowCellStyleEventArgs : EventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, DevExpress.XtraGrid.Columns.GridColumn column) { RowHandle = rowHandle; Column = column; }
+        public int RowHandle { get; }
+        public DevExpress.XtraGrid.Columns.GridColumn Column { get; }
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    }
+
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+
+    public partial class GridView
+    {
+        /// <summary>Raised as a cell is drawn: the handler may set its colours.</summary>
+        public event RowCellStyleEventHandler RowCellStyle;
+
+        internal void RaiseRowCellStyle(DataGridViewCellFormattingEventArgs e)
+        {
+            if (RowCellStyle == null || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            var a = new RowCellStyleEventArgs(e.RowIndex, Dgv.Columns[e.ColumnIndex].Tag as DevExpress.XtraGrid.Columns.GridColumn);
+            RowCellStyle(this, a);
+            if (!a.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.Appearance.ForeColor;
+            if (!a.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = a.Appearance.BackColor;
         }
     }
 }
