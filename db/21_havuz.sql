@@ -53,15 +53,11 @@ CREATE TABLE HavuzCari (
     PRIMARY KEY (islemid, sira)
 )
 GO
--- The movements name the pool record they were posted from (KaynakTip 'HVZ', KaynakID its islemid),
--- so that a cancellation takes them all back.
+-- The movements name the pool record they were posted from (KaynakTip 'HVZ', KaynakID its islemid;
+-- an account movement's KaynakSiraNo), so that a cancellation takes them all back.
 ALTER TABLE StokHareket ADD KaynakTip NVARCHAR(10) NOT NULL DEFAULT ''
 GO
 ALTER TABLE StokHareket ADD KaynakID BIGINT NOT NULL DEFAULT 0
-GO
-ALTER TABLE CariHareket ADD KaynakTip NVARCHAR(10) NOT NULL DEFAULT ''
-GO
-ALTER TABLE CariHareket ADD KaynakID BIGINT NOT NULL DEFAULT 0
 GO
 -- An account document (a receipt of account lines) and its lines.
 CREATE TABLE CariEvrak (

@@ -88,10 +88,10 @@ namespace pumaHavuz
 
         public HavuzStok Kaydi(int i)
         {
-            return this[i];
+            return base[i];
         }
 
-        /// <summary>The line of the order (null when none).</summary>
+        /// <summary>The line of the order (null when none); the list's place is Kaydi.</summary>
         public HavuzStok this[long sira]
         {
             get { return Find(k => k.Sira == sira); }
@@ -178,11 +178,12 @@ namespace pumaHavuz
             IslemID = Convert.ToInt64(VTS.Tablo(trn, "INSERT INTO HavuzIslem (tip, tarih, kaynak, cariid, depoid, karsidepoid, aracid, receteid, sevkno, evraktip, evrakserino, aciklama, kayitzamani) " +
                 "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, GETDATE()); SELECT SCOPE_IDENTITY()",
                 (int)Tip, Tarih, Kaynak, CariID, DepoID, KarsiDepoID, AracID, ReceteID, SevkNo, EvrakTip, EvrakSeriNo, Aciklama).Rows[0][0]);
-            for (int i = 0; i < StokListe.Count; i++)
+            int sira = 0;
+            foreach (HavuzStok hs in StokListe)
             {
-                StokListe[i].IslemID = IslemID;
-                StokListe[i].Sira = i + 1;
-                StokListe[i].Kaydet(trn);
+                hs.IslemID = IslemID;
+                hs.Sira = ++sira;
+                hs.Kaydet(trn);
             }
             for (int i = 0; i < CariListe.Count; i++)
             {

@@ -322,7 +322,7 @@ namespace zalbeVo
 
         private static CariHareket CariHareket(CariHareket.CariIslemTipi islem, HavuzIslem havuz, HavuzCari hc, string kaynaktip, long kaynakid)
         {
-            return new CariHareket { CariID = hc.CariID, Tarih = havuz.Tarih, Islem = islem, BA = hc.BA, Tutar = hc.Tutar, Aciklama = hc.Aciklama, MakbuzSNo = havuz.EvrakSeriNo, KaynakTip = kaynaktip, KaynakID = kaynakid };
+            return new CariHareket { CariID = hc.CariID, Tarih = havuz.Tarih, Islem = islem, BA = hc.BA, Tutar = hc.Tutar, Aciklama = hc.Aciklama, MakbuzSNo = havuz.EvrakSeriNo, KaynakTip = kaynaktip, KaynakSiraNo = kaynakid };
         }
 
         /// <summary>Posts the account line and ties it to its movement.</summary>
@@ -449,7 +449,7 @@ namespace zalbeVo
             else
                 foreach (HavuzStok hs in havuz.StokListe)
                 {
-                    SevkiyatKayitData sk = SevkiyatKayit(scn, trn, havuz.Tarih, havuz.SevkNo, havuz.AracID, 0, 0, null, new StokKarti(scn, hs.StokKartiID), hs.Iade);
+                    SevkiyatKayitData sk = SevkiyatKayit(scn, trn, havuz.Tarih, havuz.SevkNo, havuz.AracID, 0, 0, null, new StokKarti(hs.StokKartiID), hs.Iade);
                     string kolon = new[] { "TAZESEVK", "TAZEIADE", "BAYATSEVK", "BAYATIADE" }[sk.Sutun + (hs.Bayat ? 2 : 0)];
                     VTS.Calistir(trn, "UPDATE ARACSEVK SET " + kolon + " = " + kolon + " + @p0 WHERE TARIH = @p1 AND FISKODU = @p2 AND ARACID = @p3 AND SATIRNO = @p4",
                         (int)hs.Miktar1, havuz.Tarih, havuz.SevkNo, havuz.AracID, sk.Satir);
@@ -497,7 +497,7 @@ namespace zalbeVo
             CariKart cari = new CariKart(havuz.CariID);
             foreach (HavuzStok hs in havuz.StokListe)
             {
-                StokKarti stok = new StokKarti(scn, hs.StokKartiID);
+                StokKarti stok = new StokKarti(hs.StokKartiID);
                 VTS.Calistir(trn, "INSERT INTO SIPARIS (SIPARISNO, CARIKODU, FISTARIH, KALEMSTOKKODU, KALEMMIKTAR, KALEMFIYAT, KALEMBIRIMFIYATKDVDAHIL) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
                     serino, cari.CariKod, havuz.Tarih, stok.StokKod, hs.Miktar1, hs.Fiyat, Math.Round(hs.Fiyat * (1 + stok.KDVYuzde / 100), 4));
             }
@@ -509,9 +509,9 @@ namespace zalbeVo
         {
             ResultInfo sonuc = TSEG(scn, trn, havuz, iptal);
             if (iptal)
-                VTS.Calistir(trn, "DELETE FROM RaporHavuzTezgahSatis WHERE HavuzID = @p0", havuz.IslemID);
-            else
-                RaporTezgahSatis(scn, trn, new HavuzIslemList { havuz });
+                VTS.Calistir(trn, "DELETE FROM RaporHavuzTezgahSatis WHERE Aciklama = @p0", EvrakSeriNo(scn, trn, havuz));
+            else if (!RaporTezgahSatis(scn, trn, new HavuzIslemList { havuz }))
+                return Hata("Tezgah satış raporu yazılamadı.");
             return sonuc;
         }
 
@@ -583,7 +583,7 @@ namespace zalbeVo
             return Hareketler(scn, trn, havuz, false, 0);
         }
 
-        /// <summary>Writes the stock lines of the records as counter-sales report rows (one per record and line).</summary>
+        /// <summary>Writes the stock lines of the records as counter-sales report rows (each a new report row, its description the record's serial).</summary>
         public static bool RaporTezgahSatis(SqlConnection scn, SqlTransaction trn, HavuzIslemList liste)
         {
             foreach (HavuzIslem havuz in liste)
@@ -591,9 +591,10 @@ namespace zalbeVo
                 StokDepo depo = new StokDepo(havuz.DepoID);
                 foreach (HavuzStok hs in havuz.StokListe)
                 {
-                    StokKarti stok = new StokKarti(scn, hs.StokKartiID);
-                    pumaRapor.RaporHavuzTezgahSatis r = new pumaRapor.RaporHavuzTezgahSatis(havuz.IslemID, hs.Sira)
+                    StokKarti stok = new StokKarti(hs.StokKartiID);
+                    pumaRapor.RaporHavuzTezgahSatis r = new pumaRapor.RaporHavuzTezgahSatis
                     {
+                        Aciklama = EvrakSeriNo(scn, trn, havuz),
                         Kaynak = havuz.Kaynak, MusteriID = havuz.CariID, DepoKod = depo.DepoKodu, DepoIsim = depo.DepoAdi, Tarih = havuz.Tarih, Iade = hs.Iade, Bayat = hs.Bayat,
                         StokKod = stok.StokKod, StokIsim = stok.StokIsim, Miktar1 = hs.Miktar1, Birim1 = hs.Birim1, Miktar2 = hs.Miktar2, Birim2 = hs.Birim2, Fiyat = hs.Fiyat, Tutar = hs.Tutar
                     };

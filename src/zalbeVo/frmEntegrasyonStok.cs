@@ -95,11 +95,11 @@ namespace zalbeVo
         {
             return StokListe.Find(k => k.StokID == id) ?? (scn == null ? new StokKarti(id) : new StokKarti(scn, id));
         }
-        /// <summary>The stocks the shipment takes that are not on a line yet.</summary>
+        /// <summary>The shipment stocks (cards marked Sevkiyat) the record takes that are not on a line yet.</summary>
         private StokKartiList SevkiyatStokListe()
         {
-            StokKartiList liste = new StokKartiList();
-            liste.AddRange(StokListe.Where(k => Entegrasyon.StokTipKontrol(Havuz, k) && KalemListe.All(hs => hs.StokKartiID != k.StokID)));
+            StokKartiList liste = Entegrasyon.StokListeOnBellek(Havuz, "Sevkiyat = 1", "StokKod");
+            liste.RemoveAll(k => KalemListe.Any(hs => hs.StokKartiID == k.StokID));
             return liste;
         }
         /// <summary>The expense of the code (the cost centre's, with merkez).</summary>

@@ -33,13 +33,14 @@ namespace zalbeVo
         private GridView grvListe;
         private SimpleButton cmdTemizle;
         private LabelControl lblUyarı;
+        private SimpleButton cmdKalemler;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HavuzTablo_Temizle()
         {
             HavuzTablo = new DataTable();
             gctListe.DataSource = HavuzTablo;
-            cmdTemizle.Enabled = false;
+            cmdTemizle.Enabled = cmdKalemler.Enabled = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -58,7 +59,7 @@ namespace zalbeVo
                 Convert.ToDateTime(dteTarih.EditValue).Date.AddDays(1));
             gctListe.DataSource = HavuzTablo;
             GridDuzenle();
-            cmdTemizle.Enabled = HavuzTablo.Rows.Count > 0;
+            cmdTemizle.Enabled = cmdKalemler.Enabled = HavuzTablo.Rows.Count > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -103,6 +104,16 @@ namespace zalbeVo
             HavuzTemizle();
         }
 
+        /// <summary>Opens the focused record's stock lines for editing (frmEntegrasyonStok).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void cmdKalemler_Click(object sender, EventArgs e)
+        {
+            DataRow dr = grvListe.GetFocusedDataRow();
+            if (dr == null) return;
+            using (SqlConnection scn = VTS.Baglanti(Tanimlar.Mekan))
+                new frmEntegrasyonStok(new pumaHavuz.HavuzIslem(scn, null, Convert.ToInt64(dr["islemid"]))).ShowDialog(this);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
@@ -125,6 +136,7 @@ namespace zalbeVo
             this.pnlAlt = new PanelControl();
             this.lblUyarı = new LabelControl();
             this.cmdTemizle = new SimpleButton();
+            this.cmdKalemler = new SimpleButton();
             this.SuspendLayout();
             //
             // pnlUst: the day up to which records are listed
@@ -171,6 +183,13 @@ namespace zalbeVo
             this.cmdTemizle.Size = new System.Drawing.Size(90, 25);
             this.cmdTemizle.Text = "Temizle";
             this.cmdTemizle.Click += new EventHandler(this.cmdTemizle_Click);
+            this.cmdKalemler.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.cmdKalemler.Location = new System.Drawing.Point(404, 10);
+            this.cmdKalemler.Name = "cmdKalemler";
+            this.cmdKalemler.Size = new System.Drawing.Size(90, 25);
+            this.cmdKalemler.Text = "Kalemler";
+            this.cmdKalemler.Click += new EventHandler(this.cmdKalemler_Click);
+            this.pnlAlt.Controls.Add(this.cmdKalemler);
             this.pnlAlt.Controls.Add(this.lblUyarı);
             this.pnlAlt.Controls.Add(this.cmdTemizle);
             this.pnlAlt.Dock = System.Windows.Forms.DockStyle.Bottom;

@@ -59,6 +59,8 @@ namespace zalbeVo
             { "bbiRASKasaBankaDokum", typeof(frmRaporKasaBankaDokum) },
             { "bbiCariKartToplu", typeof(frmCariKartToplu) },
             { "bbiKartKonsolidasyon", typeof(frmKartKonsolidasyon) },
+            { "bbiHavuzTemizle", typeof(frmHavuzTemizle) },
+            { "bbiEntegrasyon", typeof(frmHavuzTemizle) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>
