@@ -370,10 +370,11 @@ namespace zalbeVo
             return sh;
         }
 
+        /// <summary>The stock line as a line of the document: its stock's code, name and group, quantities, price and amount.</summary>
         private static EvrakKalem EvrakKalem(string evraksno, int kalemno, HavuzIslem havuz, HavuzStok hs, string evraktip, long kaynakid)
         {
             StokKarti stok = new StokKarti(hs.StokKartiID);
-            return new EvrakKalem { EvrakID = kaynakid, StokKod = stok.StokKod, Aciklama = stok.StokIsim, Miktar1 = hs.Miktar1, Birim1 = hs.Birim1, Miktar2 = hs.Miktar2, Birim2 = hs.Birim2, Fiyat = hs.Fiyat, Tutar = hs.Tutar, Gurup = evraktip };
+            return new EvrakKalem { EvrakID = kaynakid, StokKod = stok.StokKod, Aciklama = stok.StokIsim, Miktar1 = hs.Miktar1, Birim1 = hs.Birim1, Miktar2 = hs.Miktar2, Birim2 = hs.Birim2, Fiyat = hs.Fiyat, Tutar = hs.Tutar, Gurup = stok.StokGurup };
         }
 
         private static ResultInfo CariHareketIptal(SqlConnection scn, SqlTransaction trn, HavuzCari hc, bool sil)
@@ -406,7 +407,7 @@ namespace zalbeVo
         /// <summary>Takes the line out of the document it was written on.</summary>
         private static ResultInfo EvrakKalemIptal(SqlConnection scn, SqlTransaction trn, HavuzStok hs, bool sil)
         {
-            VTS.Calistir(trn, "DELETE FROM EvrakKalem WHERE EvrakID = (SELECT evrakid FROM HavuzIslem WHERE islemid = @p0) AND Gurup = @p1", hs.IslemID, hs.Sira.ToString());
+            VTS.Calistir(trn, "DELETE FROM EvrakKalem WHERE EvrakID = (SELECT evrakid FROM HavuzIslem WHERE islemid = @p0) AND StokKod = (SELECT StokKod FROM StokKarti WHERE StokID = @p1)", hs.IslemID, hs.StokKartiID);
             return StokHareketIptal(scn, trn, hs, sil);
         }
 
@@ -472,7 +473,7 @@ namespace zalbeVo
             irsfat.FisSeri = EvrakSeriNo(scn, trn, havuz);
             EvrakKalemList kalemler = new EvrakKalemList();
             foreach (HavuzStok hs in havuz.StokListe)
-                kalemler.Add(EvrakKalem(irsfat.FisSeri, hs.Sira, havuz, hs, hs.Sira.ToString(), 0));
+                kalemler.Add(EvrakKalem(irsfat.FisSeri, hs.Sira, havuz, hs, irsfat.Tip.ToString(), 0));
             irsfat.Kaydet(trn, kalemler);
             havuz.EvrakID = irsfat.FisID;
             Hareketler(scn, trn, havuz, false, alis ? pumaStok.StokHareket.StokIslemTipi.Giris : pumaStok.StokHareket.StokIslemTipi.Satis, false);
