@@ -46,8 +46,13 @@ namespace zalbeVo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void GridDuzenle()
         {
-            foreach (GridColumn kolon in grvListe.Columns)
-                kolon.OptionsColumn.AllowEdit = false;
+            grvListe.PopulateColumns();
+            string[] basliklar = { "No", "Tip", "Tarih", "Kaynak", "Açıklama", "Entegre" };
+            for (int i = 0; i < grvListe.Columns.Count && i < basliklar.Length; i++)
+            {
+                grvListe.Columns[i].Caption = basliklar[i];
+                grvListe.Columns[i].OptionsColumn.AllowEdit = false;
+            }
             grvListe.BestFitColumns();
         }
 
@@ -83,7 +88,7 @@ namespace zalbeVo
         public frmHavuzTemizle()
         {
             InitializeComponent();
-            dteTarih.EditValue = Sistem.Tarih.AddMonths(-1);
+            dteTarih.EditValue = Sistem.Tarih;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -174,17 +179,15 @@ namespace zalbeVo
             //
             // pnlAlt: the warning and the clean-up
             //
-            this.lblUyarı.Location = new System.Drawing.Point(12, 15);
+            this.lblUyarı.Location = new System.Drawing.Point(12, 45);
             this.lblUyarı.Name = "lblUyarı";
             this.lblUyarı.Text = "Listelenen havuz kayıtları silinir; entegre edilmiş hareketler kalır.";
-            this.cmdTemizle.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            this.cmdTemizle.Location = new System.Drawing.Point(500, 10);
+            this.cmdTemizle.Location = new System.Drawing.Point(108, 10);
             this.cmdTemizle.Name = "cmdTemizle";
             this.cmdTemizle.Size = new System.Drawing.Size(90, 25);
             this.cmdTemizle.Text = "Temizle";
             this.cmdTemizle.Click += new EventHandler(this.cmdTemizle_Click);
-            this.cmdKalemler.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            this.cmdKalemler.Location = new System.Drawing.Point(404, 10);
+            this.cmdKalemler.Location = new System.Drawing.Point(12, 10);
             this.cmdKalemler.Name = "cmdKalemler";
             this.cmdKalemler.Size = new System.Drawing.Size(90, 25);
             this.cmdKalemler.Text = "Kalemler";
@@ -194,7 +197,7 @@ namespace zalbeVo
             this.pnlAlt.Controls.Add(this.cmdTemizle);
             this.pnlAlt.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlAlt.Name = "pnlAlt";
-            this.pnlAlt.Size = new System.Drawing.Size(600, 45);
+            this.pnlAlt.Size = new System.Drawing.Size(600, 70);
             //
             // frmHavuzTemizle
             //
