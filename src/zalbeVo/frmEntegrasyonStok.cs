@@ -128,8 +128,7 @@ namespace zalbeVo
         private void ReadOnly(bool value)
         {
             grvHavuzKalem.OptionsBehavior.Editable = !value;
-            cmdKriterler.Enabled = cmdStokDegistir.Enabled = cmdKalemSil.Enabled = !value;
-            cmdSevkiyatKalemEkle.Enabled = !value && Sevkiyat;
+            cmdKriterler.Enabled = cmdStokDegistir.Enabled = cmdKalemSil.Enabled = cmdSevkiyatKalemEkle.Enabled = !value;
         }
         /// <summary>A posted record's lines are read-only.</summary>
         private void GirisKontrol()
@@ -243,12 +242,12 @@ namespace zalbeVo
             // is set.
             grvHavuzKalem.FocusedRowHandle = 0;
             grvHavuzKalem.FocusedColumn = grvHavuzKalem.Columns["stokkartikodu"];
+            GirisKontrol();
 
             // The form is in shipment mode only when there is at least one line and the first line
             // is a depot-out record; an empty list always gives false. Later lines are not
             // checked.
             Sevkiyat = (KalemListe.RecordCount > 0 && KalemListe.Kaydi(0).KayitTipi == KayitTipi.DepodanCikti);
-            GirisKontrol();
         }
         private void grvHavuzKalem_KeyDown(object sender, KeyEventArgs e)
         {
@@ -307,9 +306,10 @@ namespace zalbeVo
             Havuz.StokListe.Remove(kalem);
             KalemTablo.Rows.Remove(dr);
         }
-        /// <summary>Adds a line (no quantity yet, out of the record's depot) for every stock the shipment takes that has none.</summary>
+        /// <summary>In shipment mode, adds a line (no quantity yet, out of the record's depot) for every stock the shipment takes that has none.</summary>
         private void cmdSevkiyatKalemEkle_Click(object sender, EventArgs e)
         {
+            if (!Sevkiyat) return;
             int sira = Havuz.StokListe.Count == 0 ? 0 : Havuz.StokListe.Max(k => k.Sira);
             using (SqlConnection cnn = scn00.cnnAc())
             {
