@@ -203,17 +203,34 @@ namespace pumaCari
         }
     }
 
-    /// <summary>An account movement as the box designs print it: its account and every column by name (CustomFields).</summary>
+    /// <summary>
+    /// An account movement as the box designs print it (its account and every column by name, CustomFields)
+    /// and as the pool posts it on side BA with the source it was posted from (KaynakTip, KaynakSiraNo).
+    /// </summary>
     public class CariHareket : CariIslemClm, IOzelSaha
     {
-        /// <summary>The account operations (CariIslemTip codes) that print receipts.</summary>
-        public enum CariIslemTipi
-        {
-            SevkiyatMakbuz = 12
-        }
+        /// <summary>The movement's operation (CariIslemTip.KOD).</summary>
+        public enum CariIslemTipi { Virman = 1, CariMahsup = 2, NakitTahsilat = 4, BankaTahsilat = 5, NakitOdeme = 6, KasaGelir = 8, SevkiyatMakbuz = 12, SatisFatura = 13, AlisFatura = 14 }
 
         public long CariID { get; set; }
         public CustomFieldList CustomFields { get; set; }
+        public long HareketID, KaynakSiraNo;
+        public CariIslemTipi Islem = CariIslemTipi.CariMahsup;
+        public string KaynakTip = "";
+
+        /// <summary>Stores the movement as a new one (it takes its id); Borc or Alacak holds the amount by its side.</summary>
+        public void Kaydet(System.Data.SqlClient.SqlTransaction trn)
+        {
+            HareketID = Convert.ToInt64(VTS.Tablo(trn, "INSERT INTO CariHareket (CariID, Tarih, IslemTip, Aciklama, Borc, Alacak, BA, Tutar, MakbuzSNo, KaynakTip, KaynakSiraNo) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10); SELECT SCOPE_IDENTITY()",
+                CariID, DateTime.ParseExact(Tarih, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture), (int)Islem, Aciklama ?? "", BA == "B" ? Tutar : 0, BA == "B" ? 0 : Tutar, BA, Tutar, MakbuzSNo ?? "", KaynakTip, KaynakSiraNo).Rows[0][0]);
+        }
+
+        /// <summary>Deletes the movement of the id, or (id 0) every movement of the source.</summary>
+        public static int Sil(System.Data.SqlClient.SqlTransaction trn, long id, string kaynaktip, long kaynakid)
+        {
+            return VTS.Calistir(trn, id != 0 ? "DELETE FROM CariHareket WHERE HareketID = @p0" : "DELETE FROM CariHareket WHERE KaynakTip = @p1 AND KaynakSiraNo = @p2", id, kaynaktip, kaynakid);
+        }
 
         /// <summary>The movements of the operation with the receipt serial, their columns at sequence 1_0_0 and their account as ProjeID.</summary>
         public static CariHareketList Makbuz(System.Data.SqlClient.SqlConnection scn, System.Data.SqlClient.SqlTransaction trn, CariIslemTipi islemtip, string serino)

@@ -1,5 +1,8 @@
 using System.Data.SqlClient;
 using pumaArac;
+using pumaMaliyet;
+using pumaStok;
+using pumaUretim;
 
 namespace pumaSistem
 {
@@ -23,6 +26,38 @@ namespace pumaSistem
         public static void AracGuzergah_Oku(SqlConnection cnn, AracGuzergahList liste)
         {
             liste.Listele(0, false);
+        }
+
+        public static void StokDepoList_Oku(SqlConnection cnn, StokDepoList liste)
+        {
+            liste.CheckBaglanti(cnn);
+            liste.Doldur("DepoKodu");
+        }
+
+        /// <summary>The daily prices for every account, when the price type prices anything (tip above 0).</summary>
+        public static void StokFiyatList_Oku(SqlConnection cnn, StokFiyatList liste, int tip)
+        {
+            liste.CheckBaglanti(cnn);
+            if (tip > 0)
+                liste.Oku("SELECT * FROM FiyatKart WHERE CariKod = '' ORDER BY StokKod, Tarih, Id");
+        }
+
+        public static void ReceteList_Oku(SqlConnection cnn, ReceteList liste)
+        {
+            liste.CheckBaglanti(cnn);
+            liste.Doldur();
+        }
+
+        public static void StokKartiList_Oku(SqlConnection cnn, StokKartiList liste)
+        {
+            liste.CheckBaglanti(cnn);
+            liste.Doldur("StokKod");
+        }
+
+        public static void MasrafList_Oku(SqlConnection cnn, MasrafList liste)
+        {
+            liste.CheckBaglanti(cnn);
+            liste.DoldurTumu("Kod", true);
         }
     }
 }

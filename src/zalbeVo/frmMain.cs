@@ -61,6 +61,8 @@ namespace zalbeVo
             { "bbiCariKartToplu", typeof(frmCariKartToplu) },
             { "bbiKartKonsolidasyon", typeof(frmKartKonsolidasyon) },
             { "bbiIrsFatGoster", typeof(frmIrsFatGoster) },
+            { "bbiHavuzTemizle", typeof(frmHavuzTemizle) },
+            { "bbiEntegrasyon", typeof(frmHavuzTemizle) },
         };
 
         /// <summary>Buttons that run a job of the main window itself instead of opening a screen.</summary>
