@@ -130,7 +130,7 @@ namespace zalbeVo.Tests
             HavuzIslem fatura = yeni(HavuzTip.Tur.IrsaliyeFatura, Kalem(stok, 10, 1.5, KayitTipi.DepoyaGirdi));
             Assert.True(Entegre(fatura, false).Sonuc);
             Assert.Equal(7, mevcut(depo));
-            Assert.Equal(15, Deger("SELECT Alacak FROM CariHareket WHERE KaynakSiraNo = @p0 AND IslemTip = 13", fatura.IslemID));
+            Assert.Equal(15, Deger("SELECT Alacak FROM CariHareket WHERE KaynakSiraNo = @p0 AND IslemTip = 14", fatura.IslemID));
 
             // a depot count enters or takes out the difference from what the depot holds
             Assert.True(Entegre(yeni(HavuzTip.Tur.KIOSKDepoKontrol, Kalem(stok, 5, 0)), false).Sonuc);
