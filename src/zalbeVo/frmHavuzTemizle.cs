@@ -34,13 +34,14 @@ namespace zalbeVo
         private SimpleButton cmdTemizle;
         private LabelControl lblUyarı;
         private SimpleButton cmdKalemler;
+        private SimpleButton cmdEntegre;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HavuzTablo_Temizle()
         {
             HavuzTablo = new DataTable();
             gctListe.DataSource = HavuzTablo;
-            cmdTemizle.Enabled = cmdKalemler.Enabled = false;
+            cmdTemizle.Enabled = cmdKalemler.Enabled = cmdEntegre.Enabled = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -64,7 +65,7 @@ namespace zalbeVo
                 Convert.ToDateTime(dteTarih.EditValue).Date.AddDays(1));
             gctListe.DataSource = HavuzTablo;
             GridDuzenle();
-            cmdTemizle.Enabled = cmdKalemler.Enabled = HavuzTablo.Rows.Count > 0;
+            cmdTemizle.Enabled = cmdKalemler.Enabled = cmdEntegre.Enabled = HavuzTablo.Rows.Count > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -117,6 +118,24 @@ namespace zalbeVo
             if (dr == null) return;
             using (SqlConnection scn = VTS.Baglanti(Tanimlar.Mekan))
                 new frmEntegrasyonStok(new pumaHavuz.HavuzIslem(scn, null, Convert.ToInt64(dr["islemid"]))).ShowDialog(this);
+        }
+
+        /// <summary>Posts the focused record through the pool engine, or takes its posting back when it is posted.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void cmdEntegre_Click(object sender, EventArgs e)
+        {
+            DataRow dr = grvListe.GetFocusedDataRow();
+            if (dr == null) return;
+            ResultInfo sonuc;
+            using (SqlConnection scn = VTS.Baglanti(Tanimlar.Mekan))
+            {
+                scn.Open();
+                SqlTransaction trn = scn.BeginTransaction();
+                sonuc = zalbeVo.Entegrasyon.Entegre(scn, trn, new pumaHavuz.HavuzIslem(scn, trn, Convert.ToInt64(dr["islemid"])), Convert.ToBoolean(dr["entegre"]));
+                if (sonuc.Sonuc) trn.Commit(); else trn.Rollback();
+            }
+            if (!sonuc.Sonuc) System.Windows.Forms.MessageBox.Show(sonuc.Str, Text);
+            HavuzListele();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -192,6 +211,13 @@ namespace zalbeVo
             this.cmdKalemler.Size = new System.Drawing.Size(90, 25);
             this.cmdKalemler.Text = "Kalemler";
             this.cmdKalemler.Click += new EventHandler(this.cmdKalemler_Click);
+            this.cmdEntegre = new SimpleButton();
+            this.cmdEntegre.Location = new System.Drawing.Point(204, 10);
+            this.cmdEntegre.Name = "cmdEntegre";
+            this.cmdEntegre.Size = new System.Drawing.Size(120, 25);
+            this.cmdEntegre.Text = "Entegre / Geri Al";
+            this.cmdEntegre.Click += new EventHandler(this.cmdEntegre_Click);
+            this.pnlAlt.Controls.Add(this.cmdEntegre);
             this.pnlAlt.Controls.Add(this.cmdKalemler);
             this.pnlAlt.Controls.Add(this.lblUyarı);
             this.pnlAlt.Controls.Add(this.cmdTemizle);

@@ -211,14 +211,24 @@ namespace zalbeVo.Tests
             HavuzIslem eski = new HavuzIslem { Tip = HavuzTip.Tur.StokGiris, Tarih = new DateTime(2020, 5, 1), DepoID = Depo("HVT-D") };
             eski.StokListe.Add(Kalem(stok, 1, 1, KayitTipi.DepoyaGirdi));
             Kaydet(eski);
-            Entegre(eski, false);
             HavuzIslem yeni = Kaydet(new HavuzIslem { Tip = HavuzTip.Tur.StokGiris, Tarih = new DateTime(2020, 5, 3) });
             using (frmHavuzTemizle form = new frmHavuzTemizle())
             {
                 form.Show();
                 Alan<DateEdit>(form, "dteTarih").DateTime = new DateTime(2020, 5, 2);
                 Alan<SimpleButton>(form, "cmdListe").PerformClick();
-                Assert.Contains(Alan<DataTable>(form, "HavuzTablo").Rows.Cast<DataRow>(), r => Convert.ToInt64(r["islemid"]) == eski.IslemID);
+                // Entegre / Geri Al posts the listed record, and takes the posting back when pressed again.
+                Action entegre = () =>
+                {
+                    DataTable tablo = Alan<DataTable>(form, "HavuzTablo");
+                    Alan<GridView>(form, "grvListe").FocusedRowHandle = tablo.Rows.IndexOf(tablo.Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["islemid"]) == eski.IslemID));
+                    Alan<SimpleButton>(form, "cmdEntegre").PerformClick();
+                };
+                entegre();
+                Assert.Equal(1, Say("StokHareket WHERE KaynakID = @p0 AND KaynakTip = 'HVZ'", eski.IslemID));
+                entegre();
+                Assert.Equal(0, Say("StokHareket WHERE KaynakID = @p0 AND KaynakTip = 'HVZ'", eski.IslemID));
+                entegre();
                 List<string> mesajlar = MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdTemizle").PerformClick());
                 Assert.Single(mesajlar);
             }
