@@ -315,10 +315,11 @@ namespace zalbeVo
         }
 
         /// <summary>Shows the selection list anew (Delete takes the selected entry out); the listed result no longer fits it.</summary>
-        private void SecimGoster(ListBoxControl lst, object liste, string isim)
+        private void SecimGoster(ListBoxControl lst, System.Collections.IList liste, string isim)
         {
             lst.DataSource = null;
-            lst.DataSource = liste;
+            // An emptied list stays unbound: bound, the list box would select its first entry.
+            if (liste.Count > 0) lst.DataSource = liste;
             lst.DisplayMember = isim;
             RaporTemizle();
         }

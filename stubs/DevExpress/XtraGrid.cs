@@ -66,7 +66,8 @@ namespace DevExpress.XtraGrid
             Grid.CellBeginEdit += (s, e) => { if ((Grid[e.ColumnIndex, e.RowIndex] as ItemCell)?.ItemAt(e.RowIndex)?.ReadOnly == true) e.Cancel = true; };
             Grid.ColumnHeaderMouseClick += (s, e) => View?.GridHeaderClick(e);
             Grid.RowPostPaint += (s, e) => View?.GridRowPostPaint(e);
-            Grid.RowHeaderMouseClick += (s, e) => View?.ToggleMasterRow(e.RowIndex);
+            // a click on a row's header (+) opens or closes its detail (Mono raises no RowHeaderMouseClick)
+            Grid.MouseClick += (s, e) => { var hit = Grid.HitTest(e.X, e.Y); if (hit.Type == DataGridViewHitTestType.RowHeader) View?.ToggleMasterRow(hit.RowIndex); };
             Grid.KeyDown += (s, e) => { if (editorKey == e.KeyData) editorKey = Keys.None; else View?.RaiseKeyDown(e); };
             Grid.KeyUp += (s, e) => editorKey = Keys.None;
             Grid.EditingControlShowing += (s, e) => { e.Control.KeyDown -= EditorKeyDown; e.Control.KeyDown += EditorKeyDown; };
@@ -508,6 +509,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Raised when a row edited since it got the focus is left (the DataGridView's RowValidating).</summary>
         public event ValidateRowEventHandler ValidateRow;
         int shownCount; bool edited;
+        /// <summary>While a committed value's CellValueChanged runs (the DataGridView is still committing and moves on afterwards), and whether the rows follow after it.</summary>
+        bool pushing, syncPosted;
 
         public GridView()
         {
@@ -633,6 +636,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         void SyncRows()
         {
             var dgv = Dgv; if (dgv == null || binding) return;
+            if (pushing)
+            {   // rows removed inside the commit would leave the DataGridView on a row that is gone
+                if (!syncPosted) { syncPosted = true; dgv.BeginInvoke((MethodInvoker)(() => { syncPosted = false; SyncRows(); })); }
+                return;
+            }
             int want = dgv.ColumnCount == 0 ? 0 : RowCount + (ShowsNewRow ? 1 : 0);
             if (dgv.RowCount != want)
             {
@@ -947,7 +955,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Write(list[handle], pd, e.Value);
             }
             edited = true;
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(handle, c, GetRowCellValue(handle, c.FieldName)));
+            pushing = true;
+            try { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(handle, c, GetRowCellValue(handle, c.FieldName))); }
+            finally { pushing = false; }
         }
 
         /// <summary>An edited row is left: ValidateRow may keep it (its ErrorText is shown).</summary>

@@ -312,7 +312,8 @@ namespace DevExpress.XtraPrinting
             var area = e.MarginBounds;
             var f = font ?? Control.DefaultFont;
             using (var bold = new Font(f, FontStyle.Bold))
-            using (var fmt = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center })
+            // unclipped: on a printer's page Mono drops a text clipped to its cell (see DrawText too)
+            using (var fmt = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip) { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center })
             {
                 int rowH = (int)Math.Ceiling(f.GetHeight(g)) + 6;
                 float y = area.Top;
@@ -328,7 +329,7 @@ namespace DevExpress.XtraPrinting
                 if (r >= lines.Count && footerFits && footer.Length > 0)
                 {
                     fmt.Alignment = StringAlignment.Near;
-                    g.DrawString(footer, bold, Brushes.Black, Inset(new RectangleF(area.Left, y, area.Width, rowH)), fmt);
+                    DrawText(g, footer, bold, Inset(new RectangleF(area.Left, y, area.Width, rowH)), fmt);
                 }
                 e.HasMorePages = r < lines.Count || !footerFits;
                 // a page with room for no row at all would loop forever
@@ -350,8 +351,24 @@ namespace DevExpress.XtraPrinting
                 if (line.Texts == null) g.FillRectangle(Brushes.Gainsboro, cellRect);
                 g.DrawRectangle(line.Texts == null ? Pens.Black : Pens.Gray, cellRect.X, cellRect.Y, cellRect.Width, cellRect.Height);
                 fmt.Alignment = line.Texts != null && b.Right[i] ? StringAlignment.Far : StringAlignment.Near;
-                g.DrawString(line.Texts == null ? b.Captions[i] : line.Texts[i], line.Texts == null ? bold : f, Brushes.Black, Inset(cellRect), fmt);
+                DrawText(g, line.Texts == null ? b.Captions[i] : line.Texts[i], line.Texts == null ? bold : f, Inset(cellRect), fmt);
             }
+        }
+
+        /// <summary>
+        /// Draws a text in its box. On a printer's page (unit Display at a printer's resolution) Mono
+        /// places texts in points whatever the page unit is, and draws a font of n points n hundredths
+        /// of an inch high: there the box is given in points and the font made smaller to match.
+        /// </summary>
+        static void DrawText(Graphics g, string text, Font f, RectangleF r, StringFormat fmt)
+        {
+            float k = g.PageUnit == GraphicsUnit.Display && g.DpiX > 100 ? 0.72f : 1f;
+            if (k == 1f) { g.DrawString(text, f, Brushes.Black, r, fmt); return; }
+            var state = g.Save();
+            g.PageUnit = GraphicsUnit.Point;
+            using (var pf = new Font(f.FontFamily, f.SizeInPoints * k, f.Style))
+                g.DrawString(text, pf, Brushes.Black, new RectangleF(r.X * k, r.Y * k, r.Width * k, r.Height * k), fmt);
+            g.Restore(state);
         }
 
         static RectangleF Inset(RectangleF r) => new RectangleF(r.X + 3, r.Y, Math.Max(1, r.Width - 6), r.Height);

@@ -61,11 +61,13 @@ namespace zalbeVo.Tests
                 List<Form> acik = Application.OpenForms.Cast<Form>().ToList();
                 // A message box is answered on every tick while it stays open (a click sent before it
                 // is fully shown is lost); its caption is kept once.
-                Form mesaj = acik.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                // The exception dialog (program.cs) gives its message and is answered with Ignore.
+                Form mesaj = acik.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") || f is ThreadExceptionDialog);
                 if (mesaj != null)
                 {
-                    if (yanitlanan.Add(mesaj)) basliklar.Add(mesaj.Text);
-                    mesaj.BeginInvoke((Action)mesaj.Controls.OfType<Button>().First().PerformClick);
+                    bool hata = mesaj is ThreadExceptionDialog;
+                    if (yanitlanan.Add(mesaj)) basliklar.Add(hata ? mesaj.Controls["labelException"].Text : mesaj.Text);
+                    mesaj.BeginInvoke((Action)(hata ? (Button)mesaj.Controls["buttonIgnore"] : mesaj.Controls.OfType<Button>().First()).PerformClick);
                     return;
                 }
                 // A file dialog is answered on every tick while it stays open (it may first say
@@ -80,6 +82,52 @@ namespace zalbeVo.Tests
             try { islem(); }
             finally { zamanlayici.Stop(); zamanlayici.Dispose(); }
             return basliklar;
+        }
+
+        /// <summary>
+        /// Runs the action with the exception handling that program.cs installs, answering the
+        /// dialogs it shows; gives their captions and the messages of the exceptions shown.
+        /// </summary>
+        internal static List<string> HataGosterIle(Action islem)
+        {
+            MethodInfo hataGoster = typeof(frmMain).Assembly.GetType("zalbeVo.Program").GetMethod("HataGoster", BindingFlags.Static | BindingFlags.NonPublic);
+            System.Threading.ThreadExceptionEventHandler yakala = (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(System.Threading.ThreadExceptionEventHandler), hataGoster);
+            Application.ThreadException += yakala;
+            try { return MesajlariYanitla(islem); }
+            finally { Application.ThreadException -= yakala; }
+        }
+
+        /// <summary>Clicks the ribbon button as the mouse does.</summary>
+        internal static void Tikla(frmMain ana, string dugme)
+        {
+            Tikla(Alan<RibbonControl>(ana, "rctMenu").GetItemButton(Alan<BarItem>(ana, dugme)), new System.Drawing.Point(5, 5));
+        }
+
+        /// <summary>Clicks the control at the point as the mouse does (WM_LBUTTONDOWN, WM_LBUTTONUP).</summary>
+        internal static void Tikla(Control kontrol, System.Drawing.Point nokta)
+        {
+            IntPtr yer = (IntPtr)(nokta.Y << 16 | nokta.X);
+            Gonder(kontrol.Handle, 0x0201, (IntPtr)1, yer);
+            Gonder(kontrol.Handle, 0x0202, IntPtr.Zero, yer);
+        }
+
+        /// <summary>Presses the key in the control as the keyboard does (WM_KEYDOWN, WM_KEYUP).</summary>
+        internal static void Tus(Control kontrol, Keys tus)
+        {
+            IntPtr pencere = kontrol.Handle;
+            // As the message loop does: the control and its form may take the key first (ProcessCmdKey, ProcessDialogKey).
+            Message m = Message.Create(pencere, 0x0100, (IntPtr)tus, IntPtr.Zero);
+            if (kontrol.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed) Gonder(pencere, 0x0100, (IntPtr)tus, IntPtr.Zero);
+            Gonder(pencere, 0x0101, (IntPtr)tus, IntPtr.Zero);
+        }
+
+        /// <summary>Posts the message to the window and lets the message loop handle it.</summary>
+        private static void Gonder(IntPtr pencere, int mesaj, IntPtr wParam, IntPtr lParam)
+        {
+            Type mesajTip = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            MethodInfo gonder = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), mesajTip, typeof(IntPtr), typeof(IntPtr) }, null);
+            gonder.Invoke(null, new object[] { pencere, Enum.ToObject(mesajTip, mesaj), wParam, lParam });
+            Application.DoEvents();
         }
 
         private static frmLogin Giris(string firma, string kullanici, string sifre)

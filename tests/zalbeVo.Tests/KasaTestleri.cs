@@ -113,6 +113,8 @@ namespace zalbeVo.Tests
             DateTime gun = new DateTime(2027, 2, 3);
             long kasa = Kasa("KS-K3");
             long[] idler = new long[3];
+            System.Collections.Generic.List<string> hatalar = null;
+            int sonSatir = -1;
             using (frmMain ana = new frmMain())
             {
                 ana.Show();
@@ -134,6 +136,16 @@ namespace zalbeVo.Tests
                     grv.SetRowCellValue(1, "Tutar", 5.0);
                     idler[2] = (long)grv.GetRowCellValue(1, "HareketID");
                     grv.SetRowCellValue(1, "Tutar", 0.0);
+
+                    // The last line taken to nothing in its cell with Enter goes, and the screen stays usable.
+                    Alan<DataTable>(giris, "HareketTablo").Rows.Add();
+                    grv.SetRowCellValue(1, "Tutar", 8.0);
+                    DataGridView dgv = Alan<DevExpress.XtraGrid.GridControl>(giris, "gctHareket").Controls.OfType<DataGridView>().Single();
+                    dgv.CurrentCell = dgv[0, 1];
+                    dgv.BeginEdit(true);
+                    dgv.EditingControl.Text = "0";
+                    hatalar = HataGosterIle(() => Tus(dgv.EditingControl, Keys.Enter));
+                    sonSatir = dgv.RowCount;
                     giris.Close();
                 };
                 zamanlayici.Start();
@@ -145,6 +157,9 @@ namespace zalbeVo.Tests
                 Assert.Equal("75,00/0,00/75,00", Toplamlar(defter).Split(' ')[1]);
                 Assert.Equal("satış", m_objDb.Calistir("SELECT Aciklama FROM CariHareket WHERE HareketID = @p0", idler[0]));
                 Assert.Equal(0L, Convert.ToInt64(m_objDb.Calistir("SELECT COUNT(*) FROM CariHareket WHERE HareketID = @p0", idler[2])));
+                Assert.Empty(hatalar);
+                Assert.Equal(2, sonSatir);   // the line left and the new-item row
+                Assert.Equal(1L, Convert.ToInt64(m_objDb.Calistir("SELECT COUNT(*) FROM CariHareket WHERE CariID = @p0", kasa)));
             }
         }
 

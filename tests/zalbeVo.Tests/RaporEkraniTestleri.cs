@@ -247,6 +247,12 @@ namespace zalbeVo.Tests
                 DevExpress.XtraPrinting.PrintingSystem prs = Alan<DevExpress.XtraPrinting.PrintingSystem>(ekran, "prsRapor");
                 Assert.True(prs.PreviewFormEx.Visible);
                 Assert.Equal("Cari Raporlar", prs.PreviewFormEx.Text);
+
+                // Printed from the preview to the PDF printer, its pages hold the cells' texts, the last column's too.
+                int sayfa;
+                string pdf = YazdirTestleri.Pdf("R-01", prs.PreviewFormEx.Controls.OfType<System.Windows.Forms.ToolStrip>().Single().Items[0].PerformClick, out sayfa);
+                Assert.Contains("Ada G", pdf);
+                Assert.Contains("Bakiye", pdf);
                 prs.PreviewFormEx.Close();
             }
         }

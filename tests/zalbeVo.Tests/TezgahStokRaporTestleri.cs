@@ -114,6 +114,13 @@ namespace zalbeVo.Tests
                 lueTezgah.EditValue = "TZR-A";
                 Cagir(rapor, "lueTezgah_ButtonClick", lueTezgah, new ButtonPressedEventArgs(lueTezgah.Properties.Buttons[1]));
                 Assert.Equal("TZR-A:7", Listele(rapor, "bgvRapor", "DepoKod", "ToplamMiktar"));
+
+                // Delete takes the only counter out again: the list stays empty.
+                ListBoxControl lstTezgah = Alan<ListBoxControl>(rapor, "lstTezgah");
+                lstTezgah.SelectedIndex = 0;
+                Assert.Empty(HataGosterIle(() => Tus(lstTezgah, Keys.Delete)));
+                Assert.Equal(0, lstTezgah.Items.Count);
+                Assert.Equal("TZR-A:7 | TZR-B:7", Listele(rapor, "bgvRapor", "DepoKod", "ToplamMiktar"));
             }
         }
 
@@ -139,10 +146,16 @@ namespace zalbeVo.Tests
                     Onizle(hesap);
                 }
 
-                // A sale of a stock without a price that day is refused.
+                // A sale of a stock without a price that day stops it: its message is shown and the program goes on.
                 Satis(73004, "Masa", "GHK-A", "GHK-POGACA", gun.AddDays(-20), 1, 0);
                 Sistem.Tarih = gun.AddDays(-20);
-                Assert.Equal(pumaSistem.App.objSis.TStokFiyat.Yok, Assert.ThrowsAny<Exception>(() => new frmGHKTezgahSatisHesap()).GetBaseException().Message);
+                using (frmMain ana = new frmMain())
+                {
+                    ana.Show();
+                    Assert.Equal(new[] { pumaSistem.App.objSis.TStokFiyat.Yok }, HataGosterIle(() => Tikla(ana, "bbiGHK")));
+                    Assert.True(ana.Visible);
+                    Assert.Empty(ana.MdiChildren);
+                }
             }
             finally
             {

@@ -80,6 +80,13 @@ namespace zalbeVo.Tests
             Alan<DateEdit>(ekran, "dteTarih").DateTime = tarih;
         }
 
+        /// <summary>Clicks the + in the first row's header of the grid.</summary>
+        private static void ArtiTikla(DevExpress.XtraGrid.GridControl gct)
+        {
+            System.Windows.Forms.DataGridView dgv = gct.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+            Tikla(dgv, new System.Drawing.Point(5, dgv.GetRowDisplayRectangle(0, false).Top + 5));
+        }
+
         private static int Satir(GridView grv, string kod)
         {
             return Enumerable.Range(0, grv.RowCount).First(i => (string)grv.GetRowCellValue(i, "StokKod") == kod && grv.GetRowCellValue(i, "RecId1") == DBNull.Value);
@@ -183,9 +190,10 @@ namespace zalbeVo.Tests
                 GridView toplam = Alan<GridView>(rapor, "grvRapor"), vardiya = Alan<GridView>(rapor, "grvRaporVardiya");
                 Assert.Equal(1, toplam.RowCount);
                 Assert.Equal(65d, toplam.GetRowCellValue(0, "Miktar"));
-                toplam.ExpandMasterRow(0);
+                // A click on the row's + opens its shifts, and a shift's + its productions.
+                ArtiTikla(Alan<DevExpress.XtraGrid.GridControl>(rapor, "gctRapor"));
                 Assert.Equal("1:50 2:15", string.Join(" ", Enumerable.Range(0, vardiya.RowCount).Select(i => vardiya.GetRowCellValue(i, "VardiyaNo") + ":" + vardiya.GetRowCellValue(i, "Miktar"))));
-                vardiya.ExpandMasterRow(0);
+                ArtiTikla(vardiya.GridControl);
                 Assert.Equal(2, Alan<GridView>(rapor, "grvRaporUretim").RowCount);
 
                 // totals only: a row has no detail

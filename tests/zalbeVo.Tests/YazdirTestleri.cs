@@ -33,7 +33,7 @@ namespace zalbeVo.Tests
                 cari, new DateTime(2027, 3, 4), borc > 0 ? "B" : "A", borc + alacak, borc, alacak, seri, hesap, hesap + " HESABI"));
 
         /// <summary>
-        /// Runs the print, answering the page setup with OK, and gives the text of the new PDF the
+        /// Runs the print, answering the page setup or print dialog with OK, and gives the text of the new PDF the
         /// printer wrote (cups-pdf: ~/PDF) that holds the mark, and its page count.
         /// </summary>
         internal static string Pdf(string isaret, Action yazdir, out int sayfa)
@@ -43,7 +43,8 @@ namespace zalbeVo.Tests
             System.Windows.Forms.Timer zamanlayici = new System.Windows.Forms.Timer { Interval = 100 };
             zamanlayici.Tick += delegate
             {
-                SayfaAyar dlg = Application.OpenForms.OfType<SayfaAyar>().FirstOrDefault(f => f.Visible);
+                // The page setup, or a print dialog (a common dialog's form).
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && (f is SayfaAyar || f.GetType().FullName.Contains("DialogForm")));
                 if (dlg != null) ((Button)dlg.AcceptButton).PerformClick();
             };
             zamanlayici.Start();
