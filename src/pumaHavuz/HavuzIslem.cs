@@ -11,7 +11,7 @@ namespace pumaHavuz
     public enum KayitTipi { DepoyaGirdi = 1, DepodanCikti = 2, Uretilen = 3, Sayim = 4 }
 
     /// <summary>The stock kind a pool kind takes (StokKarti.StokTip); Hepsi takes every kind.</summary>
-    public enum StokTipi { Hepsi = 0, Mamul = 1, Hammadde = 2, Ticari = 3 }
+    public enum StokTipi { Hepsi = 0, Ticari = 1, Mamul = 2, Hammadde = 3 }
 
     /// <summary>A kind of pool record: its code, name, group, the price type of its lines and the stock kind it takes.</summary>
     public class HavuzTip

@@ -60,11 +60,14 @@ namespace pumaPanelDizayn
             m_szPanel = size;
             m_rctYasakBolge = rect;
 
-            // resimliste must have at least as many entries as liste. Layout stops at the first
-            // tile that fails the area check.
+            // resimliste must have at least as many entries as liste. A spot that fails the area
+            // check is passed and the tile takes the next free one; layout stops once no spot is
+            // left on the panel.
             for (int i = 0; i < liste.Count; i++)
             {
-                if (!AlanKontrol(pext, size))
+                while (pext.Y < m_objPanel.Height && !AlanKontrol(pext, size))
+                    pext = Sonraki(((KIOSKPanel.HizaYatay)Convert.ToInt32(m_objDizayn.Ozellik("Genel", "PanelYatayHiza"))) == KIOSKPanel.HizaYatay.Orta, pext, size, lineWidth, ofs.X, ofs.Y);
+                if (pext.Y >= m_objPanel.Height)
                     break;
 
                 PanelControl pnl = KontrolEkle(i, liste[i], pext, size, rect1, rect2, resimliste[i], rect3);
@@ -103,10 +106,12 @@ namespace pumaPanelDizayn
 
             for (int i = 0; i < stokliste.Count; i++)
             {
-                // Here a tile that fails the check is skipped and the position is not moved on, so
-                // the next product is tried at the same spot.
-                if (!AlanKontrol(stokliste, stokliste[i].StokKod, pext, size))
-                    continue;
+                // A spot that fails the check is passed and the product takes the next free one;
+                // layout stops once no spot is left on the panel.
+                while (pext.Y < m_objPanel.Height && !AlanKontrol(stokliste, stokliste[i].StokKod, pext, size))
+                    pext = Sonraki(((KIOSKPanel.HizaYatay)Convert.ToInt32(m_objDizayn.Ozellik("Genel", "PanelYatayHiza"))) == KIOSKPanel.HizaYatay.Orta, pext, size, lineWidth, ofs.X, ofs.Y);
+                if (pext.Y >= m_objPanel.Height)
+                    break;
 
                 // Product pictures are requested at 96x96 and stretched into the picture area.
                 PanelControl pnl = KontrolEkle(stokliste[i], pext, size, rect1, rect2, resimliste.ResimliByStokKodu(stokliste[i].StokKod, 96, 96), rect3);

@@ -85,7 +85,8 @@ namespace pumaYazdir
             int sayi = sahalar.Length;
             for (int i = 0; i < sayi; i++)
             {
-                DataColumn clm = new DataColumn(sahalar[i]);
+                // PUMA_ holds each row's own object.
+                DataColumn clm = sahalar[i] == "PUMA_" ? new DataColumn(sahalar[i], typeof(object)) : new DataColumn(sahalar[i]);
                 // Captions come from basliklar only when it has exactly one entry per field; any
                 // other length, including empty, falls back to the field names.
                 if (basliklar.Length == sayi)
@@ -102,10 +103,10 @@ namespace pumaYazdir
                 dr["SECILDI"] = false;
                 for (int i = 0; i < sayi; i++)
                 {
-                    // Columns named "PUMA_" or "" are created but left unfilled here; the
-                    // selection buttons read the PUMA_ cell as each row's returned value.
-                    if (sahalar[i] == "PUMA_" || sahalar[i] == "") continue;
-                    dr[sahalar[i]] = AksiyonFonksiyon.NesneOkuyucu(sahalar[i], Liste[ii]);
+                    // A column named "" is left unfilled; PUMA_ gets the row's object, the value
+                    // the selection buttons return.
+                    if (sahalar[i] == "") continue;
+                    dr[sahalar[i]] = sahalar[i] == "PUMA_" ? Liste[ii] : AksiyonFonksiyon.NesneOkuyucu(sahalar[i], Liste[ii]);
                 }
                 ListeTablo.Rows.Add(dr);
             }

@@ -161,11 +161,15 @@ namespace zalbeVo
 
     public static class NesneArac
     {
-        /// <summary>Sets the object's property of the name to the value, converted to the property's type.</summary>
+        /// <summary>Sets the object's property (or field) of the name to the value, converted to its type.</summary>
         public static void SetPropertyValue(object nesne, string saha, object deger)
         {
             System.Reflection.PropertyInfo ozellik = nesne.GetType().GetProperty(saha);
-            ozellik.SetValue(nesne, Convert.ChangeType(deger, Nullable.GetUnderlyingType(ozellik.PropertyType) ?? ozellik.PropertyType));
+            System.Reflection.FieldInfo alan = ozellik == null ? nesne.GetType().GetField(saha) : null;
+            Type tip = ozellik != null ? ozellik.PropertyType : alan.FieldType;
+            object yeni = Convert.ChangeType(deger, Nullable.GetUnderlyingType(tip) ?? tip);
+            if (ozellik != null) ozellik.SetValue(nesne, yeni);
+            else alan.SetValue(nesne, yeni);
         }
     }
 }

@@ -82,7 +82,7 @@ namespace zalbeVo.Tests
         public void Entegre_EachKindPostsAndCancelTakesItBack(HavuzTip.Tur tip, string yazilan)
         {
             string on = "HV" + (int)tip + "-";
-            long depo = Depo(on + "D"), stok = Stok(on + "S", tip == HavuzTip.Tur.Uretim ? 1 : 0), cari = Cari(on + "C");
+            long depo = Depo(on + "D"), stok = Stok(on + "S", tip == HavuzTip.Tur.Uretim ? 2 : 0), cari = Cari(on + "C");
             long recete = Id("INSERT INTO RECETE (KOD, ISIM, STOKID) VALUES (@p0, @p0, @p1)", on + "R", stok);
             m_objDb.Calistir("INSERT INTO RECETEDETAY (RECETEID, STOKID, MIKTAR) VALUES (@p0, @p1, 0.5)", recete, Stok(on + "M"));
             HavuzIslem havuz = new HavuzIslem
@@ -109,7 +109,7 @@ namespace zalbeVo.Tests
         [Fact]
         public void Entegre_RulesOfTheKinds()
         {
-            long depo = Depo("HVR-D"), karsi = Depo("HVR-K"), stok = Stok("HVR-S"), mamul = Stok("HVR-U", 1), cari = Cari("HVR-C");
+            long depo = Depo("HVR-D"), karsi = Depo("HVR-K"), stok = Stok("HVR-S"), mamul = Stok("HVR-U", 2), ticari = Stok("HVR-V", 1), cari = Cari("HVR-C");
             Func<HavuzTip.Tur, HavuzStok, HavuzIslem> yeni = (tip, kalem) =>
             {
                 HavuzIslem h = new HavuzIslem { Tip = tip, Tarih = new DateTime(2027, 3, 2), DepoID = depo, KarsiDepoID = karsi, CariID = cari, EvrakTip = (int)IrsaliyeTip.AlisFatura };
@@ -136,8 +136,8 @@ namespace zalbeVo.Tests
             Assert.True(Entegre(yeni(HavuzTip.Tur.KIOSKDepoKontrol, Kalem(stok, 5, 0)), false).Sonuc);
             Assert.Equal(5, mevcut(depo));
 
-            // production takes finished goods only; a closed month takes nothing
-            Assert.False(Entegre(yeni(HavuzTip.Tur.Uretim, Kalem(stok, 1, 0, KayitTipi.Uretilen)), false).Sonuc);
+            // production takes made products (stock type 2) only, not a trade good (type 1); a closed month takes nothing
+            Assert.False(Entegre(yeni(HavuzTip.Tur.Uretim, Kalem(ticari, 1, 0, KayitTipi.Uretilen)), false).Sonuc);
             m_objDb.Calistir("INSERT INTO AyKilit (Yil, Ay) VALUES (2027, 3)");
             try
             {
@@ -154,6 +154,7 @@ namespace zalbeVo.Tests
         {
             long depo = Depo("HVE-D"), stok = Stok("HVE-S"), diger = Stok("HVE-T");
             m_objDb.Calistir("INSERT INTO StokKarti (StokKod, StokIsim, Sevkiyat) VALUES ('HVE-X', 'HVE-X', 1)");
+            m_objDb.Calistir("INSERT INTO StokKriterGurup (KOD, ISIM) VALUES ('HVE-BOY', 'Boy'); INSERT INTO StokKriter (KriterKodu, KriterIsim, KriterGurupKodu) VALUES ('HVE-K', 'Küçük', 'HVE-BOY')");
             HavuzIslem havuz = new HavuzIslem { Tip = HavuzTip.Tur.Sevkiyat, Tarih = new DateTime(2027, 3, 3), DepoID = depo, CariID = Cari("HVE-C") };
             havuz.StokListe.Add(Kalem(stok, 2, 1));
             havuz.StokListe.Add(Kalem(stok, 9, 1));
@@ -186,6 +187,25 @@ namespace zalbeVo.Tests
                 grv.SetRowCellValue(0, grv.Columns["miktar"], 6.0);
                 grv.SetRowCellValue(0, grv.Columns["fiyat"], 1.5);
                 Assert.Equal("HVE-T 9", tablo.Rows[0]["stokkartiismi"] + " " + tablo.Rows[0]["tutar"]);
+
+                // Kriterler: the criterion picked in its dialog reaches the line and is stored.
+                Timer zamanlayici = new Timer { Interval = 100 };
+                zamanlayici.Tick += delegate
+                {
+                    frmKriterSecim secim = Application.OpenForms.OfType<frmKriterSecim>().FirstOrDefault();
+                    if (secim == null) return;
+                    zamanlayici.Stop();
+                    GridView guruplar = Alan<GridView>(secim, "gcvGuruplar");
+                    guruplar.FocusedRowHandle = Enumerable.Range(0, guruplar.RowCount).First(i => (string)guruplar.GetDataRow(i)["KOD"] == "HVE-BOY");
+                    Cagir(secim, "gcvGuruplar_FocusedRowChanged", null, null);
+                    Cagir(secim, "gcvKriterler_Click", null, EventArgs.Empty);
+                };
+                zamanlayici.Start();
+                grv.FocusedRowHandle = 0;
+                Alan<SimpleButton>(editor, "cmdKriterler").PerformClick();
+                zamanlayici.Dispose();
+                Assert.Equal("HVE-K", m_objDb.Calistir("SELECT kriter FROM HavuzStok WHERE islemid = @p0 AND stokkartiid = @p1", havuz.IslemID, diger));
+
                 grv.FocusedRowHandle = 1;
                 MesajlariYanitla(() => Alan<SimpleButton>(editor, "cmdKalemSil").PerformClick());
                 Alan<SimpleButton>(editor, "cmdSevkiyatKalemEkle").PerformClick();

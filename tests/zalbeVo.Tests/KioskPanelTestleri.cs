@@ -108,6 +108,11 @@ namespace zalbeVo.Tests
                 kiosk.BilgiYaz(simit, "Tükendi");
                 Assert.Equal("Tükendi", BilgiYazisi(kutular[0]));
                 Assert.Equal(Color.Red, kutular[0].Controls.OfType<PanelControl>().Single().Controls[0].ForeColor);
+
+                // A forbidden area over the second tile's place: the second product takes the next free spot.
+                dizayn.OzellikAta("Genel", "PanelYasakBolge", new Rectangle(130, 10, 20, 20));
+                kiosk.Olustur(StokKartiList.HepsiniGetir(Tanimlar.Mekan, "StokKod LIKE 'KP-S%'", "StokKod"), new ArsivList("STOK", 0), null);
+                Assert.Equal(new[] { new Point(4, 4), new Point(252, 4) }, Kutular(panel).Select(k => k.Location));
             }
         }
 
@@ -129,6 +134,12 @@ namespace zalbeVo.Tests
                 Assert.Equal(new[] { 0, 166, 332, 0, 166, 332 }, Kutular(panel).Select(k => k.Left));
                 Assert.Equal(new[] { 0, 0, 0, 130, 130, 130 }, Kutular(panel).Select(k => k.Top));
                 Assert.All(Kutular(panel), k => Assert.True(k.Right <= 500 && k.Bottom <= 300));
+
+                // A forbidden area over the second place: the tiles pass it, and stop once the panel is full.
+                dizayn.OzellikAta("Genel", "PanelYasakBolge", new Rectangle(200, 50, 10, 10));
+                kiosk.Olustur(adlar, resimler, null);
+                Assert.Equal(new[] { "U1:0:0", "U2:332:0", "U3:0:130", "U4:166:130", "U5:332:130" }, Kutular(panel).Select(k => k.Controls.OfType<LabelControl>().First().Text + ":" + k.Left + ":" + k.Top));
+                dizayn.OzellikAta("Genel", "PanelYasakBolge", Rectangle.Empty);
 
                 panel.Controls.Add(new PanelControl());
                 panel.Controls.SetChildIndex(panel.Controls[panel.Controls.Count - 1], 0);

@@ -199,5 +199,27 @@ namespace zalbeVo.Tests
             Assert.Contains("YZ-L12 HESABI", sayfalar[1]);
             Assert.Contains("SAYFA ALICI", sayfalar[1]);
         }
+
+        [Fact]
+        public void Secim_GivesBackTheObjectsPickedFromTheList()
+        {
+            object[] liste = { new pumaCari.CariKart { CariKod = "SC-1" }, new pumaCari.CariKart { CariKod = "SC-2" }, new pumaCari.CariKart { CariKod = "SC-3" } };
+            using (pumaYazdir.frmSecim secim = new pumaYazdir.frmSecim("Cari", liste, true, new[] { "CariKod", "PUMA_" }, new string[0]))
+            {
+                secim.Show();
+                secim.Sec(0, true);
+                secim.Sec(2, true);
+                Alan<SimpleButton>(secim, "cmdUygula").PerformClick();
+                Assert.Same(liste[0], secim.Secim);
+                Assert.Equal(new[] { liste[0], liste[2] }, secim.SecimListe);
+            }
+            using (pumaYazdir.frmSecim secim = new pumaYazdir.frmSecim("Cari", liste, false, new[] { "CariKod", "PUMA_" }, new string[0]))
+            {
+                secim.Show();
+                Alan<DevExpress.XtraGrid.Views.Grid.GridView>(secim, "grvListe").FocusedRowHandle = 1;
+                Alan<SimpleButton>(secim, "cmdKapat").PerformClick();
+                Assert.Same(liste[1], secim.Secim);
+            }
+        }
     }
 }
