@@ -73,6 +73,13 @@ namespace pumaSistem.App
                 }
                 return new System.Collections.Generic.KeyValuePair<string, object>(anahtar, string.Empty);
             }
+
+            /// <summary>The value kept under the key for the object; null when none is kept.</summary>
+            public static string Deger(SqlConnection scn, string anahtar, long id)
+            {
+                DataTable dt = VTS.Tablo(scn, "SELECT Deger FROM AppPref WHERE Anahtar = @p0 AND NesneID = @p1", anahtar, id);
+                return dt.Rows.Count > 0 ? Convert.ToString(dt.Rows[0][0]) : null;
+            }
         }
 
         /// <summary>The number rounded to ondalik decimals (whole units by default), halves away from zero.</summary>

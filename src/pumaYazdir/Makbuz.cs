@@ -55,12 +55,15 @@ namespace pumaYazdir
 
         /// <summary>
         /// Replaces any custom fields on the movement with customer header values plus the running
-        /// line number, so layout fields can read them; a missing customer gives empty strings.
+        /// line number, so layout fields can read them; a missing customer gives empty strings. The
+        /// province of a shipment's customer (CariIlSat) is kept.
         /// </summary>
         void CariEkle(SqlConnection scn, SqlTransaction trn, Dictionary<long, CariKart> cariler, int kalemno, pumaCari.CariHareket hrk)
         {
             CariKart cari = Cari(scn, trn, cariler, hrk.CariID);
+            string ilSat = hrk.CustomFields != null ? hrk.CustomFields.Deger("CariIlSat") : null;
             hrk.CustomFields = new CustomFieldList();
+            if (ilSat != null) hrk.CustomFields.Add("CariIlSat", ilSat);
 
             hrk.CustomFields.Add("CariKod", (cari != null) ? cari.CariKod : "");
             hrk.CustomFields.Add("CariIsim", (cari != null) ? cari.CariKisaUnvan : "");

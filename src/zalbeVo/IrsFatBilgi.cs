@@ -223,6 +223,22 @@ namespace zalbeVo
 
         m_strTCKN = objCari.CariOzelKod6;
         m_strVKN = objCari.CariVergiNo;
+
+        // The carrier Toplu İrsaliye / Fatura Bilgi keeps for the document of the id
+        // (ReferansIrsaliyeKayit: "refirs_Tasiyici" + the field) is the one given, its kinds those
+        // with a value: a vehicle with its plate, a person as its driver, a company.
+        if (objSis.AppPref.Deger(scn, "refirs_Tasiyici" + TasiyiciSaha.Plaka, id) != null)
+        {
+          m_strPlaka = objSis.AppPref.Deger(scn, "refirs_Tasiyici" + TasiyiciSaha.Plaka, id);
+          m_strTCKN = objSis.AppPref.Deger(scn, "refirs_Tasiyici" + TasiyiciSaha.TCKN, id) ?? string.Empty;
+          m_strIsim = objSis.AppPref.Deger(scn, "refirs_Tasiyici" + TasiyiciSaha.Isim, id) ?? string.Empty;
+          m_strSoyad = objSis.AppPref.Deger(scn, "refirs_Tasiyici" + TasiyiciSaha.Soyad, id) ?? string.Empty;
+          m_strVKN = objSis.AppPref.Deger(scn, "refirs_Tasiyici" + TasiyiciSaha.VKN, id) ?? string.Empty;
+          m_strUnvan = objSis.AppPref.Deger(scn, "refirs_Tasiyici" + TasiyiciSaha.Unvan, id) ?? string.Empty;
+          m_blnArac = m_strPlaka != string.Empty;
+          m_blnSahis = m_strTCKN + m_strIsim + m_strSoyad != string.Empty;
+          m_blnFirma = m_strVKN + m_strUnvan != string.Empty;
+        }
       }
 
       /// <summary>

@@ -320,12 +320,7 @@ namespace zalbeVo
         {
             InitializeComponent();
 
-            CariTipTablo = new DataTable();
-            CariTipTablo.Columns.Add("kod", typeof(int));
-            CariTipTablo.Columns.Add("bilgi");
-            CariTipTablo.Rows.Add(1, "Ticari");
-            CariTipTablo.Rows.Add(2, "Araç");
-            CariTipTablo.Rows.Add(3, "Personel");
+            CariTipTablo = VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT CariTip AS kod, CariTipAdi AS bilgi FROM CariTip ORDER BY CariTip");
             rilTip.DataSource = CariTipTablo;
             foreach (DataRow dr in CariTipTablo.Rows)
                 cbeCariTip.Properties.Items.Add(dr["bilgi"]);

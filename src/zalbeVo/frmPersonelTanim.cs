@@ -85,6 +85,7 @@ namespace zalbeVo
         private DevExpress.XtraEditors.TextEdit teBankadanOdenen;
         private DevExpress.XtraEditors.LabelControl lblBankadanOdenen;
         private DevExpress.XtraEditors.SimpleButton cmdDigerBilgiler;
+        private DevExpress.XtraEditors.SimpleButton cmdDigerBilgilerKapat;
         private System.Windows.Forms.OpenFileDialog ofdResim;
         private DevExpress.XtraEditors.LookUpEdit lueDepo;
         private DevExpress.XtraEditors.LabelControl lblDepo;
@@ -496,6 +497,11 @@ namespace zalbeVo
             gcDigerBilgiler.Visible = true;
         }
 
+        private void cmdDigerBilgilerKapat_Click(object sender, EventArgs e)
+        {
+            gcDigerBilgiler.Visible = false;
+        }
+
         private void grvKimlikBilgi_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             if (grvKimlikBilgi.IsFocusedView == true)
@@ -702,6 +708,7 @@ namespace zalbeVo
             this.teBankadanOdenen = new DevExpress.XtraEditors.TextEdit();
             this.lblBankadanOdenen = new DevExpress.XtraEditors.LabelControl();
             this.cmdDigerBilgiler = new DevExpress.XtraEditors.SimpleButton();
+            this.cmdDigerBilgilerKapat = new DevExpress.XtraEditors.SimpleButton();
             this.ofdResim = new System.Windows.Forms.OpenFileDialog();
             this.lueDepo = new DevExpress.XtraEditors.LookUpEdit();
             this.lblDepo = new DevExpress.XtraEditors.LabelControl();
@@ -1030,11 +1037,20 @@ namespace zalbeVo
             this.gcDigerBilgiler.Controls.Add(this.lblCariAdres);
             this.gcDigerBilgiler.Controls.Add(this.meCariAdres);
             this.gcDigerBilgiler.Controls.Add(this.gctKimlikBilgi);
+            this.gcDigerBilgiler.Controls.Add(this.cmdDigerBilgilerKapat);
             this.gcDigerBilgiler.Location = new System.Drawing.Point(10, 310);
             this.gcDigerBilgiler.Name = "gcDigerBilgiler";
             this.gcDigerBilgiler.Size = new System.Drawing.Size(620, 300);
             this.gcDigerBilgiler.Text = "Diğer Bilgiler";
             this.gcDigerBilgiler.Visible = false;
+            // 
+            // cmdDigerBilgilerKapat
+            // 
+            this.cmdDigerBilgilerKapat.Location = new System.Drawing.Point(140, 170);
+            this.cmdDigerBilgilerKapat.Name = "cmdDigerBilgilerKapat";
+            this.cmdDigerBilgilerKapat.Size = new System.Drawing.Size(85, 23);
+            this.cmdDigerBilgilerKapat.Text = "Kapat";
+            this.cmdDigerBilgilerKapat.Click += this.cmdDigerBilgilerKapat_Click;
             // 
             // picResim
             // 

@@ -74,9 +74,15 @@ namespace zalbeVo.Tests
                 Alan<SimpleButton>(ekran, "cmdYeniCari").PerformClick();
                 Alan<TextEdit>(ekran, "teCariKod").EditValue = "CK-Y1";
                 Alan<TextEdit>(ekran, "teCariKisaUnvan").EditValue = "Yeni Market";
-                Alan<ComboBoxEdit>(ekran, "cbeCariTip").SelectedIndex = 1;
+                // The types are the rows of CariTip: a till (4) can be made.
+                ComboBoxEdit tip = Alan<ComboBoxEdit>(ekran, "cbeCariTip");
+                Assert.Equal(new object[] { "Ticari", "Araç", "Personel", "Kasa", "Banka" }, tip.Properties.Items.Cast<object>());
+                tip.SelectedIndex = 3;
                 Alan<SimpleButton>(ekran, "cmdYeniCariKaydet").PerformClick();
                 Assert.Equal("CK-Y1", Alan<CariKart>(ekran, "SeciliCari").CariKod);
+                System.Windows.Forms.DataGridView dgv = Alan<DevExpress.XtraGrid.GridControl>(ekran, "gctCariler").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                int tipSutun = dgv.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "CariTipi").Index;
+                Assert.Equal("Kasa", dgv[tipSutun, Enumerable.Range(0, grv.RowCount).First(i => (string)grv.GetRowCellValue(i, "CariKod") == "CK-Y1")].FormattedValue);
                 Alan<TextEdit>(ekran, "teCariKod").EditValue = "CK-Y1";
                 Assert.Single(MesajlariYanitla(() => Cagir(ekran, "teCariKod_Leave", null, EventArgs.Empty)));
 
@@ -85,7 +91,7 @@ namespace zalbeVo.Tests
                 Assert.DoesNotContain("CK-L2", Enumerable.Range(0, grv.RowCount).Select(i => grv.GetRowCellValue(i, "CariKod")));
             }
             Assert.Equal("Köşe Fırın", Oku("SELECT CariKisaUnvan FROM CariKart WHERE CariKod = 'CK-L1'"));
-            Assert.Equal("Yeni Market 2", Oku("SELECT CariKisaUnvan + ' ' + CAST(CariTipi AS NVARCHAR(5)) FROM CariKart WHERE CariKod = 'CK-Y1'"));
+            Assert.Equal("Yeni Market 4", Oku("SELECT CariKisaUnvan + ' ' + CAST(CariTipi AS NVARCHAR(5)) FROM CariKart WHERE CariKod = 'CK-Y1'"));
             Assert.Equal("3", Oku("SELECT CariKartDurum FROM CariKart WHERE CariKod = 'CK-L2'"));
             Assert.Equal("Degistir Ekle Sil", Oku("SELECT (SELECT Islem FROM CariLog WHERE CariKod = 'CK-L1') + ' ' + (SELECT Islem FROM CariLog WHERE CariKod = 'CK-Y1') + ' ' + (SELECT Islem FROM CariLog WHERE CariKod = 'CK-L2')"));
         }

@@ -132,7 +132,16 @@ namespace zalbeVo.Tests
             long cari = Cari("GT-C2", "5550001112");
             m_objDb.Calistir("INSERT INTO EBelgeCari (Belge, CariKod, Tip, CariTip, VKN, Unvan, Etiket, SonGuncelleme) VALUES ('EFATURA', 'GT-C2', 1, 4, '5550001112', 'GT ÜÇ A.Ş.', 'urn:mail:defaultpk@gt3.com', @p0)", DateTime.Now);
             long fatura = Belge(IrsaliyeTip.SatisFatura, "GT-F2", cari);
-            Belge(IrsaliyeTip.SatisEIrsaliye, "GT-I2", cari);
+            long irsaliye = Belge(IrsaliyeTip.SatisEIrsaliye, "GT-I2", cari);
+            // The carrier the waybill has, kept by Toplu İrsaliye / Fatura Bilgi.
+            m_objDb.Calistir("UPDATE IrsaliyeFatura SET TasiyiciPlaka = '35GT002', TasiyiciTC = '12345678901', TasiyiciIsim = 'Ali', TasiyiciSoyad = 'Kaya' WHERE FAS_ID = @p0", irsaliye);
+            using (frmTIrsFatBilgi bilgi = new frmTIrsFatBilgi())
+            {
+                bilgi.Show();
+                Alan<DateEdit>(bilgi, "dteTarih0").DateTime = Alan<DateEdit>(bilgi, "dteTarih1").DateTime = Gun;
+                Alan<CheckedListBoxControl>(bilgi, "clbBilgi").SetItemChecked(0, true);
+                Bas(bilgi, "cmdGuncelle");
+            }
             Process sunucu = Entegrator();
             try
             {
@@ -178,6 +187,10 @@ namespace zalbeVo.Tests
                     Assert.Equal("e-İrsaliye XML", Alan<SimpleButton>(ekran, "cmdEFaturaXML").Text);
                     Bas(ekran, "cmdEFaturaXML");
                     Assert.StartsWith("EBI" + Gun.Year, Convert.ToString(Hucre(grv, "BelgeNo")));
+                    string eirsaliye = File.ReadAllText(Convert.ToString(m_objDb.Calistir("SELECT Dosya FROM EBelge WHERE FAS_ID = @p0", irsaliye)));
+                    Assert.Contains("<PLAKA_BILGISI>35GT002</PLAKA_BILGISI>", eirsaliye);
+                    Assert.Contains("<IDTValue>12345678901</IDTValue>", eirsaliye);
+                    Assert.Contains("<FamilyName>Kaya</FamilyName>", eirsaliye);
                     Bas(ekran, "cmdXMLGonder");
                     Assert.Equal(36, Convert.ToString(Hucre(grv, "ETTN")).Length);
                 }

@@ -62,6 +62,9 @@ namespace zalbeVo.Tests
             DateTime gun = new DateTime(2027, 5, 10);
             long rota = Convert.ToInt64(m_objDb.Calistir("INSERT INTO AracGuzergah (ISIM) VALUES ('MK ROTA'); SELECT SCOPE_IDENTITY()"));
             long b1 = Cari("MK-B1", "MK BAYI BIR"), b2 = Cari("MK-B2", "MK BAYI IKI"), b3 = Cari("MK-B3", "MK BAYI UC");
+            // The parent account of MK-B2 gives its receipt the province.
+            m_objDb.Calistir("UPDATE CariKart SET CariAdrIl = 'KONYA' WHERE CariID = @p0", Cari("MK-U", "MK MERKEZ"));
+            m_objDb.Calistir("INSERT INTO CariUstCari (CariID, Baslangic, UstCariKod) VALUES (@p0, @p1, 'MK-U')", b2, gun.AddYears(-1));
             foreach (var (cari, sira) in new[] { (b1, 2), (b2, 1), (b3, 3) })
             {
                 m_objDb.Calistir("INSERT INTO CariGuzergah (CariID, GuzergahID, Sira) VALUES (@p0, @p1, @p2)", cari, rota, sira);
@@ -84,7 +87,7 @@ namespace zalbeVo.Tests
                 string[] pdf = null;
                 Assert.Equal(new[] { "Sevkiyat Makbuz" }, MesajlariYanitla(() => pdf = Pdfler(() => Alan<SimpleButton>(ekran, "cmdMakbuzKes").PerformClick(), "MKS1", "MKS2")));
                 // In the route's order: the dealer of stop 1 takes the first serial.
-                Assert.Contains("MK-B2", pdf[0]); Assert.Contains("MK BAYI IKI", pdf[0]); Assert.Contains("100,50", pdf[0]); Assert.Contains("Sevkiyat 7", pdf[0]);
+                Assert.Contains("MK-B2", pdf[0]); Assert.Contains("MK BAYI IKI", pdf[0]); Assert.Contains("100,50", pdf[0]); Assert.Contains("Sevkiyat 7", pdf[0]); Assert.Contains("KONYA", pdf[0]);
                 Assert.Contains("MK-B1", pdf[1]); Assert.Contains("200,50", pdf[1]);
                 Assert.Equal("3", Alan<TextEdit>(ekran, "teMKBaslangicNo").Text);
 

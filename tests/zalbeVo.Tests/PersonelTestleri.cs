@@ -161,6 +161,13 @@ namespace zalbeVo.Tests
                 Assert.Equal("@" + Path.GetFileName(resim), Alan<string>(form, "ResimDosyasi"));
                 Assert.NotNull(Alan<PictureEdit>(form, "picResim").Image);
 
+                // The panel covers Kaydet while it is open; its Kapat hides it again.
+                SimpleButton kaydet = Alan<SimpleButton>(form, "cmdCariKaydet");
+                Point yer = kaydet.Location + new Size(5, 5);
+                Assert.NotSame(kaydet, kaydet.Parent.GetChildAtPoint(yer, GetChildAtPointSkip.Invisible));
+                Alan<SimpleButton>(form, "cmdDigerBilgilerKapat").PerformClick();
+                Assert.Same(kaydet, kaydet.Parent.GetChildAtPoint(yer, GetChildAtPointSkip.Invisible));
+
                 Alan<TextEdit>(form, "teCariKod").EditValue = "P-QR";
                 string qr = Path.Combine(klasor, "PID_P-QR.jpg");
                 DosyaYanitla(qr, () => Alan<SimpleButton>(form, "cmdQRCode").PerformClick());

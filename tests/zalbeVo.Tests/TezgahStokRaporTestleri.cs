@@ -119,7 +119,7 @@ namespace zalbeVo.Tests
                 ListBoxControl lstTezgah = Alan<ListBoxControl>(rapor, "lstTezgah");
                 lstTezgah.SelectedIndex = 0;
                 Assert.Empty(HataGosterIle(() => Tus(lstTezgah, Keys.Delete)));
-                Assert.Equal(0, lstTezgah.Items.Count);
+                Assert.Empty(lstTezgah.Items);
                 Assert.Equal("TZR-A:7 | TZR-B:7", Listele(rapor, "bgvRapor", "DepoKod", "ToplamMiktar"));
             }
         }
