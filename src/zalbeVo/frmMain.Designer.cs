@@ -510,6 +510,8 @@ namespace zalbeVo
             this.bbiEISevk = new DevExpress.XtraBars.BarButtonItem();
             this.bbiUretimHarcanan = new DevExpress.XtraBars.BarButtonItem();
             this.bbiRASMaliyetGurup = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiStokPaket = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiMaliyetGurupTanim = new DevExpress.XtraBars.BarButtonItem();
             this.rbpGuncel = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.rbpTanim = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.rbpIslem = new DevExpress.XtraBars.Ribbon.RibbonPage();
@@ -746,9 +748,11 @@ namespace zalbeVo
                 this.bbiNesneVergiIstisna,
                 this.bbiEISevk,
                 this.bbiUretimHarcanan,
-                this.bbiRASMaliyetGurup});
+                this.bbiRASMaliyetGurup,
+                this.bbiStokPaket,
+                this.bbiMaliyetGurupTanim});
             this.rctMenu.Location = new System.Drawing.Point(0, 0);
-            this.rctMenu.MaxItemId = 189;
+            this.rctMenu.MaxItemId = 191;
             this.rctMenu.Name = "rctMenu";
             this.rctMenu.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
                 this.rbpGuncel,
@@ -1702,6 +1706,16 @@ namespace zalbeVo
             this.bbiRASMaliyetGurup.Id = 187;
             this.bbiRASMaliyetGurup.Name = "bbiRASMaliyetGurup";
             this.bbiRASMaliyetGurup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MenuButton_ItemClick);
+            // bbiStokPaket
+            this.bbiStokPaket.Caption = "Paket Girişi";
+            this.bbiStokPaket.Id = 189;
+            this.bbiStokPaket.Name = "bbiStokPaket";
+            this.bbiStokPaket.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MenuButton_ItemClick);
+            // bbiMaliyetGurupTanim
+            this.bbiMaliyetGurupTanim.Caption = "Maliyet Grup Tanım";
+            this.bbiMaliyetGurupTanim.Id = 190;
+            this.bbiMaliyetGurupTanim.Name = "bbiMaliyetGurupTanim";
+            this.bbiMaliyetGurupTanim.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MenuButton_ItemClick);
             // 
             // rbpGuncel
             // 
@@ -1737,6 +1751,8 @@ namespace zalbeVo
             this.rpgStokTanim.ItemLinks.Add(this.bbiStokGurup);
             this.rpgStokTanim.ItemLinks.Add(this.bbiStokGurupTanim);
             this.rpgStokTanim.ItemLinks.Add(this.bbiRecete);
+            this.rpgStokTanim.ItemLinks.Add(this.bbiStokPaket);
+            this.rpgStokTanim.ItemLinks.Add(this.bbiMaliyetGurupTanim);
             this.rpgStokTanim.Name = "rpgStokTanim";
             this.rpgStokTanim.Text = "Stok Tanımları";
             // 
@@ -2357,5 +2373,7 @@ namespace zalbeVo
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgSistemDurum;
         private DevExpress.XtraBars.BarButtonItem bbiUretimHarcanan;
         private DevExpress.XtraBars.BarButtonItem bbiRASMaliyetGurup;
+        private DevExpress.XtraBars.BarButtonItem bbiStokPaket;
+        private DevExpress.XtraBars.BarButtonItem bbiMaliyetGurupTanim;
     }
 }

@@ -433,6 +433,10 @@ namespace DevExpress.XtraEditors
             // An empty date shows its parts while focused, so that they can be typed.
             p.Enter += (s, e) => { if (!(EditValue is DateTime)) { Syncing = true; p.Value = DateTime.Today; Syncing = false; p.CustomFormat = Format; } };
             p.Leave += (s, e) => { if (!(EditValue is DateTime)) p.CustomFormat = " "; };
+            // The picker raises no ValueChanged for the date it already shows: an empty date takes it
+            // once a digit of it is typed or the calendar is closed on it.
+            p.KeyDown += (s, e) => { if (!(EditValue is DateTime) && (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9 || e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)) ValueFromInner(p.Value); };
+            p.CloseUp += (s, e) => { if (!(EditValue is DateTime)) ValueFromInner(p.Value); };
             return p;
         }
 

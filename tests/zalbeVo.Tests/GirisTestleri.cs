@@ -213,7 +213,7 @@ namespace zalbeVo.Tests
                 RibbonControl ribbon = Alan<RibbonControl>(ana, "rctMenu");
                 BarButtonItem ekran = Alan<BarButtonItem>(ana, "bbiTIrsFatBilgi");
                 Assert.Equal(BarItemVisibility.Always, ekran.Visibility);
-                Assert.Equal(BarItemVisibility.Never, Alan<BarButtonItem>(ana, "bbiStokKart").Visibility);
+                Assert.Equal(BarItemVisibility.Never, Alan<BarButtonItem>(ana, "bbiRecete").Visibility);
 
                 ekran.PerformClick();
                 ekran.PerformClick();

@@ -23,12 +23,23 @@ namespace zalbeVo.Tests
             db.OturumAc();
         }
 
+        /// <summary>Opens the screen by its button on Tanımlar > Stok Tanımları, which the main window shows.</summary>
+        private static T Ekran<T>(frmMain ana, string dugme) where T : Form
+        {
+            DevExpress.XtraBars.BarButtonItem tus = Alan<DevExpress.XtraBars.BarButtonItem>(ana, dugme);
+            Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Always, tus.Visibility);
+            Assert.Contains(Alan<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(ana, "rpgStokTanim").ItemLinks, l => l.Item == tus);
+            tus.PerformClick();
+            return ana.MdiChildren.OfType<T>().Single();
+        }
+
         [Fact]
         public void StokYeni_RecordsTheCardWithTwoUnitsAndVat_AndRefusesAUsedCode()
         {
-            using (frmStokYeni ekran = new frmStokYeni())
+            using (frmMain ana = new frmMain())
             {
-                ekran.Show();
+                ana.Show();
+                frmStokYeni ekran = Ekran<frmStokYeni>(ana, "bbiStokKart");
                 Alan<TextEdit>(ekran, "teStokKod").EditValue = "SY-1";
                 Alan<TextEdit>(ekran, "teStokIsim").EditValue = "Simit";
                 Alan<TextEdit>(ekran, "teStokBirim").EditValue = "Adet";
@@ -185,9 +196,10 @@ namespace zalbeVo.Tests
             long stok = Convert.ToInt64(m_objDb.Calistir("SELECT StokID FROM StokKarti WHERE StokKod = 'SP-1'")), depo = Convert.ToInt64(m_objDb.Calistir("SELECT DepoID FROM StokDepo WHERE DepoKodu = 'SP'"));
             try
             {
-                using (frmStokPaket ekran = new frmStokPaket())
+                using (frmMain ana = new frmMain())
                 {
-                    ekran.Show();
+                    ana.Show();
+                    frmStokPaket ekran = Ekran<frmStokPaket>(ana, "bbiStokPaket");
                     Alan<LookUpEdit>(ekran, "lueDepo").EditValue = depo;
                     Alan<DateEdit>(ekran, "dteTarih").EditValue = new DateTime(2026, 12, 9);
                     GridView grv = Alan<GridView>(ekran, "grvPaket");

@@ -75,9 +75,14 @@ namespace zalbeVo.Tests
         [Fact]
         public void CostGroups_AddShowUpdateAndDeleteAndAnEmptyCodeIsRefused()
         {
-            using (frmMaliyetGurupTanim form = new frmMaliyetGurupTanim())
+            using (frmMain ana = new frmMain())
             {
-                form.Show();
+                ana.Show();
+                // Its button stands shown on Tanımlar > Stok Tanımları.
+                BarButtonItem tus = Alan<BarButtonItem>(ana, "bbiMaliyetGurupTanim");
+                Assert.Equal(BarItemVisibility.Always, tus.Visibility);
+                Assert.Contains(Alan<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(ana, "rpgStokTanim").ItemLinks, l => l.Item == tus);
+                frmMaliyetGurupTanim form = Ekran<frmMaliyetGurupTanim>(ana, "bbiMaliyetGurupTanim");
                 Alan<TextEdit>(form, "teKod").Text = "MG1";
                 Alan<TextEdit>(form, "teIsim").Text = "Hammadde";
                 Alan<SimpleButton>(form, "cmdKaydet").PerformClick();
