@@ -227,9 +227,10 @@ namespace zalbeVo
         // The carrier Toplu İrsaliye / Fatura Bilgi keeps for the document of the id
         // (ReferansIrsaliyeKayit: "refirs_Tasiyici" + the field) is the one given, its kinds those
         // with a value: a vehicle with its plate, a person as its driver, a company.
-        if (objSis.AppPref.Deger(scn, "refirs_Tasiyici" + TasiyiciSaha.Plaka, id) != null)
+        string plaka = objSis.AppPref.Deger(scn, "refirs_Tasiyici" + TasiyiciSaha.Plaka, id);
+        if (plaka != null)
         {
-          m_strPlaka = objSis.AppPref.Deger(scn, "refirs_Tasiyici" + TasiyiciSaha.Plaka, id);
+          m_strPlaka = plaka;
           m_strTCKN = objSis.AppPref.Deger(scn, "refirs_Tasiyici" + TasiyiciSaha.TCKN, id) ?? string.Empty;
           m_strIsim = objSis.AppPref.Deger(scn, "refirs_Tasiyici" + TasiyiciSaha.Isim, id) ?? string.Empty;
           m_strSoyad = objSis.AppPref.Deger(scn, "refirs_Tasiyici" + TasiyiciSaha.Soyad, id) ?? string.Empty;
