@@ -418,27 +418,80 @@ namespace DevExpress.XtraEditors
         public override string Text { get => base.Text; set => EditValue = value; }
     }
 
+    /// <summary>
+    /// A date box: a TextBox whose text, dd.MM.yyyy typed with or without the dots, is the value once it
+    /// is a whole date (an emptied text leaves the value empty once the box is left or Enter is pressed,
+    /// any other text shows the value again then); the button beside it drops down a calendar whose
+    /// picked day is taken.
+    /// </summary>
     public class DateEdit : TextEdit
     {
         const string Format = "dd.MM.yyyy";
-        DateTimePicker Picker => (DateTimePicker)Inner;
+        static readonly string[] Typed = { "d.M.yyyy", "ddMMyyyy" };
+        readonly Button drop = new Button { TabStop = false };
 
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
 
+        public DateEdit()
+        {
+            drop.Click += (s, e) => Takvim();
+            drop.Paint += (s, e) =>
+            {
+                int x = drop.Width / 2, y = drop.Height / 2;
+                e.Graphics.FillPolygon(SystemBrushes.ControlText, new[] { new Point(x - 4, y - 2), new Point(x + 4, y - 2), new Point(x, y + 2) });
+            };
+            Controls.Add(drop);
+        }
+
         protected override Control CreateInner()
         {
-            var p = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = " " };
-            p.ValueChanged += (s, e) => { if (!Syncing) { p.CustomFormat = Format; ValueFromInner(p.Value); } };
-            // An empty date shows its parts while focused, so that they can be typed.
-            p.Enter += (s, e) => { if (!(EditValue is DateTime)) { Syncing = true; p.Value = DateTime.Today; Syncing = false; p.CustomFormat = Format; } };
-            p.Leave += (s, e) => { if (!(EditValue is DateTime)) p.CustomFormat = " "; };
-            // The picker raises no ValueChanged for the date it already shows: an empty date takes it
-            // once a digit of it is typed or the calendar is closed on it.
-            p.KeyDown += (s, e) => { if (!(EditValue is DateTime) && (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9 || e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)) ValueFromInner(p.Value); };
-            p.CloseUp += (s, e) => { if (!(EditValue is DateTime)) ValueFromInner(p.Value); };
-            return p;
+            var t = new TextBox();
+            t.TextChanged += (s, e) =>
+            {
+                if (DateTime.TryParseExact(t.Text.Trim(), Typed, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d)) ValueFromInner(d);
+            };
+            // Entered by a click or by Tab, the whole date is selected, so that a typed one replaces it.
+            t.Enter += (s, e) => t.BeginInvoke((Action)t.SelectAll);
+            t.Leave += (s, e) => Onayla();
+            t.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Enter) Onayla();
+                else if (e.KeyCode == Keys.F4 || e.Alt && e.KeyCode == Keys.Down) Takvim();
+            };
+            return t;
         }
+
+        /// <summary>An emptied text empties the value; a text that is no date shows the value again.</summary>
+        void Onayla()
+        {
+            if (Inner.Text.Trim().Length == 0) ValueFromInner(null);
+            Reshow();
+        }
+
+        ToolStripDropDown acilir;
+        MonthCalendar takvim;
+
+        /// <summary>Drops down a month calendar under the box; the day clicked (or Enter on it) becomes the value.</summary>
+        void Takvim()
+        {
+            if (Properties.ReadOnly) return;
+            if (acilir == null)
+            {
+                takvim = new MonthCalendar { MaxSelectionCount = 1 };
+                acilir = new ToolStripDropDown { Padding = Padding.Empty };
+                acilir.Items.Add(new ToolStripControlHost(takvim) { Margin = Padding.Empty, Padding = Padding.Empty });
+                takvim.DateSelected += (s, e) => Sec(e.Start);
+                takvim.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Sec(takvim.SelectionStart); };
+            }
+            takvim.SetDate(EditValue is DateTime d ? d : DateTime.Today);
+            acilir.Show(this, new Point(0, Height));
+            takvim.Focus();
+        }
+
+        void Sec(DateTime gun) { acilir.Close(); EditValue = gun.Date; Inner.Focus(); }
+
+        protected override void Dispose(bool disposing) { if (disposing) acilir?.Dispose(); base.Dispose(disposing); }
 
         static object ToDate(object v)
         {
@@ -455,19 +508,17 @@ namespace DevExpress.XtraEditors
             set => EditValue = value;
         }
 
-        protected override void ShowValue(object value)
-        {
-            if (value is DateTime d)
-            {
-                if (d < Picker.MinDate) d = Picker.MinDate;
-                if (d > Picker.MaxDate) d = Picker.MaxDate;
-                Picker.Value = d;
-                Picker.CustomFormat = Format;
-            }
-            else Picker.CustomFormat = " ";
-        }
+        protected override void ShowValue(object value) => Inner.Text = value is DateTime d ? d.ToString(Format) : "";
 
-        protected internal override void ApplyProperties() { if (Inner is DateTimePicker p) p.Enabled = !Properties.ReadOnly; }
+        protected internal override void ApplyProperties() { base.ApplyProperties(); drop.Enabled = !Properties.ReadOnly; }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int w = Math.Min(20, ClientSize.Width / 2);
+            Inner.Bounds = new Rectangle(0, 0, ClientSize.Width - w, ClientSize.Height);
+            drop.Bounds = new Rectangle(ClientSize.Width - w, 0, w, ClientSize.Height);
+        }
 
         public override string Text
         {

@@ -113,6 +113,24 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
+        public void Staff_ADateTypedByKeysIntoTheEmptyDateBoxIsStored()
+        {
+            using (frmMain ana = new frmMain())
+            {
+                ana.Show();
+                frmPersonelTanim form = Ac(ana);
+                Yaz(form, "teCariKod", "P-TARIH");
+                Yaz(form, "teCariKisaUnvan", "Deniz Kaya");
+                TextBox kutu = Alan<DateEdit>(form, "dteFiiliIseGirisTarihi").Controls.OfType<TextBox>().Single();
+                Tikla(kutu, new Point(5, 5));
+                foreach (char c in "10.12.2026") Tus(kutu, c == '.' ? Keys.OemPeriod : Keys.D0 + (c - '0'));
+                MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdCariKaydet").PerformClick());
+
+                Assert.Equal(new DateTime(2026, 12, 10), Convert.ToDateTime(m_objDb.Calistir("SELECT CariOzelKod35 FROM CariKart WHERE CariKod = 'P-TARIH'")));
+            }
+        }
+
+        [Fact]
         public void Staff_AnUnknownCodeBlanksTheFormForANewCard()
         {
             m_objDb.Calistir("INSERT INTO CariKart (CariKod, CariKisaUnvan, CariTipi, CariOzelKod1) VALUES ('P-100', 'Ali Veli', 3, 'Şoför')");
