@@ -509,7 +509,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Raised when a row edited since it got the focus is left (the DataGridView's RowValidating).</summary>
         public event ValidateRowEventHandler ValidateRow;
         int shownCount; bool edited;
-        /// <summary>While a committed value's CellValueChanged runs (the DataGridView is still committing and moves on afterwards), and whether the rows follow after it.</summary>
+        /// <summary>While a committed value's CellValueChanged runs (the DataGridView is still committing and moves on afterwards), and whether the rows are to follow after it.</summary>
         bool pushing, syncPosted;
 
         public GridView()
@@ -636,11 +636,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         void SyncRows()
         {
             var dgv = Dgv; if (dgv == null || binding) return;
-            if (pushing)
-            {   // rows removed inside the commit would leave the DataGridView on a row that is gone
-                if (!syncPosted) { syncPosted = true; dgv.BeginInvoke((MethodInvoker)(() => { syncPosted = false; SyncRows(); })); }
-                return;
-            }
+            // rows removed inside the commit would leave the DataGridView on a row that is gone: they
+            // follow once the handler is over (it may show a message box, whose loop runs meanwhile)
+            if (pushing) { syncPosted = true; return; }
             int want = dgv.ColumnCount == 0 ? 0 : RowCount + (ShowsNewRow ? 1 : 0);
             if (dgv.RowCount != want)
             {
@@ -957,7 +955,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             edited = true;
             pushing = true;
             try { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(handle, c, GetRowCellValue(handle, c.FieldName))); }
-            finally { pushing = false; }
+            finally
+            {
+                pushing = false;
+                if (syncPosted) { syncPosted = false; if (Dgv.IsHandleCreated) Dgv.BeginInvoke((MethodInvoker)SyncRows); else SyncRows(); }
+            }
         }
 
         /// <summary>An edited row is left: ValidateRow may keep it (its ErrorText is shown).</summary>

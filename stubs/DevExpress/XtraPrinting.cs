@@ -162,6 +162,8 @@ namespace DevExpress.XtraPrinting
         public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
         {
             var b = e.PageBounds;
+            // Mono gives a landscape page the portrait page's bounds (its margin bounds are landscape)
+            if (e.PageSettings.Landscape && b.Width < b.Height) b.Size = new Size(b.Height, b.Width);
             var img = new Bitmap(Math.Max(1, b.Width), Math.Max(1, b.Height));
             img.SetResolution(100, 100);
             images.Add(img);
@@ -312,8 +314,8 @@ namespace DevExpress.XtraPrinting
             var area = e.MarginBounds;
             var f = font ?? Control.DefaultFont;
             using (var bold = new Font(f, FontStyle.Bold))
-            // unclipped: on a printer's page Mono drops a text clipped to its cell (see DrawText too)
-            using (var fmt = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip) { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center })
+            // unclipped: on a printer's page Mono drops a text clipped to its cell, so DrawText cuts the text itself
+            using (var fmt = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip) { LineAlignment = StringAlignment.Center })
             {
                 int rowH = (int)Math.Ceiling(f.GetHeight(g)) + 6;
                 float y = area.Top;
@@ -359,16 +361,26 @@ namespace DevExpress.XtraPrinting
         /// Draws a text in its box. On a printer's page (unit Display at a printer's resolution) Mono
         /// places texts in points whatever the page unit is, and draws a font of n points n hundredths
         /// of an inch high: there the box is given in points and the font made smaller to match.
+        /// A text wider than its box is cut to it, with an ellipsis.
         /// </summary>
         static void DrawText(Graphics g, string text, Font f, RectangleF r, StringFormat fmt)
         {
             float k = g.PageUnit == GraphicsUnit.Display && g.DpiX > 100 ? 0.72f : 1f;
-            if (k == 1f) { g.DrawString(text, f, Brushes.Black, r, fmt); return; }
+            if (k == 1f) { g.DrawString(Fit(g, text, f, r.Width), f, Brushes.Black, r, fmt); return; }
             var state = g.Save();
             g.PageUnit = GraphicsUnit.Point;
             using (var pf = new Font(f.FontFamily, f.SizeInPoints * k, f.Style))
-                g.DrawString(text, pf, Brushes.Black, new RectangleF(r.X * k, r.Y * k, r.Width * k, r.Height * k), fmt);
+                g.DrawString(Fit(g, text, pf, r.Width * k), pf, Brushes.Black, new RectangleF(r.X * k, r.Y * k, r.Width * k, r.Height * k), fmt);
             g.Restore(state);
+        }
+
+        /// <summary>The text, or as much of it as fits the width with an ellipsis after it.</summary>
+        static string Fit(Graphics g, string text, Font f, float width)
+        {
+            if (g.MeasureString(text, f).Width <= width) return text;
+            int n = text.Length;
+            while (n > 0 && g.MeasureString(text.Substring(0, n) + "\u2026", f).Width > width) n--;
+            return text.Substring(0, n) + "\u2026";
         }
 
         static RectangleF Inset(RectangleF r) => new RectangleF(r.X + 3, r.Y, Math.Max(1, r.Width - 6), r.Height);

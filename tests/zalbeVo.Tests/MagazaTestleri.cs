@@ -152,6 +152,32 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
+        public void MaliyetDagilim_ANegativePercentageTypedInTheGridGivesItsMessageAndTheRowGoes()
+        {
+            using (frmMain ana = new frmMain())
+            {
+                ana.Show();
+                Alan<DevExpress.XtraBars.BarButtonItem>(ana, "bbiRASMaliyetDagilim").PerformClick();
+                frmMaliyetDagilim ekran = ana.MdiChildren.OfType<frmMaliyetDagilim>().Single();
+                Alan<SimpleButton>(ekran, "cmdYukle").PerformClick();
+                DataTable personel = Alan<DataTable>(ekran, "PersonelTablosu");
+                int satirSayisi = personel.Rows.Count;
+                DataGridView dgv = Alan<DevExpress.XtraGrid.GridControl>(ekran, "gctPersonel").Controls.OfType<DataGridView>().Single();
+                int sutun = dgv.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "PersonelMaliyetYuzde").Index;
+                dgv.CurrentCell = dgv[sutun, personel.Rows.IndexOf(personel.Select("PersonelKodu = 'MP-01'")[0])];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "-10";
+                List<string> mesajlar = HataGosterIle(() => Tus(dgv.EditingControl, Keys.Enter));
+                Application.DoEvents();
+
+                Assert.Equal(new[] { VTM.ProgramAdi }, mesajlar);
+                Assert.Empty(personel.Select("PersonelKodu = 'MP-01'"));
+                Assert.Equal(satirSayisi - 1, Alan<GridView>(ekran, "grvPersonel").RowCount);
+                Assert.Equal(satirSayisi - 1, dgv.RowCount);
+            }
+        }
+
+        [Fact]
         public void ListeAracSatis_ListsTheOrderAndInvoiceLinesOfTheStockInTheDatesAndPreviewsThem()
         {
             m_objDb.Calistir("INSERT INTO SIPARIS VALUES ('S-1', 'MZ-01', @p0, 'MS-1', 10, 50, 59), ('S-2', 'MZ-01', @p1, 'MS-1', 3, 50, 59)", new DateTime(2026, 12, 3), new DateTime(2026, 11, 1));

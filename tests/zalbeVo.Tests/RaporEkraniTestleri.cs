@@ -35,6 +35,7 @@ namespace zalbeVo.Tests
             Ekle("CariKart", "CariKod, CariKisaUnvan, CariOzelKod1, CariOzelKod2, CariBolge", "R-01", "Ada Gıda", "RK-A", 1, kuzey);
             Ekle("CariKart", "CariKod, CariKisaUnvan, CariOzelKod1, CariOzelKod2, CariBolge", "R-02", "Bora Ltd", "RK-B", 0, kuzey);
             Ekle("CariKart", "CariKod, CariKisaUnvan, CariOzelKod1, CariOzelKod2, CariBolge", "R-03", "Cem Un", "RK-B", 0, guney);
+            Ekle("CariKart", "CariKod, CariKisaUnvan, CariOzelKod1, CariOzelKod2", "R-04", "AYDIN GIDA SANAYI VE TICARET ANONIM SIRKETI", "RK-UZUN", 0);
             object r1 = Cari("R-01"), r2 = Cari("R-02"), r3 = Cari("R-03");
             Ekle("CariHareket", "FirmaNo, CariID, Tarih, Borc, HareketOzelKod", 1, r1, new DateTime(2026, 11, 10), 100, "RH-X");
             Ekle("CariHareket", "FirmaNo, CariID, Tarih, Borc, HareketOzelKod", 1, r1, new DateTime(2026, 12, 5), 300, "");
@@ -242,7 +243,7 @@ namespace zalbeVo.Tests
                 Assert.Equal(0, Listele(ekran).Rows.Count);
                 Assert.Same(Alan<DataTable>(ekran, "RaporSonuc"), Alan<DevExpress.XtraGrid.GridControl>(ekran, "gctRapor").DataSource);
 
-                Aralik(ekran, "lueCari", "R-01", "R-01");
+                Aralik(ekran, "lueCari", "R-01", "R-04");
                 Alan<SimpleButton>(ekran, "cmdYazici").PerformClick();
                 DevExpress.XtraPrinting.PrintingSystem prs = Alan<DevExpress.XtraPrinting.PrintingSystem>(ekran, "prsRapor");
                 Assert.True(prs.PreviewFormEx.Visible);
@@ -253,6 +254,8 @@ namespace zalbeVo.Tests
                 string pdf = YazdirTestleri.Pdf("R-01", prs.PreviewFormEx.Controls.OfType<System.Windows.Forms.ToolStrip>().Single().Items[0].PerformClick, out sayfa);
                 Assert.Contains("Ada G", pdf);
                 Assert.Contains("Bakiye", pdf);
+                // A name longer than its column is cut to it: the next cells keep their texts on the row.
+                Assert.Matches(@"R-04 +AYDIN GIDA [^\n]* 1 RK-UZUN ", pdf);
                 prs.PreviewFormEx.Close();
             }
         }

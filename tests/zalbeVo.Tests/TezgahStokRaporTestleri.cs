@@ -56,12 +56,15 @@ namespace zalbeVo.Tests
             return string.Join(" | ", Enumerable.Range(0, grv.RowCount).Select(i => string.Join(":", alanlar.Select(a => Convert.ToString(grv.GetRowCellValue(i, a))))));
         }
 
-        private static void Onizle(Form rapor)
+        /// <summary>Previews the report; gives the size of its first page.</summary>
+        private static System.Drawing.Size Onizle(Form rapor)
         {
             Alan<SimpleButton>(rapor, "cmdYazdir").PerformClick();
             PrintPreviewFormEx onizleme = Alan<PrintingSystem>(rapor, "prsRapor").PreviewFormEx;
             Assert.NotEmpty(onizleme.PageImages);
+            System.Drawing.Size sayfa = onizleme.PageImages[0].Size;
             onizleme.Close();
+            return sayfa;
         }
 
         private static void Tarihler(Form rapor, DateTime gun0, DateTime gun1)
@@ -85,7 +88,9 @@ namespace zalbeVo.Tests
                 Tarihler(rapor, gun, gun);
                 Assert.Equal("TZS-A:10:4:14:58 | TZS-B:1:0:1:5", Listele(rapor, "bgvRapor", "DepoKod", "MasaMiktar", "BayatMiktar", "ToplamMiktar", "ToplamTutar"));
                 Assert.Equal("Tezgah Stok Bayat Masa Toplam", string.Join(" ", Alan<BandedGridView>(rapor, "bgvRapor").Bands.Select(b => b.Caption)));
-                Onizle(rapor);
+                // The landscape page is previewed whole, wider than high.
+                System.Drawing.Size sayfa = Onizle(rapor);
+                Assert.True(sayfa.Width > sayfa.Height);
 
                 Tarihler(rapor, gun.AddDays(-5), gun.AddDays(-1));
                 Assert.Equal("", Listele(rapor, "bgvRapor", "DepoKod"));
