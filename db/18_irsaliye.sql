@@ -32,6 +32,11 @@ CREATE TABLE IrsaliyeFatura (
     TasiyiciUnvan NVARCHAR(100) NOT NULL DEFAULT ''
 )
 GO
+-- A document's own carrier as the card its carrier ids read (Uzanti.GetTable): the vehicle's plate as
+-- its code, the person's name and surname, TCKN, VKN and title.
+CREATE VIEW IrsaliyeTasiyici AS SELECT FAS_ID AS CariID, TasiyiciPlaka AS CariKod, TasiyiciIsim + ' ' + TasiyiciSoyad AS CariKisaUnvan,
+    TasiyiciTC AS CariOzelKod6, TasiyiciVKN AS CariVergiNo, TasiyiciUnvan AS CariResmiUnvan FROM IrsaliyeFatura
+GO
 CREATE TABLE EvrakKalem (
     Recid BIGINT IDENTITY(1,1) PRIMARY KEY,
     EvrakID BIGINT NOT NULL,

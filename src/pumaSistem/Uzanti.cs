@@ -8,11 +8,14 @@ namespace pumaSistem
     /// <summary>Shorthands of the older data layer on rows and connections.</summary>
     public static class Uzanti
     {
-        /// <summary>The table that holds the cards an id column names (vehicles and accounts are both account cards).</summary>
+        /// <summary>
+        /// The table that holds the cards an id column names: a document's carrier vehicle (plate) and
+        /// person are the carrier columns of its waybill/invoice row, as cards (db/18_irsaliye.sql).
+        /// </summary>
         static readonly Dictionary<string, string> Tablolar = new Dictionary<string, string>
         {
-            { "PLK_TSSB_ID", "CariKart" },
-            { "GCK_CAR_ID", "CariKart" }
+            { "PLK_TSSB_ID", "IrsaliyeTasiyici" },
+            { "GCK_CAR_ID", "IrsaliyeTasiyici" }
         };
 
         /// <summary>The value of the row's column as T; T's default for no row, no such column or NULL.</summary>

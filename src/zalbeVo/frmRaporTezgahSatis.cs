@@ -319,7 +319,8 @@ namespace zalbeVo
         {
             lst.DataSource = null;
             // An emptied list stays unbound: bound, the list box would select its first entry.
-            if (liste.Count > 0) lst.DataSource = liste;
+            // A copy is bound: the form's binding of the list itself would still stand at a removed entry.
+            if (liste.Count > 0) lst.DataSource = new System.Collections.ArrayList(liste);
             lst.DisplayMember = isim;
             RaporTemizle();
         }

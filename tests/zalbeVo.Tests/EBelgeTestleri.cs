@@ -88,6 +88,8 @@ namespace zalbeVo.Tests
                 Assert.Equal("EBT" + m_intYil + "000000002", m_objDb.Calistir("SELECT BelgeNo FROM EBelge WHERE FAS_ID = @p0", fatura2.FisID));
 
                 IrsaliyeFatura irsaliye = Belge(IrsaliyeTip.SatisEIrsaliye, "EB-I1", cari, new object[] { "EB-S1", "Peynir", 2, 50 }, new object[] { "EB-S2", "Ekmek", 10, 3 });
+                // An account card whose id is the waybill's: the waybill, with no carrier, carries no account's code as its plate.
+                m_objDb.Calistir("INSERT INTO CariKart (CariID, CariKod, CariKisaUnvan) SELECT @p0, 'EB-AYNIID', 'Aynı Id' WHERE NOT EXISTS (SELECT 1 FROM CariKart WHERE CariID = @p0)", irsaliye.FisID);
                 Assert.True(EIrsaliyeXML.Olustur(scn, null, irsaliye, kart, eic));
                 XDocument irs = XDocument.Load(Path.Combine(m_objDb.VeriKlasoru, "ebelge", "EIRSALIYE", "EBI" + no + ".xml"));
                 Assert.Equal("EBI" + no, irs.Root.Attribute("ID").Value);
@@ -96,6 +98,14 @@ namespace zalbeVo.Tests
                 Assert.Equal(new[] { "EB-S1:2", "EB-S2:10" }, irs.Root.Descendants("Dispatch").Select(d => d.Descendants("SUB_NUMBER").Single().Value + ":" + d.Descendants("Miktar").Single().Value));
                 Assert.Equal("KKBXXY-1234567890", irs.Root.Descendants("VkntcKkbEtiketi").Single().Value);
                 Assert.Equal(1L, Convert.ToInt64(m_objDb.Calistir("SELECT SonNo FROM EBelgeSeri WHERE Belge = 'EIRSALIYE' AND Anahtar = '918'")));
+                Assert.Equal("", string.Concat(irs.Root.Descendants("PLAKA_BILGISI").Select(p => p.Value)));
+
+                // A waybill with a carrier in its own columns and none kept carries that plate.
+                IrsaliyeFatura irsaliye2 = Belge(IrsaliyeTip.SatisEIrsaliye, "EB-I2", cari, new object[] { "EB-S2", "Ekmek", 1, 3 });
+                m_objDb.Calistir("UPDATE IrsaliyeFatura SET TasiyiciPlaka = '34EB002' WHERE FAS_ID = @p0", irsaliye2.FisID);
+                Assert.True(EIrsaliyeXML.Olustur(scn, null, irsaliye2, kart, eic));
+                XDocument irs2 = XDocument.Load(Path.Combine(m_objDb.VeriKlasoru, "ebelge", "EIRSALIYE", "EBI" + m_intYil + "000000002.xml"));
+                Assert.Equal("34EB002", irs2.Root.Descendants("PLAKA_BILGISI").Single().Value);
             }
         }
 

@@ -102,6 +102,7 @@ namespace zalbeVo.Tests
         {
             DateTime gun = new DateTime(2027, 2, 20);
             Depo("TZR-A", "Tezgah RA");
+            Depo("TZR-B", "Tezgah RB");
             Satis(72001, "Masa", "TZR-A", "TZR-SIMIT", gun, 10, 20);
             Satis(72002, "Masa", "TZR-A", "TZR-SIMIT", gun, 3, 6, true);
             Satis(72003, "Masa", "TZR-B", "TZR-SIMIT", gun, 7, 14);
@@ -120,8 +121,17 @@ namespace zalbeVo.Tests
                 Cagir(rapor, "lueTezgah_ButtonClick", lueTezgah, new ButtonPressedEventArgs(lueTezgah.Properties.Buttons[1]));
                 Assert.Equal("TZR-A:7", Listele(rapor, "bgvRapor", "DepoKod", "ToplamMiktar"));
 
-                // Delete takes the only counter out again: the list stays empty.
+                // Delete on the second (last) of two counters: the first stays, shown by its name, and the result is cleared.
+                lueTezgah.EditValue = "TZR-B";
+                Cagir(rapor, "lueTezgah_ButtonClick", lueTezgah, new ButtonPressedEventArgs(lueTezgah.Properties.Buttons[1]));
+                Assert.Equal("TZR-A:7 | TZR-B:7", Listele(rapor, "bgvRapor", "DepoKod", "ToplamMiktar"));
                 ListBoxControl lstTezgah = Alan<ListBoxControl>(rapor, "lstTezgah");
+                lstTezgah.SelectedIndex = 1;
+                Assert.Empty(HataGosterIle(() => Tus(lstTezgah, Keys.Delete)));
+                Assert.Equal(new[] { "Tezgah RA" }, lstTezgah.Items.Cast<object>().Select(lstTezgah.GetItemText));
+                Assert.Null(Alan<DevExpress.XtraGrid.GridControl>(rapor, "gctRapor").DataSource);
+
+                // Delete takes the only counter out again: the list stays empty.
                 lstTezgah.SelectedIndex = 0;
                 Assert.Empty(HataGosterIle(() => Tus(lstTezgah, Keys.Delete)));
                 Assert.Empty(lstTezgah.Items);
