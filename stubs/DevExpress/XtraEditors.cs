@@ -469,8 +469,20 @@ namespace DevExpress.XtraEditors
             Reshow();
         }
 
-        ToolStripDropDown acilir;
+        Acilir acilir;
         MonthCalendar takvim;
+
+        /// <summary>
+        /// The calendar's drop-down. Kapat closes it as Escape does: Mono's Close only hides it and leaves it
+        /// the message loop's keyboard owner, which takes the keys and, once disposed with its box, ends the loop.
+        /// </summary>
+        class Acilir : ToolStripDropDown
+        {
+            public void Kapat() { ProcessDialogKey(Keys.Escape); Close(); }
+
+            /// <summary>Only Escape is the drop-down's; the arrows and Enter go on to the calendar (the drop-down took them for its item).</summary>
+            protected override bool ProcessDialogKey(Keys keyData) => keyData == Keys.Escape && base.ProcessDialogKey(keyData);
+        }
 
         /// <summary>Drops down a month calendar under the box; the day clicked (or Enter on it) becomes the value.</summary>
         void Takvim()
@@ -479,7 +491,7 @@ namespace DevExpress.XtraEditors
             if (acilir == null)
             {
                 takvim = new MonthCalendar { MaxSelectionCount = 1 };
-                acilir = new ToolStripDropDown { Padding = Padding.Empty };
+                acilir = new Acilir { Padding = Padding.Empty };
                 acilir.Items.Add(new ToolStripControlHost(takvim) { Margin = Padding.Empty, Padding = Padding.Empty });
                 takvim.DateSelected += (s, e) => Sec(e.Start);
                 takvim.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Sec(takvim.SelectionStart); };
@@ -489,9 +501,9 @@ namespace DevExpress.XtraEditors
             takvim.Focus();
         }
 
-        void Sec(DateTime gun) { acilir.Close(); EditValue = gun.Date; Inner.Focus(); }
+        void Sec(DateTime gun) { acilir.Kapat(); EditValue = gun.Date; Inner.Focus(); }
 
-        protected override void Dispose(bool disposing) { if (disposing) acilir?.Dispose(); base.Dispose(disposing); }
+        protected override void Dispose(bool disposing) { if (disposing && acilir != null) { acilir.Kapat(); acilir.Dispose(); } base.Dispose(disposing); }
 
         static object ToDate(object v)
         {

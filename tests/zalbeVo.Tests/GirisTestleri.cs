@@ -115,19 +115,45 @@ namespace zalbeVo.Tests
         internal static void Tus(Control kontrol, Keys tus)
         {
             IntPtr pencere = kontrol.Handle;
-            // As the message loop does: the control and its form may take the key first (ProcessCmdKey, ProcessDialogKey).
+            // As the message loop does (outside Dongude): the control and its form may take the key first (ProcessCmdKey, ProcessDialogKey).
             Message m = Message.Create(pencere, 0x0100, (IntPtr)tus, IntPtr.Zero);
-            if (kontrol.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed) Gonder(pencere, 0x0100, (IntPtr)tus, IntPtr.Zero);
+            if (dongude || kontrol.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed) Gonder(pencere, 0x0100, (IntPtr)tus, IntPtr.Zero);
             Gonder(pencere, 0x0101, (IntPtr)tus, IntPtr.Zero);
         }
 
-        /// <summary>Posts the message to the window and lets the message loop handle it.</summary>
+        /// <summary>Posts the message to the window; outside Dongude, handles it at once.</summary>
         private static void Gonder(IntPtr pencere, int mesaj, IntPtr wParam, IntPtr lParam)
         {
             Type mesajTip = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
             MethodInfo gonder = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), mesajTip, typeof(IntPtr), typeof(IntPtr) }, null);
             gonder.Invoke(null, new object[] { pencere, Enum.ToObject(mesajTip, mesaj), wParam, lParam });
-            Application.DoEvents();
+            if (!dongude) Application.DoEvents();
+        }
+
+        private static bool dongude;
+
+        /// <summary>
+        /// Runs the steps one after the other in a message loop of Windows Forms' own (the main window shown
+        /// modally), so that the clicks and keys they post go through the loop as a user's do.
+        /// </summary>
+        internal static void Dongude(Form ana, params Action[] adimlar)
+        {
+            int sira = 0;
+            Exception hata = null;
+            Timer zamanlayici = new Timer { Interval = 300 };
+            zamanlayici.Tick += delegate
+            {
+                zamanlayici.Stop();
+                try { adimlar[sira++](); }
+                catch (Exception e) { hata = e; }
+                if (hata == null && sira < adimlar.Length) zamanlayici.Start();
+                else ana.Close();
+            };
+            ana.Shown += delegate { zamanlayici.Start(); };
+            dongude = true;
+            try { ana.ShowDialog(); }
+            finally { dongude = false; zamanlayici.Dispose(); }
+            if (hata != null) throw new Exception(hata.Message, hata);
         }
 
         private static frmLogin Giris(string firma, string kullanici, string sifre)

@@ -131,6 +131,57 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
+        public void Staff_AfterADayIsPickedFromTheCalendarTheScreenClosesAndTheNextOneTakesKeysAndItsPickedDay()
+        {
+            DateTime onuncu = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 10);
+            frmPersonelTanim form = null;
+            DateEdit tarih = null;
+            Func<string, TextBox> kutu = ad => Alan<Control>(form, ad).Controls.OfType<TextBox>().Single();
+            using (frmMain ana = new frmMain())
+            {
+                // Each step's clicks and keys are handled by the program's loop before the next step.
+                Action ac = () => Tikla(ana, "bbiPersonel");
+                Action acildi = () =>
+                {
+                    form = ana.MdiChildren.OfType<frmPersonelTanim>().Single();
+                    tarih = Alan<DateEdit>(form, "dteFiiliIseGirisTarihi");
+                };
+                Dongude(ana, ac,
+                    () => { acildi(); Tikla(Alan<Button>(tarih, "drop"), new Point(5, 5)); },
+                    () =>
+                    {
+                        MonthCalendar takvim = Alan<MonthCalendar>(tarih, "takvim");
+                        Point gun = Enumerable.Range(0, takvim.Width * takvim.Height).Select(i => new Point(i % takvim.Width, i / takvim.Width))
+                            .First(p => takvim.HitTest(p).HitArea == MonthCalendar.HitArea.Date && takvim.HitTest(p).Time.Date == onuncu);
+                        Tikla(takvim, gun);
+                    },
+                    () =>
+                    {
+                        Assert.Equal(onuncu, tarih.DateTime);
+                        form.Close();
+                    },
+                    ac,
+                    () =>
+                    {
+                        acildi();
+                        Tikla(kutu("teCariKod"), new Point(5, 5));
+                        foreach (char c in "4455") Tus(kutu("teCariKod"), Keys.D0 + (c - '0'));
+                        Tikla(kutu("teCariKisaUnvan"), new Point(5, 5));
+                    },
+                    () =>
+                    {
+                        Yaz(form, "teCariKisaUnvan", "Selin Ak");
+                        Tikla(kutu("dteFiiliIseGirisTarihi"), new Point(5, 5));
+                        Tus(kutu("dteFiiliIseGirisTarihi"), Keys.F4);
+                    },
+                    () => Tus(Alan<MonthCalendar>(tarih, "takvim"), Keys.Up),
+                    () => Tus(Alan<MonthCalendar>(tarih, "takvim"), Keys.Enter),
+                    () => MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdCariKaydet").PerformClick()));
+            }
+            Assert.Equal(DateTime.Today.AddDays(-7), Convert.ToDateTime(m_objDb.Calistir("SELECT CariOzelKod35 FROM CariKart WHERE CariKod = '4455'")));
+        }
+
+        [Fact]
         public void Staff_AnUnknownCodeBlanksTheFormForANewCard()
         {
             m_objDb.Calistir("INSERT INTO CariKart (CariKod, CariKisaUnvan, CariTipi, CariOzelKod1) VALUES ('P-100', 'Ali Veli', 3, 'Şoför')");
