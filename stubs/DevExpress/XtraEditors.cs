@@ -495,15 +495,19 @@ namespace DevExpress.XtraEditors
                 acilir.Items.Add(new ToolStripControlHost(takvim) { Margin = Padding.Empty, Padding = Padding.Empty });
                 takvim.DateSelected += (s, e) => Sec(e.Start);
                 takvim.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Sec(takvim.SelectionStart); };
+                acilir.Closed += Kapandi;
             }
             takvim.SetDate(EditValue is DateTime d ? d : DateTime.Today);
             acilir.Show(this, new Point(0, Height));
             takvim.Focus();
         }
 
-        void Sec(DateTime gun) { acilir.Kapat(); EditValue = gun.Date; Inner.Focus(); }
+        void Sec(DateTime gun) { acilir.Kapat(); EditValue = gun.Date; }
 
-        protected override void Dispose(bool disposing) { if (disposing && acilir != null) { acilir.Kapat(); acilir.Dispose(); } base.Dispose(disposing); }
+        /// <summary>Closed, with a pick or without (Escape, a click elsewhere), the calendar gives the keyboard back to the box, its date selected (the hidden calendar kept it).</summary>
+        void Kapandi(object sender, ToolStripDropDownClosedEventArgs e) { Inner.Focus(); ((TextBox)Inner).SelectAll(); }
+
+        protected override void Dispose(bool disposing) { if (disposing && acilir != null) { acilir.Closed -= Kapandi; acilir.Kapat(); acilir.Dispose(); } base.Dispose(disposing); }
 
         static object ToDate(object v)
         {

@@ -121,6 +121,13 @@ namespace zalbeVo.Tests
             Gonder(pencere, 0x0101, (IntPtr)tus, IntPtr.Zero);
         }
 
+        /// <summary>Presses the key where the keyboard is (the window that has the focus).</summary>
+        internal static void Tus(Keys tus)
+        {
+            Type xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            Tus(Control.FromHandle((IntPtr)xplat.GetMethod("GetFocus", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(null, null)), tus);
+        }
+
         /// <summary>Posts the message to the window; outside Dongude, handles it at once.</summary>
         private static void Gonder(IntPtr pencere, int mesaj, IntPtr wParam, IntPtr lParam)
         {

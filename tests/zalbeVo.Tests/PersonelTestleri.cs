@@ -131,7 +131,7 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
-        public void Staff_AfterADayIsPickedFromTheCalendarTheScreenClosesAndTheNextOneTakesKeysAndItsPickedDay()
+        public void Staff_AfterADayIsPickedFromTheCalendarTheScreenClosesAndTheNextOneTakesKeysAndItsPickedDayWhichACalendarClosedByEscapeKeeps()
         {
             DateTime onuncu = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 10);
             frmPersonelTanim form = null;
@@ -176,6 +176,11 @@ namespace zalbeVo.Tests
                     },
                     () => Tus(Alan<MonthCalendar>(tarih, "takvim"), Keys.Up),
                     () => Tus(Alan<MonthCalendar>(tarih, "takvim"), Keys.Enter),
+                    // Opened again, moved and closed by Escape: Enter, sent where the keyboard is, keeps the box's day.
+                    () => Tus(Keys.F4),
+                    () => Tus(Keys.Down),
+                    () => Tus(Keys.Escape),
+                    () => Tus(Keys.Enter),
                     () => MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdCariKaydet").PerformClick()));
             }
             Assert.Equal(DateTime.Today.AddDays(-7), Convert.ToDateTime(m_objDb.Calistir("SELECT CariOzelKod35 FROM CariKart WHERE CariKod = '4455'")));
