@@ -131,7 +131,7 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
-        public void Staff_AfterADayIsPickedFromTheCalendarTheScreenClosesAndTheNextOneTakesKeysAndItsPickedDayWhichACalendarClosedByEscapeKeeps()
+        public void Staff_AfterADayIsPickedFromTheCalendarTheScreenClosesAndTheNextOneTakesKeysAndItsPickedDayWhichACalendarClosedByEscapeOrAClickElsewhereKeeps()
         {
             DateTime onuncu = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 10);
             frmPersonelTanim form = null;
@@ -180,6 +180,11 @@ namespace zalbeVo.Tests
                     () => Tus(Keys.F4),
                     () => Tus(Keys.Down),
                     () => Tus(Keys.Escape),
+                    () => Tus(Keys.Enter),
+                    // So when it is closed by a click on an empty part of the panel.
+                    () => Tus(Keys.F4),
+                    () => Tus(Keys.Down),
+                    () => Tikla(Alan<Control>(form, "pnlCari"), new Point(tarih.Right + 5, tarih.Top + 5)),
                     () => Tus(Keys.Enter),
                     () => MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdCariKaydet").PerformClick()));
             }
