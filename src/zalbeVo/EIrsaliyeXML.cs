@@ -612,8 +612,8 @@ namespace zalbeVo
                 }
                 xml.WriteLine("\t\t\t<FIYAT1>" + XmlMetin(fiyat) + "</FIYAT1>");
                 // The colour is the part of the file name before the first underscore; a stock
-                // item with no file name gets an empty colour.
-                string renk = stok.Dosya == null ? "" : stok.Dosya.Substring(0, stok.Dosya.IndexOf('_'));
+                // item with no file name, or a name with no underscore, gets an empty colour.
+                string renk = stok.Dosya == null || stok.Dosya.IndexOf('_') < 0 ? "" : stok.Dosya.Substring(0, stok.Dosya.IndexOf('_'));
                 xml.WriteLine("\t\t\t<RENK>" + XmlMetin(renk) + "</RENK>");
                 xml.WriteLine("\t\t</DeliveredItem>");
                 xml.WriteLine("\t\t<DeliveredQuantity>");

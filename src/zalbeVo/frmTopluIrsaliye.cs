@@ -224,11 +224,13 @@ namespace zalbeVo
         }
 
         /// <summary>
-        /// Cancelling only clears the lines grid; header fields keep their values.
+        /// Cancelling starts over: a new document with no lines and the serial open again; the other
+        /// header fields keep their values.
         /// </summary>
         void cmdIptal_Click(object sender, EventArgs e)
         {
             TopluIrsaliye_Temizle();
+            TopluIrsaliye_Yeni();
         }
 
         void cmdYazdir_Click(object sender, EventArgs e)

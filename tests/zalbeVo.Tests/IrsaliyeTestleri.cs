@@ -83,6 +83,13 @@ namespace zalbeVo.Tests
                 Assert.Contains("Somun 6,00 AD x 2,50", metin);
                 Assert.Contains("15,00", metin);
 
+                // İptal starts over: no lines, the serial open to load a document again.
+                Alan<SimpleButton>(irs, "cmdIptal").PerformClick();
+                Assert.True(Alan<TextEdit>(irs, "teSeriNo").Enabled);
+                Assert.Equal(0, kalem.RowCount);
+                Irsaliye(ana, "TI-0001");
+                Assert.Equal("TI-S1/Somun/6/AD/2,5/15", Kalemler(kalem));
+
                 MesajlariYanitla(() => Alan<SimpleButton>(irs, "cmdSil").PerformClick());
                 Assert.Equal("0", m_objDb.Calistir("SELECT COUNT(*) FROM IrsaliyeFatura WHERE FisSeri = 'TI-0001'").ToString());
                 Assert.Equal(0, kalem.RowCount);
