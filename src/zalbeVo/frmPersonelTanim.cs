@@ -460,13 +460,11 @@ namespace zalbeVo
         /// </summary>
         private void cmdCariSil_Click(object sender, EventArgs e)
         {
-            string CariKod = teCariKod.Text;
-
             if (teCariKod.Enabled == false && Ortam.VeriSilMi("Personel Kartını Silmek İstiyor musunuz?") == true)
             {
-                // The card is looked up again in the account pool by code. Only a positive CariID
-                // is marked for deletion, stamped with the user and time.
-                CariKart psn = CariHavuzu.Ara(CariKod);
+                // The staff card on screen, not any account of its code, is marked for deletion. Only
+                // a positive CariID is marked, stamped with the user and time.
+                CariKart psn = PersonelListesi[0];
                 if (psn.CariID > 0)
                 {
                     CariKart Personel = new CariKart();

@@ -194,7 +194,7 @@ namespace zalbeVo.Tests
         [Fact]
         public void Staff_AnUnknownCodeBlanksTheFormForANewCard()
         {
-            m_objDb.Calistir("INSERT INTO CariKart (CariKod, CariKisaUnvan, CariTipi, CariOzelKod1) VALUES ('P-100', 'Ali Veli', 3, 'Şoför')");
+            m_objDb.Calistir("INSERT INTO CariKart (CariKod, CariKisaUnvan, CariTipi, CariOzelKod1) VALUES ('P-100', 'Ali Veli', 3, 'Şoför'), ('P-YENI', 'Müşteri', 1, '')");
             using (frmMain ana = new frmMain())
             {
                 ana.Show();
@@ -211,6 +211,12 @@ namespace zalbeVo.Tests
                 Cagir(form, "teCariKod_Leave", kod, EventArgs.Empty);
                 Assert.Equal("", Oku(form, "teCariKisaUnvan"));
                 Assert.Equal("P-YENI", kod.EditValue);
+
+                // A staff card that shares its code with another account: Sil deletes the staff card only.
+                MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdCariKaydet").PerformClick());
+                MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdCariSil").PerformClick());
+                Assert.Equal(3L, Convert.ToInt64(m_objDb.Calistir("SELECT CariKartDurum FROM CariKart WHERE CariKod = 'P-YENI' AND CariTipi = 3")));
+                Assert.NotEqual(3L, Convert.ToInt64(m_objDb.Calistir("SELECT CariKartDurum FROM CariKart WHERE CariKod = 'P-YENI' AND CariTipi = 1")));
             }
         }
 
