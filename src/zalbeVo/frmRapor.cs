@@ -683,7 +683,7 @@ namespace zalbeVo
         /// </summary>
         private void lueStokTip_EditValueChanged(object sender, EventArgs e)
         {
-            if (lueStokTip.ItemIndex == 0)
+            if (StokHavuzu.ReferansTanim_ByTabloReferans(Convert.ToString(lueStokTip.EditValue)) == null)
             {
                 ((DataTable)(lueStok0.Properties.DataSource)).DefaultView.RowFilter = "";
                 lueStok0.EditValue = lueStok0.Properties.NullValuePrompt;

@@ -280,6 +280,19 @@ namespace zalbeVo.Tests
                 tip.EditValue = "0";
                 Assert.Contains("R-02", cariler.Cast<DataRowView>().Select(r => r["CariKod"]));
             }
+            // A stock type other than a reference lists every stock again.
+            m_objDb.Calistir("DELETE FROM ReferansTanim WHERE TabloReferans = 'RRAF'");
+            Ekle("ReferansTanim", "Tablo, TabloReferans, TabloReferansBilgi, Sira", "STOK", "RRAF", "Raf", 1);
+            Ekle("ReferansDeger", "Tablo, KartID, TabloReferans, Deger", "STOK", m_objDb.Calistir("SELECT StokID FROM StokKarti WHERE StokKod = '9101'"), "RRAF", 2);
+            using (frmRapor ekran = Ekran("STOK"))
+            {
+                LookUpEdit tip = Alan<LookUpEdit>(ekran, "lueStokTip");
+                DataView stoklar = ((DataTable)Alan<LookUpEdit>(ekran, "lueStok1").Properties.DataSource).DefaultView;
+                tip.EditValue = "RRAFID";
+                Assert.DoesNotContain("9102", stoklar.Cast<DataRowView>().Select(r => r["KOD"]));
+                tip.EditValue = "1";
+                Assert.Contains("9102", stoklar.Cast<DataRowView>().Select(r => r["KOD"]));
+            }
         }
     }
 }
