@@ -23,6 +23,7 @@ namespace zalbeVo
         DataTable CSTipTablo;
         DataTable CSDurumTablo;
         DataTable RaporSonuc;
+        bool DuzenYuklendi;
         #endregion
 
         #region Nesneler
@@ -117,10 +118,12 @@ group by firin_cs.tip_id, tips.cs_tip_ad, firin_cs.cs_durum, firins.cs_durum_ad
 
             linkYazdir.Landscape = false;
 
-            // Saving the layout under "GL0" and then loading it back gives both report forms the
-            // same stored layout key.
-            GV.GorunumDuzeniKaydet(grvRapor, "GL0");
-            GV.GorunumDuzeniYukle(grvRapor, "GL0");
+            // The layout is kept under "GL1" (the statement keeps its own under "GL0"). The first
+            // listing lays the grid out as the user's stored layout says; from the next one on, the
+            // arrangement shown is stored first.
+            if (DuzenYuklendi) GV.GorunumDuzeniKaydet(grvRapor, "GL1");
+            GV.GorunumDuzeniYukle(grvRapor, "GL1");
+            DuzenYuklendi = true;
         }
 
         private void frmRaporCSDurum_Load(object sender, EventArgs e)

@@ -24,6 +24,7 @@ namespace zalbeVo
         DataTable CSTipTablo;
         DataTable CSIslemTablo;
         DataTable RaporSonuc;
+        bool DuzenYuklendi;
         #endregion
 
         #region Nesneler
@@ -148,8 +149,11 @@ where firin_cs.cs_in_tarih between CONVERT(smalldatetime, '" + tarokbas.ToString
             // Landscape because this view lists every firin_cs column, wider than the summary.
             linkYazdir.Landscape = true;
 
-            GV.GorunumDuzeniKaydet(grvRapor, "GL0");
+            // The first listing lays the grid out as the user's stored layout says; from the next
+            // one on, the arrangement shown is stored first.
+            if (DuzenYuklendi) GV.GorunumDuzeniKaydet(grvRapor, "GL0");
             GV.GorunumDuzeniYukle(grvRapor, "GL0");
+            DuzenYuklendi = true;
         }
 
         private void frmRaporCSEkstre_Load(object sender, EventArgs e)

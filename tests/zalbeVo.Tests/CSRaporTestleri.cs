@@ -34,6 +34,10 @@ namespace zalbeVo.Tests
                 tip, durum, tarih, yon, aksesuar, nakis, musamba, jari);
         }
 
+        /// <summary>The user's stored layout of the key: the column's width.</summary>
+        private void Duzen(string anahtar, string kolon, int genislik) =>
+            m_objDb.Calistir("DELETE FROM GorunumDuzeni WHERE Anahtar = @p0; INSERT INTO GorunumDuzeni (KullaniciKodu, Anahtar, Duzen) VALUES (1, @p0, @p1)", anahtar, kolon + "\t0\t" + genislik);
+
         private static T Ekran<T>(frmMain ana, string dugme) where T : Form
         {
             Alan<BarButtonItem>(ana, dugme).PerformClick();
@@ -71,11 +75,14 @@ namespace zalbeVo.Tests
             Cs(tip, portfoy, gun, GlobalSabitler.CS_GELEN, 1, 2, 3, 4);
             Cs(tip, odendi, gun.AddHours(15), GlobalSabitler.CS_GOREN, 5);
             Cs(tip, odendi, gun.AddDays(1), GlobalSabitler.CS_GELEN, 100);
+            Duzen("GL1", "cs_durum_ad", 140);
             using (frmMain ana = new frmMain())
             {
                 ana.Show();
                 frmRaporCSDurum rapor = Ekran<frmRaporCSDurum>(ana, "bbiRASCSDurum");
                 Assert.Equal("CS-D1-ODENDI:5 CS-D1-PORTFOY:10", DurumListele(rapor, tip, gun, null));
+                // The first listing lays the grid out as the user's stored layout says.
+                Assert.Equal(140, Alan<GridView>(rapor, "grvRapor").Columns["cs_durum_ad"].Width);
                 Assert.Equal("CS-D1-PORTFOY:10", DurumListele(rapor, tip, gun, portfoy));
             }
         }
@@ -89,11 +96,13 @@ namespace zalbeVo.Tests
             Cs(tip, 0, gun.AddDays(1), GlobalSabitler.CS_GOREN, 2);
             Cs(tip, 0, gun.AddDays(3), GlobalSabitler.CS_GELEN, 3);
             Cs(diger, 0, gun, GlobalSabitler.CS_GELEN, 4);
+            Duzen("GL0", "cs_in_tarih", 130);
             using (frmMain ana = new frmMain())
             {
                 ana.Show();
                 frmRaporCSEkstre rapor = Ekran<frmRaporCSEkstre>(ana, "bbiRASCSEkstre");
                 Assert.Equal("1 2", EkstreListele(rapor, tip, gun, gun.AddDays(2)));
+                Assert.Equal(130, Alan<GridView>(rapor, "grvRapor").Columns["cs_in_tarih"].Width);
                 Assert.Equal("1", EkstreListele(rapor, tip, gun, gun.AddDays(2), false));
             }
         }
