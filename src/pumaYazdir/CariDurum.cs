@@ -66,7 +66,7 @@ WHERE CHH.CariId=#CariId AND CHH.HizmetSatir IS NULL AND CHH.HamSatir IS NULL AN
                 }
             } else {
                 if (alacak-borc < kurus * -1) {
-                    bakiye = 0m; _borcalacak = "Borç";
+                    bakiye = borc - alacak; _borcalacak = "Borç";
                 } else if (alacak-borc > kurus) {
                     bakiye=alacak-borc; _borcalacak = "Alacak";
                 } else {
@@ -75,12 +75,12 @@ WHERE CHH.CariId=#CariId AND CHH.HizmetSatir IS NULL AND CHH.HamSatir IS NULL AN
             }
             // The short form is the first letter, "B" or "A", or empty when settled.
             m_strBorcAlacak = _borcalacak; m_strBorcAlacakKisa = _borcalacak.Length > 0 ? _borcalacak.Substring(0,1) : "";
-            // Figure forms drop the " TL" suffix that the word forms keep.
-            m_strBorc = pumaSistem.SistemMetot.ParaToWords(borc).Replace(" TL","");
+            // Figure forms are the amount in figures (n2, as the printed items), word forms spell it out.
+            m_strBorc = String.Format("{0:n2}", borc);
             m_strBorcYazi = pumaSistem.SistemMetot.ParaToWords(borc);
-            m_strAlacak = pumaSistem.SistemMetot.ParaToWords(alacak).Replace(" TL","");
+            m_strAlacak = String.Format("{0:n2}", alacak);
             m_strAlacakYazi = pumaSistem.SistemMetot.ParaToWords(alacak);
-            m_strBakiye = pumaSistem.SistemMetot.ParaToWords(bakiye).Replace(" TL","");
+            m_strBakiye = String.Format("{0:n2}", bakiye);
             m_strBakiyeYazi = pumaSistem.SistemMetot.ParaToWords(bakiye);
         }
     }

@@ -100,9 +100,9 @@ namespace pumaYazdir {
                     else parabirim_g = new Doviz(scn, trn, Convert.ToString(rowCari["DovizTip"])).ParaBirim;
                     break;
                 default:
-                    // Here the factor is 0.01, so amounts round to whole hundreds: 1234.56 becomes
-                    // 1200.
-                    kurus = 100m;kurusbasamak = 0.01m;
+                    // No kuruş here: amounts round to whole units, as the low rates above: 1234.56
+                    // becomes 1235.
+                    kurus = 100m;kurusbasamak = 1;
                     if(Convert.ToString(rowCari["DovizTip"]).Trim() == (Program.Muhasebe?D._00.MUHASEBE_DOVIZ_BIRIM:D._00.MALI_DOVIZ_BIRIM))
                         parabirim_g = SistemBilgi.ParaBirim;
                     else parabirim_g = new Doviz(scn, trn, Convert.ToString(rowCari["DovizTip"])).ParaBirim;

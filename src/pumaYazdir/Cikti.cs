@@ -47,11 +47,11 @@ namespace pumaYazdir {
             m_datNesne.Columns.Add("N", Type.GetType("System.Object"));
             m_datNesne.Columns.Add("K", Type.GetType("System.Boolean"));
             //
-            if (m_objDizayn.SahaListe.Count == 0 && m_objDizayn.KolonListe.Count == 0) return;
-            m_objSahaTaslak.Yukle();
-            //
             m_penBlack = new Pen(Color.Black);
             m_sbrBlack = new SolidBrush(Color.Black);
+            //
+            if (m_objDizayn.SahaListe.Count == 0 && m_objDizayn.KolonListe.Count == 0) return;
+            m_objSahaTaslak.Yukle();
         }
         /// <summary>
         /// A box design: its boxes are written with each page (not kept in the fixed layer); the lines

@@ -194,9 +194,7 @@ namespace pumaYazdir
             SahaEkle("Cari", "Adres->Adres", "Cari Adres", false);
             SahaEkle("Cari", "VergiDaire", "Cari Vergi Daire", false);
             SahaEkle("Cari", "VergiNo", "Cari Vergi No", false);
-            // Several fields here and in EvrakEkle have an empty path, which still yields codes
-            // like "Cari_" that collide with each other.
-            SahaEkle("Cari", "", "Cari Defter Tip", false);
+            SahaEkle("Cari", "DefterTip", "Cari Defter Tip", false);
         }
 
         private void PersonelEkle()
@@ -221,11 +219,11 @@ namespace pumaYazdir
         private void EvrakEkle()
         {
             SahaEkle("CariEvrak", "Kod", "Evrak Kod", false);
-            SahaEkle("CariEvrak", "", "Evrak Tip", false);
-            SahaEkle("CariEvrak", "", "Evrak Seri No", false);
-            SahaEkle("CariEvrak", "", "Evrak Tarihi", false);
-            SahaEkle("CariEvrak", "", "Ödeme Yöntem", false);
-            SahaEkle("CariEvrak", "", "Ödeme No", false);
+            SahaEkle("CariEvrak", "Tip", "Evrak Tip", false);
+            SahaEkle("CariEvrak", "SeriNo", "Evrak Seri No", false);
+            SahaEkle("CariEvrak", "Tarih", "Evrak Tarihi", false);
+            SahaEkle("CariEvrak", "OdemeYontem", "Ödeme Yöntem", false);
+            SahaEkle("CariEvrak", "OdemeNo", "Ödeme No", false);
             SahaEkle("CariEvrak", "CariID/Cari/Cari", "Evrak Cari Kod", false);
             SahaEkle("CariEvrak", "CariID/Cari/Isim", "Evrak Cari İsim", false);
             SahaEkle("CariEvrak", "CariID/KalemAlan", "Evrak Cari Değer", false);
@@ -235,8 +233,8 @@ namespace pumaYazdir
             SahaEkle("CariEvrak", "CariID/KalemToplam1", "Evrak Cari Toplam 1", false);
             SahaEkle("CariEvrak", "CariID/KalemToplam2", "Evrak Cari Toplam 2", false);
             SahaEkle("CariEvrak", "CariID/CarpimAlan", "Evrak Cari Çarpım Alan", false);
-            SahaEkle("CariEvrak", "", "Evrak Toplam 1", false);
-            SahaEkle("CariEvrak", "", "Evrak Toplam 2", false);
+            SahaEkle("CariEvrak", "KalemToplam1", "Evrak Toplam 1", false);
+            SahaEkle("CariEvrak", "KalemToplam2", "Evrak Toplam 2", false);
             SahaEkle("CariEvrak", "GenelOzellik", "Evrak Genel Özellik", false);
             SahaEkle("CariEvrak", "GenelDisplay", "Evrak Genel Özellik", false);
             SahaEkle("CariEvrak", "UserDevice/HardDiskNo", "Uygulama Çalistirdiği Bilgisyar Sabit Disk Seri No", false);

@@ -135,11 +135,14 @@ namespace pumaYazdir
                         object val = scm.ExecuteScalar();
                         scm.Dispose();
                                     
-                        // A null scalar shows "****"; the date markers below then parse that text
-                        // as an integer, which throws.
-                        if (val == null)
+                        // No row or a NULL shows "****"; the markers below turn only a whole number
+                        // of days, any other value stays as it is.
+                        if (val == null || Convert.IsDBNull(val))
                             val = "****";
                         m_objDizayn.Kutular[(string)vty["Field2"]] = val.ToString();
+                        int gun;
+                        if (!int.TryParse(val.ToString(), out gun))
+                            continue;
                                     
                         if (vty["Value2"].ToString().Contains("#OzelGunSayisi"))
                         {

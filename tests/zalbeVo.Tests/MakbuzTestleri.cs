@@ -135,6 +135,21 @@ namespace zalbeVo.Tests
             Assert.Contains("201", metin);
             DateTime teslim = pumaSistem.AksiyonDate.DateAddWorkingDays(DateTime.Now, 3);
             Assert.Matches(teslim.ToString("dd") + " .+ " + teslim.Year, metin);
+            // A formula of no row (under a date marker) and one of NULL: both boxes show "****".
+            using (SqlConnection scn = Baglanti())
+            {
+                pumaYazdir.Dizayn dizayn = new pumaYazdir.Dizayn(pumaYazdir.EvrakTip.StokTransfer);
+                dizayn.Yukle(scn, null, "STOKTRANSFER");
+                dizayn.Sabit.Select("Field2 = 'TESLIM'")[0]["Sql"] = "SELECT 3 FROM StokDepo WHERE DepoID = 0";
+                dizayn.Sabit.Select("Field2 = 'HAREKET'")[0]["Sql"] = "SELECT NULL";
+                dizayn.Kaydet(scn, null, "MK-TR0");
+            }
+            metin = Pdfler(() =>
+            {
+                using (SqlConnection scn = Baglanti())
+                    new pumaYazdir.StokTransfer(scn, null, "MK-TR0", gun, 7701).Yazdir(null, false);
+            }, "MK TRANSFER UN")[0];
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(metin, @"\*\*\*\*").Count);
         }
 
         [Fact]

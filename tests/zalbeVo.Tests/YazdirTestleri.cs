@@ -109,6 +109,10 @@ namespace zalbeVo.Tests
             Assert.Contains("YZ-H1 HAREKET ALICI", metin);
             Assert.Contains("96,00", metin);
             Assert.Contains("DOKSANALTI TL Alacak", metin);
+            // A rounding setting of none of the kuruş kinds rounds to whole units.
+            m_objDb.Calistir("ALTER FUNCTION dbo.ParaKurus() RETURNS NVARCHAR(20) AS BEGIN RETURN 'TAM' END");
+            try { Assert.Contains("1.235,00", Ekrandan(Hareket(Cari("YZ-H2", "TAM ALICI"), "YZ-H2", 1234.56, 0), "cmdHareketYazdir", "YZ-H2", out sayfa)); }
+            finally { m_objDb.Calistir("ALTER FUNCTION dbo.ParaKurus() RETURNS NVARCHAR(20) AS BEGIN RETURN 'KURUS' END"); }
         }
 
         [Fact]
@@ -129,12 +133,24 @@ namespace zalbeVo.Tests
                 string metin = Pdf("YZ-M1", () => Alan<SimpleButton>(mektup, "cmdOlustur").PerformClick(), out int sayfa);
                 Assert.Equal(2, sayfa);
                 Assert.Contains("YZ-M1 MEKTUP BIR", metin);
-                Assert.Contains("ÜÇYÜZDOKSAN KIRK KURU", metin);
+                Assert.Contains("OLAN 390,40 BORÇLA", metin);
                 Assert.Contains("BORÇLA BORÇLU", metin);
                 Assert.Contains("YZ-M2 MEKTUP IKI", metin);
                 Assert.Contains("DOKSANALTI TL Alacak", metin);
                 Assert.Contains("31-12-2027", metin);
                 Assert.DoesNotContain("YZ-M3", metin);
+                // A design with no fields and no columns: the letter and its address column still print.
+                using (SqlConnection scn = new SqlConnection(m_objDb.ConnStr))
+                {
+                    scn.Open();
+                    Dizayn bos = new Dizayn(EvrakTip.EkstreMektup);
+                    bos.Yukle(scn, null, "YZ-BOS");
+                    bos.EvrakTipi = "ekstremektup";
+                    bos.Kaydet(scn, null, "YZ-BOS");
+                }
+                Alan<ComboBoxEdit>(mektup, "cbeMektup").Text = "YZ-BOS";
+                Alan<LookUpEdit>(mektup, "lueCariKod1").EditValue = "YZ-M1";
+                Assert.Contains("Adres Bilgileri", Pdf("KODUNUZ : YZ-M1", () => Alan<SimpleButton>(mektup, "cmdOlustur").PerformClick(), out sayfa));
             }
         }
 
@@ -153,13 +169,16 @@ namespace zalbeVo.Tests
                 okunan.Yukle(scn, null, "YZ-DZ");
                 Assert.Equal(dizayn.ToJSON(), okunan.ToJSON());
                 Assert.Contains("YZ-DZ", Dizayn.KodListe(scn, null, EvrakTip.CariEvrak));
+                // Each field of the catalogue has its own code, so its name is found by it.
+                SahaTaslak taslak = new SahaTaslak(EvrakTip.CariEvrak);
+                Assert.Equal(taslak.Sahalar.Count, taslak.Sahalar.Select(s => s.Kod).Distinct().Count());
             }
         }
 
         [Fact]
         public void Kurallar_TheBalanceHasTheSideOfTheLargerTotalAndAmountsReadInWords()
         {
-            long borclu = Cari("YZ-K1", "BORCLU"), alacakli = Cari("YZ-K2", "ALACAKLI"), kapali = Cari("YZ-K3", "KAPALI");
+            long borclu = Cari("YZ-K1", "BORCLU"), alacakli = Cari("YZ-K2", "ALACAKLI"), kapali = Cari("YZ-K3", "KAPALI"), iade = Cari("YZ-K4", "IADE");
             Hareket(borclu, "YZ-K", 500, 0);
             Hareket(borclu, "YZ-K", 0, 200);
             Hareket(alacakli, "YZ-K", 0, 300);
@@ -170,12 +189,17 @@ namespace zalbeVo.Tests
                 scn.Open();
                 DateTime gun = new DateTime(2027, 3, 4);
                 CariDurum durum = new CariDurum(scn, null, borclu, gun);
-                Assert.Equal("Borç ÜÇYÜZ ÜÇYÜZ TL", durum.BorcAlacak + " " + durum.Bakiye + " " + durum.BakiyeYazi);
+                Assert.Equal("Borç 300,00 ÜÇYÜZ TL 500,00 200,00", durum.BorcAlacak + " " + durum.Bakiye + " " + durum.BakiyeYazi + " " + durum.Borc + " " + durum.Alacak);
                 durum = new CariDurum(scn, null, alacakli, gun);
-                Assert.Equal("Alacak A ÜÇYÜZ", durum.BorcAlacak + " " + durum.BorcAlacakKisa + " " + durum.Bakiye);
+                Assert.Equal("Alacak A 300,00", durum.BorcAlacak + " " + durum.BorcAlacakKisa + " " + durum.Bakiye);
                 durum = new CariDurum(scn, null, kapali, gun);
-                Assert.Equal(" SIFIR", durum.BorcAlacak + " " + durum.Bakiye);
-                Assert.Equal("SIFIR", new CariDurum(scn, null, borclu, gun.AddDays(-1)).Bakiye);
+                Assert.Equal(" 0,00", durum.BorcAlacak + " " + durum.Bakiye);
+                Assert.Equal("0,00", new CariDurum(scn, null, borclu, gun.AddDays(-1)).Bakiye);
+                // Reversed (negative) debits and credits: the balance is still their difference.
+                Hareket(iade, "YZ-K", -50, 0);
+                Hareket(iade, "YZ-K", 0, -80);
+                durum = new CariDurum(scn, null, iade, gun);
+                Assert.Equal("Borç 30,00", durum.BorcAlacak + " " + durum.Bakiye);
             }
             Assert.Equal("BİNİKİYÜZELLİ TL OTUZ KURUŞ", pumaSistem.SistemMetot.ParaToWords(1250.30m));
             Assert.Equal("BİRMİLYONBİNBİR TL", pumaSistem.SistemMetot.ParaToWords(1001001m));
