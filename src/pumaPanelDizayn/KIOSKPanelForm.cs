@@ -34,7 +34,8 @@ namespace pumaPanelDizayn
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Olustur(List<string> liste, List<Bitmap> resimliste, EventHandler onclickevent)
         {
-            m_objPanel.Controls.Clear();
+            // The last layout's tiles are disposed with the boxes and labels they hold, not only removed.
+            while (m_objPanel.Controls.Count > 0) m_objPanel.Controls[0].Dispose();
             m_evtTikla = onclickevent;
 
             Rectangle rect = m_objDizayn.OzellikRect("Genel", "PanelYasakBolge");
@@ -82,7 +83,7 @@ namespace pumaPanelDizayn
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Olustur(pumaStok.StokKartiList stokliste, pumaSistem.ArsivList resimliste, EventHandler onclickevent)
         {
-            m_objPanel.Controls.Clear();
+            while (m_objPanel.Controls.Count > 0) m_objPanel.Controls[0].Dispose();
             m_evtTikla = onclickevent;
 
             Rectangle rect = m_objDizayn.OzellikRect("Genel", "PanelYasakBolge");

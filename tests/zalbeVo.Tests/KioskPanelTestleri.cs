@@ -137,7 +137,11 @@ namespace zalbeVo.Tests
 
                 // A forbidden area over the second place: the tiles pass it, and stop once the panel is full.
                 dizayn.OzellikAta("Genel", "PanelYasakBolge", new Rectangle(200, 50, 10, 10));
+                PanelControl eski = Kutular(panel)[0];
+                PictureBox resim = eski.Controls.OfType<PictureBox>().Single();
                 kiosk.Olustur(adlar, resimler, null);
+                // The tiles of the last layout are disposed with what they hold.
+                Assert.True(eski.IsDisposed && resim.IsDisposed);
                 Assert.Equal(new[] { "U1:0:0", "U2:332:0", "U3:0:130", "U4:166:130", "U5:332:130" }, Kutular(panel).Select(k => k.Controls.OfType<LabelControl>().First().Text + ":" + k.Left + ":" + k.Top));
                 dizayn.OzellikAta("Genel", "PanelYasakBolge", Rectangle.Empty);
 
