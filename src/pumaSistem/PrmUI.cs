@@ -79,7 +79,7 @@ namespace pumaSistem
             DataRow secenek;
             string sutun = Alan(alan, out secenek);
             if (sutun == null) return string.Empty;
-            return Convert.ToString((secenek ?? Satir)[sutun]);
+            return Convert.ToString((secenek ?? Satir)[sutun], CultureInfo.InvariantCulture);
         }
 
         private string Alan(string alan, out DataRow secenek)
@@ -149,7 +149,7 @@ namespace pumaSistem
             else metin = Convert.ToString(deger, CultureInfo.InvariantCulture);
             bool ikili;
             if (Tip == CFGUIVeriTipi.Ikili && bool.TryParse(metin, out ikili)) metin = ikili ? "1" : "0";
-            if (metin == Convert.ToString((secenek ?? Satir)[sutun])) return;
+            if (metin == Convert.ToString((secenek ?? Satir)[sutun], CultureInfo.InvariantCulture)) return;
 
             (secenek ?? Satir)[sutun] = metin;
             if (secenek == null)
