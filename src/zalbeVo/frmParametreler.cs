@@ -161,6 +161,9 @@ namespace zalbeVo
                                         Prm.Updated("Veri" + ParametreTablosu.Rows[Prm.Row + i]["ValueMember"].ToString(), false);
                                 }
                                 break;
+                            case pumaSistem.CFGUIKiyasTipi.FormulDegiskenli:
+                                Prm.Updated("VeriD", ParametreTablosu.Rows[Prm.Row]["Veri"]);
+                                break;
                             default:
                                 Prm.Updated("Veri", ParametreTablosu.Rows[Prm.Row]["Veri"]);
                                 break;
@@ -203,7 +206,8 @@ namespace zalbeVo
 
         /// <summary>
         /// Chooses the editor for each Veri cell from the row's Tip; binary rows and rows with no
-        /// Tip, such as the "-" option rows, keep the column's default editor.
+        /// Tip, such as the "-" option rows, keep the column's default editor, but a binary row
+        /// compared by formula holds its VeriD number and is edited as a number.
         /// </summary>
         private void grvParametreler_CustomRowCellEdit(object sender, DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs e)
         {
@@ -211,6 +215,8 @@ namespace zalbeVo
                 return;
             if (!(grvParametreler.GetRowCellValue(e.RowHandle, "Tip") is pumaSistem.CFGUIVeriTipi))
                 return;
+            if ((pumaSistem.CFGUIVeriTipi)grvParametreler.GetRowCellValue(e.RowHandle, "Tip") == pumaSistem.CFGUIVeriTipi.Ikili && (pumaSistem.CFGUIKiyasTipi)Convert.ToInt32(grvParametreler.GetRowCellValue(e.RowHandle, "KiyasTip")) == pumaSistem.CFGUIKiyasTipi.FormulDegiskenli)
+                e.RepositoryItem = ritPrmSayi;
             if ((pumaSistem.CFGUIVeriTipi)grvParametreler.GetRowCellValue(e.RowHandle, "Tip") == pumaSistem.CFGUIVeriTipi.Ikili)
                 return;
 

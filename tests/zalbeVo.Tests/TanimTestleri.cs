@@ -40,6 +40,8 @@ namespace zalbeVo.Tests
         [Fact]
         public void Parameters_EachKindOfValueIsKeptAfterReopeningAndF1ResetsThem()
         {
+            // A yes/no parameter compared by formula shows and keeps its number, typed in the cell, in VeriD.
+            m_objDb.Calistir("INSERT INTO Parametre (SatirNo, ModulBaslik, Baslik, Tip, KiyasTip, Veri, VeriD, Varsayilan) VALUES (18, 'Stok', 'Fire Oranı', 0, 2, '1', 2.5, '1')");
             using (frmMain ana = new frmMain())
             {
                 ana.Show();
@@ -59,12 +61,19 @@ namespace zalbeVo.Tests
                 };
                 foreach (object[] d in degerler)
                     view.SetRowCellValue(Satir(view, "Baslik", d[0]), "Veri", d[1]);
+                DataGridView dgv = Alan<DevExpress.XtraGrid.GridControl>(prm, "gctParametreler").Controls.OfType<DataGridView>().Single();
+                dgv.CurrentCell = dgv[dgv.Columns["grcPrmVeri"].Index, Satir(view, "Baslik", "Fire Oranı")];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "3,5";
+                Tus(dgv.EditingControl, Keys.Enter);
                 prm.Close();
 
                 prm = Ekran<frmParametreler>(ana, "bbiParametreler");
                 view = Alan<GridView>(prm, "grvParametreler");
                 foreach (object[] d in degerler)
                     Assert.Equal(d[1], view.GetRowCellValue(Satir(view, "Baslik", d[0]), "Veri"));
+                Assert.Equal(3.5, view.GetRowCellValue(Satir(view, "Baslik", "Fire Oranı"), "Veri"));
+                Assert.Equal("1", m_objDb.Calistir("SELECT Veri FROM Parametre WHERE SatirNo = 18"));
 
                 Cagir(prm, "grvParametreler_KeyDown", view, new KeyEventArgs(Keys.F1));
                 Assert.Equal(0L, Convert.ToInt64(m_objDb.Calistir("SELECT COUNT(*) FROM Parametre WHERE Veri <> Varsayilan")));
