@@ -157,7 +157,11 @@ namespace zalbeVo
                 // YeniKayit decides insert versus update; it is set only by Temizle (true) and
                 // Goster (false).
                 if (YeniKayit)
+                {
                     grup.Ekle();
+                    // Once stored, the new group is shown as a stored one, so the next save updates it.
+                    Goster(grup.Kod.Trim());
+                }
                 else
                     grup.Guncelle(teKod.Text);
                 // Reloading after the write keeps the grid in step with the database.

@@ -96,6 +96,10 @@ namespace zalbeVo.Tests
                 Alan<TextEdit>(form, "teIsim").Text = "Hammadde";
                 Alan<SimpleButton>(form, "cmdKaydet").PerformClick();
                 Assert.Equal("Hammadde", m_objDb.Calistir("SELECT Isim FROM MaliyetGurup WHERE Kod = 'MG1'"));
+                // A second save of the new group updates it.
+                Alan<CheckEdit>(form, "chkAktif").Checked = false;
+                Assert.Empty(MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdKaydet").PerformClick()));
+                Assert.Equal(false, m_objDb.Calistir("SELECT Aktif FROM MaliyetGurup WHERE Kod = 'MG1'"));
 
                 Alan<SimpleButton>(form, "cmdTemizle").PerformClick();
                 Assert.Single(MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdKaydet").PerformClick()));
