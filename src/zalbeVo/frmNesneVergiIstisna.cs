@@ -201,13 +201,15 @@ namespace zalbeVo
 
                 ED_NesneVergiIstisnaList NviList = new ED_NesneVergiIstisnaList(VTS.Baglanti());
                 NviList.DoldurVurgulu(NesneTablo, "NesneKod", NesneKod);
+                // A card without the lookup's code has no exemption to delete.
+                NviList.RemoveAll(o => o.IstisnaKod != lueIstisnaKod.EditValue.ToString());
                 if (NviList.Count == 0)
                 {
                     MessageBox.Show(VTM.Lng.Get("frmNesneVergiIstisna:IstisnaBulunamadiMsg"), VTM.ProgramAdi, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 // Only the record whose code equals the lookup's current value is deleted, and at
-                // most one; the success message is shown even when none matched.
+                // most one.
                 foreach (ED_NesneVergiIstisna Nvi in NviList)
                 {
                     if (Nvi.IstisnaKod != lueIstisnaKod.EditValue.ToString())

@@ -169,6 +169,21 @@ namespace zalbeVo.Tests
                 Assert.Equal("302", Convert.ToString(istisna.EditValue));
                 Assert.Equal("11/1-a Hizmet ihracatı", Alan<MemoEdit>(form, "meIstisnaBilgi").EditValue);
 
+                // A code the card lacks is not found rather than reported deleted.
+                istisna.EditValue = 301;
+                string metin = null;
+                Timer oku = new Timer { Interval = 20 };
+                oku.Tick += delegate
+                {
+                    Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                    if (m != null) metin = (string)m.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m);
+                };
+                oku.Start();
+                MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdSil").PerformClick());
+                oku.Dispose();
+                Assert.Equal("Kartın vergi istisnası bulunamadı.", metin);
+
+                istisna.EditValue = 302;
                 MesajlariYanitla(() => Alan<SimpleButton>(form, "cmdSil").PerformClick());
                 Assert.Equal(0L, Convert.ToInt64(m_objDb.Calistir("SELECT COUNT(*) FROM NesneVergiIstisna WHERE NesneKod = 'IST-1'")));
             }
