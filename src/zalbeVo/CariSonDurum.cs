@@ -33,7 +33,8 @@ namespace zalbeVo
 
         /// <summary>
         /// A full reload runs when sifirla is set or when the customer's stored Guncelleme.Tarih is
-        /// still DateTime.MinValue. After that, only rows newer than that stamp are read. It
+        /// still DateTime.MinValue, as it is taken to be while this instance holds nothing of the
+        /// customer. After that, only rows newer than that stamp are read. It
         /// returns false on any error, and the details stay in m_objSonuc.
         /// </summary>
         public bool Guncelle(bool sifirla, Int64 cariid)
@@ -69,6 +70,7 @@ namespace zalbeVo
                 // A full rebuild first fills the cache from stored summary rows, newest first.
                 // Then, for each currency, it recalculates the totals up to that currency's latest
                 // date.
+                if (!m_lstDurum.Exists(d => d.CariID == cariid)) cGuncel.Guncelleme.Tarih = DateTime.MinValue;
                 if (sifirla || (cGuncel.Guncelleme.Tarih == DateTime.MinValue && aGuncel == null && pGuncel == null))
                 {
                     m_objSonuc = sonlar.Load(scn, null, "WHERE CariID=" + cariid, "ORDER BY Tarih DESC");

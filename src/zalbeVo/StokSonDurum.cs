@@ -34,8 +34,8 @@ namespace zalbeVo
 
         /// <summary>
         /// A full rebuild runs when sifirla is set, or when the stock's stamp is DateTime.MinValue
-        /// and the depot is not Library.DepoOzel. After that, only rows newer than the stamp are
-        /// loaded. Any failure returns false, with the details in m_objSonuc.
+        /// (as it is taken to be while this instance holds nothing of the stock) and the depot is
+        /// not Library.DepoOzel. After that, only rows newer than the stamp are loaded. Any failure returns false, with the details in m_objSonuc.
         /// </summary>
         public bool Guncelle(bool sifirla, Int64 stokid)
         {
@@ -63,6 +63,7 @@ namespace zalbeVo
 
                 pumaStokSonDurumViewList sonlar = new pumaStokSonDurumViewList();
 
+                if (!m_lstDurum.Exists(d => d.StokID == stokid)) sGuncel.Guncelleme.Tarih = DateTime.MinValue;
                 if (sifirla || (sGuncel.Guncelleme.Tarih == DateTime.MinValue && mGuncel == null))
                 {
                     // DepoID and StokID are Int64 values concatenated into the SQL text, so no

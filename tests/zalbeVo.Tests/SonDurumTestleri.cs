@@ -75,6 +75,8 @@ namespace zalbeVo.Tests
             Assert.Equal(700, ayna.ToplamBorc);
             Assert.Equal(2000, ayna.ToplamAlacak);
             Assert.Equal(yeni, (DateTime)m_objDb.Calistir("SELECT GuncellemeTarih FROM CariKart WHERE CariID=@p0", cari));
+            // A new instance reads the account again, though its stamp stands after every row.
+            Assert.Equal(1300, new CariSonDurum("").Mevcut(cari).Bakiye);
         }
 
         [Fact]
@@ -89,6 +91,7 @@ namespace zalbeVo.Tests
             Assert.Equal(180, tl.Bakiye);
             // No rebuild: the stamp is the newest row's date, not the time of the call.
             Assert.Equal(tarih, (DateTime)m_objDb.Calistir("SELECT GuncellemeTarih FROM CariKart WHERE CariID=@p0", arac));
+            Assert.Equal(180, new CariSonDurum("").Mevcut(arac).Bakiye);
         }
 
         [Fact]
@@ -147,6 +150,7 @@ namespace zalbeVo.Tests
             mevcut = durum.Mevcut(stok, false);
             Assert.Equal(80, mevcut.ToplamGiris);
             Assert.Equal(25, mevcut.ToplamCikis);
+            Assert.Equal(55, new StokSonDurum(depo).Mevcut(stok, false).Mevcut);
 
             using (SqlConnection scn = new SqlConnection(m_objDb.ConnStr))
             {
