@@ -75,8 +75,8 @@ namespace zalbeVo
             string stokid;
             string miktar;
 
-            // Entries with an empty stock id or quantity are skipped. Quantities go through
-            // Convert.ToInt32, so a decimal count like "2.5" throws instead of being rounded.
+            // Entries with an empty stock id or quantity are skipped. Quantities are read as the
+            // prices are, so a decimal count like "2.5" or "2,5" is kept with its fraction.
             foreach (ServisEntegrasyon kayit in sayimlar.RowEnumerate)
             {
                 stokid = kayit[ServisEntegrasyon.C_VA1];
@@ -85,7 +85,7 @@ namespace zalbeVo
                 if (stokid == string.Empty || miktar == string.Empty)
                     continue;
 
-                SayimBilgi.SayimGuncelle(objResult, (long)Convert.ToInt32(kayit[ServisEntegrasyon.C_VA1]), (double)Convert.ToInt32(kayit[ServisEntegrasyon.C_VA2]));
+                SayimBilgi.SayimGuncelle(objResult, (long)Convert.ToInt32(kayit[ServisEntegrasyon.C_VA1]), (double)Convert.ToDecimal(miktar.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture));
             }
 
             return objResult;
@@ -149,9 +149,9 @@ namespace zalbeVo
                 if (stokid == string.Empty || birim == string.Empty || fiyat == string.Empty)
                     continue;
 
-                // The price goes through decimal before double, so text like "12.50" is kept with
-                // its fraction, read under the current culture.
-                FiyatBilgi.FiyatGuncelle(objResult, Convert.ToInt32(stokid), birim, (double)Convert.ToDecimal(fiyat));
+                // The price goes through decimal before double, so text like "12.50" or "12,50" is
+                // kept with its fraction, whatever the current culture.
+                FiyatBilgi.FiyatGuncelle(objResult, Convert.ToInt32(stokid), birim, (double)Convert.ToDecimal(fiyat.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture));
             }
 
             return objResult;

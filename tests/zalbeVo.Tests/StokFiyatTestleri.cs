@@ -159,6 +159,12 @@ namespace zalbeVo.Tests
             }
             Assert.Equal(1, Convert.ToInt32(m_objDb.Calistir("SELECT COUNT(*) FROM FiyatKart WHERE StokKod = 'FG-M1' AND CariKod = 'FG-C3A' AND Tarih = @p0", Sistem.Tarih.Date)));
             Assert.Equal(1, Convert.ToInt32(m_objDb.Calistir("SELECT COUNT(*) FROM ServisEntegrasyon WHERE StokKod = 'FG-M1' AND Baglan = 0")));
+
+            // the mobile depot's own rows: a dotted price and a fractional count
+            DateTime gun = new DateTime(2027, 5, 3);
+            m_objDb.Calistir("INSERT INTO ServisEntegrasyon (GrupKod, VeriTransferKod, TarihSaat, StokKod, Tip, KaynakID, VA1, VA2, VA3) VALUES (98801, 98801, @p0, '', 'FIYAT', 701, '31', 'AD', '12.50'), (98802, 98802, @p0, '', 'SAYIM', 701, '31', '2.5', '')", gun);
+            Assert.Equal(12.5, MobilDepo.FiyatBilgiListe(MobilDepo.FiyatListe(gun, 701, false, false)).Single().Fiyat);
+            Assert.Equal(2.5, MobilDepo.SayimBilgiListe(MobilDepo.SayimListe(gun, 701, false)).Single().Miktar);
         }
 
         [Fact]
