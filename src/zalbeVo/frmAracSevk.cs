@@ -129,6 +129,11 @@ public partial class frmAracSevk : DevExpress.XtraEditors.XtraForm
 				RowSevk["BARKOD"] = StokListe.Liste[i].Barkod;
 				RowSevk["DEGISKEN"] = StokListe.Liste[i].Degisken;
 				RowSevk["SILINDI"] = StokListe.Liste[i].Silindi;
+				RowSevk["TAZESEVK"] = 0;
+				RowSevk["TAZEIADE"] = 0;
+				RowSevk["BAYATSEVK"] = 0;
+				RowSevk["BAYATIADE"] = 0;
+				RowSevk["ACIKLAMA"] = "";
 				for (int j = 0; j < MaliyetListe.Liste.Count; j++)
 				{
 					if (StokListe.Liste[i].Kod == MaliyetListe.Liste[j].StokKodu)
@@ -157,6 +162,11 @@ public partial class frmAracSevk : DevExpress.XtraEditors.XtraForm
 				RowSevk["BARKOD"] = ZimmetStokListe.Liste[i].Barkod;
 				RowSevk["DEGISKEN"] = ZimmetStokListe.Liste[i].Degisken;
 				RowSevk["SILINDI"] = ZimmetStokListe.Liste[i].Silindi;
+				RowSevk["TAZESEVK"] = 0;
+				RowSevk["TAZEIADE"] = 0;
+				RowSevk["BAYATSEVK"] = 0;
+				RowSevk["BAYATIADE"] = 0;
+				RowSevk["ACIKLAMA"] = "";
 				SevkTablosu.Rows.Add(RowSevk);
 			}
 		}
@@ -302,8 +312,8 @@ public partial class frmAracSevk : DevExpress.XtraEditors.XtraForm
 			pumaArac.AracSevkList AracHareket = new pumaArac.AracSevkList();
       		for(int i = 0; i < grvSevk.RowCount; i++)
       		{
-		  	  	if ((Convert.ToInt32(grvSevk.GetRowCellValue(i, "TAZESEVK")) > 0) | (Convert.ToInt32(grvSevk.GetRowCellValue(i, "TAZEIADE")) < 0) |
-		  	  		(Convert.ToInt32(grvSevk.GetRowCellValue(i, "BAYATSEVK")) > 0) | (Convert.ToInt32(grvSevk.GetRowCellValue(i, "BAYATIADE")) < 0))
+		  	  	if ((Convert.ToInt32(grvSevk.GetRowCellValue(i, "TAZESEVK")) > 0) | (Convert.ToInt32(grvSevk.GetRowCellValue(i, "TAZEIADE")) > 0) |
+		  	  		(Convert.ToInt32(grvSevk.GetRowCellValue(i, "BAYATSEVK")) > 0) | (Convert.ToInt32(grvSevk.GetRowCellValue(i, "BAYATIADE")) > 0))
 		    	{
 					AracHareket.Degerler.MerkezleriOku(true);
 					if (KullanimDurumu["ARAÇBARKOD"] && Convert.ToBoolean(grvSevk.GetRowCellValue(i, "SEVKIYAT")) &&

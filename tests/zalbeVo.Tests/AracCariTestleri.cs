@@ -205,6 +205,7 @@ namespace zalbeVo.Tests
                 Assert.Equal("8101 0 0 0 0 | 8102 0 0 0 0", Miktarlar(ekran));
                 DataRow ekmek = sevk.Select("KOD = '8101'")[0];
                 ekmek["TAZESEVK"] = 40; ekmek["TAZEIADE"] = 3; ekmek["BAYATSEVK"] = 5; ekmek["BAYATIADE"] = 1;
+                sevk.Select("KOD = '8102'")[0]["TAZEIADE"] = 2; // a line of returns alone is saved too
                 // The route of the km popup gives every line its name and length.
                 Alan<LookUpEdit>(ekran, "lueAKGGuzergah").EditValue = Id("SELECT ID FROM AracGuzergah WHERE ISIM = 'H-Rota'");
                 Assert.Single(MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick()));
@@ -213,7 +214,7 @@ namespace zalbeVo.Tests
             }
             using (frmAracSevk ekran = Sevk(depo, arac, 7))
             {
-                Assert.Equal("8101 40 3 5 1 | 8102 0 0 0 0", Miktarlar(ekran));
+                Assert.Equal("8101 40 3 5 1 | 8102 0 2 0 0", Miktarlar(ekran));
                 NedenYanitla("araç arızalı", () => Alan<SimpleButton>(ekran, "cmdSil").PerformClick());
                 Assert.Equal(0, Convert.ToInt32(m_objDb.Calistir("SELECT COUNT(*) FROM ARACSEVK WHERE FISKODU = 7")));
                 Assert.Equal("araç arızalı", m_objDb.Calistir("SELECT NEDEN FROM SevkSilme WHERE FISKODU = 7"));
@@ -233,6 +234,10 @@ namespace zalbeVo.Tests
                     kriter.Select("KOD = '8102'")[0]["SECIM"] = true;
                     Alan<SimpleButton>(ekran, "cmdYukle").PerformClick();
                     Assert.Equal("8102 0 0 0 0", Miktarlar(ekran));
+                    // Quantities from the production costs: a stock with none starts at nothing.
+                    Degerler.ShUygulama = true;
+                    Alan<SimpleButton>(ekran, "cmdYukle").PerformClick();
+                    Assert.Equal("8102 0 0 0 0", Miktarlar(ekran));
 
                     Alan<DataTable>(ekran, "SevkTablosu").Rows[0]["TAZESEVK"] = 9;
                     MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick());
@@ -245,6 +250,7 @@ namespace zalbeVo.Tests
             }
             finally
             {
+                Degerler.ShUygulama = false;
                 m_objDb.Calistir("UPDATE KullanimDurumu SET Durum = 0 WHERE Anahtar = 'ARACSEVKNO'");
                 m_objDb.Calistir("DELETE FROM ARACSEVK WHERE FISKODU = 12");
             }
