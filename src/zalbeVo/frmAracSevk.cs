@@ -346,6 +346,13 @@ public partial class frmAracSevk : DevExpress.XtraEditors.XtraForm
 					}
 		    	}
       		}
+			if (SQLSevk == "")
+			{
+				pumaSistem.dlgMesaj BosMesaj = new pumaSistem.dlgMesaj();
+				BosMesaj.Mesaj = "Kaydedilecek stok girişi bulunamadı.\nHiç bir stok kaydedilmedi !";
+				BosMesaj.ShowDialog();
+				return;
+			}
 			pumaUygulama.ClsDBIslemleri.SQLCalistir("SP_ARACTAZEBAYAT", SQLSevk.Trim().Trim(','), "");
 			AracHareket.Dispose();
 			if (KullanimDurumu["ARAÇBARKOD"] && (pumaSistem.Degerler.ArVerTabanı != pumaSistem.Degerler.AnaVeriTabanı))

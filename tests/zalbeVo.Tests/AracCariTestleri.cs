@@ -239,7 +239,13 @@ namespace zalbeVo.Tests
                     Alan<SimpleButton>(ekran, "cmdYukle").PerformClick();
                     Assert.Equal("8102 0 0 0 0", Miktarlar(ekran));
 
+                    // With the vehicle barcode feature off no line is written: the screen says so and keeps the lines (no success that clears them).
+                    m_objDb.Calistir("UPDATE KullanimDurumu SET Durum = 0 WHERE Anahtar = 'ARAÇBARKOD'");
                     Alan<DataTable>(ekran, "SevkTablosu").Rows[0]["TAZESEVK"] = 9;
+                    Assert.Single(MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick()));
+                    Assert.Equal("8102 9 0 0 0", Miktarlar(ekran));
+                    Assert.Equal(0, Convert.ToInt32(m_objDb.Calistir("SELECT COUNT(*) FROM ARACSEVK WHERE FISKODU = 12")));
+                    m_objDb.Calistir("UPDATE KullanimDurumu SET Durum = 1 WHERE Anahtar = 'ARAÇBARKOD'");
                     MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick());
                     Alan<SimpleButton>(ekran, "cmdYukle").PerformClick();
                     Alan<DataTable>(ekran, "SevkTablosu").Rows[0]["TAZESEVK"] = 9;
@@ -251,6 +257,7 @@ namespace zalbeVo.Tests
             finally
             {
                 Degerler.ShUygulama = false;
+                m_objDb.Calistir("UPDATE KullanimDurumu SET Durum = 1 WHERE Anahtar = 'ARAÇBARKOD'");
                 m_objDb.Calistir("UPDATE KullanimDurumu SET Durum = 0 WHERE Anahtar = 'ARACSEVKNO'");
                 m_objDb.Calistir("DELETE FROM ARACSEVK WHERE FISKODU = 12");
             }
