@@ -377,6 +377,13 @@ public partial class frmAracSevk : DevExpress.XtraEditors.XtraForm
 		string SilmeNeden;
 		string SilmeHatası;
 		if (KilitIslem) return;
+		if ((dteTarih.Text == "") || (lueDepo.Text == ""))
+		{
+			pumaSistem.dlgMesaj Mesaj = new pumaSistem.dlgMesaj();
+			Mesaj.Mesaj = "Gerekli alanları boş geçemezsiniz";
+			Mesaj.ShowDialog();
+			return;
+		}
 		if (pumaSistem.Talimatlar.BilgiBasliklari["MASRAF"] != pumaSistem.Talimatlar.AdBilgiAracisiniz) SilmeNeden = pumaSistem.dlgDosyaS.SilmeNedeni();
 		else SilmeNeden = "";
 		SilmeHatası = pumaSistem.GenelIslemler.AyKilidiKontroluSil(Convert.ToDateTime(dteTarih.Text));

@@ -214,6 +214,13 @@ namespace zalbeVo.Tests
             }
             using (frmAracSevk ekran = Sevk(depo, arac, 7))
             {
+                // With no depot chosen no dispatch is shown, and none is deleted.
+                Alan<LookUpEdit>(ekran, "lueDepo").EditValue = null;
+                Assert.Single(NedenYanitla("araç arızalı", () => Alan<SimpleButton>(ekran, "cmdSil").PerformClick()));
+                Assert.Equal(2, Convert.ToInt32(m_objDb.Calistir("SELECT COUNT(*) FROM ARACSEVK WHERE FISKODU = 7")));
+            }
+            using (frmAracSevk ekran = Sevk(depo, arac, 7))
+            {
                 Assert.Equal("8101 40 3 5 1 | 8102 0 2 0 0", Miktarlar(ekran));
                 NedenYanitla("araç arızalı", () => Alan<SimpleButton>(ekran, "cmdSil").PerformClick());
                 Assert.Equal(0, Convert.ToInt32(m_objDb.Calistir("SELECT COUNT(*) FROM ARACSEVK WHERE FISKODU = 7")));
