@@ -893,6 +893,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Stores a value in an item (DBNull for a DataRow's empty value, null for an object's) and ends the item's edit.</summary>
         static void Write(object item, PropertyDescriptor pd, object value)
         {
+            // an emptied cell of a number or date field comes as "": it is the field's empty value
+            if (value is string s && s.Length == 0 && pd.PropertyType != typeof(string) && pd.PropertyType != typeof(object)) value = null;
             if (item is DataRowView) { if (value == null) value = DBNull.Value; }
             else if (value == DBNull.Value) value = null;
             pd.SetValue(item, value);
