@@ -99,10 +99,10 @@ namespace pumaMaliyet
                 MaliyetDagilimlari.Add(new MaliyetDagilim { DagilimTipi = dr["MASRAFTIP"].ToString(), DagilimKodu = dr["MASRAFKODU"].ToString(), DagilimGurup = dr["MASRAFGURUP"].ToString(), DagilimYuzde = Convert.ToDouble(dr["MASRAFMALIYETYUZDE"]) });
         }
 
-        /// <summary>Deletes the shares of the period.</summary>
-        public void DagilimTablosuSil()
+        /// <summary>Deletes the shares of the period (on the caller's transaction when one is given).</summary>
+        public void DagilimTablosuSil(SqlTransaction trn = null)
         {
-            VTS.Calistir(VTS.Baglanti(Tanimlar.Mekan), "DELETE FROM MASRAFDAGILIM WHERE MASRAFYIL = @p0 AND MASRAFAY = @p1", DonemYil, DonemAy);
+            VTS.Yaz(VTS.Baglanti(Tanimlar.Mekan), trn, "DELETE FROM MASRAFDAGILIM WHERE MASRAFYIL = @p0 AND MASRAFAY = @p1", DonemYil, DonemAy);
             MaliyetDagilimlari.Clear();
         }
     }
