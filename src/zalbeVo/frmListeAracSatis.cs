@@ -91,7 +91,7 @@ namespace zalbeVo
                             KALEMMIKTAR,
                             KALEMFIYAT,
                             KALEMBIRIMFIYATKDVDAHIL
-                        FROM SIPARIS WITH (TABLOCKX)
+                        FROM SIPARIS WITH (NOLOCK)
                         WHERE
                             KALEMSTOKKODU = @STOKKODU
                             " + strSQLTarih1 + @"
@@ -106,7 +106,7 @@ namespace zalbeVo
                             KALEMMIKTAR,
                             KALEMFIYAT,
                             KALEMBIRIMFIYATKDVDAHIL
-                        FROM FATURA WITH (TABLOCKX)
+                        FROM FATURA WITH (NOLOCK)
                         WHERE
                             KALEMSTOKKODU = @STOKKODU
                             " + strSQLTarih1 + @"
@@ -151,9 +151,9 @@ namespace zalbeVo
                 {
                     DataRow drSatir1 = RaporSonuc.Rows[x];
 
-                    if (drSatir0 != drSatir1)
+                    if (drSatir0 != drSatir1 && drSatir0["SIPARIS_NO"].ToString() != "" && drSatir1["FATURA_NO"].ToString() != "")
                     {
-                        if (dblStokFiyat == Convert.ToDouble(drSatir1["KDVD_STOK_FIYAT"]))
+                        if (dblStokFiyat == Convert.ToDouble(drSatir1["STOK_FIYAT"]))
                         {
                             // fatura bilgisi fiş satırına ekleniyor...
 
@@ -163,6 +163,7 @@ namespace zalbeVo
                             }
 
                             RaporSonuc.Rows.Remove(drSatir1);
+                            if (x < i) i--;
                             // The break is needed because Remove shifts the rows after it;
                             // continuing the inner loop would skip a row.
                             break;

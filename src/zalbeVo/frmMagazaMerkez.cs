@@ -94,8 +94,7 @@ namespace zalbeVo
         private void Temizle()
         {
             teKod.Text = "";
-            // Lookups are cleared with an empty string, not null, so later calls to
-            // EditValue.ToString() on save still succeed.
+            // Lookups are cleared with an empty string, which a save stores as no account or country.
             lueCari.EditValue = "";
             teKisaUnvan.Text = "";
             tePostaKodu.Text = "";
@@ -268,10 +267,9 @@ namespace zalbeVo
                         // back.
                         if (teKod.Text == "") { teKod.Text = "0000"; }
 
-                        // lueCari and lueUlke must hold a value here; a null EditValue throws on
-                        // ToString.
-                        MerkezListe.MerkezKaydet(teKod.Text, lueCari.EditValue.ToString(), teKisaUnvan.Text,
-                            tePostaKodu.Text, lueUlke.EditValue.ToString(), teIl.Text, teIlce.Text,
+                        // An account or country not chosen yet (a null EditValue) is stored empty.
+                        MerkezListe.MerkezKaydet(teKod.Text, Convert.ToString(lueCari.EditValue), teKisaUnvan.Text,
+                            tePostaKodu.Text, Convert.ToString(lueUlke.EditValue), teIl.Text, teIlce.Text,
                             teFaks.Text, teTelefon.Text, teGSM.Text, teEPosta.Text, meAdres.Text);
 
                         grvMerkez.BeginDataUpdate();

@@ -238,15 +238,14 @@ namespace zalbeVo
 
             for (int i = 0; i < StokTablo.Rows.Count; i++)
             {
-                // A negative quantity stops the upload at that row. Rows before it have already
-                // been saved, so the upload is not all-or-nothing.
-                if ((double)StokTablo.Rows[i]["Miktar"] < (double)0)
+                // A negative quantity in any row stops the upload before the first row is saved.
+                if (StokTablo.Select("Miktar < 0").Length != 0)
                 {
                     PumaFonk.Uyari("Mağaza içi stok girişlerinde '-' miktar olamaz!");
                     return;
                 }
 
-                if ((double)StokTablo.Rows[i]["Miktar"] == (double)0)
+                if (StokTablo.Rows[i].IsNull("Miktar") || (double)StokTablo.Rows[i]["Miktar"] == (double)0)
                 {
                     // After Delete the row stays in the collection until AcceptChanges, so the
                     // loop index stays valid; a later read of a deleted row throws, though.

@@ -73,6 +73,7 @@ namespace zalbeVo
                     MAGAZASUBE, CARI
                 WHERE
                     MAGAZASUBE.MSUBEKODU = CARI.CARIKODU AND
+                    MAGAZASUBE.MSUBEDONEM = @DONEM AND
                     CARIDONEM = @DONEM
                 ORDER BY
                     CARIKISAUNVAN", scn);
@@ -267,6 +268,7 @@ namespace zalbeVo
                         if (PumaFonk.Onay("Bu şubeyi silmek istiyor musunuz ?"))
                         {
                             Sil(drSatir);
+                            drSatir.Delete();
                         }
                         else
                         {

@@ -196,7 +196,7 @@ namespace zalbeVo
                 {
                     // A negative percentage deletes that whole row rather than resetting the
                     // value. Checking stops at the first such row.
-                    if ((double)PersonelTablosu.Rows[i]["PersonelMaliyetYuzde"] < (double)0)
+                    if (!PersonelTablosu.Rows[i].IsNull("PersonelMaliyetYuzde") && (double)PersonelTablosu.Rows[i]["PersonelMaliyetYuzde"] < (double)0)
                     {
                         PersonelTablosu.Rows[i].Delete(); PersonelTablosu.AcceptChanges();
 
@@ -209,7 +209,7 @@ namespace zalbeVo
 
                     // Empty percentage cells are set to 0, so that the double cast on the next
                     // pass and the save both get a value.
-                    if (grvPersonel.GetRowCellValue(i, ClmYuzde) == null)
+                    if (grvPersonel.GetRowCellValue(i, ClmYuzde) == DBNull.Value)
                     {
                         grvPersonel.SetRowCellValue(i, ClmYuzde, 0);
                     }
@@ -229,7 +229,7 @@ namespace zalbeVo
 
                 for (int i = 0; i < MasrafMerkeziTablosu.Rows.Count; i++)
                 {
-                    if ((double)MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetYuzde"] < (double)0)
+                    if (!MasrafMerkeziTablosu.Rows[i].IsNull("MasrafMaliyetYuzde") && (double)MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetYuzde"] < (double)0)
                     {
                         MasrafMerkeziTablosu.Rows[i].Delete(); MasrafMerkeziTablosu.AcceptChanges();
 
@@ -240,7 +240,7 @@ namespace zalbeVo
                         return;
                     }
 
-                    if (grvMasrafMerkezi.GetRowCellValue(i, ClmYuzde) == null)
+                    if (grvMasrafMerkezi.GetRowCellValue(i, ClmYuzde) == DBNull.Value)
                     {
                         grvMasrafMerkezi.SetRowCellValue(i, ClmYuzde, 0);
                     }
@@ -264,17 +264,18 @@ namespace zalbeVo
             using (SqlConnection scn = new SqlConnection(pumaSistem.Sistem.HedefDBConnStr))
             {
                 scn.Open();
+                SqlTransaction trn = scn.BeginTransaction();
 
                 // The entered period's shares are rewritten from both grids, under the type and
-                // period the load looks them up by. There is no transaction, so a failed insert
-                // leaves the period partly filled.
+                // period the load looks them up by, in one transaction, so a failed insert leaves
+                // the period's saved shares as they were.
                 MaliyetDonem Donem = new MaliyetDonem(Convert.ToInt32(teDonemYil.Text), cbeDonemAy.SelectedIndex + 1);
-                Donem.DagilimTablosuSil();
+                Donem.DagilimTablosuSil(trn);
                 for (int i = 0; i < PersonelTablosu.Rows.Count; i++)
                 {
                     SqlCommand cmdPersonel = new SqlCommand(
                         @"INSERT INTO MASRAFDAGILIM (MASRAFTIP, MASRAFYIL, MASRAFAY, MASRAFKODU, MASRAFGURUP, MASRAFMALIYETYUZDE) 
-                          VALUES ('PERSONEL', @MASRAFYIL, @MASRAFAY, @MASRAFKODU, @MASRAFGURUP, @MASRAFMALIYETYUZDE)", scn);
+                          VALUES ('PERSONEL', @MASRAFYIL, @MASRAFAY, @MASRAFKODU, @MASRAFGURUP, @MASRAFMALIYETYUZDE)", scn, trn);
 
                         cmdPersonel.Parameters.Add("@MASRAFYIL", SqlDbType.Int).Value = Donem.DonemYil;
                         cmdPersonel.Parameters.Add("@MASRAFAY", SqlDbType.Int).Value = Donem.DonemAy;
@@ -290,7 +291,7 @@ namespace zalbeVo
                 {
                     SqlCommand cmdBakim = new SqlCommand(
                         @"INSERT INTO MASRAFDAGILIM (MASRAFTIP, MASRAFYIL, MASRAFAY, MASRAFKODU, MASRAFGURUP, MASRAFMALIYETYUZDE) 
-                          VALUES ('MASRAF', @MASRAFYIL, @MASRAFAY, @MASRAFKODU, @MASRAFGURUP, @MASRAFMALIYETYUZDE)", scn);
+                          VALUES ('MASRAF', @MASRAFYIL, @MASRAFAY, @MASRAFKODU, @MASRAFGURUP, @MASRAFMALIYETYUZDE)", scn, trn);
 
                         cmdBakim.Parameters.Add("@MASRAFYIL", SqlDbType.Int).Value = Donem.DonemYil;
                         cmdBakim.Parameters.Add("@MASRAFAY", SqlDbType.Int).Value = Donem.DonemAy;
@@ -301,6 +302,8 @@ namespace zalbeVo
 
                     cmdBakim.ExecuteNonQuery();
                 }
+
+                trn.Commit();
             }
 
             PumaFonk.Uyari("İşlem tamamlandı!");

@@ -38,6 +38,11 @@ namespace zalbeVo.Tests
             using (frmMagazaMerkez ekran = new frmMagazaMerkez())
             {
                 ekran.Show();
+                Alan<TextEdit>(ekran, "teKod").Text = "MZ0";
+                Alan<LookUpEdit>(ekran, "lueCari").EditValue = null;
+                MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick());
+                Assert.Equal(1, Convert.ToInt32(m_objDb.Calistir("SELECT COUNT(*) FROM MAGAZAMERKEZ WHERE MerkezKodu = 'MZ0' AND MerkezCariKodu = '' AND MerkezUlke = ''")));
+                m_objDb.Calistir("DELETE FROM MAGAZASUBE WHERE MSUBEMERKEZKODU = 'MZ0'");
                 Alan<TextEdit>(ekran, "teKod").Text = "MZ1";
                 Alan<LookUpEdit>(ekran, "lueCari").EditValue = "MZ-01";
                 Cagir(ekran, "lueCari_KeyDown", null, new KeyEventArgs(PumaSabitleri.aktar));
@@ -65,11 +70,12 @@ namespace zalbeVo.Tests
         public void MagazaSube_ACopiedBranchIsSavedOnceAndAnUntickedOneIsDeletedAfterConfirmation()
         {
             m_objDb.Calistir("INSERT INTO MAGAZAMERKEZ (MerkezKodu, MerkezCariKodu, MerkezKisaUnvan) VALUES ('MZ2', 'MZ-01', 'Merkez Fırın')");
-            m_objDb.Calistir("INSERT INTO MAGAZASUBE (MSUBEKODU, MSUBEMERKEZKODU, MSUBEDONEM) VALUES ('MZ-01', 'MZ2', '2026')");
+            m_objDb.Calistir("INSERT INTO MAGAZASUBE (MSUBEKODU, MSUBEMERKEZKODU, MSUBEDONEM) VALUES ('MZ-01', 'MZ2', '2026'), ('MZ-01', 'MZ2', '2025')");
             using (frmMagazaSube ekran = new frmMagazaSube())
             {
                 ekran.Show();
                 DataTable subeler = Alan<DataTable>(ekran, "SubeTablo");
+                Assert.Single(subeler.Select("MERKEZ_KOD = 'MZ2'"));
                 GridView grv = Alan<GridView>(ekran, "grvSube");
                 grv.FocusedRowHandle = Enumerable.Range(0, grv.RowCount).First(i => grv.GetRowCellValue(i, "CARI_KOD").ToString() == "MZ-01");
                 Assert.Equal("MZ2", grv.GetRowCellValue(grv.FocusedRowHandle, "MERKEZ_KOD"));
@@ -84,6 +90,7 @@ namespace zalbeVo.Tests
                 subeler.Select("CARI_KOD = 'MZ-02'")[0]["SEC"] = false;
                 MesajlariYanitla(() => Cagir(ekran, "grvSube_CellValueChanged", null, null));
                 Assert.Equal(0, Convert.ToInt32(m_objDb.Calistir("SELECT COUNT(*) FROM MAGAZASUBE WHERE MSUBEKODU = 'MZ-02'")));
+                Assert.Empty(subeler.Select("CARI_KOD = 'MZ-02'"));
             }
             m_objDb.Calistir("DELETE FROM MAGAZASUBE WHERE MSUBEMERKEZKODU = 'MZ2'");
         }
@@ -116,6 +123,25 @@ namespace zalbeVo.Tests
                     Assert.Single(MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdYukle").PerformClick()));
                 }
                 Assert.Equal(8.0, Convert.ToDouble(m_objDb.Calistir("SELECT MSTOKMIKTAR FROM MAGAZASTOK WHERE MSUBEKODU = 'MZ-02' AND MSTOKKODU = 'MS-1'")));
+
+                // a negative line after a valid one saves nothing; emptied, it is skipped
+                m_objDb.OturumAc();
+                using (frmMagazaStok ekran = new frmMagazaStok())
+                {
+                    ekran.Show();
+                    Alan<LookUpEdit>(ekran, "lueMerkez").EditValue = "MZ3";
+                    Alan<LookUpEdit>(ekran, "lueSube").EditValue = "MZ-02";
+                    DataTable stoklar = Alan<DataTable>(ekran, "StokTablo");
+                    Cagir(ekran, "grvStok_KeyDown", null, new KeyEventArgs(PumaSabitleri.secim));
+                    stoklar.Select("STOK_KOD = 'MS-1'")[0]["Miktar"] = 2.0;
+                    DataRow kopya = stoklar.Rows[stoklar.Rows.Count - 1];
+                    kopya["Miktar"] = -1.0;
+                    Assert.Single(MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdYukle").PerformClick()));
+                    Assert.Equal(8.0, Convert.ToDouble(m_objDb.Calistir("SELECT MSTOKMIKTAR FROM MAGAZASTOK WHERE MSUBEKODU = 'MZ-02' AND MSTOKKODU = 'MS-1'")));
+                    kopya["Miktar"] = DBNull.Value;
+                    MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdYukle").PerformClick());
+                }
+                Assert.Equal(10.0, Convert.ToDouble(m_objDb.Calistir("SELECT MSTOKMIKTAR FROM MAGAZASTOK WHERE MSUBEKODU = 'MZ-02' AND MSTOKKODU = 'MS-1'")));
             }
             finally { m_objDb.Calistir("DELETE FROM MAGAZASUBE WHERE MSUBEMERKEZKODU = 'MZ3'"); }
         }
@@ -146,6 +172,11 @@ namespace zalbeVo.Tests
                 Assert.Equal("40 MGURT", personel["PersonelMaliyetYuzde"] + " " + personel["PersonelMaliyetGurupKodu"]);
                 Assert.Equal(11, Alan<ComboBoxEdit>(ekran, "cbeDonemAy").SelectedIndex);
 
+                // a save that fails on a line keeps the period's saved shares
+                personel["PersonelMaliyetYuzde"] = DBNull.Value;
+                Assert.ThrowsAny<Exception>(() => Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick());
+                Assert.Equal(40.0, Convert.ToDouble(m_objDb.Calistir("SELECT MASRAFMALIYETYUZDE FROM MASRAFDAGILIM WHERE MASRAFKODU = 'MP-01' AND MASRAFYIL = 2026 AND MASRAFAY = 12")));
+
                 Alan<SimpleButton>(ekran, "cmdSil").PerformClick();
                 Assert.Equal(0, Convert.ToInt32(m_objDb.Calistir("SELECT COUNT(*) FROM MASRAFDAGILIM WHERE MASRAFYIL = 2026 AND MASRAFAY = 12")));
             }
@@ -164,6 +195,11 @@ namespace zalbeVo.Tests
                 int satirSayisi = personel.Rows.Count;
                 DataGridView dgv = Alan<DevExpress.XtraGrid.GridControl>(ekran, "gctPersonel").Controls.OfType<DataGridView>().Single();
                 int sutun = dgv.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "PersonelMaliyetYuzde").Index;
+                dgv.CurrentCell = dgv[sutun, personel.Rows.IndexOf(personel.Select("PersonelKodu = 'MP-01'")[0])];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "";
+                HataGosterIle(() => Tus(dgv.EditingControl, Keys.Enter));
+                Assert.Equal(0.0, personel.Select("PersonelKodu = 'MP-01'")[0]["PersonelMaliyetYuzde"]);
                 dgv.CurrentCell = dgv[sutun, personel.Rows.IndexOf(personel.Select("PersonelKodu = 'MP-01'")[0])];
                 dgv.BeginEdit(true);
                 dgv.EditingControl.Text = "-10";
@@ -188,6 +224,11 @@ namespace zalbeVo.Tests
                 Alan<SimpleButton>(ekran, "cmdListele").PerformClick();
                 DataTable sonuc = Alan<DataTable>(ekran, "RaporSonuc");
                 Assert.Equal("F-1 MZ-02 4 | S-1 MZ-01 10", string.Join(" | ", sonuc.Rows.Cast<DataRow>().Select(r => r["SIPARIS_NO"].ToString() + r["FATURA_NO"] + " " + r["CARI_KOD"] + " " + r["STOK_MIK"]).OrderBy(s => s)));
+
+                // an invoice joins the order of its net price; the other orders stay apart
+                m_objDb.Calistir("INSERT INTO SIPARIS VALUES ('S-3', 'MZ-02', @p0, 'MS-1', 4, 40, 47), ('S-4', 'MZ-01', @p0, 'MS-1', 2, 59, 70), ('S-5', 'MZ-01', @p0, 'MS-1', 1, 50, 59)", new DateTime(2026, 12, 4));
+                Alan<SimpleButton>(ekran, "cmdListele").PerformClick();
+                Assert.Equal("S-1 MZ-01 10 | S-3F-1 MZ-02 4 | S-4 MZ-01 2 | S-5 MZ-01 1", string.Join(" | ", sonuc.Rows.Cast<DataRow>().Select(r => r["SIPARIS_NO"].ToString() + r["FATURA_NO"] + " " + r["CARI_KOD"] + " " + r["STOK_MIK"]).OrderBy(s => s)));
 
                 Timer kapat = new Timer { Interval = 200 };
                 List<string> onizlemeler = new List<string>();
