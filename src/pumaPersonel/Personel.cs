@@ -7,10 +7,10 @@ namespace pumaPersonel
     /// <summary>The staff: account cards of type 3 (see pumaCari.CariKart).</summary>
     public static class Personel
     {
-        /// <summary>Gives the cards of the type (CariTipi) the new codes of the rows marked "*"; a code in use is left out.</summary>
+        /// <summary>Gives the cards of the type (CariTipi; 0 every card) the new codes of the rows marked "*"; a code in use is left out.</summary>
         public static void TopluKaydet(SqlConnection baglanti, DataTable kayitlar, int tip)
         {
-            VTS.KodlariDegistir(baglanti, kayitlar, "CariKart", "CariKod", " AND CariTipi = @p2", tip);
+            VTS.KodlariDegistir(baglanti, kayitlar, "CariKart", "CariKod", " AND (CariTipi = @p2 OR @p2 = 0)", tip);
         }
     }
 
