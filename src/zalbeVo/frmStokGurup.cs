@@ -257,7 +257,7 @@ namespace zalbeVo
             {
                 StokListe = new StokKartiList { SeciliList = StokListe.SeciliList };
                 StokListe.YetkiKontrol = false;
-                strGurup = $"SELECT * FROM STOKKARTI WHERE {StokListe.AktifFiltresi}TIP = '{Fonksiyonlar.MyDataAdapter(StokTablo, this).Rows[grvStok.FocusedRowHandle]["TIP"].ToString().Replace("'", "''")}' AND GURUP = '{Fonksiyonlar.MyDataAdapter(GurupTablo, this).Rows[grvGurup.FocusedRowHandle]["SKOD"].ToString().Replace("'", "''")}' ORDER BY PLUKOD";
+                strGurup = $"SELECT * FROM STOKKARTI WHERE {StokListe.AktifFiltresi}TIP = '{Fonksiyonlar.MyDataAdapter(StokTablo, this).Rows[grvStok.GetDataSourceRowIndex(grvStok.FocusedRowHandle)]["TIP"].ToString().Replace("'", "''")}' AND GURUP = '{Fonksiyonlar.MyDataAdapter(GurupTablo, this).Rows[grvGurup.GetDataSourceRowIndex(grvGurup.FocusedRowHandle)]["SKOD"].ToString().Replace("'", "''")}' ORDER BY PLUKOD";
                 StokListe.ClearAndLoad(strGurup);
                 Goster();
             }
@@ -276,9 +276,10 @@ namespace zalbeVo
 
                 case (Keys.Enter):
                     {
-                        // Enter removes the focused stock's group. It then forces a reload of the
-                        // group, because the list was cleared.
-                        GurupSil(Fonksiyonlar.MyDataAdapter(GurupStokTablo, this).Rows[grvGurupStok.FocusedRowHandle]["KOD"].ToString());
+                        // Enter removes the focused stock's group (an empty list gives no code, which
+                        // GurupSil refuses). It then forces a reload of the group, because the list
+                        // was cleared.
+                        GurupSil(grvGurupStok.RowCount <= 0 ? "" : Fonksiyonlar.MyDataAdapter(GurupStokTablo, this).Rows[grvGurupStok.GetDataSourceRowIndex(grvGurupStok.FocusedRowHandle)]["KOD"].ToString());
                         StokListe.Liste.Clear();
                         grvGurup_FocusedRowChanged(grvGurup, null);
                         grvGurup.RefreshData();
@@ -306,9 +307,9 @@ namespace zalbeVo
                             return;
                         }
 
-                        // Uses the first selected group row as an index into GurupListe. This is
-                        // right only while the grid shows the list in the same order.
-                        int SeciliGurupIndex = Convert.ToInt32(grvGurup.GetSelectedRows()[0]);
+                        // The first selected group row's place in GurupTablo is its index into
+                        // GurupListe, which the table was filled from in the same order.
+                        int SeciliGurupIndex = grvGurup.GetDataSourceRowIndex(grvGurup.GetSelectedRows()[0]);
                         StokGurupTanim SeciliGurup = GurupListe.Liste[SeciliGurupIndex];
                         string base_ = SeciliGurup.No.ToString();
                         StokGurupTanim SecGurup = new StokGurupTanim();
@@ -326,7 +327,7 @@ namespace zalbeVo
                             SecGAlt.SiraNo = SeciliGurup.SiraNo;
                         }
 
-                        GurupAta(Fonksiyonlar.MyDataAdapter(StokTablo, this).Rows[grvStok.FocusedRowHandle]["KOD"].ToString(), SecGurup, SecGAlt);
+                        GurupAta(Fonksiyonlar.MyDataAdapter(StokTablo, this).Rows[grvStok.GetDataSourceRowIndex(grvStok.FocusedRowHandle)]["KOD"].ToString(), SecGurup, SecGAlt);
                         StokListe.Liste.Clear();
                         grvGurup_FocusedRowChanged(grvGurup, null);
                         grvGurup.RefreshData();

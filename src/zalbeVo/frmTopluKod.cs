@@ -73,7 +73,7 @@ namespace zalbeVo
                 scn.Open();
                 if (TabloAdi == "stokkart") StokKarti.TopluKaydet(scn, KayitTablosu);
                 if (TabloAdi == "carikart") CariKart.TopluKaydet(scn, KayitTablosu);
-                if (TabloAdi == "personel") Personel.TopluKaydet(scn, KayitTablosu, (int)lueTip.EditValue);
+                if (TabloAdi == "personel") Personel.TopluKaydet(scn, KayitTablosu, Convert.ToInt32(lueTip.EditValue));
             }
             this.Close();
         }
@@ -166,9 +166,9 @@ namespace zalbeVo
                         CariKart.TopluKaydet(scn, KayitTablosu);
                         break;
                     case "personel":
-                        // The staff save needs the type lookup to hold an int; an empty or
-                        // other-typed value throws at the cast.
-                        Personel.TopluKaydet(scn, KayitTablosu, (int)lueTip.EditValue);
+                        // The staff save takes the cards of the chosen type; an empty type (0)
+                        // takes every listed card, as the list does.
+                        Personel.TopluKaydet(scn, KayitTablosu, Convert.ToInt32(lueTip.EditValue));
                         break;
                 }
 

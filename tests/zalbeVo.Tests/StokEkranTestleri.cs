@@ -1,8 +1,10 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using pumaSistem;
 using pumaStok;
@@ -81,6 +83,18 @@ namespace zalbeVo.Tests
             }
             Assert.Equal("Tarık", m_objDb.Calistir("SELECT CariKisaUnvan FROM CariKart WHERE CariKod = 'TK-10'"));
             Assert.Equal("Tülin", m_objDb.Calistir("SELECT CariKisaUnvan FROM CariKart WHERE CariKod = 'TK-2'"));
+
+            // No type chosen: every card is listed, and a listed one gets its new code.
+            using (frmTopluKod ekran = new frmTopluKod())
+            {
+                ekran.Show();
+                Alan<ComboBoxEdit>(ekran, "cbeModul").SelectedIndex = 2;
+                Alan<ComboBoxEdit>(ekran, "cbeKayit").SelectedIndex = 1;
+                Odakla(Alan<GridView>(ekran, "grvKayit"), "Kod", "TK-9");
+                Alan<GridView>(ekran, "grvKayit").SetFocusedRowCellValue("YeniKod", "TK-90");
+                Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick();
+            }
+            Assert.Equal("Tuba", m_objDb.Calistir("SELECT CariKisaUnvan FROM CariKart WHERE CariKod = 'TK-90'"));
         }
 
         [Fact]
@@ -224,6 +238,14 @@ namespace zalbeVo.Tests
             grv.FocusedRowHandle = Enumerable.Range(0, grv.RowCount).First(i => Convert.ToString(grv.GetRowCellValue(i, saha)) == deger);
         }
 
+        /// <summary>Sorts the grid by the column of the caption, as a click on its header does.</summary>
+        private static void Sirala(GridControl gct, string baslik)
+        {
+            DataGridView dgv = Alan<DataGridView>(gct, "Grid");
+            Rectangle r = dgv.GetCellDisplayRectangle(dgv.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == baslik).Index, -1, false);
+            Tikla(dgv, new Point(r.X + 5, r.Y + 5));
+        }
+
         /// <summary>Adds the groups (SIRANO, KOD, TIP, MASTER), named by their codes.</summary>
         private void Guruplar(params string[] guruplar)
         {
@@ -299,6 +321,11 @@ namespace zalbeVo.Tests
             {
                 ekran.Show();
                 GridView guruplar = Alan<GridView>(ekran, "grvGurup"), stoklar = Alan<GridView>(ekran, "grvStok"), gurupStoklari = Alan<GridView>(ekran, "grvGurupStok");
+                foreach (string[] g in new[] { new[] { "gctStok", "Stok Kod" }, new[] { "gctGurup", "Gurup Kod" } })
+                {
+                    Sirala(Alan<GridControl>(ekran, g[0]), g[1]);
+                    Sirala(Alan<GridControl>(ekran, g[0]), g[1]);
+                }
                 Odakla(stoklar, "KOD", "SG-K1");
                 Odakla(guruplar, "KOD", "SG-G");
                 Cagir(ekran, "grvStok_KeyDown", null, new KeyEventArgs(Keys.Enter));
@@ -311,6 +338,7 @@ namespace zalbeVo.Tests
                 Cagir(ekran, "grvGurupStok_KeyDown", null, new KeyEventArgs(Keys.Enter));
                 Assert.Equal(0, gurupStoklari.RowCount);
                 Assert.Equal("", m_objDb.Calistir("SELECT StokGurup FROM StokKarti WHERE StokKod = 'SG-K2'"));
+                Assert.Single(MesajlariYanitla(() => Cagir(ekran, "grvGurupStok_KeyDown", null, new KeyEventArgs(Keys.Enter))));
 
                 Cagir(ekran, "grvGurupStok_KeyDown", null, new KeyEventArgs(Keys.Escape));
                 Assert.False(ekran.Visible);
