@@ -174,9 +174,8 @@ namespace zalbeVo
                 }
                 
                 // The card rights are forced off and the recipe rights forced on before loading,
-                // so this list is loaded under recipe permissions only. Unlike the card path,
-                // DurumGoster is not called here; the grid fills on the next date, depot or
-                // grouping change.
+                // so this list is loaded under recipe permissions only. The grid is then built as
+                // on the card path.
                 StokListe.Yetki_GozCard.SagYetkisi = false;
                 StokListe.Yetki_GozCard.Okunabilir = false;
                 StokListe.Yetki_GozCard.Izinli = false;
@@ -186,6 +185,7 @@ namespace zalbeVo
                 StokListe.YetkiKontrol = true;
                 StokListe.ClearAndLoad("SELECT * FROM STOKKARTI ORDER BY ISIM", null, false);
                 StokListe.Filtrele(Kod);
+                DurumGoster();
                 
             }
         }

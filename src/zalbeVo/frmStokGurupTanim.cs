@@ -114,12 +114,13 @@ namespace zalbeVo
         private void rdgGurup_SelectedIndexChanged(object sender, EventArgs e)
         {
             GurupTablo_Temizle();
-            // Index 1 shows the parent-group picker. Index 0 clears the selected parent and lists
-            // top-level groups.
+            // Index 1 shows the parent-group picker, the old list gone until a parent is picked.
+            // Index 0 clears the selected parent and lists top-level groups.
             lueGurup.Visible = rdgGurup.SelectedIndex == 1;
 
             if (lueGurup.Visible)
             {
+                AnaGurupListe = null;
                 StokGurupTanimList.MyDataSourceLueDoldur(lueGurup, FormName.frmURATIMM, this,0);
             }
             else

@@ -124,13 +124,12 @@ namespace zalbeVo
         {
             StokDepo depo;
             
-            // Nothing is asked or saved when the grid has no rows.
-            if (grvPaket.RowCount > 0)
+            // Nothing is asked or saved when the grid has no rows or no store is chosen.
+            if (grvPaket.RowCount > 0 && lueDepo.EditValue != null)
             {
                 if (pumaTamamIslemler.Soru("Paket girişi yapılacak. Emin misiniz?"))
                 {
-                    // The store ID is parsed from the lookup's text form; an empty selection makes
-                    // the parse throw.
+                    // The store ID is parsed from the lookup's text form.
                     depo = new StokDepo(long.Parse(lueDepo.EditValue.ToString()));
                     
                     // Every table row is sent; rows with no stock or no quantity record nothing.

@@ -197,6 +197,10 @@ namespace zalbeVo.Tests
                     DataTable durum = Alan<DataTable>(ekran, "DurumTablosu");
                     Assert.Contains("SD-1 Lavaş Adet 10 3 7 2 0 2", durum.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
                 }
+                // Behind the recipe password the stock's balance shows at once too.
+                SifreYanitla(() => ekran = new frmStokDurum(false, "SD-1"), "");
+                using (ekran)
+                    Assert.Contains("SD-1", Alan<DataTable>(ekran, "DurumTablosu").Rows.Cast<DataRow>().Select(r => r["KOD"]));
             }
             finally { m_objDb.Calistir("UPDATE Parametre SET Veri = '' WHERE Baslik = 'Stok Kartı Şifresi'"); }
         }
@@ -214,6 +218,9 @@ namespace zalbeVo.Tests
                 {
                     ana.Show();
                     frmStokPaket ekran = Ekran<frmStokPaket>(ana, "bbiStokPaket");
+                    // Without a depot nothing is asked or saved.
+                    Alan<LookUpEdit>(ekran, "lueDepo").EditValue = null;
+                    Assert.Empty(MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick()));
                     Alan<LookUpEdit>(ekran, "lueDepo").EditValue = depo;
                     Alan<DateEdit>(ekran, "dteTarih").EditValue = new DateTime(2026, 12, 9);
                     GridView grv = Alan<GridView>(ekran, "grvPaket");
@@ -259,6 +266,16 @@ namespace zalbeVo.Tests
             using (frmStokGurupTanim ekran = new frmStokGurupTanim())
             {
                 ekran.Show();
+                // With no group yet, the sub-group list waits for a parent.
+                m_objDb.Calistir("UPDATE STOKGURUP SET TIP = 'XDON' WHERE TIP = 'DON'");
+                try
+                {
+                    Alan<SimpleButton>(ekran, "cmdListele").PerformClick();
+                    Alan<RadioGroup>(ekran, "rdgGurup").SelectedIndex = 1;
+                    Alan<SimpleButton>(ekran, "cmdListele").PerformClick();
+                }
+                finally { m_objDb.Calistir("UPDATE STOKGURUP SET TIP = 'DON' WHERE TIP = 'XDON'"); }
+                Alan<RadioGroup>(ekran, "rdgGurup").SelectedIndex = 0;
                 Alan<SimpleButton>(ekran, "cmdListele").PerformClick();
                 Alan<TextEdit>(ekran, "teYeniKod").Text = "SG-A";
                 Assert.Equal(2, MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdYeni").PerformClick()).Count);
