@@ -161,6 +161,7 @@ namespace zalbeVo
 
         private void gcvKriterler_Click(object sender, EventArgs e)
         {
+            if (gcvKriterler.GetFocusedDataRow() == null) return;
             // Nesne is set only by the object constructor, so a non-null value selects object mode
             // over row mode.
             if (Nesne != null)

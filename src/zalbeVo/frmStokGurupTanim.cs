@@ -24,7 +24,7 @@ namespace zalbeVo
         /// These hold the values of the focused row before editing. The cell-edit handler uses them
         /// to undo a duplicate and to find the records to rename.
         /// </summary>
-        string MevcutIsim, MevcutPOSIsim;
+        string MevcutKod, MevcutIsim, MevcutPOSIsim;
         int MevcutSiraNo;
 
         private IContainer components;
@@ -74,6 +74,7 @@ namespace zalbeVo
         /// </summary>
         private void MevcutYaz(DataRow dr)
         {
+            MevcutKod = dr["KOD"].ToString();
             MevcutIsim = dr["ISIM"].ToString();
             MevcutPOSIsim = dr["POSISIM"].ToString();
             if (MevcutPOSIsim.Length <= 0)
@@ -331,26 +332,27 @@ namespace zalbeVo
                     return;
 
                 // A code that duplicates another row's code is changed back to the previous code.
-                // Records are renamed only when the code really changed. MevcutIsim is compared
-                // against the code here and is not updated afterwards.
+                // Records are renamed only when the code really changed; the new code is then the
+                // current one.
                 isim = (e.Value as string).Trim();
 
                 foreach (DataRow dr in GurupTablo.Rows)
                 {
                     if (dr["KOD"].ToString() == isim && dr != grvGurup.GetDataRow(e.RowHandle))
                     {
-                        isim = MevcutIsim;
+                        isim = MevcutKod;
                         break;
                     }
                 }
 
-                if (MevcutIsim != isim)
+                if (MevcutKod != isim)
                 {
                     foreach (StokGurupTanim Gurup in AnaGurupListe.Liste)
                     {
-                        if (Gurup.Kod == MevcutIsim)
+                        if (Gurup.Kod == MevcutKod)
                             Gurup.Kodu(isim, Gurup.SiraNo);
                     }
+                    MevcutKod = isim;
                 }
             }
             else if (e.Column == grcIsim && (!Fonksiyonlar.MyDataAdapter(GurupTablo, this).Columns["ISIM"].ReadOnly))
@@ -399,7 +401,7 @@ namespace zalbeVo
                 {
                     foreach (StokGurupTanim Gurup in AnaGurupListe.Liste)
                     {
-                        if (Gurup.POSIsim == MevcutPOSIsim)
+                        if (Gurup.SiraNo == grvGurup.GetDataRow(e.RowHandle)["SKOD"].ToString())
                             Gurup.POSAdi(isim, Gurup.SiraNo);
                     }
                     MevcutPOSIsim = isim;
@@ -414,7 +416,7 @@ namespace zalbeVo
                 // The new order number is read from the focused row, not from e.Value. A value
                 // that is not an int, or a negative one, reverts to the previous number, and so
                 // does a duplicate of another row's number.
-                int.TryParse(Fonksiyonlar.MyDataAdapter(GurupTablo, null).Rows[grvGurup.FocusedRowHandle]["SIRANO"].ToString(), out altSiraNo);
+                int.TryParse(Fonksiyonlar.MyDataAdapter(GurupTablo, null).Rows[grvGurup.GetDataSourceRowIndex(grvGurup.FocusedRowHandle)]["SIRANO"].ToString(), out altSiraNo);
                 if ((e.Value is int) && altSiraNo >= 0)
                 {
                     foreach (DataRow dr in GurupTablo.Rows)

@@ -145,6 +145,12 @@ namespace zalbeVo.Tests
                 Cagir(ekran, "gcvKriterler_Click", null, EventArgs.Empty);
                 Assert.Equal("K2 Büyük", satir["KRITERKOD"] + " " + satir["KRITERISIM"]);
             }
+            // A click on an empty list picks nothing.
+            using (frmKriterSecim ekran = new frmKriterSecim(new StokKriterList(), satir, "KOD;ISIM", "KRITERKOD;KRITERISIM"))
+            {
+                ekran.Show();
+                Cagir(ekran, "gcvKriterler_Click", null, EventArgs.Empty);
+            }
         }
     
         /// <summary>Runs the action, answering the password prompts with the passwords in turn and every message with its first button; gives the messages' count.</summary>
@@ -295,6 +301,7 @@ namespace zalbeVo.Tests
         public void StokGurupTanim_RenamesAndRenumbersTheEditedGroupOnly()
         {
             Guruplar("9101 SG-R DON", "9102 SG-S DON");
+            m_objDb.Calistir("INSERT INTO STOKGURUP (SIRANO, KOD, ISIM, POSISIM, TIP, MASTER, NO) VALUES ('9103', 'SG-T', 'Tost', '', 'DON', '', -1)");
             using (frmStokGurupTanim ekran = new frmStokGurupTanim())
             {
                 ekran.Show();
@@ -305,7 +312,17 @@ namespace zalbeVo.Tests
                 grv.SetFocusedRowCellValue("ISIM", "Simitler");
                 grv.SetFocusedRowCellValue("POSISIM", "SIMIT");
                 grv.SetFocusedRowCellValue("SIRANO", 5);
+
+                // A code other than the name, an empty POS name, an order number in a sorted list.
+                Odakla(grv, "KOD", "SG-T");
+                grv.SetFocusedRowCellValue("KOD", "SG-T2");
+                grv.SetFocusedRowCellValue("POSISIM", "TOST");
+                Sirala(Alan<GridControl>(ekran, "gctGurup"), "İsim");
+                Sirala(Alan<GridControl>(ekran, "gctGurup"), "İsim");
+                Odakla(grv, "KOD", "SG-T2");
+                grv.SetFocusedRowCellValue("SIRANO", 7);
             }
+            Assert.Equal("SG-T2 Tost TOST 7", m_objDb.Calistir("SELECT KOD + ' ' + ISIM + ' ' + POSISIM + ' ' + CAST(NO AS NVARCHAR(5)) FROM STOKGURUP WHERE SIRANO = '9103'"));
             Assert.Equal("SG-R2 Simitler SIMIT 5", m_objDb.Calistir("SELECT KOD + ' ' + ISIM + ' ' + POSISIM + ' ' + CAST(NO AS NVARCHAR(5)) FROM STOKGURUP WHERE SIRANO = '9101'"));
             Assert.Equal("SG-S -1", m_objDb.Calistir("SELECT KOD + ' ' + CAST(NO AS NVARCHAR(5)) FROM STOKGURUP WHERE SIRANO = '9102'"));
         }
