@@ -1,8 +1,10 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using pumaSistem;
 using pumaStok;
@@ -81,6 +83,18 @@ namespace zalbeVo.Tests
             }
             Assert.Equal("Tarık", m_objDb.Calistir("SELECT CariKisaUnvan FROM CariKart WHERE CariKod = 'TK-10'"));
             Assert.Equal("Tülin", m_objDb.Calistir("SELECT CariKisaUnvan FROM CariKart WHERE CariKod = 'TK-2'"));
+
+            // No type chosen: every card is listed, and a listed one gets its new code.
+            using (frmTopluKod ekran = new frmTopluKod())
+            {
+                ekran.Show();
+                Alan<ComboBoxEdit>(ekran, "cbeModul").SelectedIndex = 2;
+                Alan<ComboBoxEdit>(ekran, "cbeKayit").SelectedIndex = 1;
+                Odakla(Alan<GridView>(ekran, "grvKayit"), "Kod", "TK-9");
+                Alan<GridView>(ekran, "grvKayit").SetFocusedRowCellValue("YeniKod", "TK-90");
+                Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick();
+            }
+            Assert.Equal("Tuba", m_objDb.Calistir("SELECT CariKisaUnvan FROM CariKart WHERE CariKod = 'TK-90'"));
         }
 
         [Fact]
@@ -130,6 +144,12 @@ namespace zalbeVo.Tests
                 secenekler.FocusedRowHandle = 1;
                 Cagir(ekran, "gcvKriterler_Click", null, EventArgs.Empty);
                 Assert.Equal("K2 Büyük", satir["KRITERKOD"] + " " + satir["KRITERISIM"]);
+            }
+            // A click on an empty list picks nothing.
+            using (frmKriterSecim ekran = new frmKriterSecim(new StokKriterList(), satir, "KOD;ISIM", "KRITERKOD;KRITERISIM"))
+            {
+                ekran.Show();
+                Cagir(ekran, "gcvKriterler_Click", null, EventArgs.Empty);
             }
         }
     
@@ -183,6 +203,10 @@ namespace zalbeVo.Tests
                     DataTable durum = Alan<DataTable>(ekran, "DurumTablosu");
                     Assert.Contains("SD-1 Lavaş Adet 10 3 7 2 0 2", durum.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
                 }
+                // Behind the recipe password the stock's balance shows at once too.
+                SifreYanitla(() => ekran = new frmStokDurum(false, "SD-1"), "");
+                using (ekran)
+                    Assert.Contains("SD-1", Alan<DataTable>(ekran, "DurumTablosu").Rows.Cast<DataRow>().Select(r => r["KOD"]));
             }
             finally { m_objDb.Calistir("UPDATE Parametre SET Veri = '' WHERE Baslik = 'Stok Kartı Şifresi'"); }
         }
@@ -200,6 +224,9 @@ namespace zalbeVo.Tests
                 {
                     ana.Show();
                     frmStokPaket ekran = Ekran<frmStokPaket>(ana, "bbiStokPaket");
+                    // Without a depot nothing is asked or saved.
+                    Alan<LookUpEdit>(ekran, "lueDepo").EditValue = null;
+                    Assert.Empty(MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick()));
                     Alan<LookUpEdit>(ekran, "lueDepo").EditValue = depo;
                     Alan<DateEdit>(ekran, "dteTarih").EditValue = new DateTime(2026, 12, 9);
                     GridView grv = Alan<GridView>(ekran, "grvPaket");
@@ -224,6 +251,14 @@ namespace zalbeVo.Tests
             grv.FocusedRowHandle = Enumerable.Range(0, grv.RowCount).First(i => Convert.ToString(grv.GetRowCellValue(i, saha)) == deger);
         }
 
+        /// <summary>Sorts the grid by the column of the caption, as a click on its header does.</summary>
+        private static void Sirala(GridControl gct, string baslik)
+        {
+            DataGridView dgv = Alan<DataGridView>(gct, "Grid");
+            Rectangle r = dgv.GetCellDisplayRectangle(dgv.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == baslik).Index, -1, false);
+            Tikla(dgv, new Point(r.X + 5, r.Y + 5));
+        }
+
         /// <summary>Adds the groups (SIRANO, KOD, TIP, MASTER), named by their codes.</summary>
         private void Guruplar(params string[] guruplar)
         {
@@ -237,6 +272,16 @@ namespace zalbeVo.Tests
             using (frmStokGurupTanim ekran = new frmStokGurupTanim())
             {
                 ekran.Show();
+                // With no group yet, the sub-group list waits for a parent.
+                m_objDb.Calistir("UPDATE STOKGURUP SET TIP = 'XDON' WHERE TIP = 'DON'");
+                try
+                {
+                    Alan<SimpleButton>(ekran, "cmdListele").PerformClick();
+                    Alan<RadioGroup>(ekran, "rdgGurup").SelectedIndex = 1;
+                    Alan<SimpleButton>(ekran, "cmdListele").PerformClick();
+                }
+                finally { m_objDb.Calistir("UPDATE STOKGURUP SET TIP = 'DON' WHERE TIP = 'XDON'"); }
+                Alan<RadioGroup>(ekran, "rdgGurup").SelectedIndex = 0;
                 Alan<SimpleButton>(ekran, "cmdListele").PerformClick();
                 Alan<TextEdit>(ekran, "teYeniKod").Text = "SG-A";
                 Assert.Equal(2, MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdYeni").PerformClick()).Count);
@@ -256,6 +301,7 @@ namespace zalbeVo.Tests
         public void StokGurupTanim_RenamesAndRenumbersTheEditedGroupOnly()
         {
             Guruplar("9101 SG-R DON", "9102 SG-S DON");
+            m_objDb.Calistir("INSERT INTO STOKGURUP (SIRANO, KOD, ISIM, POSISIM, TIP, MASTER, NO) VALUES ('9103', 'SG-T', 'Tost', '', 'DON', '', -1)");
             using (frmStokGurupTanim ekran = new frmStokGurupTanim())
             {
                 ekran.Show();
@@ -266,7 +312,17 @@ namespace zalbeVo.Tests
                 grv.SetFocusedRowCellValue("ISIM", "Simitler");
                 grv.SetFocusedRowCellValue("POSISIM", "SIMIT");
                 grv.SetFocusedRowCellValue("SIRANO", 5);
+
+                // A code other than the name, an empty POS name, an order number in a sorted list.
+                Odakla(grv, "KOD", "SG-T");
+                grv.SetFocusedRowCellValue("KOD", "SG-T2");
+                grv.SetFocusedRowCellValue("POSISIM", "TOST");
+                Sirala(Alan<GridControl>(ekran, "gctGurup"), "İsim");
+                Sirala(Alan<GridControl>(ekran, "gctGurup"), "İsim");
+                Odakla(grv, "KOD", "SG-T2");
+                grv.SetFocusedRowCellValue("SIRANO", 7);
             }
+            Assert.Equal("SG-T2 Tost TOST 7", m_objDb.Calistir("SELECT KOD + ' ' + ISIM + ' ' + POSISIM + ' ' + CAST(NO AS NVARCHAR(5)) FROM STOKGURUP WHERE SIRANO = '9103'"));
             Assert.Equal("SG-R2 Simitler SIMIT 5", m_objDb.Calistir("SELECT KOD + ' ' + ISIM + ' ' + POSISIM + ' ' + CAST(NO AS NVARCHAR(5)) FROM STOKGURUP WHERE SIRANO = '9101'"));
             Assert.Equal("SG-S -1", m_objDb.Calistir("SELECT KOD + ' ' + CAST(NO AS NVARCHAR(5)) FROM STOKGURUP WHERE SIRANO = '9102'"));
         }
@@ -299,6 +355,11 @@ namespace zalbeVo.Tests
             {
                 ekran.Show();
                 GridView guruplar = Alan<GridView>(ekran, "grvGurup"), stoklar = Alan<GridView>(ekran, "grvStok"), gurupStoklari = Alan<GridView>(ekran, "grvGurupStok");
+                foreach (string[] g in new[] { new[] { "gctStok", "Stok Kod" }, new[] { "gctGurup", "Gurup Kod" } })
+                {
+                    Sirala(Alan<GridControl>(ekran, g[0]), g[1]);
+                    Sirala(Alan<GridControl>(ekran, g[0]), g[1]);
+                }
                 Odakla(stoklar, "KOD", "SG-K1");
                 Odakla(guruplar, "KOD", "SG-G");
                 Cagir(ekran, "grvStok_KeyDown", null, new KeyEventArgs(Keys.Enter));
@@ -311,6 +372,7 @@ namespace zalbeVo.Tests
                 Cagir(ekran, "grvGurupStok_KeyDown", null, new KeyEventArgs(Keys.Enter));
                 Assert.Equal(0, gurupStoklari.RowCount);
                 Assert.Equal("", m_objDb.Calistir("SELECT StokGurup FROM StokKarti WHERE StokKod = 'SG-K2'"));
+                Assert.Single(MesajlariYanitla(() => Cagir(ekran, "grvGurupStok_KeyDown", null, new KeyEventArgs(Keys.Enter))));
 
                 Cagir(ekran, "grvGurupStok_KeyDown", null, new KeyEventArgs(Keys.Escape));
                 Assert.False(ekran.Visible);
