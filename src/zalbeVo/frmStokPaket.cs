@@ -53,6 +53,8 @@ namespace zalbeVo
             // Index 0 preselects the first store, so a save never starts with an empty store value
             // unless the list is empty.
             lueDepo.ItemIndex = 0;
+            // The packing is dated the working day until another day is picked (an empty date cannot be stored).
+            dteTarih.DateTime = Sistem.Tarih;
 
             //Firin Parametreleri
             Parametreler = new ParametreList("firin");

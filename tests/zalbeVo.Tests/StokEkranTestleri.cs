@@ -228,6 +228,7 @@ namespace zalbeVo.Tests
                     Alan<LookUpEdit>(ekran, "lueDepo").EditValue = null;
                     Assert.Empty(MesajlariYanitla(() => Alan<SimpleButton>(ekran, "cmdKaydet").PerformClick()));
                     Alan<LookUpEdit>(ekran, "lueDepo").EditValue = depo;
+                    Assert.Equal(Sistem.Tarih, Alan<DateEdit>(ekran, "dteTarih").DateTime);
                     Alan<DateEdit>(ekran, "dteTarih").EditValue = new DateTime(2026, 12, 9);
                     GridView grv = Alan<GridView>(ekran, "grvPaket");
                     grv.FocusedRowHandle = 0;
