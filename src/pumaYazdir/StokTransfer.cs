@@ -150,22 +150,22 @@ namespace pumaYazdir
                         }
                         if (vty["Value2"].ToString().Contains("#DateAddWorkingDays"))
                         {
-                            m_objDizayn.Kutular[(string)vty["Field2"]] = AksiyonDate.DateAddWorkingDays(DateTime.Now, int.Parse(val.ToString())).ToString("dd MMMM yyyy");
+                            m_objDizayn.Kutular[(string)vty["Field2"]] = AksiyonDate.DateAddWorkingDays(DateTime.Now, gun).ToString("dd MMMM yyyy");
                         }
                         if (vty["Value2"].ToString().Contains("#DateDiffWorkingDays"))
                         {
-                            m_objDizayn.Kutular[(string)vty["Field2"]] = AksiyonDate.DateDiffWorkingDays(DateTime.Now, AksiyonDate.DateAddWorkingDays(DateTime.Now, int.Parse(val.ToString()))).ToString();
+                            m_objDizayn.Kutular[(string)vty["Field2"]] = AksiyonDate.DateDiffWorkingDays(DateTime.Now, AksiyonDate.DateAddWorkingDays(DateTime.Now, gun)).ToString();
                         }
                         // Plain #DateAdd and #DateDiff are excluded when the text is the
                         // WorkingDays variant, because a Contains check on the shorter marker
                         // would also match it.
                         if (vty["Value2"].ToString().Contains("#DateAdd") && !vty["Value2"].ToString().Contains("#DateAddWorkingDays"))
                         {
-                            m_objDizayn.Kutular[(string)vty["Field2"]] = DateTime.Now.AddDays(int.Parse(val.ToString())).ToString("dd MMMM yyyy");
+                            m_objDizayn.Kutular[(string)vty["Field2"]] = DateTime.Now.AddDays(gun).ToString("dd MMMM yyyy");
                         }
                         if (vty["Value2"].ToString().Contains("#DateDiff") && !vty["Value2"].ToString().Contains("#DateDiffWorkingDays"))
                         {
-                            m_objDizayn.Kutular[(string)vty["Field2"]] = (DateTime.Now - DateTime.Now.AddDays(int.Parse(val.ToString()))).Days.ToString();
+                            m_objDizayn.Kutular[(string)vty["Field2"]] = (DateTime.Now - DateTime.Now.AddDays(gun)).Days.ToString();
                         }
                     }
 

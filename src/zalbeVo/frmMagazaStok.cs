@@ -236,15 +236,15 @@ namespace zalbeVo
                 return;
             }
 
+            // A negative quantity in any row stops the upload before the first row is saved.
+            if (StokTablo.Select("Miktar < 0").Length != 0)
+            {
+                PumaFonk.Uyari("Mağaza içi stok girişlerinde '-' miktar olamaz!");
+                return;
+            }
+
             for (int i = 0; i < StokTablo.Rows.Count; i++)
             {
-                // A negative quantity in any row stops the upload before the first row is saved.
-                if (StokTablo.Select("Miktar < 0").Length != 0)
-                {
-                    PumaFonk.Uyari("Mağaza içi stok girişlerinde '-' miktar olamaz!");
-                    return;
-                }
-
                 if (StokTablo.Rows[i].IsNull("Miktar") || (double)StokTablo.Rows[i]["Miktar"] == (double)0)
                 {
                     // After Delete the row stays in the collection until AcceptChanges, so the

@@ -215,10 +215,12 @@ namespace zalbeVo
                 return;
             if (!(grvParametreler.GetRowCellValue(e.RowHandle, "Tip") is pumaSistem.CFGUIVeriTipi))
                 return;
-            if ((pumaSistem.CFGUIVeriTipi)grvParametreler.GetRowCellValue(e.RowHandle, "Tip") == pumaSistem.CFGUIVeriTipi.Ikili && (pumaSistem.CFGUIKiyasTipi)Convert.ToInt32(grvParametreler.GetRowCellValue(e.RowHandle, "KiyasTip")) == pumaSistem.CFGUIKiyasTipi.FormulDegiskenli)
-                e.RepositoryItem = ritPrmSayi;
             if ((pumaSistem.CFGUIVeriTipi)grvParametreler.GetRowCellValue(e.RowHandle, "Tip") == pumaSistem.CFGUIVeriTipi.Ikili)
+            {
+                if ((pumaSistem.CFGUIKiyasTipi)Convert.ToInt32(grvParametreler.GetRowCellValue(e.RowHandle, "KiyasTip")) == pumaSistem.CFGUIKiyasTipi.FormulDegiskenli)
+                    e.RepositoryItem = ritPrmSayi;
                 return;
+            }
 
             switch ((pumaSistem.CFGUIVeriTipi)grvParametreler.GetRowCellValue(e.RowHandle, "Tip"))
             {
