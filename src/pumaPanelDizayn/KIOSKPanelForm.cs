@@ -245,12 +245,12 @@ namespace pumaPanelDizayn
             }
             else
             {
-                string stsql = "Paraya Çevir Hata";
+                string hata = "Paraya Çevir Hata";
                 // The other price types go through a kurus conversion; the price is added only
                 // when no error text is returned.
-                long cevirim = pumaSistem.Convertor.ToInt64(pumaSistem.Convertor.TLToKurus(stok.PsfSatisFiyat), out stsql);
+                long cevirim = pumaSistem.Convertor.ToInt64(pumaSistem.Convertor.TLToKurus(stok.PsfSatisFiyat), out hata);
 
-                if (stsql == string.Empty)
+                if (hata == string.Empty)
                     pnllabel.Text += " " + pumaSistem.Convertor.KurusToTL(cevirim, stok.FiyatTur);
             }
 
