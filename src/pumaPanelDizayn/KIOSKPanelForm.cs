@@ -56,7 +56,7 @@ namespace pumaPanelDizayn
             // gap 10 gives 3 tiles per row of 500/3 = 166, 36 extra pixels after each tile. A tile
             // plus the gap wider than the panel counts as one tile per row.
             if (((KIOSKPanel.HizaYatay)Convert.ToInt32(m_objDizayn.Ozellik("Genel", "PanelYatayHiza"))) == KIOSKPanel.HizaYatay.Orta)
-                lineWidth = m_objPanel.Width / Math.Max(1, (int)(m_objPanel.Width / (size.Width + ofs.X))) - (size.Width + ofs.X);
+                lineWidth = m_objPanel.Width / Math.Max(1, m_objPanel.Width / (size.Width + ofs.X)) - (size.Width + ofs.X);
 
             m_szPanel = size;
             m_rctYasakBolge = rect;
@@ -100,7 +100,7 @@ namespace pumaPanelDizayn
             int lineWidth = 0;
 
             if (((KIOSKPanel.HizaYatay)Convert.ToInt32(m_objDizayn.Ozellik("Genel", "PanelYatayHiza"))) == KIOSKPanel.HizaYatay.Orta)
-                lineWidth = m_objPanel.Width / Math.Max(1, (int)(m_objPanel.Width / (size.Width + ofs.X))) - (size.Width + ofs.X);
+                lineWidth = m_objPanel.Width / Math.Max(1, m_objPanel.Width / (size.Width + ofs.X)) - (size.Width + ofs.X);
 
             m_szPanel = size;
             m_rctYasakBolge = rect;
@@ -364,9 +364,9 @@ namespace pumaPanelDizayn
                 if ((pnt1.X + sz.Width) > m_objPanel.Width)
                 {
                     if (((KIOSKPanel.HizaDikey)Convert.ToInt32(m_objDizayn.Ozellik("Genel", "PanelDikeyHiza"))) == KIOSKPanel.HizaDikey.Orta)
-                        bosluk2 = m_objPanel.Height / Math.Max(1, (int)(m_objPanel.Height / (sz.Height + dy))) - (sz.Height + dy);
+                        bosluk2 = m_objPanel.Height / Math.Max(1, m_objPanel.Height / (sz.Height + dy)) - (sz.Height + dy);
                     else if (((KIOSKPanel.HizaDikey)Convert.ToInt32(m_objDizayn.Ozellik("Genel", "PanelDikeyHiza"))) == KIOSKPanel.HizaDikey.Alt)
-                        bosluk2 = m_objPanel.Height / Math.Max(1, (int)(m_objPanel.Height / (sz.Height + dy))) - (sz.Height + dy);
+                        bosluk2 = m_objPanel.Height / Math.Max(1, m_objPanel.Height / (sz.Height + dy)) - (sz.Height + dy);
 
                     pnt1.X = m_objDizayn.OzellikPoint("Genel", "StokAltPanelOfsetBasla").X;
                     pnt1.Y = pnt.Y + sz.Height + dy + bosluk2;
