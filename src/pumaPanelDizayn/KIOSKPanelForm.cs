@@ -38,10 +38,10 @@ namespace pumaPanelDizayn
             while (m_objPanel.Controls.Count > 0) m_objPanel.Controls[0].Dispose();
             m_evtTikla = onclickevent;
 
-            Rectangle rect = m_objDizayn.OzellikRect("Genel", "PanelYasakBolge");
-            Rectangle rect1 = m_objDizayn.OzellikRect("Genel", "YaziBolge");
-            Rectangle rect2 = m_objDizayn.OzellikRect("Genel", "ResimBolge");
-            Rectangle rect3 = m_objDizayn.OzellikRect("Genel", "BilgiBolge");
+            Rectangle yasakBolge = m_objDizayn.OzellikRect("Genel", "PanelYasakBolge");
+            Rectangle yaziBolge = m_objDizayn.OzellikRect("Genel", "YaziBolge");
+            Rectangle resimBolge = m_objDizayn.OzellikRect("Genel", "ResimBolge");
+            Rectangle bilgiBolge = m_objDizayn.OzellikRect("Genel", "BilgiBolge");
 
             Size size = m_objDizayn.OzellikSize("Genel", "StokAltPanelBoyut");
             // A zero width means no tile size is set; 120x120 is used then.
@@ -59,7 +59,7 @@ namespace pumaPanelDizayn
                 lineWidth = m_objPanel.Width / Math.Max(1, m_objPanel.Width / (size.Width + ofs.X)) - (size.Width + ofs.X);
 
             m_szPanel = size;
-            m_rctYasakBolge = rect;
+            m_rctYasakBolge = yasakBolge;
 
             // resimliste must have at least as many entries as liste. A spot that fails the area
             // check is passed and the tile takes the next free one; layout stops once no spot is
@@ -71,7 +71,7 @@ namespace pumaPanelDizayn
                 if (pext.Y >= m_objPanel.Height)
                     break;
 
-                PanelControl pnl = KontrolEkle(i, liste[i], pext, size, rect1, rect2, resimliste[i], rect3);
+                PanelControl pnl = KontrolEkle(i, liste[i], pext, size, yaziBolge, resimBolge, resimliste[i], bilgiBolge);
                 pnl.Click += onclickevent;
 
                 // Each next position is taken from the previous one, so tiles go left to right and
@@ -86,10 +86,10 @@ namespace pumaPanelDizayn
             while (m_objPanel.Controls.Count > 0) m_objPanel.Controls[0].Dispose();
             m_evtTikla = onclickevent;
 
-            Rectangle rect = m_objDizayn.OzellikRect("Genel", "PanelYasakBolge");
-            Rectangle rect1 = m_objDizayn.OzellikRect("Genel", "YaziBolge");
-            Rectangle rect2 = m_objDizayn.OzellikRect("Genel", "ResimBolge");
-            Rectangle rect3 = m_objDizayn.OzellikRect("Genel", "BilgiBolge");
+            Rectangle yasakBolge = m_objDizayn.OzellikRect("Genel", "PanelYasakBolge");
+            Rectangle yaziBolge = m_objDizayn.OzellikRect("Genel", "YaziBolge");
+            Rectangle resimBolge = m_objDizayn.OzellikRect("Genel", "ResimBolge");
+            Rectangle bilgiBolge = m_objDizayn.OzellikRect("Genel", "BilgiBolge");
 
             Size size = m_objDizayn.OzellikSize("Genel", "StokAltPanelBoyut");
             if (size.Width == 0) size = new Size(120, 120);
@@ -103,7 +103,7 @@ namespace pumaPanelDizayn
                 lineWidth = m_objPanel.Width / Math.Max(1, m_objPanel.Width / (size.Width + ofs.X)) - (size.Width + ofs.X);
 
             m_szPanel = size;
-            m_rctYasakBolge = rect;
+            m_rctYasakBolge = yasakBolge;
 
             for (int i = 0; i < stokliste.Count; i++)
             {
@@ -115,7 +115,7 @@ namespace pumaPanelDizayn
                     break;
 
                 // Product pictures are requested at 96x96 and stretched into the picture area.
-                PanelControl pnl = KontrolEkle(stokliste[i], pext, size, rect1, rect2, resimliste.ResimliByStokKodu(stokliste[i].StokKod, 96, 96), rect3);
+                PanelControl pnl = KontrolEkle(stokliste[i], pext, size, yaziBolge, resimBolge, resimliste.ResimliByStokKodu(stokliste[i].StokKod, 96, 96), bilgiBolge);
                 pnl.Click += onclickevent;
 
                 pext = Sonraki(((KIOSKPanel.HizaYatay)Convert.ToInt32(m_objDizayn.Ozellik("Genel", "PanelYatayHiza"))) == KIOSKPanel.HizaYatay.Orta, pext, size, lineWidth, ofs.X, ofs.Y);
