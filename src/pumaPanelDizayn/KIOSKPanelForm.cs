@@ -401,11 +401,11 @@ namespace pumaPanelDizayn
                         {
                             foreach (Control item2 in pc1.Controls)
                             {
-                                LabelControl pc2 = item2 as LabelControl;
+                                LabelControl etiket = item2 as LabelControl;
 
-                                if (pc2 != null)
+                                if (etiket != null)
                                 {
-                                    pc2.Text = bilgi;
+                                    etiket.Text = bilgi;
                                     break;
                                 }
                             }
@@ -436,11 +436,11 @@ namespace pumaPanelDizayn
                         {
                             foreach (Control item2 in pc1.Controls)
                             {
-                                LabelControl pc2 = item2 as LabelControl;
+                                LabelControl etiket = item2 as LabelControl;
 
-                                if (pc2 != null)
+                                if (etiket != null)
                                 {
-                                    pc2.Text = bilgi;
+                                    etiket.Text = bilgi;
                                     break;
                                 }
                             }
