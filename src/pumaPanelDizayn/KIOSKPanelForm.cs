@@ -313,7 +313,7 @@ namespace pumaPanelDizayn
 
             // Other tiles are looked up by control name equal to the product code; a tile found
             // past the right edge is treated as lying on the right border.
-            Rectangle rctDosya = new Rectangle(0, 0, m_szPanel.Width, m_szPanel.Height);
+            Rectangle rctAltPanel = new Rectangle(0, 0, m_szPanel.Width, m_szPanel.Height);
 
             foreach (pumaStok.StokKarti stok in stokliste)
             {
@@ -326,8 +326,8 @@ namespace pumaPanelDizayn
 
                 Control ctrl = bulunan[0];
                 Point pnt1 = ctrl.Location;
-                if (pnt1.X + rctDosya.Width > m_objPanel.Width)
-                    pnt1.X = m_objPanel.Width - rctDosya.Width;
+                if (pnt1.X + rctAltPanel.Width > m_objPanel.Width)
+                    pnt1.X = m_objPanel.Width - rctAltPanel.Width;
 
                 // Standard rectangle overlap test; any overlap with another tile rejects the
                 // position.
