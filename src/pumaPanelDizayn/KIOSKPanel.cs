@@ -139,13 +139,13 @@ namespace pumaPanelDizayn
             {
                 // Limit 2 splits only at the first "::", leaving the property list intact for the
                 // next split.
-                string[] parc2 = parc.Split(new string[] { "::" }, 2, StringSplitOptions.RemoveEmptyEntries);
+                string[] kontrolParca = parc.Split(new string[] { "::" }, 2, StringSplitOptions.RemoveEmptyEntries);
                 // A control with no properties after the separator is skipped.
-                if (parc2.Length < 2)
+                if (kontrolParca.Length < 2)
                     continue;
-                string[] parc3 = parc2[1].Split(new string[] { ";;" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] ozellikler = kontrolParca[1].Split(new string[] { ";;" }, StringSplitOptions.RemoveEmptyEntries);
 
-                foreach (string ozelk in parc3)
+                foreach (string ozelk in ozellikler)
                 {
                     // Values containing "::" would be cut at the first such separator; only the
                     // first two pieces are used.
@@ -154,7 +154,7 @@ namespace pumaPanelDizayn
                         continue;
                     // The string overload is chosen, so only Point, Rectangle and Size values
                     // survive a reload; other types are stored as null.
-                    OzellikAta(parc2[0], ozellik[0], ozellik[1]);
+                    OzellikAta(kontrolParca[0], ozellik[0], ozellik[1]);
                 }
             }
 
