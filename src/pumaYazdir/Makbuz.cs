@@ -151,10 +151,10 @@ namespace pumaYazdir
                     DataRow[] kalem = m_objDizayn.Sabit.Select("SaveType2=2");
                     foreach (DataRow r in kalem)
                     {
-                        pumaCari.CariHareket ch377 = ch.Disks[0];
+                        pumaCari.CariHareket disk = ch.Disks[0];
                         // Line fields are checked only against the first movement of the page at
                         // sequence 1_0_0.
-                        DataRow[] bul = ch377.CustomFields.Fields.Select("Field='" + (string) r["Value"] + "' AND Seq='1_0_0'");
+                        DataRow[] bul = disk.CustomFields.Fields.Select("Field='" + (string) r["Value"] + "' AND Seq='1_0_0'");
                         if (bul.Length > 0)
                             m_objDizayn.Kutular[(string)r["Field2"]] = m_objSahaTaslak.SahaOnIzleme((string)r["Value"]);
                         else
