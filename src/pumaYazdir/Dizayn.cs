@@ -140,8 +140,6 @@ namespace pumaYazdir {
         /// Parse failures return the type's zero value, or 1/1/0001 for dates, instead of throwing.
         /// </summary>
         public object Data(Type tip,string data) {
-            object obj;
-            //
             if(tip==typeof(string)) return data;
             if(tip==typeof(int)) {
                 try{
@@ -193,8 +191,7 @@ namespace pumaYazdir {
                 }
             }
             //
-            obj = data;
-            return obj;
+            return data;
         }
         public void Temizle() {
             Yukle(null,null,null);
