@@ -101,7 +101,7 @@ namespace pumaYazdir {
                     // When nothing else is printed the unit text is used, but only if both BIRIM
                     // and BedenKod are filled.
                     if (
-                        (Convert.ToString(kolon).Trim()=="") &&
+                        (kolon.Trim()=="") &&
                         (tblCariHar.Rows[i]["BIRIM"] != System.DBNull.Value) &&
                         (tblCariHar.Rows[i]["BedenKod"] != System.DBNull.Value)
                         ) kolon = Convert.ToString(tblCariHar.Rows[i]["BIRIM"]);
