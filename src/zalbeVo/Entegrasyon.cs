@@ -17,7 +17,7 @@ using pumaStok;
 namespace zalbeVo
 {
     /// <summary>
-    /// Outline of the integration layer that posts pooled stock, account, production, transfer,
+    /// The integration layer that posts pooled stock, account, production, transfer,
     /// shipment, order and kiosk transactions. Overloads taking a connection and transaction
     /// receive them from the caller.
     /// </summary>
