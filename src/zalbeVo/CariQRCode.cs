@@ -27,53 +27,48 @@ namespace zalbeVo
 
             byte[] keyArray = System.Security.Cryptography.SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(m_strKey));
 
-            byte[] dataHolder = Encoding.UTF8.GetBytes(json);
-            byte[] strPat = CryptLynx.Encrypt(dataHolder, keyArray);
+            byte[] veri = Encoding.UTF8.GetBytes(json);
+            byte[] sifreli = CryptLynx.Encrypt(veri, keyArray);
 
-            string strDat = System.Convert.ToBase64String(strPat);
-
-            return strDat;
+            return System.Convert.ToBase64String(sifreli);
         }
 
         public static string CariKod(SqlConnection scn, SqlTransaction trn, string data)
         {
             byte[] keyArray = System.Security.Cryptography.SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(m_strKey));
 
-            byte[] datHolder = System.Convert.FromBase64String(data);
-            byte[] strPat = CryptLynx.Decrypt(datHolder, keyArray);
+            byte[] sifreli = System.Convert.FromBase64String(data);
+            byte[] veri = CryptLynx.Decrypt(sifreli, keyArray);
 
-            string json = Encoding.UTF8.GetString(strPat);
+            string json = Encoding.UTF8.GetString(veri);
 
             CariList li = (CariList)JsonConvert.DeserializeObject(json, typeof(CariList));
 
             // Registers the scanned customer under the scanned code with a "QR_" prefix; the
             // payload must hold at least one card.
-            string kod = CariSqlFonk.CariTanimla(scn, trn, "QR_" + li.Disks[0].CariKod, 0, li, false, "Otomatik CariQrCode");
-            return kod;
+            return CariSqlFonk.CariTanimla(scn, trn, "QR_" + li.Disks[0].CariKod, 0, li, false, "Otomatik CariQrCode");
         }
 
         public static object Cari(object[] liste, string data)
         {
-            object[] xListe;
             CariList li;
-            string xjson;
-            object xdata;
+            string kartJson;
+            object kart;
 
             byte[] keyArray = System.Security.Cryptography.SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(m_strKey));
 
-            byte[] dataHolder = System.Convert.FromBase64String(data);
-            byte[] strPat = CryptLynx.Decrypt(dataHolder, keyArray);
+            byte[] sifreli = System.Convert.FromBase64String(data);
+            byte[] veri = CryptLynx.Decrypt(sifreli, keyArray);
 
-            string json = Encoding.UTF8.GetString(strPat);
+            string json = Encoding.UTF8.GetString(veri);
 
             li = JsonConvert.DeserializeObject<CariList>(json);
-            xjson = JsonConvert.SerializeObject(li.Disks[0]);
-            xdata = JsonConvert.DeserializeObject<CariKart>(xjson);
+            kartJson = JsonConvert.SerializeObject(li.Disks[0]);
+            kart = JsonConvert.DeserializeObject<CariKart>(kartJson);
 
             // Returns a new array with the decoded card appended; the input array is left
             // unchanged.
-            xListe = liste.Concat(new object[] { xdata }).ToArray();
-            return xListe;
+            return liste.Concat(new object[] { kart }).ToArray();
         }
 
         static CariQRCode()
