@@ -473,7 +473,7 @@ namespace zalbeVo
             else
             {
                 dizayn = new Dizayn(null, dzyn.EslesenKart, 0, 0);
-                arsiv = dzyn as Arsiv;
+                arsiv = dzyn;
             }
 
             #endregion
@@ -617,7 +617,7 @@ namespace zalbeVo
                 xml.WriteLine("\t\t\t<RENK>" + XmlMetin(renk) + "</RENK>");
                 xml.WriteLine("\t\t</DeliveredItem>");
                 xml.WriteLine("\t\t<DeliveredQuantity>");
-                if (EDevletSabit.EnumISBN(scn, trn, (int)eirsaliye.Par))
+                if (EDevletSabit.EnumISBN(scn, trn, eirsaliye.Par))
                 {
                     xml.WriteLine("\t\t\t<ISBNBilgisi>" + XmlMetin(eirsaliye.Kkodu) + "</ISBNBilgisi>");
                 }
@@ -708,8 +708,7 @@ namespace zalbeVo
 
             #endregion
 
-            string s2 = xml.ToString();
-            return s2;
+            return xml.ToString();
         }
 
         /// <summary>
