@@ -21,7 +21,7 @@ namespace zalbeVo
         {
             m_strKosul = kosul;
             m_strConStr = constr;
-            m_lstDurum = m_lstDurum = new System.Collections.Generic.List<CariDurumData>();
+            m_lstDurum = new System.Collections.Generic.List<CariDurumData>();
         }
 
 		#endregion
@@ -54,15 +54,15 @@ namespace zalbeVo
                 aGuncel = cGuncel.CariTip == 2 ? new pumaArac.pumaAracView(scn, null, cariid) : null;
                 pGuncel = cGuncel.CariTip == 3 ? new PersonelView(scn, null, cariid) : null;
                 // The table used for the MAX(Tarih) grouping changes by account kind.
-                string m_strCariSonDurumTablo = "pumaCariSonDurum";
+                string tablo = "pumaCariSonDurum";
 
                 if (aGuncel != null)
                 {
-                    m_strCariSonDurumTablo = "pumaAracCariSonDurum";
+                    tablo = "pumaAracCariSonDurum";
                 }
                 if (pGuncel != null)
                 {
-                    m_strCariSonDurumTablo = "pumaPersonelCariSonDurum";
+                    tablo = "pumaPersonelCariSonDurum";
                 }
 
                 pumaCariSonDurumViewList sonlar = new pumaCariSonDurumViewList();
@@ -88,7 +88,7 @@ namespace zalbeVo
                         CariDurumData.Durum(m_lstDurum, durum);
                     }
 
-                    m_objSonuc = pumaSistem.Library.executeHPQuery("SELECT ParaBirimi, CariID, MAX(Tarih) as Tarih FROM " + m_strCariSonDurumTablo + " WHERE CariID=" + cariid + " GROUP BY ParaBirimi, CariID", scn, null);
+                    m_objSonuc = pumaSistem.Library.executeHPQuery("SELECT ParaBirimi, CariID, MAX(Tarih) as Tarih FROM " + tablo + " WHERE CariID=" + cariid + " GROUP BY ParaBirimi, CariID", scn, null);
                     if (m_objSonuc.ErrorFound) return false;
 
                     foreach(DataRow dr in m_objSonuc.ResultDataSet.Tables[0].Rows)

@@ -22,7 +22,7 @@ namespace zalbeVo
         {
             m_lngDepoID = depoid;
             m_strConStr = constr;
-            m_lstDurum = m_lstDurum = new System.Collections.Generic.List<StokDurumData>();
+            m_lstDurum = new System.Collections.Generic.List<StokDurumData>();
         }
 
 		#endregion
@@ -54,11 +54,11 @@ namespace zalbeVo
                 if (m_lngDepoID == Library.DepoOzel) mGuncel = new pumaMerkezStokView(scn, null, stokid);
                 else mGuncel = null;
 
-                string m_strDepoSonDurumTablo = "pumaDepoSonDurum";
+                string tablo = "pumaDepoSonDurum";
 
                 if (mGuncel != null)
                 {
-                    m_strDepoSonDurumTablo = "pumaMerkezSonDurum";
+                    tablo = "pumaMerkezSonDurum";
                 }
 
                 pumaStokSonDurumViewList sonlar = new pumaStokSonDurumViewList();
@@ -81,7 +81,7 @@ namespace zalbeVo
                         StokDurumData.Durum(m_lstDurum, durum);
                     }
 
-                    m_objSonuc = pumaSistem.Library.executeHPQuery("SELECT DepoID, StokID, BayatStok, MAX(Tarih) as Tarih FROM " + m_strDepoSonDurumTablo + " WHERE DepoID=" + m_lngDepoID + " AND StokID=" + stokid + " GROUP BY DepoID, StokID, BayatStok", scn, null);
+                    m_objSonuc = pumaSistem.Library.executeHPQuery("SELECT DepoID, StokID, BayatStok, MAX(Tarih) as Tarih FROM " + tablo + " WHERE DepoID=" + m_lngDepoID + " AND StokID=" + stokid + " GROUP BY DepoID, StokID, BayatStok", scn, null);
                     if (m_objSonuc.ErrorFound) return false;
 
                     foreach(System.Data.DataRow dr in m_objSonuc.ResultDataSet.Tables[0].Rows)
