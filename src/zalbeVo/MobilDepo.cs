@@ -54,9 +54,7 @@ namespace zalbeVo
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ServisEntegrasyonList SayimListe(DateTime tarih, long depoid, bool bayat)
         {
-            ServisEntegrasyonList objResult = Liste("SAYIM", tarih, depoid, false, bayat);
-
-            return objResult;
+            return Liste("SAYIM", tarih, depoid, false, bayat);
         }
 
         /// <summary>The mobile depot's rows of the kind, day, depot or account and flags, in the order they came.</summary>
@@ -126,9 +124,7 @@ namespace zalbeVo
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ServisEntegrasyonList FiyatListe(DateTime tarih, long depocariid, bool masa, bool bayat)
         {
-            ServisEntegrasyonList objResult = Liste("FIYAT", tarih, depocariid, masa, bayat);
-
-            return objResult;
+            return Liste("FIYAT", tarih, depocariid, masa, bayat);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

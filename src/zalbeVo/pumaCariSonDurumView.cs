@@ -389,9 +389,7 @@ namespace zalbeVo
                         "WHERE CariID=@CariID AND ParaBirimi=@ParaBirimi";
 			}
 
-			ResultInfo objResult = pumaSistem.Library.executeSCnTrnQuery(scn, trn, objSqlCommand); 
-
-			return objResult;
+			return pumaSistem.Library.executeSCnTrnQuery(scn, trn, objSqlCommand);
 		}
 
 		/// <summary>
@@ -450,9 +448,7 @@ namespace zalbeVo
 
 			objSqlCommand.CommandText =strSqlQuery;
 
-			ResultInfo objResult = pumaSistem.Library.executeSCnTrnQuery(scn, trn, objSqlCommand); 
-
-			return objResult;
+			return pumaSistem.Library.executeSCnTrnQuery(scn, trn, objSqlCommand);
 		}
 
 	}

@@ -108,7 +108,7 @@ namespace zalbeVo
 			{
 				// IndexOf runs twice, so the list is scanned two times per access.
 				if(this.IndexOf(CariID, Tarih, ParaBirimi)>=0)
-				return (pumaCariSonDurumView)this[this.IndexOf(CariID, Tarih, ParaBirimi)];
+				return this[this.IndexOf(CariID, Tarih, ParaBirimi)];
 				return null;
 			}
 		}

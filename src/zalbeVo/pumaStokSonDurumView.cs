@@ -399,9 +399,7 @@ namespace zalbeVo
                     "WHERE StokID=@StokID AND BayatStok=@BayatStok AND DepoID=@DepoID AND Tarih=@Tarih";
 			}
 
-			ResultInfo objResult = pumaSistem.Library.executeSCnTrnQuery(scn, trn, objSqlCommand); 
-
-			return objResult;
+			return pumaSistem.Library.executeSCnTrnQuery(scn, trn, objSqlCommand);
 		}
 
 		/// <summary>
@@ -461,9 +459,7 @@ namespace zalbeVo
 
 			objSqlCommand.CommandText =strSqlQuery;
 
-			ResultInfo objResult = pumaSistem.Library.executeSCnTrnQuery(scn, trn, objSqlCommand); 
-
-			return objResult;
+			return pumaSistem.Library.executeSCnTrnQuery(scn, trn, objSqlCommand);
 		}
 
 	}

@@ -92,7 +92,7 @@ namespace zalbeVo
 			{
 				// The index is found twice for each access.
 				if(this.IndexOf(StokID, BayatStok, DepoID, Tarih)>=0)
-				return (pumaStokSonDurumView)this[this.IndexOf(StokID, BayatStok, DepoID, Tarih)];
+				return this[this.IndexOf(StokID, BayatStok, DepoID, Tarih)];
 				return null;
 			}
 		}
