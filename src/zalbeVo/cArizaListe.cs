@@ -1,8 +1,0 @@
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using pumaSistem;
-using pumaArac;
-
-namespace zalbeVo
-{
-}
