@@ -41,7 +41,7 @@ namespace pumaSistem.App
             m_datSayim.Columns["Deger"].ColumnMapping = MappingType.Hidden;
         }
 
-        public DataTable SaymDataTable()
+        public DataTable SayimDataTable()
         {
             return m_datSayim;
         }

@@ -34,7 +34,7 @@ namespace zalbeVo
       InitializeComponent();
 
       m_objPS = ps;
-      m_datPS = m_objPS.SaymDataTable();
+      m_datPS = m_objPS.SayimDataTable();
 
       lblMadeni.Text = m_objPS.Deger_Madeni().ToString("###,##0.00");
       lblBanknot.Text = m_objPS.Deger_Banknot().ToString("###,##0.00");
@@ -64,7 +64,7 @@ namespace zalbeVo
       this.Text = baslik;
 
       m_objPS = new ParaSayim(m_lngID, strTip);
-      m_datPS = m_objPS.SaymDataTable();
+      m_datPS = m_objPS.SayimDataTable();
 
       lblMadeni.Text = m_objPS.Deger_Madeni().ToString("###,##0.00");
       lblBanknot.Text = m_objPS.Deger_Banknot().ToString("###,##0.00");

@@ -229,7 +229,7 @@ namespace zalbeVo.Tests
             ParaSayim banknot = new ParaSayim(id, "BN");
             Assert.Equal(400, banknot.Deger_Banknot());
             Assert.Equal(0, banknot.Deger_Madeni());
-            Assert.DoesNotContain(banknot.SaymDataTable().Rows.Cast<DataRow>(), r => (string)r["Para"] == "50 Kr");
+            Assert.DoesNotContain(banknot.SayimDataTable().Rows.Cast<DataRow>(), r => (string)r["Para"] == "50 Kr");
             Assert.Equal(2.5, new ParaSayim(id, "BM").Deger_Madeni());
         }
     }
