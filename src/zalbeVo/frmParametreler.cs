@@ -55,7 +55,7 @@ namespace zalbeVo
                 NewRow["Satir"] = Prm.SatirNo;
                 NewRow["Baslik"] = Prm.Baslik;
                 NewRow["Tip"] = Prm.Tip;
-                NewRow["KiyasTip"] = (pumaSistem.CFGUIKiyasTipi)Prm.KiyasTip;
+                NewRow["KiyasTip"] = Prm.KiyasTip;
                 NewRow["ValueMember"] = ValueMember;
                 NewRow["DisplayMember"] = DisplayMember;
                 switch (Prm.Tip)
@@ -63,7 +63,7 @@ namespace zalbeVo
                     // How a binary parameter is read depends on its comparison type: an integer,
                     // the VeriD double, or a nonzero test that turns Veri into a bool.
                     case pumaSistem.CFGUIVeriTipi.Ikili:
-                        switch ((pumaSistem.CFGUIKiyasTipi)Prm.KiyasTip)
+                        switch (Prm.KiyasTip)
                         {
                             case pumaSistem.CFGUIKiyasTipi.Degisken:
                                 NewRow["Veri"] = Prm.Integer("Veri");
@@ -82,7 +82,7 @@ namespace zalbeVo
                 }
                 ParametreTablosu.Rows.Add(NewRow);
 
-                if ((Prm.Tip==pumaSistem.CFGUIVeriTipi.Liste) && ((pumaSistem.CFGUIKiyasTipi)Prm.KiyasTip==pumaSistem.CFGUIKiyasTipi.Degisken))
+                if ((Prm.Tip==pumaSistem.CFGUIVeriTipi.Liste) && (Prm.KiyasTip==pumaSistem.CFGUIKiyasTipi.Degisken))
                 {
                     // Options are numbered metin1, metin2 and so on, and the first empty text ends
                     // the list.
@@ -145,7 +145,7 @@ namespace zalbeVo
                 switch (Prm.Tip)
                 {
                     case pumaSistem.CFGUIVeriTipi.Ikili:
-                        switch ((pumaSistem.CFGUIKiyasTipi)Prm.KiyasTip)
+                        switch (Prm.KiyasTip)
                         {
                             case pumaSistem.CFGUIKiyasTipi.Degisken:
                                 if (Convert.ToBoolean(ParametreTablosu.Rows[Prm.Row]["Veri"]))
