@@ -30,7 +30,7 @@ namespace zalbeVo
         private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit ridPrmTarih;
         private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit ridTarihSaat;
         private DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit ritSaat;
-        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox ricIkili;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox ricListe;
 
         /// <summary>
         /// Builds one row per parameter. A list parameter with the Degisken comparison type is
@@ -243,14 +243,14 @@ namespace zalbeVo
                     e.RepositoryItem = ridTarihSaat;
                     break;
                 case pumaSistem.CFGUIVeriTipi.Liste:
-                    e.RepositoryItem = ricIkili;
+                    e.RepositoryItem = ricListe;
                     // The combo box is refilled on every cell with the option texts of the "-"
                     // rows that share this parameter's Satir number.
                     int Satir = Convert.ToInt32(grvParametreler.GetRowCellValue(e.RowHandle, "Satir"));
                     DataRow[] Satirlar=((DataTable)gctParametreler.DataSource).Select("(Satir=" + Satir + ") AND (Baslik = '-')");
-                    ricIkili.Items.Clear();
+                    ricListe.Items.Clear();
                     for (int i = 0; i < Satirlar.Length; i++)
-                        ricIkili.Items.Add(Satirlar[i]["Veri"]);
+                        ricListe.Items.Add(Satirlar[i]["Veri"]);
                     break;
                 default:
                     // Types not listed here are edited as plain text.
@@ -280,7 +280,7 @@ namespace zalbeVo
             this.ridPrmTarih = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
             this.ridTarihSaat = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
             this.ritSaat = new DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
-            this.ricIkili = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.ricListe = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.SuspendLayout();
 
             this.ritPrmMetin.Name = "ritPrmMetin";
@@ -304,8 +304,8 @@ namespace zalbeVo
 
             this.ritSaat.Name = "ritSaat";
 
-            this.ricIkili.Name = "ricIkili";
-            this.ricIkili.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.ricListe.Name = "ricListe";
+            this.ricListe.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 
             this.grcPrmModulBaslik.Caption = "Modül";
             this.grcPrmModulBaslik.FieldName = "ModulBaslik";
@@ -339,7 +339,7 @@ namespace zalbeVo
             this.gctParametreler.MainView = this.grvParametreler;
             this.gctParametreler.Name = "gctParametreler";
             this.gctParametreler.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-                this.ritPrmMetin, this.ritPrmSayi, this.ritPrmTamSayi, this.ridPrmTarih, this.ridTarihSaat, this.ritSaat, this.ricIkili });
+                this.ritPrmMetin, this.ritPrmSayi, this.ritPrmTamSayi, this.ridPrmTarih, this.ridTarihSaat, this.ritSaat, this.ricListe });
             this.gctParametreler.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.grvParametreler });
 
             this.ClientSize = new System.Drawing.Size(700, 500);
