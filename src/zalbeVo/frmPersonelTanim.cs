@@ -436,7 +436,7 @@ namespace zalbeVo
             Personel.CariOzelKod34 = chkSurucu.Checked ? 1 : 0;
             Personel.CariOzelKod8 = chkRapor.Checked ? 1 : 0;
             // A cleared date is stored as "". Otherwise the DateTime's ToString text is stored.
-            Personel.CariOzelKod35 = ((DateEdit)dteFiiliIseGirisTarihi).EditValue == null ? "" : ((DateEdit)dteFiiliIseGirisTarihi).EditValue.ToString();
+            Personel.CariOzelKod35 = dteFiiliIseGirisTarihi.EditValue == null ? "" : dteFiiliIseGirisTarihi.EditValue.ToString();
             // Type 3 is the filter the staff list and PersonelGoster query on, so a card saved
             // with another type would drop out of this screen.
             Personel.CariTipi = 3;
@@ -531,7 +531,7 @@ namespace zalbeVo
             }
 
             // Delete (key value 46) removes the focused identity row after confirmation.
-            if (e.KeyValue == 46 && Ortam.VeriSilMi("Kimlik Bilgi Satırı Silinecek. Eminmisiniz?"))
+            if (e.KeyValue == (int)Keys.Delete && Ortam.VeriSilMi("Kimlik Bilgi Satırı Silinecek. Eminmisiniz?"))
             {
                 grvKimlikBilgi.DeleteRow(grvKimlikBilgi.FocusedRowHandle);
             }
@@ -587,11 +587,11 @@ namespace zalbeVo
         {
             // Esc (27) clears the depot. Enter (13) checks that the typed text names a depot in
             // the lookup source and warns if not.
-            if (e.KeyValue == 27)
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 ((LookUpEdit)sender).EditValue = "";
             }
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 Ortam.KoduOlmayanKayitKontrol(((LookUpEdit)sender).Properties.DataSource, ((LookUpEdit)sender).Text, "Aranan Depo Bulunamadı!");
             }
@@ -622,7 +622,7 @@ namespace zalbeVo
         private void dteFiiliIseGirisTarihi_KeyDown(object sender, KeyEventArgs e)
         {
             // Esc clears the date to null, which save stores as "".
-            if (e.KeyValue == 27)
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 ((DateEdit)sender).EditValue = null;
             }
