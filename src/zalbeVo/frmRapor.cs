@@ -617,16 +617,14 @@ namespace zalbeVo
             // Apostrophes in the report code are doubled so the value stays inside the SQL
             // literal.
             DataTable dt = DataTable_Yardimcisi.DataTableSorgula("SELECT * FROM RaporTanim WHERE RID = '" + (RaporKodu ?? "").Replace("'", "''") + "'");
-            int i1 = dt.Rows.Count;
-            int i2 = 0;
             Rapor = new RaporTanim();
-            if (i1 > 0)
+            if (dt.Rows.Count > 0)
             {
                 // Only the first RaporTanim row for this code is used.
-                Rapor.ID = Ortam.SayiDonustur(dt.Rows[i2]["ID"]);
-                Rapor.RID = dt.Rows[i2]["RID"].ToString();
-                Rapor.RaporKodu = Ortam.SayiDonustur(dt.Rows[i2]["RaporKodu"].ToString());
-                Rapor.RaporAdi = dt.Rows[i2]["RaporAdi"].ToString();
+                Rapor.ID = Ortam.SayiDonustur(dt.Rows[0]["ID"]);
+                Rapor.RID = dt.Rows[0]["RID"].ToString();
+                Rapor.RaporKodu = Ortam.SayiDonustur(dt.Rows[0]["RaporKodu"].ToString());
+                Rapor.RaporAdi = dt.Rows[0]["RaporAdi"].ToString();
 
                 // The working location is switched only when the report is defined. "HVUZ" is
                 // mapped to the pool location, and MekanKod is looked up only while it is still 0.
@@ -731,7 +729,7 @@ namespace zalbeVo
                     foreach (ReferansTanim rt in StokHavuzu.ReferansListesi())
                     {
                         if (lueDepoTip.ItemIndex != (45 + rt.Sira)) continue;
-                        if (Convert.ToInt64(dp.GetType().GetProperty(rt.TabloReferansAdi + "ID").GetValue(dp, null)) == Convert.ToInt64(0)) continue;
+                        if (Convert.ToInt64(dp.GetType().GetProperty(rt.TabloReferansAdi + "ID").GetValue(dp, null)) == 0) continue;
 
                         DataTable_Yardimcisi.DataTableKopyala(new string[,] { { "DepoKodu", dp.DepoKodu }, { "DepoAdi", dp.DepoAdi } }, (DataTable)lueDepo0.Properties.DataSource);
                         DataTable_Yardimcisi.DataTableKopyala(new string[,] { { "DepoKodu", dp.DepoKodu }, { "DepoAdi", dp.DepoAdi } }, (DataTable)lueDepo1.Properties.DataSource);
@@ -806,7 +804,7 @@ namespace zalbeVo
         /// </summary>
         private void Kriter_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 27)
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 if (Convert.ToString(((LookUpEdit)sender).EditValue) == ((LookUpEdit)sender).Properties.NullValuePrompt)
                 {
