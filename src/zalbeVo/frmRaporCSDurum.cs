@@ -106,15 +106,14 @@ group by firin_cs.tip_id, tips.cs_tip_ad, firin_cs.cs_durum, firins.cs_durum_ad
 
         private void GridDuzenle()
         {
-            GridView bv = grvRapor;
             PrintableComponentLink linkYazdir = new PrintableComponentLink(prsRapor);
 
             linkYazdir.Component = grvRapor.GridControl;
 
-            bv.AppearancePrint.GroupRow.Font = new System.Drawing.Font("Verdana", 10, FontStyle.Bold);
+            grvRapor.AppearancePrint.GroupRow.Font = new System.Drawing.Font("Verdana", 10, FontStyle.Bold);
 
-            bv.OptionsView.ColumnAutoWidth = false;
-            bv.OptionsPrint.AutoWidth = false;
+            grvRapor.OptionsView.ColumnAutoWidth = false;
+            grvRapor.OptionsPrint.AutoWidth = false;
 
             linkYazdir.Landscape = false;
 

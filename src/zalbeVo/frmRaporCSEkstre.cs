@@ -136,15 +136,14 @@ where firin_cs.cs_in_tarih between CONVERT(smalldatetime, '" + tarokbas.ToString
 
         private void GridDuzenle()
         {
-            GridView bv = grvRapor;
             PrintableComponentLink linkYazdir = new PrintableComponentLink(prsRapor);
 
             linkYazdir.Component = grvRapor.GridControl;
 
-            bv.AppearancePrint.GroupRow.Font = new System.Drawing.Font("Verdana", 10, FontStyle.Bold);
+            grvRapor.AppearancePrint.GroupRow.Font = new System.Drawing.Font("Verdana", 10, FontStyle.Bold);
 
-            bv.OptionsView.ColumnAutoWidth = false;
-            bv.OptionsPrint.AutoWidth = false;
+            grvRapor.OptionsView.ColumnAutoWidth = false;
+            grvRapor.OptionsPrint.AutoWidth = false;
 
             // Landscape because this view lists every firin_cs column, wider than the summary.
             linkYazdir.Landscape = true;
