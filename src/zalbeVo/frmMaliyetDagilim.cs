@@ -289,18 +289,18 @@ namespace zalbeVo
 
                 for (int i = 0; i < MasrafMerkeziTablosu.Rows.Count; i++)
                 {
-                    SqlCommand cmdBakim = new SqlCommand(
+                    SqlCommand cmdMasraf = new SqlCommand(
                         @"INSERT INTO MASRAFDAGILIM (MASRAFTIP, MASRAFYIL, MASRAFAY, MASRAFKODU, MASRAFGURUP, MASRAFMALIYETYUZDE) 
                           VALUES ('MASRAF', @MASRAFYIL, @MASRAFAY, @MASRAFKODU, @MASRAFGURUP, @MASRAFMALIYETYUZDE)", scn, trn);
 
-                        cmdBakim.Parameters.Add("@MASRAFYIL", SqlDbType.Int).Value = Donem.DonemYil;
-                        cmdBakim.Parameters.Add("@MASRAFAY", SqlDbType.Int).Value = Donem.DonemAy;
+                        cmdMasraf.Parameters.Add("@MASRAFYIL", SqlDbType.Int).Value = Donem.DonemYil;
+                        cmdMasraf.Parameters.Add("@MASRAFAY", SqlDbType.Int).Value = Donem.DonemAy;
 
-                        cmdBakim.Parameters.Add("@MASRAFKODU", SqlDbType.NVarChar).Value = MasrafMerkeziTablosu.Rows[i]["MasrafKodu"];
-                        cmdBakim.Parameters.Add("@MASRAFGURUP", SqlDbType.NVarChar).Value = MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetGurupKodu"];
-                        cmdBakim.Parameters.Add("@MASRAFMALIYETYUZDE", SqlDbType.Float).Value = MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetYuzde"];
+                        cmdMasraf.Parameters.Add("@MASRAFKODU", SqlDbType.NVarChar).Value = MasrafMerkeziTablosu.Rows[i]["MasrafKodu"];
+                        cmdMasraf.Parameters.Add("@MASRAFGURUP", SqlDbType.NVarChar).Value = MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetGurupKodu"];
+                        cmdMasraf.Parameters.Add("@MASRAFMALIYETYUZDE", SqlDbType.Float).Value = MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetYuzde"];
 
-                    cmdBakim.ExecuteNonQuery();
+                    cmdMasraf.ExecuteNonQuery();
                 }
 
                 trn.Commit();
