@@ -95,7 +95,7 @@ namespace zalbeVo
                 {
                     for (int i = 0; i < PersonelListesi.Count; i++)
                     {
-                        double dblYuzde = (double)0;
+                        double dblYuzde = 0;
 
                         // The share is looked up by type ("PERSONEL" or "MASRAF") and code; a
                         // missing entry gives a null result.
@@ -117,7 +117,7 @@ namespace zalbeVo
                 {
                     for (int i = 0; i < MasrafMerkeziListesi.Count; i++)
                     {
-                        double dblYuzde = (double)0;
+                        double dblYuzde = 0;
 
                         MaliyetDagilim Dagilim = Donem.MaliyetDagilimlari.MaliyetAl("MASRAF", MasrafMerkeziListesi[i].MasrafMerkeziKodu);
 
@@ -196,7 +196,7 @@ namespace zalbeVo
                 {
                     // A negative percentage deletes that whole row rather than resetting the
                     // value. Checking stops at the first such row.
-                    if (!PersonelTablosu.Rows[i].IsNull("PersonelMaliyetYuzde") && (double)PersonelTablosu.Rows[i]["PersonelMaliyetYuzde"] < (double)0)
+                    if (!PersonelTablosu.Rows[i].IsNull("PersonelMaliyetYuzde") && (double)PersonelTablosu.Rows[i]["PersonelMaliyetYuzde"] < 0)
                     {
                         PersonelTablosu.Rows[i].Delete(); PersonelTablosu.AcceptChanges();
 
@@ -229,7 +229,7 @@ namespace zalbeVo
 
                 for (int i = 0; i < MasrafMerkeziTablosu.Rows.Count; i++)
                 {
-                    if (!MasrafMerkeziTablosu.Rows[i].IsNull("MasrafMaliyetYuzde") && (double)MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetYuzde"] < (double)0)
+                    if (!MasrafMerkeziTablosu.Rows[i].IsNull("MasrafMaliyetYuzde") && (double)MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetYuzde"] < 0)
                     {
                         MasrafMerkeziTablosu.Rows[i].Delete(); MasrafMerkeziTablosu.AcceptChanges();
 
