@@ -25,10 +25,10 @@ partial class frmMagazaStok
 		this.grvStok = new DevExpress.XtraGrid.Views.Grid.GridView();
 		this.ritKod = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
 		this.ritIsim = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-		this.grcKod = new DevExpress.XtraGrid.Columns.GridColumn();
+		this.grcSecim = new DevExpress.XtraGrid.Columns.GridColumn();
 		this.grcStokKod = new DevExpress.XtraGrid.Columns.GridColumn();
 		this.grcStokIsim = new DevExpress.XtraGrid.Columns.GridColumn();
-		this.grcIsim = new DevExpress.XtraGrid.Columns.GridColumn();
+		this.grcMiktar = new DevExpress.XtraGrid.Columns.GridColumn();
 		this.grcGurupKod = new DevExpress.XtraGrid.Columns.GridColumn();
 		this.grcGurupIsim = new DevExpress.XtraGrid.Columns.GridColumn();
 		this.pnlBaslik.SuspendLayout();
@@ -93,12 +93,12 @@ partial class frmMagazaStok
 		this.ritIsim.Name = "ritIsim";
 
 		// grid columns
-		this.grcKod.Caption = "Seç";
-		this.grcKod.FieldName = "SecimDurum";
-		this.grcKod.Name = "grcKod";
-		this.grcKod.Width = 40;
-		this.grcKod.Visible = true;
-		this.grcKod.VisibleIndex = 0;
+		this.grcSecim.Caption = "Seç";
+		this.grcSecim.FieldName = "SecimDurum";
+		this.grcSecim.Name = "grcSecim";
+		this.grcSecim.Width = 40;
+		this.grcSecim.Visible = true;
+		this.grcSecim.VisibleIndex = 0;
 		this.grcStokKod.Caption = "Stok Kodu";
 		this.grcStokKod.ColumnEdit = this.ritKod;
 		this.grcStokKod.FieldName = "STOK_KOD";
@@ -114,11 +114,11 @@ partial class frmMagazaStok
 		this.grcStokIsim.Width = 200;
 		this.grcStokIsim.Visible = true;
 		this.grcStokIsim.VisibleIndex = 2;
-		this.grcIsim.Caption = "Miktar";
-		this.grcIsim.FieldName = "Miktar";
-		this.grcIsim.Name = "grcIsim";
-		this.grcIsim.Visible = true;
-		this.grcIsim.VisibleIndex = 3;
+		this.grcMiktar.Caption = "Miktar";
+		this.grcMiktar.FieldName = "Miktar";
+		this.grcMiktar.Name = "grcMiktar";
+		this.grcMiktar.Visible = true;
+		this.grcMiktar.VisibleIndex = 3;
 		this.grcGurupKod.Caption = "Gurup Kodu";
 		this.grcGurupKod.FieldName = "GURUP_KOD";
 		this.grcGurupKod.Name = "grcGurupKod";
@@ -135,7 +135,7 @@ partial class frmMagazaStok
 
 		// grvStok
 		this.grvStok.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-			this.grcKod, this.grcStokKod, this.grcStokIsim, this.grcIsim, this.grcGurupKod, this.grcGurupIsim});
+			this.grcSecim, this.grcStokKod, this.grcStokIsim, this.grcMiktar, this.grcGurupKod, this.grcGurupIsim});
 		this.grvStok.GridControl = this.gctStok;
 		this.grvStok.Name = "grvStok";
 		this.grvStok.OptionsView.ShowGroupPanel = false;

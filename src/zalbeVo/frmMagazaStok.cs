@@ -37,8 +37,8 @@ namespace zalbeVo
         private DevExpress.XtraGrid.Columns.GridColumn grcStokIsim;
         private DevExpress.XtraGrid.Columns.GridColumn grcGurupKod;
         private DevExpress.XtraGrid.Columns.GridColumn grcGurupIsim;
-        private DevExpress.XtraGrid.Columns.GridColumn grcKod;
-        private DevExpress.XtraGrid.Columns.GridColumn grcIsim;
+        private DevExpress.XtraGrid.Columns.GridColumn grcSecim;
+        private DevExpress.XtraGrid.Columns.GridColumn grcMiktar;
 
         /// <summary>
         /// Rebuilds the table from scratch and rebinds the grid; SecimDurum marks the rows kept by
