@@ -107,7 +107,7 @@ namespace zalbeVo
                         SqlCommand cmdInsert = new SqlCommand("INSERT INTO MAGAZASTOK (MSUBEKODU, MSTOKKODU, MSTOKMIKTAR) VALUES (@SUBEKODU, @STOKKODU, @STOKMIKTAR)", scn);
                         cmdInsert.Parameters.Add("@SUBEKODU", SqlDbType.NVarChar).Value = lueSube.EditValue.ToString();
                         cmdInsert.Parameters.Add("@STOKKODU", SqlDbType.NVarChar).Value = dr["STOK_KOD"];
-                        cmdInsert.Parameters.Add("@STOKMIKTAR", SqlDbType.Float).Value = (double)0.0;
+                        cmdInsert.Parameters.Add("@STOKMIKTAR", SqlDbType.Float).Value = 0.0;
 
                         cmdInsert.ExecuteNonQuery();
                     }
@@ -245,7 +245,7 @@ namespace zalbeVo
 
             for (int i = 0; i < StokTablo.Rows.Count; i++)
             {
-                if (StokTablo.Rows[i].IsNull("Miktar") || (double)StokTablo.Rows[i]["Miktar"] == (double)0)
+                if (StokTablo.Rows[i].IsNull("Miktar") || (double)StokTablo.Rows[i]["Miktar"] == 0)
                 {
                     // After Delete the row stays in the collection until AcceptChanges, so the
                     // loop index stays valid; a later read of a deleted row throws, though.
