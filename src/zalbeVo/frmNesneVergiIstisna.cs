@@ -27,7 +27,7 @@ namespace zalbeVo
         /// This initial list is replaced in the constructor by the filtered list bound to the
         /// lookup.
         /// </summary>
-        ED_VergiIstisnaList IstisnaKodlListe = new ED_VergiIstisnaList(VTS.Baglanti());
+        ED_VergiIstisnaList IstisnaKodListe = new ED_VergiIstisnaList(VTS.Baglanti());
 
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.PanelControl pnlNesne;
@@ -106,16 +106,16 @@ namespace zalbeVo
                 meIstisnaBilgi.EditValue = null;
                 return;
             }
-            int SonInt;
+            int IstisnaKodu;
             // Exemption codes are compared as integers, so the lookup value must parse as int
             // before it is searched for.
-            if (!int.TryParse(lueIstisnaKod.EditValue.ToString(), out SonInt))
+            if (!int.TryParse(lueIstisnaKod.EditValue.ToString(), out IstisnaKodu))
             {
                 meIstisnaBilgi.EditValue = null;
                 return;
             }
-            ED_VergiIstisna Output = IstisnaKodlListe.FirstOrDefault(o => o.Kod == SonInt);
-            meIstisnaBilgi.EditValue = Output != null ? Output.Isim : null;
+            ED_VergiIstisna Istisna = IstisnaKodListe.FirstOrDefault(o => o.Kod == IstisnaKodu);
+            meIstisnaBilgi.EditValue = Istisna != null ? Istisna.Isim : null;
         }
 
         public frmNesneVergiIstisna()
@@ -129,15 +129,15 @@ namespace zalbeVo
             NesneTablo.Columns.Add("Isim", typeof(string));
             gctNesne.DataSource = NesneTablo;
 
-            ED_VergiIstisnaList Output = new ED_VergiIstisnaList(VTS.Baglanti());
+            ED_VergiIstisnaList Liste = new ED_VergiIstisnaList(VTS.Baglanti());
 
             // Only exemptions in use (Aktif = "E") are offered in the lookup.
-            Output.DoldurVurgulu("Aktif", "E");
-            IstisnaKodlListe = Output;
+            Liste.DoldurVurgulu("Aktif", "E");
+            IstisnaKodListe = Liste;
 
             lueIstisnaKod.Properties.ValueMember = "Kod";
             lueIstisnaKod.Properties.DisplayMember = "Metin";
-            lueIstisnaKod.Properties.DataSource = Output;
+            lueIstisnaKod.Properties.DataSource = Liste;
             // The first exemption is preselected, so the lookup starts with a value even before a
             // card is chosen.
             lueIstisnaKod.ItemIndex = 0;
