@@ -233,7 +233,7 @@ partial class frmMaliyetDagilim
 		this.Controls.Add(this.pnlUst);
 		this.Name = "frmMaliyetDagilim";
 		this.Text = "MALİYET DAĞILIM";
-		this.Load += new System.EventHandler(this.frmMaliyetParametre_Load);
+		this.Load += new System.EventHandler(this.frmMaliyetDagilim_Load);
 		this.xtpPersonel.ResumeLayout(false);
 		this.xtpMasrafMerkezi.ResumeLayout(false);
 		this.xtcMaliyetParametre.ResumeLayout(false);

@@ -164,7 +164,7 @@ namespace zalbeVo
 
         }
 
-        private void frmMaliyetParametre_Load(object sender, EventArgs e)
+        private void frmMaliyetDagilim_Load(object sender, EventArgs e)
         {
             // The tab control is sized to fit both tab captions side by side plus 50 pixels. It is
             // then centred in a panel 9 pixels taller, set 9 pixels from the top.
