@@ -95,7 +95,7 @@ namespace zalbeVo
                 {
                     for (int i = 0; i < PersonelListesi.Count; i++)
                     {
-                        double dblYuzde = (double)0;
+                        double dblYuzde = 0;
 
                         // The share is looked up by type ("PERSONEL" or "MASRAF") and code; a
                         // missing entry gives a null result.
@@ -117,7 +117,7 @@ namespace zalbeVo
                 {
                     for (int i = 0; i < MasrafMerkeziListesi.Count; i++)
                     {
-                        double dblYuzde = (double)0;
+                        double dblYuzde = 0;
 
                         MaliyetDagilim Dagilim = Donem.MaliyetDagilimlari.MaliyetAl("MASRAF", MasrafMerkeziListesi[i].MasrafMerkeziKodu);
 
@@ -164,7 +164,7 @@ namespace zalbeVo
 
         }
 
-        private void frmMaliyetParametre_Load(object sender, EventArgs e)
+        private void frmMaliyetDagilim_Load(object sender, EventArgs e)
         {
             // The tab control is sized to fit both tab captions side by side plus 50 pixels. It is
             // then centred in a panel 9 pixels taller, set 9 pixels from the top.
@@ -196,7 +196,7 @@ namespace zalbeVo
                 {
                     // A negative percentage deletes that whole row rather than resetting the
                     // value. Checking stops at the first such row.
-                    if (!PersonelTablosu.Rows[i].IsNull("PersonelMaliyetYuzde") && (double)PersonelTablosu.Rows[i]["PersonelMaliyetYuzde"] < (double)0)
+                    if (!PersonelTablosu.Rows[i].IsNull("PersonelMaliyetYuzde") && (double)PersonelTablosu.Rows[i]["PersonelMaliyetYuzde"] < 0)
                     {
                         PersonelTablosu.Rows[i].Delete(); PersonelTablosu.AcceptChanges();
 
@@ -229,7 +229,7 @@ namespace zalbeVo
 
                 for (int i = 0; i < MasrafMerkeziTablosu.Rows.Count; i++)
                 {
-                    if (!MasrafMerkeziTablosu.Rows[i].IsNull("MasrafMaliyetYuzde") && (double)MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetYuzde"] < (double)0)
+                    if (!MasrafMerkeziTablosu.Rows[i].IsNull("MasrafMaliyetYuzde") && (double)MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetYuzde"] < 0)
                     {
                         MasrafMerkeziTablosu.Rows[i].Delete(); MasrafMerkeziTablosu.AcceptChanges();
 
@@ -289,18 +289,18 @@ namespace zalbeVo
 
                 for (int i = 0; i < MasrafMerkeziTablosu.Rows.Count; i++)
                 {
-                    SqlCommand cmdBakim = new SqlCommand(
+                    SqlCommand cmdMasraf = new SqlCommand(
                         @"INSERT INTO MASRAFDAGILIM (MASRAFTIP, MASRAFYIL, MASRAFAY, MASRAFKODU, MASRAFGURUP, MASRAFMALIYETYUZDE) 
                           VALUES ('MASRAF', @MASRAFYIL, @MASRAFAY, @MASRAFKODU, @MASRAFGURUP, @MASRAFMALIYETYUZDE)", scn, trn);
 
-                        cmdBakim.Parameters.Add("@MASRAFYIL", SqlDbType.Int).Value = Donem.DonemYil;
-                        cmdBakim.Parameters.Add("@MASRAFAY", SqlDbType.Int).Value = Donem.DonemAy;
+                        cmdMasraf.Parameters.Add("@MASRAFYIL", SqlDbType.Int).Value = Donem.DonemYil;
+                        cmdMasraf.Parameters.Add("@MASRAFAY", SqlDbType.Int).Value = Donem.DonemAy;
 
-                        cmdBakim.Parameters.Add("@MASRAFKODU", SqlDbType.NVarChar).Value = MasrafMerkeziTablosu.Rows[i]["MasrafKodu"];
-                        cmdBakim.Parameters.Add("@MASRAFGURUP", SqlDbType.NVarChar).Value = MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetGurupKodu"];
-                        cmdBakim.Parameters.Add("@MASRAFMALIYETYUZDE", SqlDbType.Float).Value = MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetYuzde"];
+                        cmdMasraf.Parameters.Add("@MASRAFKODU", SqlDbType.NVarChar).Value = MasrafMerkeziTablosu.Rows[i]["MasrafKodu"];
+                        cmdMasraf.Parameters.Add("@MASRAFGURUP", SqlDbType.NVarChar).Value = MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetGurupKodu"];
+                        cmdMasraf.Parameters.Add("@MASRAFMALIYETYUZDE", SqlDbType.Float).Value = MasrafMerkeziTablosu.Rows[i]["MasrafMaliyetYuzde"];
 
-                    cmdBakim.ExecuteNonQuery();
+                    cmdMasraf.ExecuteNonQuery();
                 }
 
                 trn.Commit();
