@@ -152,11 +152,11 @@ namespace zalbeVo
 
             // The column's position is saved before it is hidden, so it comes back in the same
             // place when sub-groups are enabled.
-            int gurupiData = grcAltGurupKod.VisibleIndex;
+            int kolonSira = grcAltGurupKod.VisibleIndex;
             grcAltGurupKod.Visible = Parametreler.PrmGetir(Parametreler.prmStokKartiAltGrupAktifPasif);
 
             if (Parametreler.PrmGetir(Parametreler.prmStokKartiAltGrupAktifPasif))
-                grcAltGurupKod.VisibleIndex = gurupiData;
+                grcAltGurupKod.VisibleIndex = kolonSira;
 
             GurupListe = new StokGurupTanimList();
             StokListe = new StokKartiList();
@@ -311,19 +311,19 @@ namespace zalbeVo
                         // GurupListe, which the table was filled from in the same order.
                         int SeciliGurupIndex = grvGurup.GetDataSourceRowIndex(grvGurup.GetSelectedRows()[0]);
                         StokGurupTanim SeciliGurup = GurupListe.Liste[SeciliGurupIndex];
-                        string base_ = SeciliGurup.No.ToString();
+                        string anaGurupKod = SeciliGurup.No.ToString();
                         StokGurupTanim SecGurup = new StokGurupTanim();
                         StokGurupTanim SecGAlt = new StokGurupTanim();
                         
                         // No = 0 marks a main group. Otherwise No is stored as the main group code
                         // and the selected group becomes the sub-group.
-                        if (base_ == "0")
+                        if (anaGurupKod == "0")
                         {
                             SecGurup.SiraNo = SeciliGurup.SiraNo;
                         }
                         else
                         {
-                            SecGurup.SiraNo = base_;
+                            SecGurup.SiraNo = anaGurupKod;
                             SecGAlt.SiraNo = SeciliGurup.SiraNo;
                         }
 

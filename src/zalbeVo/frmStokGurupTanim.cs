@@ -92,11 +92,11 @@ namespace zalbeVo
 
             Parametreler = new ParametreList();
 
-            int gurupiData = grcSiraNo.VisibleIndex;
+            int kolonSira = grcSiraNo.VisibleIndex;
             grcSiraNo.Visible = Parametreler.PrmGetir(Parametreler.prmStokKartiAltGrupAktifPasif);
 
             if (Parametreler.PrmGetir(Parametreler.prmStokKartiAltGrupAktifPasif))
-                grcSiraNo.VisibleIndex = gurupiData;
+                grcSiraNo.VisibleIndex = kolonSira;
 
             SeciliAnaGurup = null;
 
