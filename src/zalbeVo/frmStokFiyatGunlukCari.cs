@@ -399,7 +399,7 @@ namespace zalbeVo
                             CariListesi.Filtrele((string)(lueCari.EditValue));
                             
                             if (CariListesi.Liste.Count > 0)
-                                Cari = CariListesi.Liste[0] as CariKart;
+                                Cari = CariListesi.Liste[0];
 
                             if (f.CariSiraNo != Cari.CariKod)
                                 continue;

@@ -137,7 +137,7 @@ namespace zalbeVo
             if (lueGurup.EditValue.ToString().Length > 0)
             {
                 // The parent key is taken from the DefaultValue of the picker's second column.
-                SeciliAnaGurup = new StokGurupTanim((Fonksiyonlar.MyDataAdapter(lueGurup, this).Columns[1] as DataColumn).DefaultValue as string);
+                SeciliAnaGurup = new StokGurupTanim(Fonksiyonlar.MyDataAdapter(lueGurup, this).Columns[1].DefaultValue as string);
                 if (SeciliAnaGurup.Id > 0)
                 {
                     string stmalt = "SELECT * FROM STOKGURUP WHERE TIP = '" + SeciliAnaGurup.Dal.Replace("'", "''") + "' AND " + 
@@ -204,7 +204,7 @@ namespace zalbeVo
             // top-level group uses type "DON", no master and No = -1.
             if (lueGurup.Visible && lueGurup.ItemIndex >= 0)
             {
-                SeciliAnaGurup = new StokGurupTanim((Fonksiyonlar.MyDataAdapter(lueGurup, this).Columns[1] as DataColumn).DefaultValue as string);
+                SeciliAnaGurup = new StokGurupTanim(Fonksiyonlar.MyDataAdapter(lueGurup, this).Columns[1].DefaultValue as string);
                 Gurup.Tip = SeciliAnaGurup.Dal;
                 Gurup.Master = SeciliAnaGurup.SiraNo;
                 Gurup.No = SeciliAnaGurup.No + 1;

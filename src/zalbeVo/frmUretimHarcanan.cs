@@ -526,7 +526,7 @@ namespace zalbeVo
                             DataRow dr = grvIslem.GetDataRow(i);
                             // Rows are read in grid order through view handles, so filtering or
                             // sorting the grid changes which rows are saved.
-                            StokKarti stok = (StokKarti)StokListe.FindID(scn, "StokID", (long)dr["StokID"]);
+                            StokKarti stok = StokListe.FindID(scn, "StokID", (long)dr["StokID"]);
 
                             rslt = IslemKayit(scn, trn, stok, (double)dr["Miktar"], (bool)dr["Fire"], stok.DVFonksiyon);
                             if (rslt.Sonuc == false)
