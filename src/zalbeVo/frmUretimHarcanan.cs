@@ -597,8 +597,8 @@ namespace zalbeVo
                         e.Appearance.ForeColor = Color.Crimson;
                     }
 
-                    double obsval = (double)dr["Durum"];
-                    if (obsval != 0)
+                    double durum = (double)dr["Durum"];
+                    if (durum != 0)
                     {
                         e.Appearance.BackColor = Color.GreenYellow;
                         e.Appearance.ForeColor = Color.DarkSlateBlue;
