@@ -119,8 +119,8 @@ namespace zalbeVo
             grvListe.FocusedRowHandle = 0;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         /// <summary>Returns the focused row's card and unit and closes; with no row, nothing is chosen.</summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cmdUygula_Click(object sender, EventArgs e)
         {
             DataRow satir = grvListe.GetFocusedDataRow();

@@ -119,15 +119,15 @@ namespace zalbeVo
             gctDurum.DataSource = DurumTablosu;
         }
 
-        /// <summary>
-        /// Stok selects the card-permission path (true) or the recipe-permission path (false). Kod
-        /// is the filter applied to the loaded stock list.
-        /// </summary>
         /// <summary>Opened from the menu: every stock card, behind the stock card password.</summary>
         public frmStokDurum() : this(true, "")
         {
         }
 
+        /// <summary>
+        /// Stok selects the card-permission path (true) or the recipe-permission path (false). Kod
+        /// is the filter applied to the loaded stock list.
+        /// </summary>
         public frmStokDurum(bool Stok,string Kod)
         {
             InitializeComponent();

@@ -140,7 +140,7 @@ partial class frmStokGurupTanim
 		this.grcPOSIsim.VisibleIndex = 2;
 		this.grcPOSIsim.Width = 200;
 
-		// grcSiraNo: cmdSil reads it as grvGurup.Columns["SIRANO"]; shown only when sub-groups are active
+		// grcSiraNo: the group's order number; shown only when sub-groups are active
 		this.grcSiraNo.Caption = "Sıra No";
 		this.grcSiraNo.ColumnEdit = this.ritSiraNo;
 		this.grcSiraNo.FieldName = "SIRANO";
