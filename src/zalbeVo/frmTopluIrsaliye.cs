@@ -129,7 +129,7 @@ namespace zalbeVo
 
                 // Moves the customer lookup to the last index of the customer table before setting
                 // the document's customer.
-                lueCari.ItemIndex = CariListe.Tablo.NewRow().Table.Rows.Count - 1;
+                lueCari.ItemIndex = CariListe.Tablo.Rows.Count - 1;
                 cari = new CariKart(Irsaliye.CariID);
                 lueCari.EditValue = cari.CariID;
 
