@@ -63,7 +63,7 @@ public partial class frmAracSevk : DevExpress.XtraEditors.XtraForm
 		
 		pumaSistem.GenelIslemler.LookUpTamamListele_Guncelle(lueAKGSurucu, "CARI", new string[1] { "TURU" }, new string[1] { pumaCari.CariTanimTuru.SabitCari }, "", false, "ISIM", "KOD", 0, 0, pumaSistem.GenelIslemler.GenelListeTipi.ClmnSec);
 		SurucuListe = new pumaCari.CariKartList();
-		SurucuListe.Listele((int)pumaSistem.Talimatlar.Cari, true, false, pumaCari.CariTanimTuru.CariTuru, "");
+		SurucuListe.Listele(pumaSistem.Talimatlar.Cari, true, false, pumaCari.CariTanimTuru.CariTuru, "");
 
 		cmdSil.Visible = pumaSistem.Degerler.Yetki.Silme;
 		cmdAracKilometre.Visible = KullanimDurumu["ARACSEVKNO"];
