@@ -57,8 +57,8 @@ namespace zalbeVo
             grvListe.BestFitColumns();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         /// <summary>The pool records up to the end of the chosen day: id, kind, day, source, description and whether posted.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HavuzListele()
         {
             HavuzTablo = VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT islemid, tip, tarih, kaynak, aciklama, entegre FROM HavuzIslem WHERE tarih < @p0 ORDER BY tarih, islemid",
@@ -68,8 +68,8 @@ namespace zalbeVo
             cmdTemizle.Enabled = cmdKalemler.Enabled = cmdEntegre.Enabled = HavuzTablo.Rows.Count > 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         /// <summary>Removes the listed records (what they posted stays) on one transaction.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HavuzTemizle()
         {
             if (System.Windows.Forms.MessageBox.Show(lblUyarı.Text + "\n" + HavuzTablo.Rows.Count + " kayıt silinsin mi?", Text, System.Windows.Forms.MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
