@@ -584,7 +584,6 @@ namespace zalbeVo
             DevirKaydet("A");
         }
 
-        /// <summary>prsRapor shows the print preview of the account list as the grid shows it.</summary>
         /// <summary>
         /// Opens the derive screen (frmCariTuret.CariSec) and the position screen (frmCariKonum.Yukle)
         /// for the focused account.
@@ -602,6 +601,7 @@ namespace zalbeVo
             if (SeciliCari != null) new frmCariKonum(SeciliCari) { MdiParent = MdiParent }.Show();
         }
 
+        /// <summary>prsRapor shows the print preview of the account list as the grid shows it.</summary>
         private void cmdYazdir_Click(object sender, EventArgs e)
         {
             PrintableComponentLink lnkCari = new PrintableComponentLink(prsRapor);
