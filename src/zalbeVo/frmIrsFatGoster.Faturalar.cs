@@ -78,7 +78,7 @@ namespace zalbeVo
         /// <summary>The chosen operation (IrsaliyeTip).</summary>
         IrsaliyeTip Tip
         {
-            get { return (IrsaliyeTip)Convert.ToInt32(lueIrsFatTip.EditValue ?? 1); }
+            get { return (IrsaliyeTip)Convert.ToInt32(lueIrsFatTip.EditValue ?? (int)IrsaliyeTip.SatisIrsaliye); }
         }
 
         /// <summary>The documents of the condition: serial, day, account, amount, e-document number, ETTN and state.</summary>
@@ -341,16 +341,16 @@ namespace zalbeVo
             IrsFatTipTablo = new DataTable();
             IrsFatTipTablo.Columns.Add("id", typeof(int));
             IrsFatTipTablo.Columns.Add("tanim");
-            IrsFatTipTablo.Rows.Add(1, "Satış İrsaliyesi");
-            IrsFatTipTablo.Rows.Add(2, "Alış İrsaliyesi");
-            IrsFatTipTablo.Rows.Add(3, "Satış e-İrsaliyesi");
-            IrsFatTipTablo.Rows.Add(11, "Satış Faturası");
-            IrsFatTipTablo.Rows.Add(12, "Alış Faturası");
+            IrsFatTipTablo.Rows.Add((int)IrsaliyeTip.SatisIrsaliye, "Satış İrsaliyesi");
+            IrsFatTipTablo.Rows.Add((int)IrsaliyeTip.AlisIrsaliye, "Alış İrsaliyesi");
+            IrsFatTipTablo.Rows.Add((int)IrsaliyeTip.SatisEIrsaliye, "Satış e-İrsaliyesi");
+            IrsFatTipTablo.Rows.Add((int)IrsaliyeTip.SatisFatura, "Satış Faturası");
+            IrsFatTipTablo.Rows.Add((int)IrsaliyeTip.AlisFatura, "Alış Faturası");
             lueIrsFatTip.Properties.DataSource = IrsFatTipTablo;
             foreach (string[] d in EDurumlar) cbeEFatura.Properties.Items.Add(d[0]);
             cbeEFatura.SelectedIndex = 0;
             dteTarih0.DateTime = dteTarih1.DateTime = Sistem.Tarih;
-            lueIrsFatTip.EditValue = 11;
+            lueIrsFatTip.EditValue = (int)IrsaliyeTip.SatisFatura;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
