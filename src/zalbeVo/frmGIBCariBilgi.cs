@@ -79,9 +79,9 @@ namespace zalbeVo
         {
             CariTipTablo = TipTablo(-1, "Hepsi");
             foreach (DataRow r in VTS.Tablo(VTS.Baglanti(Tanimlar.Mekan), "SELECT CariTip, CariTipAdi FROM CariTip ORDER BY CariTip").Rows) CariTipTablo.Rows.Add(r[0], r[1]);
-            EFaturaTipTablo = TipTablo(0, "Yok", 1, "Temel", 2, "Ticari");
-            EIrsaliyeTipTablo = TipTablo(0, "Yok", 1, "Temel");
-            EFaturaCariTipTablo = TipTablo(0, "Yok", 1, "Özel", 2, "Kamu", 3, "SGK", 4, "Mükellef");
+            EFaturaTipTablo = TipTablo((int)EFaturaCari.EFaturaTip.Yok, "Yok", (int)EFaturaCari.EFaturaTip.Temel, "Temel", (int)EFaturaCari.EFaturaTip.Ticari, "Ticari");
+            EIrsaliyeTipTablo = TipTablo((int)EIrsaliyeCari.EIrsaliyeTip.Yok, "Yok", (int)EIrsaliyeCari.EIrsaliyeTip.Temel, "Temel");
+            EFaturaCariTipTablo = TipTablo((int)EDevlet.CariTip.Yok, "Yok", (int)EDevlet.CariTip.Ozel, "Özel", (int)EDevlet.CariTip.Kamu, "Kamu", (int)EDevlet.CariTip.SGK, "SGK", (int)EDevlet.CariTip.Mukellef, "Mükellef");
             EIrsaliyeCariTipTablo = EFaturaCariTipTablo.Copy();
             OzelKodTablosu = OzelKodlar.Tablo();
         }
